@@ -1,0 +1,19 @@
+namespace DravoNex.renveTra.HR.API.Email.POP3
+{
+    /// <summary>
+    /// Default is 0 and listed last, yet numerically it comes before Validate; the steps number 1
+    /// to 8 in order.
+    /// </summary>
+    public enum ReceiveStep
+    {
+        Validate = 1,
+        Capa = 2,
+        Connect = 3,
+        Login = 4,
+        Stat = 5,
+        CompareHeader = 6,
+        Receiving = 7,
+        Finished = 8,
+        Default = 0
+    }
+}

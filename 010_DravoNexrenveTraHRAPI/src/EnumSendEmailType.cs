@@ -1,0 +1,14 @@
+namespace DravoNex.renveTra.HR.API
+{
+    /// <summary>
+    /// Values start at 1, so 0 marks no e-mail kind set.
+    /// </summary>
+    public enum EnumSendEmailType
+    {
+        SendInviteNotice = 1,
+        SendInterviewNotice = 2,
+        SendEmploy = 3,
+        SendEliminate = 4,
+        SendInterviewer = 5
+    }
+}

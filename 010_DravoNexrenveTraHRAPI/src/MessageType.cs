@@ -1,0 +1,31 @@
+namespace DravoNex.renveTra.HR.API
+{
+    /// <summary>
+    /// None is 0, so a default-initialized field reads as None; other values follow declaration
+    /// order.
+    /// </summary>
+    public enum MessageType
+    {
+        None,
+        New,
+        Modify,
+        NewOrModify,
+        Detail,
+        Download,
+        Send,
+        Input,
+        Favourate,
+        Delete,
+        Search,
+        ChangPageSize,
+        ChangePageIndex,
+        Chose,
+        OK,
+        Cancel,
+        Yes,
+        No,
+        Successful,
+        Unsuccessful,
+        Refresh
+    }
+}

@@ -1,0 +1,14 @@
+namespace DravoNex.renveTra.HR.API.OnLineModule
+{
+    /// <summary>
+    /// None is 0, meaning no online command.
+    /// </summary>
+    public enum OnlineCommand
+    {
+        None,
+        DeleteOtherSite,
+        AddOtherSite,
+        SearchOtherSite,
+        ChangeFavoriteCount
+    }
+}

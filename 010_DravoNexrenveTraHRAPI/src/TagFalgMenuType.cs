@@ -1,0 +1,12 @@
+namespace DravoNex.renveTra.HR.API
+{
+    /// <summary>
+    /// Three values with implicit numbers 0 to 2.
+    /// </summary>
+    public enum TagFalgMenuType
+    {
+        ConditionSetting,
+        GridSetting,
+        MenuSetting
+    }
+}

@@ -1,0 +1,10 @@
+namespace TextExtraction
+{
+    /// <summary>
+    /// Implementations return text read using the given string argument.
+    /// </summary>
+    internal interface ITextReader
+    {
+        string ReadText(string p0);
+    }
+}
