@@ -36,7 +36,22 @@ namespace DravoNex.renveTra.Entities
             /// <summary>
             /// 其他有待补充的
             /// </summary>
-            Other
+            Other,
+
+            /// <summary>
+            /// 强制升级 (-upgrade)
+            /// </summary>
+            ForceUpgrade,
+
+            /// <summary>
+            /// 版本升级 (-verupgrade)
+            /// </summary>
+            VersionUpgrade,
+
+            /// <summary>
+            /// 补丁升级 (-patchupgrade)
+            /// </summary>
+            PatchUpgrade
         }
         #endregion
 

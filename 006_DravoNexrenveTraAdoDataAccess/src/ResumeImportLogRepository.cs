@@ -36,7 +36,7 @@ namespace DravoNex.renveTra.AdoDataAccess
 
             // Rows are matched by LogId, so the log must have been saved first or already hold a
             // stored key.
-            string sql = SqlHelper.CreateUpdateSql(log, parameters, "ResumeImportLog", "LogId", " LogId ");
+            string sql = SqlHelper.CreateUpdateSql(log, parameters, "ResumeImportLog", CommonReux, "LogId");
             SQLLiteHelper.ExecuteSql(sql, parameters.ToArray());
         }
         public IList<ResumeImportLog> Get(Guid userid)

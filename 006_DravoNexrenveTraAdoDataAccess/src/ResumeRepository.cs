@@ -203,10 +203,10 @@ namespace DravoNex.renveTra.AdoDataAccess
             parameters[45].Value = resume.ResumeId;
             parameters[46].Value = resume.Photo;
             parameters[47].Value = StaticUtility.SetValue(resume.SocureFilePath, 200, false);
-            parameters[48].Value = resume.SiteName;
-            parameters[49].Value = StaticUtility.SetValue(resume.InterviewPosition, 200, false);
-            parameters[50].Value = StaticUtility.GetWorkYearNumber(resume.YrsofExperience);
-            parameters[51].Value = StaticUtility.GetEducationEnum(resume.Education);
+            parameters[48].Value = StaticUtility.SetValue(resume.InterviewPosition, 200, false);
+            parameters[49].Value = StaticUtility.GetWorkYearNumber(resume.YrsofExperience);
+            parameters[50].Value = StaticUtility.GetEducationEnum(resume.Education);
+            parameters[51].Value = resume.Source;
         }
 
 

@@ -106,9 +106,9 @@ namespace DravoNex.renveTra.AdoDataAccess
         private void Edit(Sequence sequence)
         {
             string cmdText = "update T_BaseSequence set SequenceValue=? where SequenceName=?";
-            SQLiteParameter[] parameterArray1 = new SQLiteParameter[] { new SQLiteParameter("@SequenceName", DbType.String, 50), new SQLiteParameter("@SequenceValue", DbType.Int32) };
-            parameterArray1[0].Value = sequence.SequenceName;
-            parameterArray1[1].Value = sequence.SequenceValue;
+            SQLiteParameter[] parameterArray1 = new SQLiteParameter[] { new SQLiteParameter("@SequenceValue", DbType.Int32), new SQLiteParameter("@SequenceName", DbType.String, 50) };
+            parameterArray1[1].Value = sequence.SequenceName;
+            parameterArray1[0].Value = sequence.SequenceValue;
             SQLLiteHelper.ExecuteSql(cmdText, parameterArray1);
         }
     }

@@ -165,12 +165,12 @@ namespace DravoNex.renveTra.AdoDataAccess
             int pageStart = (pageIndex - 1) * pageNum;
             List<TempResume> listTempResumes = new List<TempResume>();
             StringBuilder condition = new StringBuilder();
-            SQLiteParameter[] list = DataHelper.SetTempResumeSearchCoditions(condition, dicCondition, false);
+            SQLiteParameter[] list = Helpers.DataHelper.SetTempResumeSearchCoditions(condition, dicCondition, false);
             List<SQLiteParameter> parameters = new List<SQLiteParameter>();
             List<string> strInCondition = new List<string>();
             if (dicCondition.ContainsKey("StrIntInCondition"))
             {
-                strInCondition = DataHelper.SplitToList(dicCondition["StrIntInCondition"].ToString());
+                strInCondition = Helpers.DataHelper.SplitToList(dicCondition["StrIntInCondition"].ToString());
             }
             // More than 20 codes leave the SQL paging path. The codes are queried in batches of
             // 20, de-duplicated, counted and paged in memory, so the total is the number of
@@ -230,7 +230,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                 //没有查询条件时调用总数特殊接口
                 if (string.IsNullOrWhiteSpace(condition.ToString().Trim()))
                     strSqlNoLimit = sSearchNoConditon;
-                listTempResumes = DataHelper.ConvertToTempResumeList(SQLLiteHelper.Query(strSqlNoLimit, parameters.ToArray()), true);
+                listTempResumes = Helpers.DataHelper.ConvertToTempResumeList(SQLLiteHelper.Query(strSqlNoLimit, parameters.ToArray()), true);
             }
             //加载简历关联子表的数据
             if (listTempResumes.Count > 0)
@@ -243,15 +243,15 @@ namespace DravoNex.renveTra.AdoDataAccess
                 SqlHelper.AppendIn(condition, parameters, listTempResumes.Select(i => i.ResumeId.ToString()).ToList(), "ResumeId", "@ResumeId", true);
                 //加载工作经验
                 DataSet workExptbl = SQLLiteHelper.Query(WorkExperienceRepository.sql_SearchExperience + condition.ToString(), parameters.ToArray());
-                DataHelper.ConvertWorkExperienceList(workExptbl, listTempResumes);
+                Helpers.DataHelper.ConvertWorkExperienceList(workExptbl, listTempResumes);
                 //加载沟通记录
                 DataSet resultTemp = SQLLiteHelper.Query(MailRecordRepository.sql_Search + condition.ToString(), parameters.ToArray());
-                DataHelper.ConvertMailRecordList(resultTemp, listTempResumes);
+                Helpers.DataHelper.ConvertMailRecordList(resultTemp, listTempResumes);
                 //加载教育经历
                 workExptbl = SQLLiteHelper.Query(sql_SearchExperienceEdu + condition.ToString(), parameters.ToArray());
-                DataHelper.ConvertEduExperienceList(workExptbl, listTempResumes);
+                Helpers.DataHelper.ConvertEduExperienceList(workExptbl, listTempResumes);
                 workExptbl = SQLLiteHelper.Query(TempResumeTagFlgsRepository.sql_SearchExperience + condition.ToString(), parameters.ToArray());
-                DataHelper.ConvertResumeFlagList(workExptbl, listTempResumes);
+                Helpers.DataHelper.ConvertResumeFlagList(workExptbl, listTempResumes);
             }
 
             return listTempResumes;
@@ -265,7 +265,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         {
             List<TempResume> lstResume = new List<TempResume>();
             //要先执行codte in限定，再执行其他条件，
-            List<string> StrIntInConditionList = DataHelper.SplitToList(dicCondition["StrIntInCondition"].ToString());
+            List<string> StrIntInConditionList = Helpers.DataHelper.SplitToList(dicCondition["StrIntInCondition"].ToString());
             string StrInCode = string.Empty;
             for (int j = 0; j < StrIntInConditionList.Count; j++)
             {
@@ -319,7 +319,7 @@ namespace DravoNex.renveTra.AdoDataAccess
             // generate common seach 
 
             condition.Append(sql_SearchExperienceEdu);
-            SQLiteParameter[] parameters = DataHelper.SetTempResumeSearchCoditions(condition, dicCondition, true);
+            SQLiteParameter[] parameters = Helpers.DataHelper.SetTempResumeSearchCoditions(condition, dicCondition, true);
 
             DataSet ds;
             // A null parameter array runs the query without parameters.
@@ -332,7 +332,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                 ds = SQLLiteHelper.Query(condition.ToString());
             }
 
-            return DataHelper.ConvertToTempResumeList(ds, false);
+            return Helpers.DataHelper.ConvertToTempResumeList(ds, false);
         }
 
         /// <summary>

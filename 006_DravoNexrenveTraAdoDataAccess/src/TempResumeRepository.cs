@@ -672,7 +672,7 @@ values(@ResumeDetailId, @ResumeId, @DateFrom, @DateTo, @Position, @Company, @Sar
                             sqLiteParameterList.Clear();
                             // The row update runs after the child rows, all inside tran, so a
                             // failure on any resume rolls back every resume in the batch.
-                            string sql = SqlHelper.CreateUpdateSql(tmp, sqLiteParameterList, "ResumeId = @ResumeId", "ResumeId", "CreateTime,CreateType,IsHasContact,Source");
+                            string sql = SqlHelper.CreateUpdateSql(tmp, sqLiteParameterList, "TBL_TempResume", "CreateTime,CreateType,IsHasContact,Source", "ResumeId");
 
 
                             CommandExecuteHelper.ExecuteNonQuery(sql, tran, sqLiteParameterList.ToArray());

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DravoNex.renveTra.AddinAccess;
-using DravoNex.renveTra.Addins;
-using DravoNex.renveTra.Context;
 using DravoNex.renveTra.Entities;
-using DravoNex.renveTra.Filter;
 using DravoNex.renveTra.HR.Addins;
 using DravoNex.renveTra.HR.TalentMgn;
 using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.Resources;
-using DravoNex.renveTra.UserControls;
 using DravoNex.renveTra.Utilities;
 
 
@@ -25,6 +21,9 @@ namespace DravoNex.renveTra.HR
         private static HRSubSysManager _HRSubSysManager;
         private WorkArrangeForm mWorkArrangeForm;
         private SendEmailRecordForm mSendEmailRecordForm;
+        private TalentMgnForm mTalentMgnForm;
+        private Form mResumeImportForm;
+        private Form mReportForm;
         private static Dictionary<int, int> mInitializeList;
         #endregion
 
@@ -132,6 +131,76 @@ namespace DravoNex.renveTra.HR
                 mSendEmailRecordForm.TopMost = true;
                 mSendEmailRecordForm.Activate();
             }
+        }
+
+        /// <summary>
+        /// 打开智能人才库的本地人才库
+        /// </summary>
+        public void ShowTalent()
+        {
+            ShowTalentMgnForm(TalentMgnForm.TalentFormShownState.Talent);
+        }
+
+        /// <summary>
+        /// 打开智能人才库的面试邀请
+        /// </summary>
+        public void ShowTalentInterviewInvite()
+        {
+            ShowTalentMgnForm(TalentMgnForm.TalentFormShownState.InterviewInvite);
+        }
+
+        /// <summary>
+        /// 打开简历导入
+        /// </summary>
+        public void ShowResumeImport()
+        {
+            mResumeImportForm = ShowHostForm(mResumeImportForm, () => new DravoNex.renveTra.HR.ResumeImport.ResumeImportControl());
+        }
+
+        /// <summary>
+        /// 打开招聘报表
+        /// </summary>
+        public void ShowReport()
+        {
+            mReportForm = ShowHostForm(mReportForm, () => new DravoNex.renveTra.HR.Report.ReportControl());
+        }
+
+        private void ShowTalentMgnForm(TalentMgnForm.TalentFormShownState state)
+        {
+            if (mTalentMgnForm == null || mTalentMgnForm.IsDisposed)
+            {
+                mTalentMgnForm = new TalentMgnForm();
+                mTalentMgnForm.StartPosition = FormStartPosition.CenterScreen;
+                mTalentMgnForm.TalentFormState = state;
+                mTalentMgnForm.Show();
+            }
+            else
+            {
+                mTalentMgnForm.TalentFormState = state;
+                mTalentMgnForm.Activate();
+            }
+        }
+
+        /// <summary>
+        /// 在一个窗口里显示模块界面；窗口已打开时激活它
+        /// </summary>
+        private static Form ShowHostForm(Form hostForm, Func<Control> createContent)
+        {
+            if (hostForm == null || hostForm.IsDisposed)
+            {
+                hostForm = new Form();
+                hostForm.StartPosition = FormStartPosition.CenterScreen;
+                hostForm.Size = new System.Drawing.Size(1000, 690);
+                Control content = createContent();
+                content.Dock = DockStyle.Fill;
+                hostForm.Controls.Add(content);
+                hostForm.Show();
+            }
+            else
+            {
+                hostForm.Activate();
+            }
+            return hostForm;
         }
 
         /// <summary>

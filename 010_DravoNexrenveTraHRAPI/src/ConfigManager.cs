@@ -5,7 +5,7 @@ namespace DravoNex.renveTra.HR.API
 {
     public class ConfigManager
     {
-        Configuration config;
+        System.Configuration.Configuration config;
 
         /// <summary>
         /// An explicit config file is opened instead of the running executable's own one; it is

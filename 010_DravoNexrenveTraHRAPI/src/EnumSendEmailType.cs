@@ -9,6 +9,11 @@ namespace DravoNex.renveTra.HR.API
         SendInterviewNotice = 2,
         SendEmploy = 3,
         SendEliminate = 4,
-        SendInterviewer = 5
+        SendInterviewer = 5,
+        // the names 009's senders use for the same kinds
+        Invite = SendInviteNotice,
+        InterviewSend = SendInterviewNotice,
+        BackDisqualificationNotice = SendEliminate,
+        滁州二院邮件 = 6
     }
 }

@@ -14,7 +14,7 @@ namespace DravoNex.renveTra.HR.API
 #pragma warning disable 168
             // Excel processes are listed before Excel is started, so the final cleanup can target
             // only the ones started here.
-            var v = ProcessManager.GetCurrentProcesses();
+            ProcessManager.GetCurrentProcesses();
 #pragma warning restore 168
             string str = string.Empty;
             _Application eobj = null;

@@ -14,6 +14,19 @@ namespace DravoNex.renveTra.HR.API
         EML,
         TXT,
         RAR,
-        OTHER
+        OTHER,
+        // the names 009's importers use for the same kinds, and the kinds only they name
+        HTMLTYPE = HTML,
+        Word = WORD,
+        Excel = EXCEL,
+        TextType = TXT,
+        Rar = RAR,
+        UnKnown = OTHER,
+        WordX,
+        ExcelX,
+        Image,
+        JPG,
+        CompresType,
+        UnSupport
     }
 }

@@ -80,6 +80,11 @@ namespace DravoNex.renveTra.HR.API
             }
             // After a timeout the document may be partly loaded, and Body can be null for an empty
             // or failed page.
+            // Where the browser has no document engine (Mono), the page's text is read from the file.
+            if (this.WebBrowser.Document == null || this.WebBrowser.Document.Body == null)
+            {
+                return HtmlTextExtractor.ReadText(filePath);
+            }
             return this.WebBrowser.Document.Body.InnerText;
         }
 

@@ -7,6 +7,7 @@ using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.ParseEngine;
 using System.Runtime.CompilerServices;
 
 namespace DravoNex.renveTra.HR.API

@@ -26,6 +26,19 @@ namespace DravoNex.renveTra.HR.API
         No,
         Successful,
         Unsuccessful,
-        Refresh
+        Refresh,
+        // the names 009 and 014 use besides these
+        NoneMessage = None,
+        Favorite = Favourate,
+        Error,
+        InterviewPlan,
+        LOADCOUNT,
+        FormSearch,
+        FormSearchMore,
+        AllResult,
+        BackNext,
+        LoadPageData,
+        Operation,
+        Paging
     }
 }

@@ -5,6 +5,7 @@ using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.Register;
 
 namespace DravoNex.renveTra.HR.API
 {

@@ -10,6 +10,17 @@ namespace DravoNex.renveTra.HR.API
         FromSearchResumeFavorite,
         FromSearchTalentResume,
         FromSearchTalentResumeFavorite,
-        Other
+        Other,
+        // the names 009 and 014 use besides these
+        SearchResume = FromSearchResume,
+        Favorite = FromSearchResumeFavorite,
+        Talent = FromSearchTalentResume,
+        TempResume,
+        TempResumeFavorite,
+        Resume_Mine,
+        SendResult,
+        MemoReminder,
+        Search,
+        SearchCandidateTable
     }
 }

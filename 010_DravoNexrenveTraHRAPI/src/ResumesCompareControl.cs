@@ -11,7 +11,7 @@ using System.Text;
 using System.Windows.Forms;
 using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Controls.ExtCheckBox;
-using DravoNex.renveTra.Controls.ExtRadioButton;
+using static DravoNex.renveTra.Controls.ExtRadioButton;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.Resources;
 using DravoNex.renveTra.SkinLoader;

@@ -32,7 +32,7 @@ namespace DravoNex.renveTra.HR.API
 
         public SendEmailChoiceForm(EmailSetting historyChoiceEmail)
         {
-            emailSettingRepository = Container.Default.Resolve<IEmailSettingRepository>();
+            emailSettingRepository = Utilities.Container.Default.Resolve<IEmailSettingRepository>();
             CurrentChoiceEmail = historyChoiceEmail;
             InitializeComponent();
             extPictureBox1.Image = ResV2.添加16x16;

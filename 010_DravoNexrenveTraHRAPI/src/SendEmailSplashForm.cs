@@ -13,6 +13,8 @@ using DravoNex.renveTra.HR.API.Email.SMTP;
 using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.Utilities;
 using System.Linq;
+using LanguageProvide;
+using DravoNex.renveTra.ParseEngine;
 
 namespace DravoNex.renveTra.HR.API
 {
@@ -86,8 +88,8 @@ namespace DravoNex.renveTra.HR.API
             : base()
         {
             InitializeComponent();
-            _emailSettingRepo = Container.Default.Resolve<IEmailSettingRepository>();
-            sendEmailRecordRepository = Container.Default.Resolve<ISendEmailRecordRepository>();
+            _emailSettingRepo = Utilities.Container.Default.Resolve<IEmailSettingRepository>();
+            sendEmailRecordRepository = Utilities.Container.Default.Resolve<ISendEmailRecordRepository>();
             _setId = Guid.Empty;
             _errMsgContent = string.Empty;
             _sendStep = SendStep.Default;

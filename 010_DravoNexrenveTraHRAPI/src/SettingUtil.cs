@@ -37,9 +37,9 @@ namespace DravoNex.renveTra.HR.API
 
         static SettingUtil()
         {
-            // The assembly is loaded by name so its simple name becomes both the Run value name
-            // and the prefix of every per-user setting key.
-            var asm = System.Reflection.Assembly.Load("DravoNex.renveTra.HR.API");
+            // The assembly holding this class (all parts build into one) gives its simple name as
+            // both the Run value name and the prefix of every per-user setting key.
+            var asm = typeof(SettingUtil).Assembly;
             keyName = asm.GetName().Name;
             // The Run entry stores this assembly's file path, so the check below matches only when
             // the registered path equals this location.

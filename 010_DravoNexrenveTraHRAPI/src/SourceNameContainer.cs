@@ -1,6 +1,6 @@
 using System;
 using DravoNex.renveTra.Entities;
-using DravoNex.renveTra.Entities.Factories.ResumeSourceFactory;
+using static DravoNex.renveTra.Entities.Factories.ResumeSourceFactory;
 using System.Reflection;
 using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.Utilities;

@@ -355,7 +355,7 @@ namespace DravoNex.renveTra.HR.API
 
                                 // The tick is drawn after the swatch so it sits on top of the
                                 // colour; drawing it first would hide it.
-                                ClipImageHelper.DrawStrukImage(Resource.人才库_标签选中26x26, gh, new Rectangle(0, 0, 26, 26));
+                                ClipImageHelper.DrawStrukImage(DravoNex.renveTra.Controls.Resource.人才库_标签选中26x26, gh, new Rectangle(0, 0, 26, 26));
                                 using (var p = new Pen(Color.White))
                                 {
                                     gh.DrawRectangle(p, new Rectangle(3, 3, 18, 18));
@@ -501,7 +501,7 @@ namespace DravoNex.renveTra.HR.API
                                     gh.FillRectangle(brush, new Rectangle(3, 3, 18, 18));
                                 }
 
-                                ClipImageHelper.DrawStrukImage(Resource.人才库_标签选中26x26, gh, new Rectangle(0, 0, 26, 26));
+                                ClipImageHelper.DrawStrukImage(DravoNex.renveTra.Controls.Resource.人才库_标签选中26x26, gh, new Rectangle(0, 0, 26, 26));
                                 using (var p = new Pen(Color.White))
                                 {
                                     gh.DrawRectangle(p, new Rectangle(3, 3, 18, 18));
@@ -577,7 +577,7 @@ namespace DravoNex.renveTra.HR.API
             // fetched again on every call.
             if (_tagFalgRepos == null)
             {
-                _tagFalgRepos = Container.Default.Resolve<IResumeTagRepository>();
+                _tagFalgRepos = Utilities.Container.Default.Resolve<IResumeTagRepository>();
             }
             // This replaces the cached list every time; the menu builders read it right after the
             // call.

@@ -418,7 +418,7 @@ namespace DravoNex.renveTra.HR.API
             if (irepository == null)
             {
                 // The repository is resolved lazily on first use and then reused.
-                irepository = Container.Default.Resolve<ISettingRepository>();
+                irepository = Utilities.Container.Default.Resolve<ISettingRepository>();
             }
             //还是需要检查包含此key
             IDictionary<string, string> dic = irepository.Load(SystemInfo.CurrentUser, EnterTitleControl);
@@ -439,7 +439,7 @@ namespace DravoNex.renveTra.HR.API
         {
             if (irepository == null)
             {
-                irepository = Container.Default.Resolve<ISettingRepository>();
+                irepository = Utilities.Container.Default.Resolve<ISettingRepository>();
             }
             IDictionary<string, string> dic = irepository.Load(SystemInfo.CurrentUser, "toolBarRemindType");
             if (dic == null)

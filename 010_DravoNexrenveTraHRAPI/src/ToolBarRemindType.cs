@@ -17,6 +17,8 @@ namespace DravoNex.renveTra.HR.API
         [Entities.Remark("若需要关联“招聘网站”和设置\r\n“邮箱”，请点击这里！")]
         OnlineResume = 4,
         [Entities.Remark("新加入“58同城”免费人才网。\r\n点击这里关联，开启免费招聘。")]
-        New58TongCheng = 5
+        New58TongCheng = 5,
+        [Entities.Remark("若需要设置人才库的分类和标签，\r\n请点击这里！")]
+        Talent = 6
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DravoNex.renveTra.Entities;
-using DravoNex.renveTra.Entities.Factories.ResumeSourceFactory;
+using static DravoNex.renveTra.Entities.Factories.ResumeSourceFactory;
 using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.Controls;

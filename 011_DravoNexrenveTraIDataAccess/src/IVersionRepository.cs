@@ -14,7 +14,7 @@ namespace DravoNex.renveTra.IDataAccess
         /// <param name="connetString">数据库内取得系统版本</param>
         /// <returns>系统版本</returns>
         /// <date>2010-07-7</date>
-        string GetAppVersion(string connetString);
+        string GetAppVersion(string connetString = null);
 
         /// <summary>
         /// 得到系统所支持的语言版本

@@ -86,5 +86,22 @@ namespace DravoNex.renveTra.ParseCore
 
             return this._resume;
         }
+
+        /// <summary>
+        /// 智能解析:只用页面引擎解析出固定属性值
+        /// </summary>
+        public Resume IntelligentParse(HtmlDocument Source, ParseEngineType FileType)
+        {
+            this._resume = new Resume();
+            IParseEngine<object> engine = ParseEngineFactory.GetIParseEngine(FileType);
+            if (Source != null && engine != null)
+            {
+                foreach (var p in engine.ParsePropertiesList(Source, ResumeHelper.GetObjectPropertiesName(this._resume)))
+                {
+                    ResumeHelper.SetElentisValue(this._resume, p.Key, p.Value.ContentText);
+                }
+            }
+            return this._resume;
+        }
     }
 }

@@ -8,6 +8,7 @@ using DravoNex.renveTra.ParseEngine;
 using DravoNex.renveTra.ParseEngine.UseEngines;
 using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.Utilities.Common;
+using StaticUtility = DravoNex.renveTra.ParseEngine.StaticUtility;
 
 namespace DravoNex.renveTra.ParseCore
 {

@@ -5,6 +5,8 @@ namespace DravoNex.Site.Job168.ResumeSearch
 {
     public partial class Job168DictionaryUtl
     {
+        private static Dictionary<string, string> DicJob168Position;
+
         /// <summary>
         /// Shared lookup from the job board's position code, held as a string, to a Chinese job
         /// title. The table is built on the first read and the same instance is handed to every

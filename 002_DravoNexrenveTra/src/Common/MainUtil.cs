@@ -1,6 +1,5 @@
 using Microsoft.Win32;
 using DravoNex.renveTra.Controls;
-using DravoNex.renveTra.Resources.Const;
 using DravoNex.renveTra.HR.API;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using DravoNex.renveTra.Resources.Const;
 
 namespace DravoNex.renveTra.Common
 {

@@ -22,7 +22,7 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
             fileds = fileds.Replace("[", "").Replace("]", "");
 
             // Empty entries are dropped, so "a,,b" yields two fields.
-            var vList = DataHelper.DataHelper.SplitToList(fileds, new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            var vList = DataHelper.SplitToList(fileds, new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             StringBuilder sqlStr = new StringBuilder();
 
@@ -52,6 +52,15 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
         }
 
         /// <summary>
+        /// 创建插入SQL并且赋值参数（表名与列取自 DatabaseTable）
+        /// </summary>
+        public static string CreateInsertSql(this object entity, List<SQLiteParameter> parames)
+        {
+            Type type = entity.GetType();
+            return CreateInsertSql(entity, parames, DatabaseTable.GetTableName(type), DatabaseTable.GetTableFields(type));
+        }
+
+        /// <summary>
         /// 创建插入Update并且赋值参数
         /// </summary>
         public static string CreateUpdateSql(this object entity,
@@ -60,7 +69,7 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
 
             fileds = fileds.Replace("[", "").Replace("]", "");
 
-            var vList = DataHelper.DataHelper.SplitToList(fileds, new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            var vList = DataHelper.SplitToList(fileds, new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             StringBuilder sqlStr = new StringBuilder();
 

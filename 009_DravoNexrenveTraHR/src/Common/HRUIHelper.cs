@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
-using DravoNex.renveTra.HR.Client;
-using DravoNex.renveTra.HR.Repositories;
 using DravoNex.renveTra.Utilities;
 
 namespace DravoNex.renveTra.HR.Common

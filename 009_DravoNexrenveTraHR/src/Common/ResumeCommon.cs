@@ -1,6 +1,4 @@
-using DravoNex.renveTra.ControlValidator;
 using DravoNex.renveTra.Controls;
-using DravoNex.renveTra.Controls.Serach;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.Utilities;

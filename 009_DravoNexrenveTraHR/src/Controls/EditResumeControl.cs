@@ -379,13 +379,13 @@ namespace DravoNex.renveTra.HR.Controls
             }
         }
         private Resume resumeResurce;
-        private IList<Candidate> candidateGuid;
+        private IList<Entities.Candidate> candidateGuid;
         /// <summary>
         /// 对当前简历赋值
         /// </summary>
         /// <param name="resume">resume</param>
         /// <param name="candidates">填充在职位中对应的候选人列表</param>
-        public void SetContorlValue(Resume resume, IList<Candidate> candidates = null)
+        public void SetContorlValue(Resume resume, IList<Entities.Candidate> candidates = null)
         {
             resumeResurce = resume;
             candidateGuid = candidates;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using DravoNex.renveTra.HR.Text;
 
 #nullable disable
 namespace DravoNex.renveTra.HR.ResumeImport;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DravoNex.renveTra.AddinAccess;
-using DravoNex.renveTra.Controls.Shape.Fill;
-using DravoNex.renveTra.Controls.Shape;
 using DravoNex.renveTra.HR.Controls;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.Common;

@@ -19,17 +19,17 @@ namespace DravoNex.renveTra.HR.ResumeImport
         /// <summary>
         /// 本地文件导入界面控件
         /// </summary>
-        private static LocalFile.FileImportControl fileImportControl;
+        private static FileImportControl fileImportControl;
 
         /// <summary>
         /// 电子邮件导入界面控件
         /// </summary>
-        private static EMail.EmailImportControl emailImportControl;
+        private static EmailImportControl emailImportControl;
 
         /// <summary>
         /// 简历指派控制界面控件
         /// </summary>
-        private static Detailed.ManualCreateControl resumeAssignControl;
+        private static ManualCreateControl resumeAssignControl;
 
         /// <summary>
         /// 选择邮件导入
@@ -174,7 +174,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
         {
             if (fileImportControl == null)
             {
-                fileImportControl = new LocalFile.FileImportControl();
+                fileImportControl = new FileImportControl();
                 fileImportControl.BackColor = System.Drawing.Color.Transparent;
                 fileImportControl.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.extTabPage0.Controls.Add(fileImportControl);
@@ -188,7 +188,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
         {
             if (emailImportControl == null)
             {
-                emailImportControl = new EMail.EmailImportControl();
+                emailImportControl = new EmailImportControl();
                 emailImportControl.BackColor = System.Drawing.Color.Transparent;
                 emailImportControl.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.extTabPage1.Controls.Add(emailImportControl);
@@ -202,7 +202,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
         {
             if (resumeAssignControl == null)
             {
-                resumeAssignControl = new Detailed.ManualCreateControl();
+                resumeAssignControl = new ManualCreateControl();
                 resumeAssignControl.BackColor = System.Drawing.Color.Transparent;
                 resumeAssignControl.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.extTabPage2.Controls.Add(resumeAssignControl);

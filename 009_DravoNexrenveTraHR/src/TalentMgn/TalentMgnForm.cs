@@ -52,7 +52,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
 			// The opening time is recorded before setup and is used for the usage log written on
 			// close.
 			this.openedTime = DateTime.Now;
-			this.operatorTimeLogRepository = Container.Default.Resolve<IOperatorTimeLogRepository>();
+			this.operatorTimeLogRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IOperatorTimeLogRepository>();
 			this.InitializeComponent();
 			SystemInfo.AddRefreshConnectStatusForm(this);
 			base.Text = "智能人才库";
@@ -302,7 +302,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
 			CandidatesControl candidates = shownControl as CandidatesControl;
 			if (candidates != null)
 			{
-				IRecruitStatusRepository recruitStatusRepository = Container.Default.Resolve<IRecruitStatusRepository>();
+				IRecruitStatusRepository recruitStatusRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IRecruitStatusRepository>();
 				List<RecruitStatus> list = recruitStatusRepository.QueryRecruitStatus();
 				// FindLast returns the last status whose StatusId equals thirdLevelMenu. With no
 				// match it returns null, and null is assigned as the interview state.

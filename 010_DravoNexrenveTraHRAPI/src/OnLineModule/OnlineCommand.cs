@@ -9,6 +9,12 @@ namespace DravoNex.renveTra.HR.API.OnLineModule
         DeleteOtherSite,
         AddOtherSite,
         SearchOtherSite,
-        ChangeFavoriteCount
+        ChangeFavoriteCount,
+        // the names the sites process (014) uses besides these
+        OtherSiteSearch = SearchOtherSite,
+        SetPageIndex,
+        ForceSendData,
+        SaveData,
+        GoResumeManagement
     }
 }

@@ -89,7 +89,7 @@ namespace DravoNex.renveTra.CustomSite
             searchTextBox.LostFocus += SearchTextBox_LostFocus;
             searchTextBox.ForeColor = Color.FromArgb(153, 153, 153);
             searchTextBox.Text = SearchHintText;
-            Icon = Resource.三茅招聘;
+            Icon = Controls.Resource.三茅招聘;
 
             searchPictureBox.Image = ResV3.在线简历_搜索_禁用76x30;
             searchPictureBox.NormolImage = ResV3.在线简历_搜索76x30;
@@ -311,7 +311,7 @@ namespace DravoNex.renveTra.CustomSite
             if (sites == null || sites.Count() == 0)
                 {
                 _noData = true;
-                var pictureBox = new PictureBox() {Image = Resource.操作信息56x56, Size = Resource.操作信息56x56.Size};
+                var pictureBox = new PictureBox() {Image = Controls.Resource.操作信息56x56, Size = Controls.Resource.操作信息56x56.Size};
                 var margin = new Padding(0, 24, 0, 0);
                 var fisLabel =
                     new Label()

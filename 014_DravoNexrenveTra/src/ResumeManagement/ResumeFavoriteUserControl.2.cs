@@ -15,7 +15,6 @@ using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.AdoDataAccess.Factory;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.BindingModel;
-using DravoNex.renveTra.AddinAccess.Commands;
 using DravoNex.renveTra.ResumeManagement.Utility;
 
 namespace DravoNex.renveTra.ResumeManagement

@@ -1,6 +1,7 @@
 namespace DravoNex.renveTra.Site.CJOL
 {
     using DravoNex.renveTra.BindingModel;
+    using ListBox = DravoNex.renveTra.BindingModel.ListBox;
     using DravoNex.renveTra.Entities;
     using DravoNex.renveTra.Site.Core;
     using DravoNex.renveTra.Utilities;

@@ -439,7 +439,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
         {
             try
             {
-                IEmailSettingRepository emailSettingRepository = Container.Default.Resolve<IEmailSettingRepository>();
+                IEmailSettingRepository emailSettingRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IEmailSettingRepository>();
                 // SingleOrDefault throws when more than one default receive account exists for the
                 // user. That exception is caught below and reported as a connection failure.
                 currentEmailSetting = emailSettingRepository.GetEmailSettings(new EmailSetting {IsDefaultReceiveAccount = true}, UserManager.CurrentUser.UserId).SingleOrDefault();
@@ -529,7 +529,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
         {
             try
             {
-                var resume = Container.Default.Resolve<IResumeMailRepository>();
+                var resume = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeMailRepository>();
                 // These are existing records matching this account, the keywords, the user and the
                 // date bound. Their count is added to the progress total.
                 existMails = resume.Gets(mailAccount.MailAddress, receiveCondition.FilterWords, UserManager.CurrentUser.UserId, receiveCondition.BeginReceiveDate, true);
@@ -582,7 +582,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
         {
             try
             {
-                var resume = Container.Default.Resolve<IResumeMailRepository>();
+                var resume = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeMailRepository>();
                 
                 if (existMails != null && existMails.Count > 0)
                 {
@@ -941,7 +941,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
                     return;
                 }
 
-                IMailReceivedRecordRepository receive = Container.Default.Resolve<IMailReceivedRecordRepository>();
+                IMailReceivedRecordRepository receive = DravoNex.renveTra.Utilities.Container.Default.Resolve<IMailReceivedRecordRepository>();
                 receive.Delete(existOldUidSkipped, mailAccount.MailAddress, SystemInfo.CurrentUser.UserId);
             }
             catch (Exception ex)
@@ -966,7 +966,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
                     return;
                 }
 
-                IEmailSettingRepository emailSetting = Container.Default.Resolve<IEmailSettingRepository>();
+                IEmailSettingRepository emailSetting = DravoNex.renveTra.Utilities.Container.Default.Resolve<IEmailSettingRepository>();
                 // The value passed is receivedSaveCount, which includes existing records that were
                 // re-flagged.
                 emailSetting.UpdateReveiveEmailTotalCount(currentEmailSetting.EmailSettingId, receivedSaveCount);
@@ -1009,7 +1009,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
         /// <param name="mailAddress">邮件地址</param>
         private IList<string> LoadMailIds(string mailAddress)
         {
-            IMailReceivedRecordRepository repository = Container.Default.Resolve<IMailReceivedRecordRepository>();
+            IMailReceivedRecordRepository repository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IMailReceivedRecordRepository>();
             IList<MailReceivedRecord> records = repository.GetByMailAddress(mailAddress, SystemInfo.CurrentUser.UserId);
 
             IList<string> existIds = new List<string>();

@@ -4,7 +4,6 @@ using System.Linq;
 using DravoNex.renveTra.Entities;
 using System.Windows.Forms;
 using System.IO;
-using DravoNex.renveTra.HR.ResumeImport.Web;
 using DravoNex.renveTra.HR.API.Web;
 using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.IDataAccess;

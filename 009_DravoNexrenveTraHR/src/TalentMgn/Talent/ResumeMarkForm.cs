@@ -125,7 +125,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             if (_resumeRepository == null)
             {
-                _resumeRepository = Container.Default.Resolve<IResumeRepository>();
+                _resumeRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
             }
             // A return of -1 is taken as failure; any other value marks the dialog OK so the
             // caller knows the note was saved.

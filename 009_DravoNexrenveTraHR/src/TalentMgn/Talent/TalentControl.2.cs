@@ -17,8 +17,6 @@ using DravoNex.renveTra.HR.Addins;
 using DravoNex.renveTra.HR.Controls;
 using DravoNex.renveTra.Site.Core;
 using DravoNex.MailLib;
-using DravoNex.renveTra.HR.TalentMgn.TalentPool;
-using DravoNex.renveTra.Log;
 using System.ComponentModel.Design;
 using DravoNex.renveTra.Entities.Interactive;
 

@@ -15,8 +15,6 @@ using DravoNex.renveTra.Entities.Html;
 using DravoNex.renveTra.Entities.Resumes;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.Common;
-using DravoNex.renveTra.HR.MergeResume;
-using DravoNex.renveTra.HR.Site;
 using DravoNex.renveTra.IDataAccess;
 using ReportData = DravoNex.renveTra.Entities.ReportData;
 using DravoNex.renveTra.Utilities;
@@ -170,7 +168,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             // so, because any of them may run first.
             if (this.pointer == null)
             {
-                this.pointer = Container.Default.Resolve<IResumeRepository>();
+                this.pointer = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
             }
             this.pointer.UpdateSortFullPathListWhenDeleteSort(sort);
         }
@@ -381,7 +379,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 {
                     if (this.pointer == null)
                     {
-                        this.pointer = Container.Default.Resolve<IResumeRepository>();
+                        this.pointer = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
                     }
                     this.queryCondition = CombineCondition();
                     int totalPage = 0;
@@ -477,7 +475,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             if (this.pointer == null)
             {
-                this.pointer = Container.Default.Resolve<IResumeRepository>();
+                this.pointer = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
             }
 
             #region "Treatment of non-data"
@@ -507,7 +505,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             if(this.candidateRepo == null)
             {
-                this.candidateRepo = Container.Default.Resolve<ICandidateRepository>();
+                this.candidateRepo = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
             }
             //Gee Data currently displayed on the page
             this.SplitResumes(ref resumes, currentPageIndex, pageSize, resumeTotal);

@@ -10,22 +10,16 @@ using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.Utilities.Helper;
 using DravoNex.renveTra.Common;
 using DravoNex.renveTra.Resources;
-using DravoNex.renveTra.DataAccess;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.Utilities;
-using DravoNex.renveTra.AddinAccess.AddinLoading;
 using DravoNex.renveTra.Utilities.Extension;
 using System.Threading;
-using DravoNex.renveTra.AddinAccess.Extension;
-using DravoNex.renveTra.AddinAccess.ExtMultiSearch;
 using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.Common;
 using DravoNex.renveTra.HR.Controls;
-using DravoNex.renveTra.HR.CommonUI;
 using DravoNex.renveTra.Controls.ExtContextMenuStrip;
-using DravoNex.renveTra.TraceLog;
 
 namespace DravoNex.renveTra.HR.TalentMgn.Talent
 {

@@ -106,8 +106,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             InitializeComponent();
             // Both repositories come from the shared container and must be registered before this
             // form is created.
-            resumeMgr = Container.Default.Resolve<IResumeRepository>();
-            candidateMgr = Container.Default.Resolve<ICandidateRepository>();
+            resumeMgr = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
+            candidateMgr = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
 
             //解决加载效果问题
             ExtDataGridViewHelper.AddDataGridViewExtend(dvAll, selectCol, true);
@@ -245,7 +245,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             }
             else
             {
-                MessBoxHelper.MessBoxInfo(Resource.Id("Talent_Message_Catption"), ResourceResume.Resume_PleaseChooseResume);
+                MessBoxHelper.MessBoxInfo(global::Resources.Resource.Id("Talent_Message_Catption"), ResourceResume.Resume_PleaseChooseResume);
             }
         }
 
@@ -354,7 +354,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             }
             catch (Exception ex)
             {
-                MessBoxHelper.MessBoxCatchException(ex.Message, null, Resource.Id("Talent_Message_Catption"), ResourceResume.Resume_SelectRowWithExceptionError, MessageBoxButtons.OK, MessBoxIcons.Error);
+                MessBoxHelper.MessBoxCatchException(ex.Message, null, global::Resources.Resource.Id("Talent_Message_Catption"), ResourceResume.Resume_SelectRowWithExceptionError, MessageBoxButtons.OK, MessBoxIcons.Error);
             }
 
         }
@@ -438,7 +438,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 else if (!string.IsNullOrEmpty(resultMessage))
                 {
 
-                    MessBoxHelper.MessBoxWarning(resultMessage, Resource.Id("Talent_Message_Catption"));
+                    MessBoxHelper.MessBoxWarning(resultMessage, global::Resources.Resource.Id("Talent_Message_Catption"));
                 }
             }
             catch (Exception ex)
@@ -481,7 +481,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 {
                     // 修改简历
                     resumeMgr.Update(resume);
-                    MessBoxHelper.MessBoxSuccess(Resource.Id("Talent_Message_Catption"), ResourceResume.Resume_ModifySuccess);
+                    MessBoxHelper.MessBoxSuccess(global::Resources.Resource.Id("Talent_Message_Catption"), ResourceResume.Resume_ModifySuccess);
 
                     // Every entry with the saved ResumeId is replaced by the edited object.
                     // Duplicates all point to it, so the callback and the reloaded grid see the
@@ -499,7 +499,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             }
             catch (Exception ex)
             {
-                MessBoxHelper.MessBoxCatchException(ex.Message, ex, Resource.Id("Talent_Message_Catption"), ResourceResume.Resume_ModifyFail, MessageBoxButtons.OK, MessBoxIcons.Error);
+                MessBoxHelper.MessBoxCatchException(ex.Message, ex, global::Resources.Resource.Id("Talent_Message_Catption"), ResourceResume.Resume_ModifyFail, MessageBoxButtons.OK, MessBoxIcons.Error);
             }
             return false;
         }

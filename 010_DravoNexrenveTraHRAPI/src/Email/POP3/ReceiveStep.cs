@@ -14,6 +14,13 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
         CompareHeader = 6,
         Receiving = 7,
         Finished = 8,
-        Default = 0
+        Default = 0,
+        // the names the receive form (009 frmReceiveMails) uses for the same steps
+        None = Default,
+        Connection = Connect,
+        Authentication = Login,
+        Operation = Receiving,
+        Completed = Finished,
+        Save = 9
     }
 }

@@ -79,6 +79,15 @@ namespace DravoNex.renveTra.Controls
         {
         }
 
+        /// <summary>
+        /// 初始化 TagToolStripMenuItem 类的新实例：标签名作文本，带其颜色图标和勾选状态。
+        /// </summary>
+        public TagToolStripMenuItem(Image image, TagFalgs tagFalgs, bool isChecked) : base(tagFalgs.TagFalgName, image)
+        {
+            TagFalgs = tagFalgs;
+            IsChecked = isChecked;
+        }
+
         #endregion 
 
         #region 重载函数定义区...

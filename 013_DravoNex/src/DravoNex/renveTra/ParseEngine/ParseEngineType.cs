@@ -15,6 +15,11 @@ namespace DravoNex.renveTra.ParseEngine
         Xml = 2,
         Word = 3,
         Excel = 4,
-        String = 5
+        String = 5,
+        /// <summary>
+        /// Names that ParseCore uses for the text engine (the String engine).
+        /// </summary>
+        ShortText = String,
+        CSHARD = String
     }
 }

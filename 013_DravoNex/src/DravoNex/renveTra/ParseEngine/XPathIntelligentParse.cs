@@ -442,6 +442,8 @@ namespace DravoNex.renveTra.ParseEngine
             // Parsed fields persist across calls on the same instance, and fallbacks skip any key
             // already present.
             this._tempDicMapping = new Dictionary<string, ResultMapping>();
+            this.parseResult = this._tempDicMapping;
+            this._IPropertiesParseList = ParseEngineManager.Instance.GetPropertiesParse(ParseEngineType.Xml);
             
             // Nodes with these tag names are never returned by getXPathNavigator.
             this._emptyTagList = new List<string>

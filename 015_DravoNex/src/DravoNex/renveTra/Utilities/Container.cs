@@ -2,6 +2,7 @@ using Microsoft.Practices.Unity;
 using Microsoft.Practices.Unity.Configuration;
 using System;
 using System.Configuration;
+using DravoNex.renveTra.Utilities.Ioc;
 
 namespace DravoNex.renveTra.Utilities
 {

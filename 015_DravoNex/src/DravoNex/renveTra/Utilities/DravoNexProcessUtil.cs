@@ -5,11 +5,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using DravoNex.Common.Plugin;
-using DravoNex.renveTra.Models;
-using DravoNex.renveTra.SDO;
-using DravoNex.renveTra.SystemFrame.IService.Views;
-using DravoNex.renveTra.WCFService.UserService;
 using System.Threading;
 
 namespace DravoNex.renveTra.Utilities
@@ -17,7 +12,7 @@ namespace DravoNex.renveTra.Utilities
     /// <summary>
     /// 进程名称配置
     /// </summary>
-    public static class ProcessConfig
+    namespace ProcessConfig
     {
         /// <summary>
         /// 进程名称
@@ -367,12 +362,12 @@ namespace DravoNex.renveTra.Utilities
         /// </summary>
         public static Process RunProcess(string appName, string arg, string WorkingDir)
         {
-           // UseShellExecute keeps its default of true, so WorkingDirectory is also where a bare
-           // appName is looked for.
+           // UseShellExecute keeps its default of true. A bare appName is looked for in
+           // WorkingDirectory (joined here, as Mono does not look there itself).
            return Process.Start(new ProcessStartInfo
                                 {
                                     Arguments = arg, 
-                                    FileName = appName, 
+                                    FileName = Path.Combine(WorkingDir, appName), 
                                     WindowStyle = ProcessWindowStyle.Normal, 
                                     WorkingDirectory = WorkingDir
                                 });

@@ -6,7 +6,6 @@ using System.IO;
 using DravoNex.renveTra.Factories;
 using DravoNex.renveTra.Utilities;
 using System.Windows.Forms;
-using DravoNex.renveTra.MVVM;
 namespace DravoNex.renveTra.Site.ZhaoPin
 {
     /// <summary>

@@ -7,7 +7,6 @@ using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.ResumeImport.EMail;
-using DravoNex.renveTra.HR.Text;
 using DravoNex.renveTra.Utilities;
 
 #nullable disable

@@ -1,0 +1,65 @@
+namespace DravoNex.renveTra.Entities
+{
+    /// <summary>
+    /// 邮件模板的类型 (EmailTemplate.EmailTemplateType 存它的数值)
+    /// </summary>
+    public enum EmailTemplateType
+    {
+        /// <summary>
+        /// 面试邀请
+        /// </summary>
+        Invite,
+        /// <summary>
+        /// 面试
+        /// </summary>
+        Interview,
+        /// <summary>
+        /// 面试通知
+        /// </summary>
+        InterviewNoticeTemplate,
+        /// <summary>
+        /// 录用
+        /// </summary>
+        Employ,
+        /// <summary>
+        /// 已录用
+        /// </summary>
+        Employed,
+        /// <summary>
+        /// 淘汰
+        /// </summary>
+        Eliminate,
+        /// <summary>
+        /// 淘汰单独回复信息邮件模板
+        /// </summary>
+        淘汰单独回复信息邮件模板,
+        /// <summary>
+        /// 邀请中
+        /// </summary>
+        Inviting,
+        /// <summary>
+        /// 意向
+        /// </summary>
+        Intion,
+        /// <summary>
+        /// 委托
+        /// </summary>
+        Entrust,
+        /// <summary>
+        /// 跟进
+        /// </summary>
+        Follow,
+        /// <summary>
+        /// 推荐
+        /// </summary>
+        Recommend,
+        /// <summary>
+        /// 离职
+        /// </summary>
+        Retir,
+        /// <summary>
+        /// 测评记录
+        /// </summary>
+        TestRecord
+    }
+}

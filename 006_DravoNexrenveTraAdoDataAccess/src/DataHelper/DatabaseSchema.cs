@@ -1,0 +1,88 @@
+namespace DravoNex.renveTra.DataHelper
+{
+    /// <summary>
+    /// 数据库结构（SQLite）：代码中的 SQL 用到的表和视图，只含用到的列。
+    /// 程序打开数据库而文件不存在时，SQLLiteHelper 按此建库。
+    /// </summary>
+    public static class DatabaseSchema
+    {
+        /// <summary>
+        /// 建库 SQL
+        /// </summary>
+        public const string Sql = @"
+CREATE TABLE TBL_Resume (ResumeId GUID PRIMARY KEY, Code TEXT, Name TEXT, Gender TEXT, DateofBirth DATETIME, YrsofExperience TEXT, IdType TEXT, IdNumber TEXT, Residency TEXT, Email TEXT, CurrentSalary TEXT, MobilePhone TEXT, WorkTel TEXT, HomeTel TEXT, HuKou TEXT, CurSituation TEXT, Keyword TEXT, EmploymentType TEXT, DesiredLocation TEXT, DesiredIndustry TEXT, DesiredPosition TEXT, DesiredSalary TEXT, CanStart TEXT, SelfAssessment TEXT, Source TEXT, URL TEXT, UpdateTime DATETIME, PrefessionalSkill TEXT, LanguageSkill TEXT, WorkExperience TEXT, EduExperience TEXT, Training TEXT, BoleCode TEXT, Education TEXT, Boss TEXT, Married TEXT, CurrentPosition TEXT, WorkDetail TEXT, CreateTime DATETIME, GraduationColleges TEXT, Major TEXT, SortFullPathList TEXT, Remark TEXT, CreateType TEXT, ResumeNotificationID GUID, Credentials TEXT, Photo, SocureFilePath TEXT, InterviewPosition TEXT, WorkYearNumber INTEGER, EducationEumn INTEGER, ResumeSourceID INTEGER, CreateUser TEXT);
+CREATE TABLE TBL_ResumeWorkExperience (WorkExperienceId GUID PRIMARY KEY, DateFrom DATETIME, DateTo DATETIME, Position TEXT, Company TEXT, Saray TEXT, Description TEXT, ResumeId GUID);
+CREATE TABLE TBL_ResumeEduExperience (EduExperienceId GUID PRIMARY KEY, SchoolName TEXT, BeginTime DATETIME, EndTime DATETIME, Major TEXT, Degree TEXT, Description TEXT, ResumeId GUID);
+CREATE TABLE TBL_MailRecord (RecordId GUID PRIMARY KEY, ResumeId GUID, InterviewerId GUID, RecordType INTEGER, RecordContent TEXT, RecordFrom TEXT, RecordTo TEXT, Remark TEXT, RecordTime DATETIME);
+CREATE TABLE TBL_ResumeTagFalgs (ResumeId GUID, TagFalgId INTEGER);
+CREATE TABLE Tbl_TagFalgs (TagFalgId INTEGER PRIMARY KEY, TagFalgName TEXT, TagFalgColor TEXT, RecentlyTime DATETIME, UsedTimes INTEGER DEFAULT 0);
+CREATE TABLE TBL_ResumeLocations (ResumeId GUID, Location TEXT);
+CREATE TABLE TBL_ResumeSort (ResumeSortId TEXT PRIMARY KEY, SortName TEXT, ParentSortId TEXT, FullPath TEXT, SortIndex INTEGER);
+CREATE TABLE TBL_ResumeSortResumes (ResumeId GUID, ResumeSortId TEXT);
+CREATE TABLE ResumeSort (ResumeSortId TEXT PRIMARY KEY, SortName TEXT, ParentSortId TEXT, FullPath TEXT, SortIndex INTEGER);
+CREATE TABLE Resume (ResumeSortId TEXT, FullPath TEXT);
+CREATE TABLE TBL_VisitNumber (BoleCode TEXT, VisitNumber INTEGER);
+CREATE TABLE TBL_Invitor (InvitorId GUID PRIMARY KEY, Email TEXT);
+CREATE TABLE TBL_InvitorBasic (InvitorId GUID, InvitorStatue TEXT);
+CREATE TABLE Tbl_BlackList (""Identity"" TEXT, CanPublicPost INTEGER, IsBlack INTEGER);
+CREATE TABLE Tbl_BlackListInfo (BoleCode TEXT, BlackListIdentity TEXT);
+CREATE TABLE Test_Email (Email TEXT);
+CREATE TABLE TBL_Candidate (CandidateID GUID PRIMARY KEY, ResumeId GUID, Status INTEGER, InterviewJobId GUID, DeleteFlag INTEGER, CreateTime DATETIME, InviteTime DATETIME, InviteContent TEXT, EmploymentTime DATETIME, EliminateTime DATETIME, deletetime DATETIME, InterviewOverall TEXT, MemoNotificationId GUID, InterviewNotificationId GUID);
+CREATE TABLE TBL_Interview (InterviewId GUID PRIMARY KEY, CandidateID GUID, Type INTEGER, CreateTime DATETIME, InterviewTime DATETIME, InterviewNumber INTEGER, Location TEXT, Description TEXT, InterviewJobId GUID);
+CREATE TABLE TBL_Interviewer (InterviewerId GUID PRIMARY KEY, DisplayName TEXT, Email TEXT, Phone TEXT, Enabled INTEGER);
+CREATE TABLE TBL_InterviewInterviewer (InterviewId GUID, InterviewerId GUID);
+CREATE TABLE TBL_InterviewLocation (LocationId GUID PRIMARY KEY, Name TEXT, Description TEXT, Enabled INTEGER);
+CREATE TABLE TBL_EmailTemplate (EmailTemplateId GUID PRIMARY KEY, EmailTemplateName TEXT, EmailTemplateContent TEXT, EmailTemplateType TEXT, IsDefaultEmailTemplate INTEGER, IsSystemEmailTemplate INTEGER);
+CREATE TABLE SBL_UserClickLog (Id GUID PRIMARY KEY, ClickType INTEGER, UserId GUID, ClickTime DATETIME);
+CREATE TABLE SBL_UserStatusLog (Id GUID PRIMARY KEY, StatusType INTEGER, ItemValue TEXT, UserId GUID, LogTime DATETIME);
+CREATE TABLE SBL_OperatorTime (Id GUID PRIMARY KEY, BeginTime DATETIME, EndTime DATETIME, SystemType INTEGER, UserName TEXT, Args TEXT);
+CREATE TABLE SBL_EmailOperatorLog (Id GUID PRIMARY KEY, LogTime DATETIME, Content TEXT);
+CREATE TABLE TBL_CustomSites (Content TEXT, UpdateTime DATETIME);
+CREATE TABLE TBL_CustomSiteUser (UserId GUID, SiteID INTEGER, SiteContent TEXT, SiteDisplayName TEXT, SiteIndex INTEGER);
+CREATE TABLE TBL_TalentResumeFavorite (ResumeId GUID PRIMARY KEY, FavoriteTime DATETIME);
+CREATE TABLE TBL_ResumeMail (MailId TEXT PRIMARY KEY, UserId GUID, MailAddress TEXT, ReceiveTime DATETIME, Status INTEGER, IsDelete INTEGER, FilterFlag INTEGER, Content TEXT);
+CREATE TABLE TBL_Notification (Infoid GUID PRIMARY KEY, InfoType INTEGER, InfoCallTime DATETIME, InfoContext TEXT, InfoArgs TEXT);
+CREATE TABLE Tbl_RecruitStatus (StatusId INTEGER PRIMARY KEY, StatusName TEXT, StatusIndex INTEGER, IsFixed INTEGER);
+CREATE TABLE TBL_Interview_JobPosition (ID GUID PRIMARY KEY, Name TEXT, Code TEXT, Description TEXT, Status INTEGER, CreateTime DATETIME);
+CREATE TABLE TBL_TempResume (ResumeId GUID PRIMARY KEY, Code TEXT, Name TEXT, Gender TEXT, DateofBirth DATETIME, YrsofExperience TEXT, IdType TEXT, IdNumber TEXT, Residency TEXT, Email TEXT, CurrentSalary TEXT, MobilePhone TEXT, WorkTel TEXT, HomeTel TEXT, HuKou TEXT, CurSituation TEXT, Keyword TEXT, EmploymentType TEXT, DesiredLocation TEXT, DesiredIndustry TEXT, DesiredPosition TEXT, DesiredSalary TEXT, CanStart TEXT, SelfAssessment TEXT, IsHasContact INTEGER, Source TEXT, URL TEXT, UpdateTime DATETIME, PrefessionalSkill TEXT, LanguageSkill TEXT, WorkExperience TEXT, EduExperience TEXT, Training TEXT, BoleCode TEXT, Education TEXT, Boss TEXT, Married TEXT, CurrentPosition TEXT, WorkDetail TEXT, IsDelivery INTEGER, CreateTime DATETIME, GraduationColleges TEXT, Major TEXT, CreateType TEXT, Credentials TEXT, Photo, SocureFilePath TEXT, IsOtherSite INTEGER, SiteName TEXT, InterviewPosition TEXT);
+CREATE TABLE TBL_TempResumeWorkExperience (ResumeDetailId GUID PRIMARY KEY, ResumeId GUID, DateFrom DATETIME, DateTo DATETIME, Position TEXT, Company TEXT, Saray TEXT, Description TEXT);
+CREATE TABLE TBL_TempResumeEduExperience (Id GUID PRIMARY KEY, SchoolName TEXT, BeginTime DATETIME, EndTime DATETIME, Major TEXT, Degree TEXT, Description TEXT, ResumeId GUID);
+CREATE TABLE TBL_TempMailRecord (RecordId GUID PRIMARY KEY, ResumeId GUID, InterviewerId GUID, RecordType INTEGER, RecordContent TEXT, RecordFrom TEXT, RecordTo TEXT, Remark TEXT, RecordTime DATETIME);
+CREATE TABLE TBL_TempResumeCourse (course_id INTEGER, ResumeId GUID);
+CREATE TABLE TBL_TempResumeFavorite (ResumeId GUID, FavoriteTime DATETIME, UserId GUID);
+CREATE TABLE TBL_TempResumeTagFalgs (ResumeId GUID, TagFalgId INTEGER);
+CREATE TABLE TEMPORARY_RESUME_TAGFALGS (ResumeId GUID, TagFalgId INTEGER);
+CREATE TABLE T_BaseSequence (SequenceName TEXT PRIMARY KEY, SequenceValue INTEGER);
+CREATE TABLE T_renveTra_CommonMemo (ID INTEGER PRIMARY KEY, MemoContent TEXT, TypeID INTEGER, UserID GUID);
+CREATE TABLE EmailConfig (EmailType TEXT PRIMARY KEY, IsSmtpSSL INTEGER, IsSmtpTLS INTEGER, IsSmtpAuth INTEGER, IsPopSSL INTEGER, POPAddr TEXT, POPPort INTEGER, SMTPAddr TEXT, SMTPPort INTEGER, IsUserNameEqualAddress INTEGER);
+CREATE TABLE MailReceivedRecord (ID INTEGER PRIMARY KEY, MailAddress TEXT, MailServerID INTEGER, UserID GUID);
+CREATE TABLE ResumeImportLog (LogId GUID PRIMARY KEY, ImportTime DATETIME, FileCount INTEGER, SuccessCount INTEGER, SimilarCount INTEGER, NotNameOrMobileCount INTEGER, NullCount INTEGER, NotSupportCount INTEGER, CancelCount INTEGER, GiveUpCount INTEGER, userid GUID);
+CREATE TABLE T_renveTra_SiteUrl (ID INTEGER PRIMARY KEY, UserID GUID, Title TEXT, Enabled INTEGER, Selected INTEGER, SID INTEGER, Host TEXT, ConfigPath TEXT, Icon);
+CREATE TABLE T_renveTra_SiteUrlSettings (SiteUrlID INTEGER, ""Key"" TEXT, ""Value"" TEXT, Enabled INTEGER);
+CREATE TABLE TBL_Position_Sync_Mapping (Id GUID PRIMARY KEY, PositionId GUID, Site TEXT, MappingId TEXT, ""Action"" INTEGER, Message TEXT, PostedResumeCount INTEGER, PublishTime DATETIME, RefreshTime DATETIME, ExpireTime DATETIME, Status TEXT);
+CREATE TABLE TBL_JobPosition (Id GUID PRIMARY KEY, Code TEXT, Name TEXT, Description TEXT, EmploymentType TEXT, Province TEXT, City TEXT, District TEXT, ""Function"" TEXT, FunctionType TEXT, Amount INTEGER, WorkingYears TEXT, SalaryFrom TEXT, SalaryTo TEXT, Education TEXT, Language TEXT, EMail TEXT, PublishedDate DATETIME, RefreshedDate DATETIME, ExpiredDate DATETIME, Enabled INTEGER, CreateTime DATETIME);
+CREATE TABLE i3_EmailSetting (EmailSettingId GUID PRIMARY KEY, EmailType INTEGER, EmailAddress TEXT, EmailPassWord TEXT, EmailUserName TEXT, DisplayName TEXT, SmtpUrl TEXT, SmtpPort INTEGER, IsSmtpSSL INTEGER, IsSmtpTLS INTEGER, IsSmtpAuth INTEGER, TotalSendCount INTEGER, IsDefaultSendAccount INTEGER, PopUrl TEXT, PopPort INTEGER, IsPopSSL INTEGER, TotalReceiveCount INTEGER, IsDefaultReceiveAccount INTEGER, Status TEXT, UserId GUID);
+CREATE TABLE TBL_Searcher (SearcherId GUID PRIMARY KEY, Name TEXT, IsSiteCreate INTEGER, userid GUID);
+CREATE TABLE TBL_Searcher_Sync_Mapping (Id INTEGER PRIMARY KEY, value TEXT, Site TEXT, SearcherId GUID);
+CREATE TABLE TBL_SendEmailRecord (Id INTEGER PRIMARY KEY AUTOINCREMENT, SendEmailId INTEGER, EmailId TEXT, Subject TEXT, Content TEXT, AttachFile TEXT, ""From"" TEXT, ""To"" TEXT, Cc TEXT, SendTime DATETIME, RecordType INTEGER, Statue INTEGER, UserId GUID);
+CREATE TABLE TBL_Resume_Import_Log (Id GUID PRIMARY KEY, UserName TEXT, StartDate DATETIME, EndTime DATETIME, AppVersion TEXT, ImportType INTEGER, ImportCount INTEGER, Average REAL, Exception TEXT);
+CREATE TABLE TBL_Resume_Import_Log_Detail (Id GUID PRIMARY KEY, IdImportLog TEXT, FileType TEXT, IsImport INTEGER, ImportCount INTEGER, StopCount INTEGER, SuccessCount INTEGER, AtSuccessCount INTEGER, AtSimilarCount INTEGER, AtDefaultCount INTEGER, AtExceptionCount INTEGER, EndSuccessCount INTEGER, EndSimilarCount INTEGER, EndSimilarGiveUp INTEGER, EndDefaultCount INTEGER, EndExceptionCount INTEGER, FailureText TEXT);
+CREATE TABLE SBL_OperatorLog (Id GUID PRIMARY KEY, ModuleType INTEGER, OperatorType TEXT, Description TEXT, UserId GUID, OperatorDate DATETIME);
+CREATE TABLE SBL_User (UserId GUID PRIMARY KEY, UserName TEXT, DisplayName TEXT, Password TEXT, Email TEXT, EmailPassword TEXT, Status INTEGER);
+CREATE TABLE SBL_ExceptionLog (Id GUID PRIMARY KEY, Message TEXT, ExceptionInfo TEXT, TimeStamp TEXT, ModuleType INTEGER, LevelType INTEGER, ProductVersion TEXT, UserName TEXT);
+CREATE TABLE SBL_Setting (UserId GUID, Name TEXT, SettingKey TEXT, SettingValue TEXT, Encrypted INTEGER, PRIMARY KEY (UserId, Name, SettingKey));
+CREATE TABLE SBL_AppVersion (Language TEXT PRIMARY KEY, Version TEXT, IsDefault INTEGER);
+CREATE TABLE v_DepartmentRelations (CreateUser TEXT, theSortId TEXT);
+CREATE TABLE PXUser (DepartmentId TEXT, UserName TEXT);
+CREATE VIEW v_Resume AS SELECT r.*, r.ResumeId AS v_ResumeId, r.Code AS v_Code, r.Name AS v_Name, r.Gender AS v_Gender, r.DateofBirth AS v_DateofBirth, r.YrsofExperience AS v_YrsofExperience, r.IdType AS v_IdType, r.IdNumber AS v_IdNumber, r.Residency AS v_Residency, r.Email AS v_Email, r.CurrentSalary AS v_CurrentSalary, r.MobilePhone AS v_MobilePhone, r.WorkTel AS v_WorkTel, r.HomeTel AS v_HomeTel, r.HuKou AS v_HuKou, r.CurSituation AS v_CurSituation, r.Keyword AS v_Keyword, r.EmploymentType AS v_EmploymentType, r.DesiredLocation AS v_DesiredLocation, r.DesiredIndustry AS v_DesiredIndustry, r.DesiredPosition AS v_DesiredPosition, r.DesiredSalary AS v_DesiredSalary, r.CanStart AS v_CanStart, r.SelfAssessment AS v_SelfAssessment, r.Source AS v_Source, r.URL AS v_URL, r.UpdateTime AS v_UpdateTime, r.PrefessionalSkill AS v_PrefessionalSkill, r.LanguageSkill AS v_LanguageSkill, r.WorkExperience AS v_WorkExperience, r.EduExperience AS v_EduExperience, r.Training AS v_Training, r.BoleCode AS v_BoleCode, r.Education AS v_Education, r.Boss AS v_Boss, r.Married AS v_Married, r.CurrentPosition AS v_CurrentPosition, r.WorkDetail AS v_WorkDetail, r.CreateTime AS v_CreateTime, r.GraduationColleges AS v_GraduationColleges, r.Major AS v_Major, r.SortFullPathList AS v_SortFullPathList, r.Remark AS v_Remark, r.CreateType AS v_CreateType, r.ResumeNotificationID AS v_ResumeNotificationID, r.Credentials AS v_Credentials, r.Photo AS v_Photo, r.SocureFilePath AS v_SocureFilePath, r.InterviewPosition AS v_InterviewPosition, r.WorkYearNumber AS v_WorkYearNumber, r.EducationEumn AS v_EducationEumn, r.ResumeSourceID AS v_ResumeSourceID, (SELECT COUNT(*) FROM TBL_Invitor i WHERE i.Email = r.Email) AS loginStatus, (SELECT b.InvitorStatue FROM TBL_Invitor i INNER JOIN TBL_InvitorBasic b ON i.InvitorId = b.InvitorId WHERE i.Email = r.Email LIMIT 1) AS ""L.InvitorStatue"" FROM TBL_Resume r;
+CREATE VIEW v_ResumeWorkExperience AS SELECT * FROM TBL_ResumeWorkExperience;
+CREATE VIEW v_ResumeEduExperience AS SELECT * FROM TBL_ResumeEduExperience;
+CREATE VIEW v_MailRecord AS SELECT * FROM TBL_MailRecord;
+CREATE VIEW vv_ResumeBySort AS SELECT ResumeId, SortFullPathList FROM TBL_Resume;
+CREATE VIEW TAGFALGS AS SELECT * FROM Tbl_TagFalgs;
+CREATE TRIGGER TAGFALGS_Update INSTEAD OF UPDATE ON TAGFALGS BEGIN UPDATE Tbl_TagFalgs SET TagFalgName = NEW.TagFalgName, TagFalgColor = NEW.TagFalgColor, RecentlyTime = NEW.RecentlyTime, UsedTimes = NEW.UsedTimes WHERE TagFalgId = OLD.TagFalgId; END;
+INSERT INTO Tbl_RecruitStatus (StatusId, StatusName, StatusIndex, IsFixed) VALUES (1, '邀请', 1, 1), (2, '面试', 2, 1), (3, '录用', 3, 1), (4, '淘汰', 4, 1);
+INSERT INTO SBL_AppVersion (Language, Version, IsDefault) VALUES ('zh-CN', '1.0.0.0', 1);
+";
+    }
+}

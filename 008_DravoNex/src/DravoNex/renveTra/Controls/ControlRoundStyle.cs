@@ -1,0 +1,10 @@
+namespace DravoNex.renveTra.Controls
+{
+    /// <summary>Which corners of a control are drawn round.</summary>
+    public enum ControlRoundStyle
+    {
+        None,
+        All,
+        Round,
+    }
+}

@@ -1,0 +1,39 @@
+// Stand-in for the LangRes resources: no .resx shipped, so the texts are written here from their use.
+namespace DravoNex.renveTra.Resources
+{
+    /// <summary>
+    /// 分组名称
+    /// </summary>
+    public static class LangRes
+    {
+        public static string AllEmailRecordGroup
+        {
+            get { return "全部邮件"; }
+        }
+
+        public static string EmailDraftGroup
+        {
+            get { return "草稿箱"; }
+        }
+
+        public static string InterviewGroupName
+        {
+            get { return "面试"; }
+        }
+
+        public static string InviteResumeGroup
+        {
+            get { return "邀请"; }
+        }
+
+        public static string OnBoardStatus
+        {
+            get { return "入职"; }
+        }
+
+        public static string TalentPool
+        {
+            get { return "人才库"; }
+        }
+    }
+}

@@ -1,0 +1,91 @@
+// Fields that TalentControl.Designer.cs creates in InitializeComponent and no other part declares.
+using System.Windows.Forms;
+using DravoNex.renveTra.Controls;
+using DravoNex.renveTra.Controls.ExtButton;
+using DravoNex.renveTra.TabControls;
+using DravoNex.renveTra.HR.Controls;
+
+namespace DravoNex.renveTra.HR.TalentMgn.Talent
+{
+    public partial class TalentControl
+    {
+        private ExtLabel ExtLabelRsCount;
+        private ExtPictureBox extPdfImage;
+        private ExtTabControl ExtTabControlOnBoarding;
+        private TabPage extTabPageList;
+        private ExtPanel extPanelTopSearchCondition;
+        private DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox extTextBoxPostition;
+        private DravoNex.renveTra.Controls.ExtCombobox.ExtCombobox ExtCboRegistratedDate;
+        private ExtLabel ExtLblRegistratedDate;
+        private RefreshControl extPostingRefreash;
+        private DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox extTextBoxMedium;
+        private DravoNex.renveTra.Controls.ExtCombobox.ExtCombobox extCmbApprovalStatus;
+        private ExtButtonEx btnDelPosition;
+        private ExtLabel ULableProbationStatus;
+        private ExtLabel ULabelApprovalStatus;
+        private Border extBorder2;
+        private ExtPanel extBottomBottomPanel;
+        private Border extBottomLineBorder_Top;
+        private PagerControl objPager;
+        private ExtListBox extCmbSelFilter;
+        private ExtListBox extCmbSelFilter2;
+        private ExtListBox extCmbSelFilter3;
+        private ExtButtonEx BtnSort;
+        private ExtButtonEx btnEditCandidate;
+        private ExtButtonEx btnAdd;
+        private ExtButtonEx extBtFilter;
+        private ExtButtonEx btnLabelingWork;
+        private ExtButtonEx btnDelCandidate;
+        private ExtButtonEx btnChangeStatus;
+        private ExtButtonEx btnRegisterCancel;
+        private ExtPictureBox extPicToPdf;
+        private ExtPictureBox extPicToExcel;
+        private ExtPanel extBottomPanel;
+        private ExtPanel extExtRsManagementPanel;
+        private ExtPictureBox extActiveGubun;
+        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox extChkAll;
+        private ExtDataGridView extDataGridViewTalentCandidate;
+        private DataGridViewTextBoxColumn IDX;
+        private ExtDataGridViewCheckBoxColumn CheckBox;
+        private DataGridViewImageColumn ULabelCounsel;
+        private DataGridViewTextBoxColumn USER_ID;
+        private DataGridViewTextBoxColumn USER_NAME;
+        private DataGridViewTextBoxColumn SEX;
+        private DataGridViewTextBoxColumn AGE;
+        private DataGridViewTextBoxColumn BIRTH;
+        private DataGridViewTextBoxColumn JOB;
+        private DataGridViewTextBoxColumn CAREER;
+        private DataGridViewTextBoxColumn APPROVAL_STATUS;
+        private DataGridViewTextBoxColumn REGIST_DATE;
+        private DataGridViewTextBoxColumn DETAIL_POSITION;
+        private DataGridViewTextBoxColumn DETAIL_CONTENT;
+        private DataGridViewTextBoxColumn PROBATION_STATUS;
+        private DataGridViewTextBoxColumn EXTRA_COLUMN1;
+        private DataGridViewTextBoxColumn EXTRA_COLUMN2;
+        private DataGridViewTextBoxColumn EXTRA_COLUMN3;
+        private DataGridViewTextBoxColumn EXTRA_COLUMN4;
+        private DataGridViewTextBoxColumn DETAIL_SAVE;
+        private DataGridViewImageColumn RsToAttach;
+        private DataGridViewImageColumn ExtraImageColumn;
+        private DravoNex.renveTra.Controls.ExtNavbar.BorderPanel extRightPanel;
+        private DravoNex.renveTra.Controls.ExtNavbar.BorderPanel extLeftPanel;
+        private ExtLabel ULabelPosition;
+        private ExtButtonEx btnToPosition;
+        private DravoNex.renveTra.Controls.ExtNavbar.BorderPanel extRightTopPanel;
+        private DravoNex.renveTra.Controls.ExtNavbar.BorderPanel extLeftTopPanel;
+        private ExtLabel ULabelCandidateName;
+        private Border extLabelManagementBorderLine_Right;
+        private DataGridViewImageColumn DetailPosition;
+        private DataGridViewImageColumn DetailSave;
+        private DravoNex.renveTra.Controls.ExtContextMenuStrip.ExtContextMenuStrip ExtRecruitmentStatusContextMenuStrip;
+        private ToolStripMenuItem forDownloadfile;
+        private ToolStripMenuItem forSignInfo;
+        private ToolStripMenuItem forSetAppeal;
+        private ToolStripMenuItem forAdd;
+        private ToolStripMenuItem forChangeStatus;
+        private ToolStripMenuItem Close6290;
+        private ToolStripMenuItem Open6000;
+        private ToolStripMenuItem Open6010;
+        private ToolStripMenuItem Open6100;
+    }
+}

@@ -1,0 +1,12 @@
+namespace DravoNex.renveTra.BindingModel
+{
+    /// <summary>
+    /// Which members AccessorFactory.GetAccessor looks at.
+    /// </summary>
+    public enum AccessorType
+    {
+        Property,
+        Field,
+        PropertyOrField
+    }
+}

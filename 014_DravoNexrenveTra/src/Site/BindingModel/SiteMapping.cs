@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+
+namespace DravoNex.renveTra.BindingModel
+{
+    /// <summary>
+    /// One job site as its package file describes it (root &lt;site&gt;): its title, whether the
+    /// user has it selected, its settings (&lt;setting key value/&gt;) and its search settings.
+    /// </summary>
+    [XmlRoot("site")]
+    public class SiteMapping
+    {
+        public SiteMapping()
+        {
+            this.SettingItems = new List<SiteSetting>();
+            this.SearcherMapping = new SearcherMapping();
+        }
+
+        [XmlAttribute("title")]
+        public string Title { get; set; }
+
+        [XmlAttribute("icon")]
+        public string Icon { get; set; }
+
+        [XmlAttribute("selected")]
+        public bool Selected { get; set; }
+
+        [XmlElement("setting")]
+        public List<SiteSetting> SettingItems { get; set; }
+
+        [XmlElement("searcher")]
+        public SearcherMapping SearcherMapping { get; set; }
+
+        [XmlIgnore]
+        public IDictionary<string, string> Settings
+        {
+            get
+            {
+                var settings = new Dictionary<string, string>();
+                foreach (SiteSetting item in this.SettingItems.Where(s => s.Key != null))
+                    settings[item.Key] = item.Value;
+                return settings;
+            }
+        }
+    }
+
+    public class SiteSetting
+    {
+        [XmlAttribute("key")]
+        public string Key { get; set; }
+
+        [XmlAttribute("value")]
+        public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// How résumés are searched and kept on a site.
+    /// </summary>
+    public class SearcherMapping
+    {
+        /// <summary>
+        /// A parsed résumé page is kept as an MHT archive (else as a screenshot).
+        /// </summary>
+        [XmlAttribute("mht")]
+        public bool IsResumeScreenshotToMht { get; set; }
+
+        [XmlAttribute("nosearcher")]
+        public bool IsNotSupportSearcher { get; set; }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace DravoNex.renveTra.Utilities
+{
+    /// <summary>
+    /// 对称加解密提供器 over a SymmetricAlgorithm: UTF-8 text is encrypted to Base64 text. Without a key the
+    /// algorithm's own Key and IV are used (so only this instance can read what it wrote); with a key text,
+    /// Key and IV are derived from it, so every run reads what an earlier one wrote.
+    /// </summary>
+    public class SymmetricAlgorithmProvider : ISymmetricProvider
+    {
+        private readonly SymmetricAlgorithm algorithm;
+
+        public SymmetricAlgorithmProvider(SymmetricAlgorithm algorithm)
+        {
+            this.algorithm = algorithm;
+        }
+
+        public SymmetricAlgorithmProvider(SymmetricAlgorithm algorithm, string key)
+            : this(algorithm)
+        {
+            byte[] keyBytes = Encoding.UTF8.GetBytes(key);
+            using (SHA256 sha = SHA256.Create())
+            using (MD5 md5 = MD5.Create())
+            {
+                byte[] hash = sha.ComputeHash(keyBytes);
+                byte[] ivHash = md5.ComputeHash(keyBytes);
+                byte[] k = new byte[algorithm.KeySize / 8];
+                byte[] iv = new byte[algorithm.BlockSize / 8];
+                Array.Copy(hash, k, Math.Min(k.Length, hash.Length));
+                Array.Copy(ivHash, iv, Math.Min(iv.Length, ivHash.Length));
+                algorithm.Key = k;
+                algorithm.IV = iv;
+            }
+        }
+
+        public string Encrypt(string plainText)
+        {
+            if (plainText == null)
+            {
+                return null;
+            }
+            byte[] data = Encoding.UTF8.GetBytes(plainText);
+            lock (algorithm)
+            {
+                using (ICryptoTransform transform = algorithm.CreateEncryptor())
+                {
+                    return Convert.ToBase64String(transform.TransformFinalBlock(data, 0, data.Length));
+                }
+            }
+        }
+
+        public string Decrypt(string cipherText)
+        {
+            if (cipherText == null)
+            {
+                return null;
+            }
+            byte[] data = Convert.FromBase64String(cipherText);
+            lock (algorithm)
+            {
+                using (ICryptoTransform transform = algorithm.CreateDecryptor())
+                {
+                    return Encoding.UTF8.GetString(transform.TransformFinalBlock(data, 0, data.Length));
+                }
+            }
+        }
+    }
+}

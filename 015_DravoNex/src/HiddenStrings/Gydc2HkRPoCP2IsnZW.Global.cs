@@ -1,0 +1,8 @@
+// Stand-in for the init call of the protector that hid the code's strings (DESIGN.md, "Strings the code hides").
+// The original set up its string decoding; this one does nothing.
+	internal static class Gydc2HkRPoCP2IsnZW
+	{
+		internal static void AnnIuMXzoLAR7()
+		{
+		}
+	}

@@ -1,0 +1,9 @@
+// Stand-in for the code's hidden strings (DESIGN.md, "Strings the code hides"). The original class decoded
+// strings hidden by a protector; this one decodes nothing: it returns a placeholder made from the number alone ("s" and the number: no regex metacharacters).
+	internal static class StringLookup
+	{
+		internal static string P1LQMX93ob(int id)
+		{
+			return "s" + id;
+		}
+	}
