@@ -12,6 +12,9 @@ using DravoNex.renveTra.Common;
 using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Controls.FormExt;
 using DravoNex.renveTra.CustomControl;
+using DravoNex.renveTra.Entities;
+using DravoNex.renveTra.HR.API;
+using DravoNex.renveTra.SystemSetting;
 using DravoNex.renveTra.Utilities;
 
 namespace DravoNex.renveTra
@@ -30,6 +33,16 @@ namespace DravoNex.renveTra
         public static MessageChannel Channel { get; private set; }
 
         private SystemTray systemTray;
+
+        /// <summary>
+        /// 定时让通知区插件(提醒)检查并弹出提醒
+        /// </summary>
+        private Timer notificationTimer;
+
+        /// <summary>
+        /// 由托盘菜单"退出"关闭：不再按设置最小化到托盘
+        /// </summary>
+        private bool isExiting;
         private ControlBoxItem homeBoxItem;
         private Panel homePage;
         private FlowLayoutPanel leftPanel;
@@ -55,6 +68,9 @@ namespace DravoNex.renveTra
             InitHomePage();
             InitSystemTray();
             ShowPage(this.homePage);
+            this.notificationTimer = new Timer(this.components);
+            this.notificationTimer.Interval = 60000;
+            this.notificationTimer.Tick += (sender, e) => HandleNotifications();
         }
 
         #region 公共方法
@@ -415,10 +431,19 @@ namespace DravoNex.renveTra
             this.systemTray.TipText = AddinConstant.FormTitle.mailWindowTitle;
             this.systemTray.AddContextMenuStripItem("打开主界面", "Show");
             this.systemTray.AddContextMenuStripItem("App库", "AppLibrary");
+            this.systemTray.AddContextMenuStripItem("开机启动", "RunWhenStart");
             this.systemTray.AddContextMenuStripSeparator();
             this.systemTray.AddContextMenuStripItem("重新启动", "Reboot");
             this.systemTray.AddContextMenuStripItem("退出", "Exit");
             this.systemTray.ContextMenuItemClick += new ToolStripItemClickedEventHandler(systemTray_ContextMenuItemClick);
+            this.systemTray.MenuStrip.Opening += (sender, e) =>
+            {
+                ToolStripMenuItem runWhenStart = this.systemTray.GetContextMenuStripItem("RunWhenStart");
+                if (runWhenStart != null)
+                {
+                    runWhenStart.Checked = SystemUtil.IsRunWhenStart();
+                }
+            };
         }
 
         private void systemTray_ContextMenuItemClick(object sender, ToolStripItemClickedEventArgs e)
@@ -431,6 +456,9 @@ namespace DravoNex.renveTra
                 case "AppLibrary":
                     new MainAppLibraryForm().Show();
                     break;
+                case "RunWhenStart":
+                    MainUtil.RunWhenStart(!SystemUtil.IsRunWhenStart(), SystemUtil.RunWhenStartName, Application.ExecutablePath);
+                    break;
                 case "Reboot":
                     this.systemTray.Reduction();
                     using (RebootFrm form = new RebootFrm("重新启动程序？"))
@@ -439,6 +467,7 @@ namespace DravoNex.renveTra
                     }
                     break;
                 case "Exit":
+                    this.isExiting = true;
                     this.Close();
                     break;
             }
@@ -454,6 +483,53 @@ namespace DravoNex.renveTra
                 return;
             }
             base.WndProc(ref m);
+        }
+
+        /// <summary>
+        /// 通知区插件检查提醒；弹出位置为主窗体右下角(屏幕坐标)
+        /// </summary>
+        private void HandleNotifications()
+        {
+            Point point = this.PointToScreen(new Point(this.ClientSize.Width, this.ClientSize.Height));
+            foreach (IAddinSetting.INotificationSetting notification in AddinManager.NotificationSettings)
+            {
+                try
+                {
+                    notification.Handle(point);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.Application, "Notification", ExceptionLevelEnum.Simple);
+                }
+            }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            HandleNotifications();
+            this.notificationTimer.Start();
+            // The usage figures are collected once a day in the background.
+            try
+            {
+                new UserStatusData().GetStatusDataEveryDay();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.Application, "UserStatusData", ExceptionLevelEnum.Simple);
+            }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Closing the window minimizes it to the tray when the user's setting says so.
+            if (e.CloseReason == CloseReason.UserClosing && !this.isExiting && !SystemUtil.GetIsCloseExit())
+            {
+                e.Cancel = true;
+                Minimize();
+                return;
+            }
+            base.OnFormClosing(e);
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -96,6 +96,10 @@ namespace DravoNex.renveTra.Entities
         /// <summary>
         /// 中等
         /// </summary>
-        中等
+        中等,
+        /// <summary>
+        /// GenerateAlarm
+        /// </summary>
+        GenerateAlarm
     }
 }

@@ -180,6 +180,10 @@ namespace DravoNex.renveTra.Entities
         /// <summary>
         /// 系统管理
         /// </summary>
-        系统管理
+        系统管理,
+        /// <summary>
+        /// ClientService
+        /// </summary>
+        ClientService
     }
 }

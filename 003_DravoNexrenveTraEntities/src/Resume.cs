@@ -13,6 +13,10 @@ namespace DravoNex.renveTra.Entities
         /// </summary>
         public string SortFullPathList { get; set; }
         /// <summary>
+        /// 所在分类 (未分类为 "0")
+        /// </summary>
+        public string ResumeSortId { get; set; }
+        /// <summary>
         /// 备注
         /// </summary>
         public string Remark { get; set; }
@@ -31,11 +35,11 @@ namespace DravoNex.renveTra.Entities
         /// <summary>
         /// 工作经历
         /// </summary>
-        public IList<ResumeWorkExperience> ResumeWorkExperienceList { get; set; }
+        public IList<ResumeWorkExperience> ResumeWorkExperienceList { get; set; } = new List<ResumeWorkExperience>();
         /// <summary>
         /// 教育经历
         /// </summary>
-        public IList<ResumeEduExperience> ResumeEduExperienceList { get; set; }
+        public IList<ResumeEduExperience> ResumeEduExperienceList { get; set; } = new List<ResumeEduExperience>();
         /// <summary>
         /// 沟通记录
         /// </summary>

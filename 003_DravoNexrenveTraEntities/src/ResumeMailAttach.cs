@@ -9,6 +9,14 @@ namespace DravoNex.renveTra.Entities
     public class ResumeMailAttach
     {
         /// <summary>
+        /// 邮件编号
+        /// </summary>
+        public string MailId { get; set; }
+        /// <summary>
+        /// 保存的邮件文件 (附件从中读出)
+        /// </summary>
+        public string MailPath { get; set; }
+        /// <summary>
         /// 序号
         /// </summary>
         public int AttachIndex { get; set; }

@@ -46,10 +46,6 @@ namespace DravoNex.renveTra.Entities
         /// </summary>
         Zlzp = ZhiLian,
         /// <summary>
-        /// 智联招聘
-        /// </summary>
-        Zhaopin = ZhiLian,
-        /// <summary>
         /// 前程无忧
         /// </summary>
         bj51Job,
@@ -128,6 +124,10 @@ namespace DravoNex.renveTra.Entities
         /// <summary>
         /// 个人智能
         /// </summary>
-        I3HR_PERSONALINTELLIGENCE
+        I3HR_PERSONALINTELLIGENCE,
+        /// <summary>
+        /// Zhaopin (与 ZhiLian 分开统计)
+        /// </summary>
+        Zhaopin
     }
 }

@@ -64,6 +64,10 @@ namespace DravoNex.renveTra.Entities
         /// <summary>
         /// renveTra后台
         /// </summary>
-        renveTra后台
+        renveTra后台,
+        /// <summary>
+        /// Report
+        /// </summary>
+        Report
     }
 }

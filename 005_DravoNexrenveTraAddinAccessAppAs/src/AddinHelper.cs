@@ -97,12 +97,12 @@ namespace DravoNex.renveTra.AddinAccess
             switch (appDomainType)
             {
                 case AppDomainEnumType.app:
-                    return ProcessConfig.ProcessName.DravoNex_zensaLia;
+                    return Utilities.ProcessConfig.ProcessName.DravoNex_zensaLia;
                 case AppDomainEnumType.Current:
                 case AppDomainEnumType.Client:
                 case AppDomainEnumType.Search:
                 case AppDomainEnumType.RecruitAddIn:
-                    return ProcessConfig.ProcessName.DravoNex_renveTra_Sites;
+                    return Utilities.ProcessConfig.ProcessName.DravoNex_renveTra_Sites;
                 default:
                     return null;
             }

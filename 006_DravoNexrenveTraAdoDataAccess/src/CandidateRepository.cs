@@ -308,45 +308,79 @@ namespace DravoNex.renveTra.AdoDataAccess
         /// <summary>
         /// 提醒：时间字段落在 [现在, 现在 + PreviousMinute 分钟] 内的候选人
         /// </summary>
-        private IList<Notification> GetNotifications(string sql, int PreviousMinute, NotificationType type)
+        /// <summary>
+        /// 提醒时间不晚于 现在+PreviousMinute 分钟, 且还没有提醒过的 (提醒后 SetCandidateNotification 把通知号置为 Guid.Empty)
+        /// </summary>
+        private static DataTable QueryReminders(string sql, int PreviousMinute)
+        {
+            return SQLLiteHelper.Query(sql,
+                new SQLiteParameter("@To", DbType.DateTime) { Value = DateTime.Now.AddMinutes(PreviousMinute) },
+                GuidParameter("@Empty", Guid.Empty)).Tables[0];
+        }
+
+        private static string ReminderText(DataRow dr, DateTime callTime)
+        {
+            string name = Convert.IsDBNull(dr["Name"]) ? string.Empty : dr["Name"].ToString();
+            return name + " " + callTime.ToString("yyyy-MM-dd HH:mm");
+        }
+
+        public IList<Notification> GetCandidateMemoNotification(int PreviousMinute, string username)
+        {
+            // 备忘提醒: TBL_Notification 中的备忘, 提醒窗口关闭时删除或改期
+            return new NotificationRepository().GetList(DateTime.Now.AddMinutes(PreviousMinute), NotificationType.Memo).ToList();
+        }
+
+        public IList<Notification> GetCandidateInterviewNotification(int PreviousMinute, string username)
         {
             List<Notification> list = new List<Notification>();
-            using (DataTable dt = SQLLiteHelper.Query(sql,
-                new SQLiteParameter("@Now", DbType.DateTime) { Value = DateTime.Now },
-                new SQLiteParameter("@To", DbType.DateTime) { Value = DateTime.Now.AddMinutes(PreviousMinute) }).Tables[0])
+            using (DataTable dt = QueryReminders("SELECT c.CandidateID, i.InterviewId, i.InterviewTime AS CallTime, r.Name FROM TBL_Candidate c INNER JOIN TBL_Interview i ON i.CandidateID=c.CandidateID LEFT JOIN TBL_Resume r ON c.ResumeId=r.ResumeId WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=2 AND i.InterviewTime<=@To AND (c.InterviewNotificationId IS NULL OR c.InterviewNotificationId<>@Empty) ORDER BY i.InterviewTime", PreviousMinute))
             {
                 foreach (DataRow dr in dt.Rows)
                 {
                     Notification notification = new Notification();
-                    notification.Infoid = ReadGuid(dr, "CandidateID");
-                    notification.InfoType = type;
+                    notification.Infoid = ReadGuid(dr, "InterviewId");
+                    notification.InfoType = NotificationType.Interview;
                     notification.InfoCallTime = Convert.ToDateTime(dr["CallTime"]);
-                    notification.InfoContext = Convert.IsDBNull(dr["Name"]) ? null : dr["Name"].ToString();
+                    notification.InfoContext = ReminderText(dr, notification.InfoCallTime);
                     notification.InfoArgs = new Dictionary<string, string>();
-                    notification.InfoArgs["CandidateID"] = notification.Infoid.ToString();
-                    notification.InfoArgs["BoleCode"] = Convert.IsDBNull(dr["BoleCode"]) ? null : dr["BoleCode"].ToString();
+                    notification.InfoArgs["候选人ID"] = ReadGuid(dr, "CandidateID").ToString();
+                    notification.InfoArgs["接触记录ID"] = notification.Infoid.ToString();
+                    notification.InfoArgs["立即面试属性"] = notification.InfoCallTime.ToString("yyyy-MM-dd HH:mm:ss");
+                    notification.InfoArgs["通知ID"] = notification.Infoid.ToString();
                     list.Add(notification);
                 }
             }
             return list;
         }
 
-        public IList<Notification> GetCandidateMemoNotification(int PreviousMinute, string username)
-        {
-            return GetNotifications("SELECT c.CandidateID, n.InfoCallTime AS CallTime, r.Name, r.BoleCode FROM TBL_Candidate c INNER JOIN TBL_Notification n ON c.MemoNotificationId=n.Infoid LEFT JOIN TBL_Resume r ON c.ResumeId=r.ResumeId WHERE IFNULL(c.DeleteFlag,0)=0 AND n.InfoCallTime>=@Now AND n.InfoCallTime<=@To",
-                PreviousMinute, NotificationType.Memo);
-        }
-
-        public IList<Notification> GetCandidateInterviewNotification(int PreviousMinute, string username)
-        {
-            return GetNotifications("SELECT c.CandidateID, i.InterviewTime AS CallTime, r.Name, r.BoleCode FROM TBL_Candidate c INNER JOIN TBL_Interview i ON i.CandidateID=c.CandidateID LEFT JOIN TBL_Resume r ON c.ResumeId=r.ResumeId WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=2 AND i.InterviewTime>=@Now AND i.InterviewTime<=@To",
-                PreviousMinute, NotificationType.Interview);
-        }
-
         public IList<Notification> GetCandidateEmployNotification(int PreviousMinute, string username)
         {
-            return GetNotifications("SELECT c.CandidateID, c.EmploymentTime AS CallTime, r.Name, r.BoleCode FROM TBL_Candidate c LEFT JOIN TBL_Resume r ON c.ResumeId=r.ResumeId WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=3 AND c.EmploymentTime>=@Now AND c.EmploymentTime<=@To",
-                PreviousMinute, NotificationType.Employ);
+            List<Notification> list = new List<Notification>();
+            using (DataTable dt = QueryReminders("SELECT c.CandidateID, c.EmploymentTime AS CallTime, r.Name FROM TBL_Candidate c LEFT JOIN TBL_Resume r ON c.ResumeId=r.ResumeId WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=3 AND c.EmploymentTime<=@To AND (c.MemoNotificationId IS NULL OR c.MemoNotificationId<>@Empty) ORDER BY c.EmploymentTime", PreviousMinute))
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    Notification notification = new Notification();
+                    notification.Infoid = ReadGuid(dr, "CandidateID");
+                    notification.InfoType = NotificationType.Employ;
+                    notification.InfoCallTime = Convert.ToDateTime(dr["CallTime"]);
+                    notification.InfoContext = ReminderText(dr, notification.InfoCallTime);
+                    notification.InfoArgs = new Dictionary<string, string>();
+                    notification.InfoArgs["CandidateId"] = notification.Infoid.ToString();
+                    notification.InfoArgs["计划入职时间"] = notification.InfoCallTime.ToString("yyyy-MM-dd HH:mm:ss");
+                    list.Add(notification);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 保存计划入职时间; the new date is to be reminded again, so the hire reminder's shown mark (MemoNotificationId = Guid.Empty) is cleared
+        /// </summary>
+        public void UpdateEmploymentTime(Guid candidateID, DateTime employmentTime)
+        {
+            SQLLiteHelper.ExecuteSql("UPDATE TBL_Candidate SET EmploymentTime=@EmploymentTime,MemoNotificationId=NULL WHERE CandidateID=@CandidateID",
+                new SQLiteParameter("@EmploymentTime", DbType.DateTime) { Value = employmentTime }, GuidParameter("@CandidateID", candidateID));
         }
 
         public void DeleteResumeClearCandidate(IList<Resume> resumes)

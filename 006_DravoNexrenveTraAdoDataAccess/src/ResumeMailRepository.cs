@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 namespace DravoNex.renveTra.AdoDataAccess
 {
     /// <summary>
-    /// 简历邮件库操作（TBL_ResumeMail）：邮件整体存为 JSON（Content），状态、过滤标记、删除标记、所属用户、邮箱与收取时间另存为列以便查询；
+    /// 简历邮件库操作（TBL_ResumeMail）：邮件整体（含附件）存为 JSON（Content），状态、过滤标记、删除标记、所属用户、邮箱与收信时间另存为列以便查询；
     /// 关键字在邮件内容中查找
     /// </summary>
     public class ResumeMailRepository : IResumeMailRepository
@@ -37,8 +37,8 @@ namespace DravoNex.renveTra.AdoDataAccess
             return new SQLiteParameter[] {
                 new SQLiteParameter("@MailId", DbType.String) { Value = mail.MailId },
                 new SQLiteParameter("@UserId", DbType.Guid) { Value = userid.HasValue ? (object)userid.Value : DBNull.Value },
-                new SQLiteParameter("@MailAddress", DbType.String) { Value = mailAddress },
-                new SQLiteParameter("@ReceiveTime", DbType.DateTime) { Value = DateTime.Now },
+                new SQLiteParameter("@MailAddress", DbType.String) { Value = mailAddress ?? mail.MailAddress },
+                new SQLiteParameter("@ReceiveTime", DbType.DateTime) { Value = mail.ReceiveTime == DateTime.MinValue ? DateTime.Now : mail.ReceiveTime },
                 new SQLiteParameter("@Status", DbType.Int32) { Value = mail.Status },
                 new SQLiteParameter("@IsDelete", DbType.Int32) { Value = mail.IsDelete ? 1 : 0 },
                 new SQLiteParameter("@FilterFlag", DbType.Int32) { Value = mail.FilterFlag ? 1 : 0 },

@@ -592,5 +592,21 @@ namespace DravoNex.renveTra.AdoDataAccess
             // The username is not used; every category is returned with its count.
             return GetAllResumeSortAndResumeCount();
         }
+
+        /// <summary>
+        /// 当前用户的全部目录 (个人版中用户持有全部目录)
+        /// </summary>
+        public IList<ResumeSort> GetUserAllResumeSort()
+        {
+            return GetAllResumeSort();
+        }
+
+        /// <summary>
+        /// 移动目录后, 修改简历的文件夹路径
+        /// </summary>
+        public void UpdateResumeSortFullPathWhenMoveSort(List<ResumeSort> OldHasResumeSortList, List<ResumeSort> NewHasResumeSortList)
+        {
+            new ResumeRepository().UpdateResumeSortFullPathWhenMoveSort(OldHasResumeSortList, NewHasResumeSortList);
+        }
     }
 }

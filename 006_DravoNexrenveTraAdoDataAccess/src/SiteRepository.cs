@@ -400,14 +400,14 @@ namespace DravoNex.renveTra.AdoDataAccess
         /// </summary>
         private IList<SiteSetting> _list(DataSet dataset)
         {
-            IDictionary<int, SiteSetting> dic =
-                new Dictionary<int, SiteSetting>();
+            IDictionary<Guid, SiteSetting> dic =
+                new Dictionary<Guid, SiteSetting>();
 
-            int id;
+            Guid id;
             SiteSetting siteSetting;
             foreach (DataRow dr in dataset.Tables[0].Rows)
             {
-                id = (int)dr["ID"];
+                id = (Guid)dr["ID"];
                 if (!dic.TryGetValue(id, out siteSetting))
                 {
                     siteSetting = _siteSetting(dr);

@@ -318,8 +318,8 @@ namespace DravoNex.renveTra.AdoDataAccess
 
             // generate common seach 
 
-            condition.Append(sql_SearchExperienceEdu);
-            SQLiteParameter[] parameters = Helpers.DataHelper.SetTempResumeSearchCoditions(condition, dicCondition, true);
+            condition.Append(sql_Search);
+            SQLiteParameter[] parameters = Helpers.DataHelper.SetTempResumeSearchCoditions(condition, dicCondition, false);
 
             DataSet ds;
             // A null parameter array runs the query without parameters.

@@ -329,7 +329,7 @@ values(@ResumeDetailId, @ResumeId, @DateFrom, @DateTo, @Position, @Company, @Sar
             {
                 tempResume.ResumeId = Guid.NewGuid();
             }
-            commond.Parameters.Add(new SQLiteParameter("ResumeId", tempResume.ResumeId));
+            commond.Parameters.Add(new SQLiteParameter("ResumeID", tempResume.ResumeId));
             commond.Parameters.Add(new SQLiteParameter("Code", Utilities.StaticUtility.SetValue(tempResume.Code, 100, false)));
             commond.Parameters.Add(new SQLiteParameter("Name", Utilities.StaticUtility.SetValue(tempResume.Name, 50, false)));
             commond.Parameters.Add(new SQLiteParameter("Gender", tempResume.Gender));

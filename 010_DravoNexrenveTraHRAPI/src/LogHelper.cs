@@ -28,7 +28,7 @@ namespace DravoNex.renveTra.HR.API
         /// <param name="Message"></param>
         /// <param name="Level"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteExceptionLog(Exception exception, ModuleTypeEnum ModuleType, string Message, ExceptionLevelEnum Level)
+        public static void WriteExceptionLog(Exception exception, ModuleTypeEnum ModuleType, string Message = "", ExceptionLevelEnum Level = ExceptionLevelEnum.Error)
         {
             User user = UserManager.CurrentUser;
             // The repository is resolved once on first use and cached in the static field for all

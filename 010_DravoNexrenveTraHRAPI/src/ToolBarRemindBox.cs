@@ -478,7 +478,7 @@ namespace DravoNex.renveTra.HR.API
         {
             get
             {
-                return Resource.完成_缺省;
+                return DravoNex.renveTra.Controls.Resource.完成_缺省;
             }
         }
         #endregion

@@ -5,6 +5,7 @@ using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.Entities.Keys;
 using DravoNex.renveTra.Resources;
 using DravoNex.renveTra.Utilities;
+using DravoNex.renveTra.Site.Core.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

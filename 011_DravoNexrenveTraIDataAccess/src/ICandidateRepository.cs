@@ -181,5 +181,10 @@ namespace DravoNex.renveTra.IDataAccess
         /// 获取所有的录用时间
         /// </summary>
         IList<DateTime> GetEmploymentTimes();
+
+        /// <summary>
+        /// 保存计划入职时间
+        /// </summary>
+        void UpdateEmploymentTime(Guid candidateID, DateTime employmentTime);
     }
 }

@@ -160,6 +160,20 @@ namespace DravoNex.renveTra.IDataAccess
         /// <returns>以“;”隔开的目录名称列表串</returns>
         [OperationContract]
         string GetSortNamesByFullPathList(List<string> fullPathList);
+
+        /// <summary>
+        /// 当前用户的全部目录
+        /// </summary>
+        [OperationContract]
+        IList<ResumeSort> GetUserAllResumeSort();
+
+        /// <summary>
+        /// 移动目录后, 修改简历的文件夹路径
+        /// </summary>
+        /// <param name="OldHasResumeSortList">移动前的目录</param>
+        /// <param name="NewHasResumeSortList">移动后的目录</param>
+        [OperationContract]
+        void UpdateResumeSortFullPathWhenMoveSort(List<ResumeSort> OldHasResumeSortList, List<ResumeSort> NewHasResumeSortList);
         #endregion
     }
 }

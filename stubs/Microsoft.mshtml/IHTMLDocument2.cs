@@ -8,5 +8,7 @@ namespace mshtml
         IHTMLSelectionObject selection { get; }
 
         IHTMLWindow2 parentWindow { get; }
+
+        void close();
     }
 }

@@ -24,7 +24,7 @@ namespace DravoNex.renveTra.Common
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static bool CloseSystem()
 		{
-			Process process1 = ProcessUtil.GetProcessByName(ProcessConfig.ProcessName.DravoNex_renveTra_Sites.Replace(Icpp1y2wnV2dHCursV.DMN2M8DnxIcd1nMZ6q.mUfdwyILGj(5802), ""));
+			Process process1 = ProcessUtil.GetProcessByName(Utilities.ProcessConfig.ProcessName.DravoNex_renveTra_Sites.Replace(Icpp1y2wnV2dHCursV.DMN2M8DnxIcd1nMZ6q.mUfdwyILGj(5802), ""));
 			if (process1 != null && !process1.HasExited)
 			{
 				process1.Kill();

@@ -8,6 +8,7 @@ using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.IDataAccess;
 using System.Windows.Forms;
 using DravoNex.renveTra.SystemSetting;
+using Container = DravoNex.renveTra.Utilities.Container;
 
 namespace DravoNex.renveTra.Common
 {
@@ -267,10 +268,11 @@ namespace DravoNex.renveTra.Common
         /// </summary>
         private void SaveUserStautsRecird()
         {
-            // Only the date-time key is written, using DateTime.Now.ToString() in the current
+            // The date key (read by GetStatusData) and the date-time key are written, the latter using DateTime.Now.ToString() in the current
             // culture. GetStatusData parses it back with the same culture rules.
             IDictionary<string, string> setting = new Dictionary<string, string>
             {
+                { GlobalVariables.UserDataPointLatestDate, DateTime.Now.ToShortDateString() },
                 { GlobalVariables.UserDataPointLatestDateTime, DateTime.Now.ToString() }
               
             };

@@ -52,7 +52,7 @@ namespace DravoNex.renveTra.CustomControl
             InitStyle();
 
             //获取网站接口
-            customSitesRepository = DravoNex.renveTra.Common.Container.Default.Resolve<ICustomSitesRepository>();
+            customSitesRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICustomSitesRepository>();
 
             //本控件事件
             this.MouseDown += (a, e) =>

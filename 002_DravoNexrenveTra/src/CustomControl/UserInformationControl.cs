@@ -76,7 +76,7 @@ namespace DravoNex.renveTra.CustomControl
             };
             pb_Credit.Visible = false;
             lb_Credit.Visible = false;
-            _settingRepository = Container.Default.Resolve<DravoNex.renveTra.IDataAccess.ISettingRepository>();
+            _settingRepository = Utilities.Container.Default.Resolve<DravoNex.renveTra.IDataAccess.ISettingRepository>();
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace DravoNex.renveTra.CustomControl
             }
             catch (Exception ex)
             {
-                IExceptionLogRepository repository = Container.Default.Resolve<IExceptionLogRepository>();
+                IExceptionLogRepository repository = Utilities.Container.Default.Resolve<IExceptionLogRepository>();
                 repository.LogWrite(ex, Entities.ModuleTypeEnum.Client, "跳转等级网站", Entities.ExceptionLevelEnum.中等, null);
                 MessBoxHelper.MessBoxError("提示信息", "跳转等级网站失败!");
             }

@@ -116,7 +116,7 @@ namespace DravoNex.renveTra.Login
             string md5Password = this.rememberedMd5Password ?? UserSessionRepositoryMain.GetMd5(this.txtPassword.Text);
 
             // The edition's data access is chosen before anything is read for the user.
-            Container.ReLoad(this.isEnterpriseLogin == 1);
+            Utilities.Container.ReLoad(this.isEnterpriseLogin == 1);
 
             this.Cursor = Cursors.WaitCursor;
             User user = UserSessionRepositoryMain.Login(this.UserName, md5Password);
@@ -197,7 +197,9 @@ namespace DravoNex.renveTra.Login
             this.btnLogin = new ExtButtonEx();
             this.lnkRegister = new LinkLabel();
             this.SuspendLayout();
-            int top = this.TitleHeight + 20;
+            // The controls go on the content panel, which lies over the client area below the caption.
+            this.IsToolBarVisible = false;
+            int top = 20;
 
             this.labUserName.Text = "用户名：";
             this.labUserName.TextAlign = ContentAlignment.MiddleRight;
@@ -252,17 +254,17 @@ namespace DravoNex.renveTra.Login
             this.lnkRegister.Size = new Size(100, 20);
             this.lnkRegister.TabIndex = 5;
 
-            this.Controls.Add(this.labUserName);
-            this.Controls.Add(this.txtUserName);
-            this.Controls.Add(this.labPassword);
-            this.Controls.Add(this.txtPassword);
-            this.Controls.Add(this.chkRemember);
-            this.Controls.Add(this.chkAutoLogin);
-            this.Controls.Add(this.labTip);
-            this.Controls.Add(this.btnLogin);
-            this.Controls.Add(this.lnkRegister);
+            this.ContentPanel.Controls.Add(this.labUserName);
+            this.ContentPanel.Controls.Add(this.txtUserName);
+            this.ContentPanel.Controls.Add(this.labPassword);
+            this.ContentPanel.Controls.Add(this.txtPassword);
+            this.ContentPanel.Controls.Add(this.chkRemember);
+            this.ContentPanel.Controls.Add(this.chkAutoLogin);
+            this.ContentPanel.Controls.Add(this.labTip);
+            this.ContentPanel.Controls.Add(this.btnLogin);
+            this.ContentPanel.Controls.Add(this.lnkRegister);
             this.AcceptButton = this.btnLogin;
-            this.ClientSize = new Size(460, top + 190);
+            this.ClientSize = new Size(460, this.TitleHeight + top + 190);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ShowInTaskbar = true;
             this.Text = "用户登录";

@@ -63,7 +63,9 @@ namespace DravoNex.renveTra.Register
             this.btnOk = new ExtButtonEx();
             this.btnCancel = new ExtButtonEx();
             this.SuspendLayout();
-            int top = this.TitleHeight + 20;
+            // The controls go on the content panel, which lies over the client area below the caption.
+            this.IsToolBarVisible = false;
+            int top = 20;
 
             this.labInfo.Text = "请输入您的注册邮箱完成快速激活：";
             this.labInfo.Location = new Point(30, top);
@@ -90,14 +92,14 @@ namespace DravoNex.renveTra.Register
             this.btnCancel.Location = new Point(290, top + 90);
             this.btnCancel.Size = new Size(100, 30);
 
-            this.Controls.Add(this.labInfo);
-            this.Controls.Add(this.txtEmail);
-            this.Controls.Add(this.labTip);
-            this.Controls.Add(this.btnOk);
-            this.Controls.Add(this.btnCancel);
+            this.ContentPanel.Controls.Add(this.labInfo);
+            this.ContentPanel.Controls.Add(this.txtEmail);
+            this.ContentPanel.Controls.Add(this.labTip);
+            this.ContentPanel.Controls.Add(this.btnOk);
+            this.ContentPanel.Controls.Add(this.btnCancel);
             this.AcceptButton = this.btnOk;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(420, top + 140);
+            this.ClientSize = new Size(420, this.TitleHeight + top + 140);
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "快速激活";
             this.Name = "RegisterInputEmailForm";

@@ -157,7 +157,7 @@ namespace DravoNex.renveTra.Register
         private ExtLabel labTitle;
         private ExtPanel panRight;
         private ExtPanel panTextBoxEdit;
-        private ExtTextBox.ExtTextBox txtEmail;
+        private Controls.ExtTextBox.ExtTextBox txtEmail;
         private ExtButtonEx btnSave;
         private FlowLayoutPanel panLabShow;
         private Label labSpace;
@@ -168,7 +168,7 @@ namespace DravoNex.renveTra.Register
 
         private void InitializeComponent()
         {
-            components = new Container();
+            components = new System.ComponentModel.Container();
             panLeft = new ExtPanel();
             labTitle = new ExtLabel(components);
             panRight = new ExtPanel();
@@ -179,7 +179,7 @@ namespace DravoNex.renveTra.Register
             panTextBoxEdit = new ExtPanel();
             labTip = new Label();
             picTip = new PictureBox();
-            txtEmail = new ExtTextBox.ExtTextBox();
+            txtEmail = new Controls.ExtTextBox.ExtTextBox();
             btnSave = new ExtButtonEx();
             panLeft.SuspendLayout();
             panRight.SuspendLayout();

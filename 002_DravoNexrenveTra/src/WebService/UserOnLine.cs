@@ -1,5 +1,6 @@
-// A stand-in for the user level web service: there is no server here, so no level is answered
-// (callers then show the default level).
+// A stand-in for the user level web service: there is no server here, so it answers the level the
+// signed-in user already has, with no stars, moons, suns or credits and no member group.
+using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.Entities.Interactive;
 
 namespace DravoNex.renveTra.WebService
@@ -10,11 +11,14 @@ namespace DravoNex.renveTra.WebService
     public static class UserOnLine
     {
         /// <summary>
-        /// 当前用户的等级；取不到时为 null
+        /// 当前用户的等级
         /// </summary>
         public static LevelResult GetUserLevel()
         {
-            return null;
+            LevelResult result = new LevelResult();
+            result.level = UserManager.CurrentUser == null ? 0 : UserManager.CurrentUser.Level;
+            result.group = string.Empty;
+            return result;
         }
     }
 }

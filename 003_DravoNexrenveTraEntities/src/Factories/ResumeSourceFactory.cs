@@ -72,7 +72,8 @@ namespace DravoNex.renveTra.Entities.Factories
                 { ResumeSource.Wallstreetcn, "Wallstreetcn" },
                 { ResumeSource.JinangWant, "JNWANT" },
                 { ResumeSource.EnterpriseAccountsYjbys, "Yjbys" },
-                { ResumeSource.TalentResumeLibraryDay, "TalentResumeLibraryDay" }
+                { ResumeSource.TalentResumeLibraryDay, "TalentResumeLibraryDay" },
+                { ResumeSource.Zhaopin, "Zhaopin" }
             };
 
             /// <summary>

@@ -230,7 +230,33 @@ namespace DravoNex.renveTra.DataHelper
                     {
                         parm.Value = DBNull.Value;
                     }
+                    MatchParameterName(cmdText, parm);
                     cmd.Parameters.Add(parm);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 参数名与语句中的占位符只差大小写时，改用占位符的写法（此版本的 System.Data.SQLite 按大小写区分参数名）
+        /// </summary>
+        private static void MatchParameterName(string cmdText, SQLiteParameter parm)
+        {
+            if (string.IsNullOrEmpty(parm.ParameterName) || string.IsNullOrEmpty(cmdText))
+            {
+                return;
+            }
+            string name = parm.ParameterName.TrimStart('@', ':', '$');
+            foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(cmdText, @"[@:$](\w+)"))
+            {
+                string placeholder = match.Groups[1].Value;
+                if (placeholder == name)
+                {
+                    return;
+                }
+                if (string.Equals(placeholder, name, StringComparison.OrdinalIgnoreCase))
+                {
+                    parm.ParameterName = match.Value;
+                    return;
                 }
             }
         }

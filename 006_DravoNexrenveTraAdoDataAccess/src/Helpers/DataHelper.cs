@@ -209,7 +209,7 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
 
         /// <summary>
         /// 按条件字典生成临时简历查询条件（参数化）。
-        /// 键 "StrIntInCondition"/"Code"：逗号分隔的编码；"Xxx_Equal"、"Xxx_NotEqual"、"Xxx_Like"：对列 Xxx 的比较；其余键：列等于值。
+        /// 键 "ResumeId"：逗号分隔的简历 ID；"StrIntInCondition"/"Code"：逗号分隔的编码；"Xxx_Equal"、"Xxx_NotEqual"、"Xxx_Like"：对列 Xxx 的比较；"creatoruserid"/"OwnerId_Equal"：收藏者；"SearchResultSource_Equal"/"_NotEqual"：简历来源（创建方式）；"direct"：是否投递；其余键：列等于值。
         /// </summary>
         /// <param name="sql">条件追加到此</param>
         /// <param name="dicCondition">条件</param>
@@ -219,6 +219,8 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
         {
             List<SQLiteParameter> parameters = new List<SQLiteParameter>();
             List<string> conditions = new List<string>();
+            // 接在临时简历查询（表别名 resume）之后时，列名前加别名
+            string prefix = hasWhere ? "" : "resume.";
             if (dicCondition != null)
             {
                 int index = 0;
@@ -228,9 +230,26 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
                     {
                         continue;
                     }
+                    if (pair.Key == "ResumeId")
+                    {
+                        List<string> ids = SplitToList(pair.Value.ToString().Replace("'", ""));
+                        if (ids.Count == 0)
+                        {
+                            continue;
+                        }
+                        List<string> idNames = new List<string>();
+                        foreach (string id in ids)
+                        {
+                            string name = "@id" + index++;
+                            idNames.Add(name);
+                            parameters.Add(new SQLiteParameter(name, DbType.Guid) { Value = new Guid(id) });
+                        }
+                        conditions.Add(prefix + "ResumeId IN (" + string.Join(",", idNames) + ")");
+                        continue;
+                    }
                     if (pair.Key == "StrIntInCondition" || pair.Key == "Code")
                     {
-                        List<string> codes = SplitToList(pair.Value.ToString());
+                        List<string> codes = SplitToList(pair.Value.ToString().Replace("'", ""));
                         if (codes.Count == 0)
                         {
                             continue;
@@ -242,12 +261,36 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
                             names.Add(name);
                             parameters.Add(new SQLiteParameter(name, code.Trim()));
                         }
-                        conditions.Add("Code IN (" + string.Join(",", names) + ")");
+                        conditions.Add(prefix + "Code IN (" + string.Join(",", names) + ")");
                         continue;
                     }
                     string column = pair.Key;
                     string op = "=";
                     object value = pair.Value;
+                    if (column == "creatoruserid" || column == "OwnerId_Equal")
+                    {
+                        // 收藏者（收藏表别名 favorite）
+                        string name = "@p" + index++;
+                        conditions.Add("favorite.UserId = " + name);
+                        parameters.Add(new SQLiteParameter(name, DbType.Guid) { Value = value });
+                        continue;
+                    }
+                    if (column == "SearchResultSource_Equal" || column == "SearchResultSource_NotEqual")
+                    {
+                        // 简历的来源 (如 "Email": 邮件导入) 是其创建方式 CreateType, 存为 ResumeCreateType 的数值
+                        string name = "@p" + index++;
+                        int createType = (int)(ResumeCreateType)Enum.Parse(typeof(ResumeCreateType), value.ToString(), true);
+                        conditions.Add(column == "SearchResultSource_Equal"
+                            ? prefix + "CreateType = " + name
+                            : "(" + prefix + "CreateType IS NULL OR " + prefix + "CreateType <> " + name + ")");
+                        parameters.Add(new SQLiteParameter(name, DbType.Int32) { Value = createType });
+                        continue;
+                    }
+                    if (column == "direct")
+                    {
+                        // 是否为投递的简历
+                        column = "IsDelivery";
+                    }
                     if (column.EndsWith("_NotEqual"))
                     {
                         column = column.Substring(0, column.Length - "_NotEqual".Length);
@@ -268,7 +311,7 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
                         continue;
                     }
                     string parameterName = "@p" + index++;
-                    conditions.Add(column + " " + op + " " + parameterName);
+                    conditions.Add((column.Contains(".") ? "" : prefix) + column + " " + op + " " + parameterName);
                     parameters.Add(new SQLiteParameter(parameterName, value is Guid ? value.ToString() : value));
                 }
             }

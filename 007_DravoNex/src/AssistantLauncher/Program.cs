@@ -64,7 +64,7 @@ namespace AssistantLauncher
         {
             // Logged with an empty user name if nobody is signed in at exit.
             string userName = UserManager.CurrentUser == null ? string.Empty : UserManager.CurrentUser.UserName;
-            IOperatorTimeLogRepository op = Factory.LogFactory.GetApplicationOperatorTimeLog();
+            IOperatorTimeLogRepository op = DravoNex.renveTra.AdoDataAccess.Factory.LogFactory.GetApplicationOperatorTimeLog();
             op.WriteOperatorTime(on_duty_time, SystemTypeEnum.Report, userName);
         }
     }

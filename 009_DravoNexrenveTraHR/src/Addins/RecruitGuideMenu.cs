@@ -10,7 +10,7 @@ using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.HR.TalentMgn.Interview;
 using System.Drawing;
 using DravoNex.renveTra.IDataAccess;
-using DravoNex.renveTra.AddinAccess.UserManager;
+using DravoNex.renveTra.AddinAccess.Controls;
 using DravoNex.renveTra.Entities;
 
 namespace DravoNex.renveTra.HR.Addins

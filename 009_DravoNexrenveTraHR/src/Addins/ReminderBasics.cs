@@ -91,7 +91,7 @@ namespace DravoNex.renveTra.HR.Addins
             }
             if (HRSubSysManager.HRAppInstance.ReminderSetting.EnableJoin)
             {
-                toReturn.AddRange(candidateManager.GetCandidateEmployNotification(HRSubSysManager.HRAppInstance.ReminderSetting.AheadHourJoin, UserManager.CurrentUser.UserName));
+                toReturn.AddRange(candidateManager.GetCandidateEmployNotification(HRSubSysManager.HRAppInstance.ReminderSetting.AheadHourJoin * 60, UserManager.CurrentUser.UserName));
             }
 
             toReturn.AddRange(candidateManager.GetCandidateMemoNotification(1, UserManager.CurrentUser.UserName));

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 
 using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.AddinAccess.Controls;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.AddinAccess.IAddinSetting;
 using DravoNex.renveTra.AddinAccess.AddinItem;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.AddinAccess.Controls;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.AddinAccess.IAddinSetting;
 using DravoNex.renveTra.AddinAccess.AddinItem;

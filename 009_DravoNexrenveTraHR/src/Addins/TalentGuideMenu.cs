@@ -3,12 +3,12 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.AddinAccess.Controls;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.AddinAccess.IAddinSetting;
 using DravoNex.renveTra.AddinAccess.AddinItem;
 using DravoNex.renveTra.Resources;
 using DravoNex.renveTra.Utilities;
-using DravoNex.renveTra.HR.Resume;
 using DravoNex.renveTra.HR.TalentMgn.Talent;
 
 namespace DravoNex.renveTra.HR.Addins

@@ -89,7 +89,7 @@ public static class ResumeDetailParser
 								// the home phone, and is left empty if both are missing.
 								resume2.MobilePhone = ((!string.IsNullOrEmpty(resume2.WorkTel)) ? resume2.WorkTel : ((!string.IsNullOrEmpty(resume2.HomeTel)) ? resume2.HomeTel : ""));
 							}
-							resume = ResumeHelper.CanvertToResume(resume2);
+							resume = DravoNex.renveTra.HR.API.ResumeHelper.CanvertToResume(resume2);
 							resume.URL = filePath;
 							resume.CreateType = ResumeCreateType.NOJavaScript;
 							// Keeps a parsed update time and uses the current time only when none
@@ -707,7 +707,7 @@ public static class ResumeDetailParser
 				{
 					// When a "工作年限" label is present, a fixed resource text is stored instead of a
 					// number.
-					resume.YrsofExperience = Resources.Resume_ExaminationPeriod;
+					resume.YrsofExperience = DravoNex.Properties.Resources.Resume_ExaminationPeriod;
 				}
 			}
 		}

@@ -499,7 +499,7 @@ namespace DravoNex.renveTra.HR.Controls
 
         private void InitializeComponent()
         {
-            this.components = new Container();
+            this.components = new System.ComponentModel.Container();
             this._boxFileIcon = new ExtPictureBox();
             this._textBoxAttachName = new ExtLabel(this.components);
             this._btnAnalyse = new ExtButtonEx();

@@ -430,9 +430,9 @@ namespace DravoNex.renveTra.HR.Controls
                 string strReg3 = GetString(strReg2);
                 if (candidateGuid != null && candidateGuid.Count > 0)
                 {
-                    candidateGuid = candidateGuid.Cast<Candidate>().OrderBy(e => e.CreateTime).ToList();
+                    candidateGuid = candidateGuid.Cast<Entities.Candidate>().OrderBy(e => e.CreateTime).ToList();
                     int workIdx = 0;
-                    foreach (Candidate candidate in candidateGuid)
+                    foreach (Entities.Candidate candidate in candidateGuid)
                     {
                         candidateInterview = candidate.CandidateInterviews;
                         if (candidateInterview != null && candidateInterview.Count > 0)

@@ -26,7 +26,7 @@ namespace DravoNex.renveTra.HR.Controls
         /// Holds every candidate for the selected date. The grid shows only one page of it at a
         /// time.
         /// </summary>
-        public List<Candidate> result;
+        public List<Entities.Candidate> result;
         public EventHandler ReferNumber;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -89,7 +89,7 @@ namespace DravoNex.renveTra.HR.Controls
         {
             if (e.RowIndex >= 0)
             {
-                Candidate c = this.ExtDataGridView1.Rows[e.RowIndex].DataBoundItem as Candidate;
+                Entities.Candidate c = this.ExtDataGridView1.Rows[e.RowIndex].DataBoundItem as Entities.Candidate;
                 if (c != null)
                 {
                     // Values are matched to columns by position, not by DataPropertyName.
@@ -152,7 +152,7 @@ namespace DravoNex.renveTra.HR.Controls
         private void BindCandidate(int pageIndex, int pageSize)
         {
             int recordCount = 0;
-            IList<Candidate> cottected = GetCollectedCadidate(pageIndex, pageSize, out recordCount);
+            IList<Entities.Candidate> cottected = GetCollectedCadidate(pageIndex, pageSize, out recordCount);
             // Page count rounds up so a partial last page still counts: 12 records at 5 per page
             // give 12 / 5 = 2, plus 1 for the remainder 2, so 3 pages. Zero records give 0 pages.
             PagerControl.PageCount = recordCount / pageSize + (recordCount % pageSize == 0 ? 0 : 1);
@@ -169,7 +169,7 @@ namespace DravoNex.renveTra.HR.Controls
         /// 获取当前页的人员集合
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private IList<Candidate> GetCollectedCadidate(int pIndex, int pSize, out int recordCount)
+        private IList<Entities.Candidate> GetCollectedCadidate(int pIndex, int pSize, out int recordCount)
         {
             // recordCount is the whole list's size, not the page's, so the pager can compute the
             // total page count.
@@ -189,7 +189,7 @@ namespace DravoNex.renveTra.HR.Controls
             {
                 // Reads the selected row instead of e.RowIndex. This relies on FullRowSelect with
                 // MultiSelect off, so the clicked row is the single selected one.
-                Candidate c = this.ExtDataGridView1.SelectedRows[0].DataBoundItem as Candidate;
+                Entities.Candidate c = this.ExtDataGridView1.SelectedRows[0].DataBoundItem as Entities.Candidate;
                 // Work experience is fetched on click, just before the resume is opened, and
                 // stored on the resume object.
                 c.Resume.ResumeWorkExperienceList = (IList<ResumeWorkExperience>)resumeRepository.GetResumeWorkExperience(c.Resume);

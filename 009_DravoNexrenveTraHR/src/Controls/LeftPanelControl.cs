@@ -126,7 +126,7 @@ namespace DravoNex.renveTra.HR.Controls
         public LeftPanelControl()
         {
             InitializeComponent();
-            Util.ChangeBackGroundByMouseAct(deleteBox, ResV2.删除_缺省, ResV2.删除_鼠标经过, ResV2.删除_鼠标按下);
+            DravoNex.renveTra.Controls.Util.ChangeBackGroundByMouseAct(deleteBox, ResV2.删除_缺省, ResV2.删除_鼠标经过, ResV2.删除_鼠标按下);
 
             _initFormStyle();
         }

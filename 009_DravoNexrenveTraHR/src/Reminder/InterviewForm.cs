@@ -34,8 +34,8 @@ namespace DravoNex.renveTra.HR.Reminder {
         /// 构造函数
         /// </summary>
         public InterviewForm() {
-            NotificationDataAccess = Container.Default.Resolve<INotificationRepository>();
-            CandidateDataAccess = Container.Default.Resolve<ICandidateRepository>();
+            NotificationDataAccess = DravoNex.renveTra.Utilities.Container.Default.Resolve<INotificationRepository>();
+            CandidateDataAccess = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
             cachingInfoNotificationList = new List<DravoNexNotification>();
             allCandidates = new List<DravoNexCandidate>();
             notificationlList = new List<DravoNexNotification>();

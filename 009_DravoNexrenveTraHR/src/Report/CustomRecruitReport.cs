@@ -66,7 +66,7 @@ namespace DravoNex.renveTra.HR.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private DateTime GetEndOfDay(DateTime date)
         {
-            return Convert.ToDateTime(date.ToShortDateString() + "");
+            return Convert.ToDateTime(date.ToShortDateString() + " 23:59:59");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,7 @@
 using DravoNex.renveTra.Controls;
+using ExtCheckBox = DravoNex.renveTra.Controls.ExtCheckBox;
 using DravoNex.renveTra.Entities;
-using DravoNex.renveTra.Entities.Factories.ResumeSourceFactory;
+using static DravoNex.renveTra.Entities.Factories.ResumeSourceFactory;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.Controls;
 using System;

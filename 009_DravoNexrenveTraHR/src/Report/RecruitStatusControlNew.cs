@@ -9,7 +9,6 @@ using DravoNex.renveTra.AdoDataAccess.Factory;
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.Controls;
-using DravoNex.renveTra.Controls.ExtComboBox;
 using System.Drawing;
 using System.Timers;
 
@@ -35,8 +34,8 @@ namespace DravoNex.renveTra.HR.Report
         public RecruitStatusControlNew()
         {
             InitializeComponent();
-            reportNewRepository = Container.Default.Resolve<IReportNewRepository>();
-            _recruitStatusRepository = Container.Default.Resolve<IRecruitStatusRepository>();
+            reportNewRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IReportNewRepository>();
+            _recruitStatusRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IRecruitStatusRepository>();
 
             SetControlDoubleBuffered();
 

@@ -77,7 +77,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
             {
                 // The repository is resolved on the first import and then reused for every later
                 // import from this control.
-                _talentRepository = DravoNex.renveTra.AdoDataAccess.Factory.Container.Default.Resolve<DravoNex.renveTra.IDataAccess.ITalentRepository>();
+                _talentRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<DravoNex.renveTra.IDataAccess.ITalentRepository>();
             }
 
             try

@@ -156,9 +156,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
             extLabel3.Text = e.Subject;
             extLabel4.Text = e.From;
             extLabel5.Text = e.To;
-            // SendTime must have a value, because .Value throws on an empty nullable before the
-            // body and attachments are loaded.
-            extLabel6.Text = e.SendTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
+            extLabel6.Text = e.SendTime.ToString("yyyy-MM-dd HH:mm:ss");
             htmlEditor.DocumentText = e.Content;
             CreateAttachFile(e);
         }
@@ -367,7 +365,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
                 if (emailSettingRepository == null)
                 {
                     // The repository is resolved on first use and then reused for later sends.
-                    emailSettingRepository = Container.Default.Resolve<IEmailSettingRepository>();
+                    emailSettingRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IEmailSettingRepository>();
                 }
 
                 #region 邮件发送
@@ -396,9 +394,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
                     MessBoxHelper.MessBoxWarning("没有邮件可用", "请先设置可用的邮箱okkkk!");
                     return;
                 }
-                // RecordType must have a value. An empty value throws here and ends in the generic
-                // failure message.
-                var sendEmailType = (EnumSendEmailType)currentEmailRecord.RecordType.Value;
+                var sendEmailType = (EnumSendEmailType)currentEmailRecord.RecordType;
                 var mailMessages = new List<SendMailMessage>();
 
                 #region 发送一封
@@ -1142,7 +1138,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
             this.Name = "SendEmailDetailForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.StateBarHeight = 6;
-            this.StateBarType = FormExt.StateBarType.Normal;
+            this.StateBarType = DravoNex.renveTra.Controls.FormExt.StateBarType.Normal;
             this.Text = "邮件详情";
             this.Load += new System.EventHandler(this.SendEmailDetailForm_Load);
             this.ContentPanel.ResumeLayout(false);

@@ -118,7 +118,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
             }
             catch (Exception ex)
             {
-                MessBoxHelper.MessBoxCatchException(ex.Message, null);
+                MessBoxHelper.MessBoxCatchException(ex.Message, (Exception)null);
             }
         }
 
@@ -326,7 +326,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
             this.curQuery = GetCurQuery();
             //获取结果集和总记录数
             int sumResultCount = 0;
-            this.EmailList = repository.Get(curQuery, pageIndex, pageRecord, true, ref sumResultCount);
+            this.EmailList = repository.Get(curQuery, pageIndex, pageRecord, true, out sumResultCount);
             //设置分页控制条的总页数
             LoadDataGridView(this.EmailList, sumResultCount, isSearch, isPage);
         }

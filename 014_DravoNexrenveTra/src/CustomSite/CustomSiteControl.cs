@@ -10,7 +10,6 @@ using DravoNex.renveTra.HR.API.OnLineModule;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.Util;
 using DravoNex.renveTra.Utilities;
-using DravoNex.renveTra.ZhilianConfigCore;
 using DravoNex.renveTra.Entities.Interactive;
 using System.IO;
 using DravoNex.renveTra.IDataAccess;
@@ -181,7 +180,7 @@ namespace DravoNex.renveTra.CustomSite
                 c.MouseLeave += new EventHandler(CommonItemControl_MouseLeave);
             }
 
-            _customSitesRepository = Container.Default.Resolve < DravoNex.renveTra.IDataAccess.ICustomSitesRepository>();
+            _customSitesRepository = Utilities.Container.Default.Resolve < DravoNex.renveTra.IDataAccess.ICustomSitesRepository>();
 
             // The button text doubles as the added flag: btnLogin_Click compares against "已添加", so
             // both strings must stay identical.

@@ -89,7 +89,7 @@ namespace DravoNex.renveTra.CustomSite
             searchTextBox.LostFocus += SearchTextBox_LostFocus;
             searchTextBox.ForeColor = Color.FromArgb(153, 153, 153);
             searchTextBox.Text = SearchHintText;
-            Icon = Controls.Resource.三茅招聘;
+            Icon = DravoNex.renveTra.Controls.Resource.三茅招聘;
 
             searchPictureBox.Image = ResV3.在线简历_搜索_禁用76x30;
             searchPictureBox.NormolImage = ResV3.在线简历_搜索76x30;
@@ -102,7 +102,7 @@ namespace DravoNex.renveTra.CustomSite
             clearPictureBox.Image = ResV3.在线简历_关闭15x15;
             clearPictureBox.Visible = false;
             resetButton.Visible = false;
-            _customSitesRepository = global::DravoNex.renveTra.AdoDataAccess.Factory.Container.Default.Resolve<ICustomSitesRepository>();
+            _customSitesRepository = global::DravoNex.renveTra.Utilities.Container.Default.Resolve<ICustomSitesRepository>();
 
             // Owners are notified only if a site was added during this session; both add handlers
             // set the flag.
@@ -311,7 +311,7 @@ namespace DravoNex.renveTra.CustomSite
             if (sites == null || sites.Count() == 0)
                 {
                 _noData = true;
-                var pictureBox = new PictureBox() {Image = Controls.Resource.操作信息56x56, Size = Controls.Resource.操作信息56x56.Size};
+                var pictureBox = new PictureBox() {Image = DravoNex.renveTra.Controls.Resource.操作信息56x56, Size = DravoNex.renveTra.Controls.Resource.操作信息56x56.Size};
                 var margin = new Padding(0, 24, 0, 0);
                 var fisLabel =
                     new Label()

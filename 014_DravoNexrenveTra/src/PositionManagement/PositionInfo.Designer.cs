@@ -13,7 +13,7 @@ namespace DravoNex.renveTra.PositionManagement
         private ExtPanel pnlBottom;
         private ExtPanel pnlContent;
         private ExtLabel lblProjectTitle_Attention;
-        private ExtTextBox.ExtTextBox txb_ProjectTitle;
+        private Controls.ExtTextBox.ExtTextBox txb_ProjectTitle;
         private ExtLabel lblProjectTitle;
         private ExtLabel lblProjectContent;
         private FlowLayoutPanel flpSiteContainer;
@@ -22,7 +22,7 @@ namespace DravoNex.renveTra.PositionManagement
         private ExtLabel lblSelectSite;
         private ExtButtonEx btnSubmit;
         private ToolTip toolTip;
-        private ExtCheckBox.ExtCheckBox chkEnableFeedBack;
+        private Controls.ExtCheckBox.ExtCheckBox chkEnableFeedBack;
         private ExtHtmlEditor html_ProjectContent;
         private ExtLabel lblTitleHint;
 
@@ -44,13 +44,13 @@ namespace DravoNex.renveTra.PositionManagement
             this.errorProvider_Prompt = new ErrorProvider(this.components);
             this.pnlBottom = new ExtPanel();
             this.btnSubmit = new ExtButtonEx();
-            this.chkEnableFeedBack = new ExtCheckBox.ExtCheckBox();
+            this.chkEnableFeedBack = new Controls.ExtCheckBox.ExtCheckBox();
             this.lblTitleHint = new ExtLabel(this.components);
             this.lblProjectContent = new ExtLabel(this.components);
             this.pnlContent = new ExtPanel();
             this.html_ProjectContent = new ExtHtmlEditor();
             this.lblProjectTitle_Attention = new ExtLabel(this.components);
-            this.txb_ProjectTitle = new ExtTextBox.ExtTextBox();
+            this.txb_ProjectTitle = new Controls.ExtTextBox.ExtTextBox();
             this.lblProjectTitle = new ExtLabel(this.components);
             this.flpSiteContainer = new FlowLayoutPanel();
             this.flpSite = new ExtFlowLayoutPanel();

@@ -38,7 +38,7 @@ namespace DravoNex.renveTra.PositionManagement
         /// </summary>
         public PositionInfo()
         {
-            reverseMarketingRepository = Container.Default.Resolve<IPositionRepository>();
+            reverseMarketingRepository = Utilities.Container.Default.Resolve<IPositionRepository>();
             InitializeComponent();
 
             IsChangeToolBarTypeBoxVisible = false;
@@ -59,7 +59,7 @@ namespace DravoNex.renveTra.PositionManagement
 
                 if (controlItem == null)
                 {
-                    controlItem = new ExtCheckBox.ExtCheckBox();
+                    controlItem = new Controls.ExtCheckBox.ExtCheckBox();
                     controlItem.Padding = new Padding(0, 8, 0, 8);
                     controlItem.Text = site.Title;
                     controlItem.Name = site.Title;
@@ -251,7 +251,7 @@ namespace DravoNex.renveTra.PositionManagement
 
             if (chkEnableFeedBack.Checked)
             {
-                var interviewJobRepository = Container.Default.Resolve<IInterviewJobPositionRepository>();
+                var interviewJobRepository = Utilities.Container.Default.Resolve<IInterviewJobPositionRepository>();
                 // The lookup uses the untrimmed title. Only the first match is updated, and
                 // CreateTime is reset on update as well.
                 var existItems = interviewJobRepository.GetPositionByCondition(txb_ProjectTitle.Text).ToList();

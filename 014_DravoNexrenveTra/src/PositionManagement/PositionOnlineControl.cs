@@ -252,7 +252,7 @@ namespace DravoNex.renveTra.PositionManagement
             CheckBox checkBox = flowLayoutPanelSites.Controls.Cast<CheckBox>().FirstOrDefault(o => o.Name == site.Title);
             if (checkBox == null)
             {
-                checkBox = new ExtCheckBox.ExtCheckBox();
+                checkBox = new Controls.ExtCheckBox.ExtCheckBox();
                 checkBox.Padding = new Padding(0, 8, 0, 0);
                 checkBox.Text = site.Title;
                 checkBox.Name = site.Title;

@@ -76,7 +76,7 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             this.Activate();
             mpibx.Image = ResV3.在线简历_问号16x16;
-            this.pictureBox1.Image = Controls.Resource.操作完成56x56;
+            this.pictureBox1.Image = DravoNex.renveTra.Controls.Resource.操作完成56x56;
             ExtToolTip tt = new ExtToolTip();
             tt.SetToolTip(mpibx, "快速勾选最近使用的职位标签，最多显示3个标签");
             this.Text = _caption;
@@ -85,7 +85,7 @@ namespace DravoNex.renveTra.ResumeManagement
             // Resolved lazily; the new-tag handler also uses this instance, so it must be set
             // before that handler is wired below.
             if (resumeAccess == null)
-                resumeAccess = Container.Default.Resolve<IResumeTagRepository>();
+                resumeAccess = Utilities.Container.Default.Resolve<IResumeTagRepository>();
 
             this.LatestFlags = resumeAccess.GetLatestResumeTagList(3);
 
@@ -191,7 +191,7 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             // Resolved only when saving, so the dialog can close without touching this repository.
             if (resumetagsAccess == null)
-                resumetagsAccess = Container.Default.Resolve<ITempResumeTagFalgsRepository>();
+                resumetagsAccess = Utilities.Container.Default.Resolve<ITempResumeTagFalgsRepository>();
 
             IList<TagFalgs> flags = colorTagComboBox1.ListSelectedTagFlags;
             // With no tag selected nothing is saved and no success message appears, but the form

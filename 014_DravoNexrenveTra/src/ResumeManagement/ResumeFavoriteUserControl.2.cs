@@ -258,7 +258,7 @@ namespace DravoNex.renveTra.ResumeManagement
                     // keeps the conditions captured at that search, so later edits to the inputs
                     // do not change the pages being loaded.
                     if (dc0XnvVMd6 == MessageType.FormSearch) curSearchCoditions = UserSearchConditions();
-                    ChIXB70nNO = nMiXgQ12VN.SearchPageResult(curSearchCoditions, pageNumberParam, pageSizeParam, isSearch, ref Count);
+                    ChIXB70nNO = nMiXgQ12VN.SearchPageResult(curSearchCoditions, pageNumberParam, pageSizeParam, isSearch, out Count);
                     bool isNull = ChIXB70nNO == null || ChIXB70nNO.Count < 1;
                     if (isNull && curSearchCoditions != null && curSearchCoditions.Count > 0)
                     {
@@ -271,7 +271,7 @@ namespace DravoNex.renveTra.ResumeManagement
                         // fetching at most two rows is enough to tell whether the user has any
                         // saved resumes on this tab at all, so a filter that matches nothing keeps
                         // the grid instead of showing the empty panel.
-                        var listData = nMiXgQ12VN.SearchPageResult(searchCoditions, 0, 2, true, ref tempCount);
+                        var listData = nMiXgQ12VN.SearchPageResult(searchCoditions, 0, 2, true, out tempCount);
                         isNull = listData == null || listData.Count < 1;
                     }
                     // isNull is true only when nothing matched and, if filters were set, the
@@ -309,7 +309,7 @@ namespace DravoNex.renveTra.ResumeManagement
                 else
                 {
                     if (uNnXHTRcG9 == MessageType.FormSearch) curSearchCoditionsOther = UserSearchConditions();
-                    a3HXTLrvVl = nMiXgQ12VN.SearchPageResult(curSearchCoditionsOther, pageNumberParam, pageSizeParam, isSearch, ref Count);
+                    a3HXTLrvVl = nMiXgQ12VN.SearchPageResult(curSearchCoditionsOther, pageNumberParam, pageSizeParam, isSearch, out Count);
                     bool isNull = a3HXTLrvVl == null || a3HXTLrvVl.Count < 1;
                     if (isNull && curSearchCoditionsOther != null && curSearchCoditionsOther.Count > 0)
                     {
@@ -320,7 +320,7 @@ namespace DravoNex.renveTra.ResumeManagement
                         // Same check for the other tab: its source condition is "not Email", the
                         // complement of the first tab, so between them the two tabs cover every
                         // saved resume of the owner.
-                        IList<TempResume> listData = nMiXgQ12VN.SearchPageResult(searchCoditions, 0, 2, true, ref tempCount);
+                        IList<TempResume> listData = nMiXgQ12VN.SearchPageResult(searchCoditions, 0, 2, true, out tempCount);
                         isNull = listData == null || listData.Count < 1;
                     }
                     ShowLoadingImageEmail(isNull);

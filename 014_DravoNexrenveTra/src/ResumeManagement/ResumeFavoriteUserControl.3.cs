@@ -261,7 +261,7 @@ namespace DravoNex.renveTra.ResumeManagement
                                                             new Func<ResumeBase>(this.GetNextResume), new Func<ResumeBase>(this.GetPreResume),
                                 delegate(object backFormDataObj, BackEventArgs args)
                                 {
-                                    ResumeCommon.RefreshGrid(this.IQTXPl4nx5, args.TempResumeList, this.ChIXB70nNO);
+                                    ResumeCommon.RefreshGrid(this.IQTXPl4nx5, args.TempResumeList);
                                 });
                         }
                     }

@@ -47,7 +47,7 @@ namespace DravoNex.renveTra.ResumeManagement
             {
                 if (XWiXNmmfHl == null)
                 {
-                    XWiXNmmfHl = Container.Default.Resolve<ITempResumeTagFalgsRepository>();
+                    XWiXNmmfHl = Utilities.Container.Default.Resolve<ITempResumeTagFalgsRepository>();
                 }
                 // All selected bookmarks are removed in one call by resume id. The refresh only
                 // runs after that call succeeds.
@@ -322,7 +322,7 @@ namespace DravoNex.renveTra.ResumeManagement
             {
                 this.e0BXv0XYZN.Dispose();
             }
-            SkinManager.Instance.SkinChanged -= RefreshControlSkin;
+            SkinManager.Instance.SkinChanged -= SkinManager_SkinChanged;
             base.Dispose(disposing);
         }
         #region private methods
@@ -336,7 +336,7 @@ namespace DravoNex.renveTra.ResumeManagement
             {
                 // The repository is resolved lazily and cached in the field, so the first call
                 // does the lookup and later calls reuse it.
-                XWiXNmmfHl = Container.Default.Resolve<ITempResumeTagFalgsRepository>();
+                XWiXNmmfHl = Utilities.Container.Default.Resolve<ITempResumeTagFalgsRepository>();
             }
             var resumeList = GetSelectTempResumeList("", "", isFullText, false);
 

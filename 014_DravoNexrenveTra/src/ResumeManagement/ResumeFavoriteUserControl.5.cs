@@ -3549,7 +3549,6 @@ namespace DravoNex.renveTra.ResumeManagement
 
         #endregion
 
-        private System.ComponentModel.IContainer components;
         private DravoNex.renveTra.Controls.ExtLabel lblHelp;
         private DravoNex.renveTra.Controls.ExtPictureBox picHelp;
         private DravoNex.renveTra.TabControls.ExtTabControl tabControl;

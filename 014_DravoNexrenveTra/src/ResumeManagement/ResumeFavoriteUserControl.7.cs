@@ -3,8 +3,6 @@ namespace DravoNex.renveTra.ResumeManagement
     using DravoNex.renveTra.BindingModel;
     using DravoNex.renveTra.Common;
     using DravoNex.renveTra.Controls;
-    using DravoNex.renveTra.CustomColumn;
-    using DravoNex.renveTra.DynamicButtonStateBinding;
     using DravoNex.renveTra.Entities;
     using DravoNex.renveTra.HR.API;
     using DravoNex.renveTra.ParseEngine;

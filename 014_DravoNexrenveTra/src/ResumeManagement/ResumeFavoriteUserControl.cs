@@ -232,13 +232,13 @@ namespace DravoNex.renveTra.ResumeManagement
             ResumeDataGridViewUILogic<TempResume> resumeFavoriteDataGridViewUILogicOther = new ResumeDataGridViewUILogic<TempResume>(this.dgvFavoritesOther);
 
             resumeFavoriteDataGridViewUILogicOther.InitTagFlagColumn(this.columnTagFlagOther);
-            this.dgvFavoritesOther.RealCellContentPainting += delegate (object sender, DataGridViewCellPaintingEventArgs e)
+            this.dgvFavoritesOther.CellPainting += delegate (object sender, DataGridViewCellPaintingEventArgs e)
              {
                  // The default painting of TagFalgs values is suppressed. When the value has no
                  // image, the cell is left blank rather than showing the value's text.
                  if ((e.Value != null) && (e.Value is TagFalgs))
                  {
-                     e.PaintContent = false;
+                     e.Handled = true; e.PaintBackground(e.CellBounds, true);
                      Image tagFalgImage = ((TagFalgs)e.Value).GetTagFalgImageNullable();
                      if (tagFalgImage != null)
                      {
@@ -251,7 +251,7 @@ namespace DravoNex.renveTra.ResumeManagement
 
                  }
              };
-            this.chkSelectAllOther.CheckedChanged += new EventHandler(this.chkSelectAllOther_CheckedChanged);
+            this.chkSelectAllOther.CheckedChanged += new EventHandler(this.SelectAllBom);
             this.dgvFavoritesOther.CellContentClick += new DataGridViewCellEventHandler(this.dgvFavoritesOther_CellContentClick);
             this.dgvFavoritesOther.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvFavoritesOther_CellDoubleClick);
             #endregion Resume Favorite (待处理人)

@@ -71,7 +71,7 @@ namespace DravoNex.renveTra.ResumeManagement
                     page.ButtonMapping.ClearButton(this.ButtonMapping_Click);
                 }
             }
-            siteSearchResumeContainer.GoToSearchPage();
+            siteSearchResumeContainer.GoToNavigateSearchPage();
             ChangeState(SearchStatusEnum.Loading);
             if(SettingGuides.IsShowGoBackAdvanceSearchPageGuideItem)
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using DravoNex.renveTra.Common.WinForms;
 using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
@@ -46,8 +45,8 @@ namespace DravoNex.renveTra.HR.Controls.Candidate
         {
             // Repositories are resolved before any control exists. A failed resolve stops
             // construction.
-            _resumeDal = Container.Default.Resolve<IResumeRepository>();
-            _resumeTagDal = Container.Default.Resolve<IResumeTagFalgsRepository>();
+            _resumeDal = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
+            _resumeTagDal = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeTagFalgsRepository>();
             InitializeComponent();
             _resume = resume;
             InitStyle();

@@ -41,12 +41,12 @@ namespace DravoNex.renveTra.HR.Controls.Candidate
         {
             if (content != null)
             {
-                lblInterviewNumber.Text = string.Format(CoreSysDravonex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.InterviewNumber"), content.InterviewNumber);
-                lblInterviewer.Text = string.Format(CoreSysDravonex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.InterviewerName"), content.InterviewerName);
-                lblInterviewPosition.Text = string.Format(CoreSysDravonex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.InterviewPositionName"), content.InterviewPositionName);
+                lblInterviewNumber.Text = string.Format(DravoNex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.InterviewNumber"), content.InterviewNumber);
+                lblInterviewer.Text = string.Format(DravoNex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.InterviewerName"), content.InterviewerName);
+                lblInterviewPosition.Text = string.Format(DravoNex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.InterviewPositionName"), content.InterviewPositionName);
                 // A null InterviewTime fills the time slot with an empty string instead of a
                 // formatted date.
-                lblInterviewTime.Text = string.Format(CoreSysDravonex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.InterviewTime"), content.InterviewTime == null ? string.Empty : content.InterviewTime.Value.ToString(CoreSysDravonex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.Format")));
+                lblInterviewTime.Text = string.Format(DravoNex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.InterviewTime"), content.InterviewTime == null ? string.Empty : content.InterviewTime.Value.ToString(DravoNex.renveTra.Resources.ResourceLoad.GetString("InterviewCommentContent.Format")));
                 lblComment.Text = content.InterviewComment;
 
                 //获取评语内容高度

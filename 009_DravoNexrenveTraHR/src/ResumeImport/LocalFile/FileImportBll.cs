@@ -37,7 +37,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
             user = null;
             var settingService = Container.Default.Resolve<ISettingRepository>();
             var settingValues = settingService.Load(user, FunctionConstNew.RESUME_PRASE);
-            SettingUtil util = new SettingUtil(settingValues);
+            DravoNex.renveTra.Utilities.SettingUtil util = new DravoNex.renveTra.Utilities.SettingUtil(settingValues);
             // A missing key yields 0 instead of letting SettingUtil read an absent value.
             if (settingValues.ContainsKey(FunctionConst.RESUME_SETTING_IMPORTFILESCOUNT) == false)
                 return 0;
@@ -54,7 +54,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
 
             IDictionary<string, string> settingValues = new Dictionary<string, string>();
 
-            SettingUtil util = new SettingUtil(settingValues);
+            DravoNex.renveTra.Utilities.SettingUtil util = new DravoNex.renveTra.Utilities.SettingUtil(settingValues);
             // Only this one key is written into a fresh dictionary; no other stored setting is
             // reloaded.
             settingValues.Add(FunctionConst.RESUME_SETTING_IMPORTFILESCOUNT, number.ToString());
@@ -439,6 +439,12 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
             _resumeImportUploadLogRepository.Save(requestInfo);
 
         }
+        //写入一次导入的统计日志
+        internal void WriteInteractiveLog(DravoNex.renveTra.Entities.Interactive.ResumeImportLog log)
+        {
+            AddResumeUploadLog(log);
+        }
+
         //获取解析文件的排序名
         public string GetSortNamesByFullPathList(List<string> fullPathList)
         {

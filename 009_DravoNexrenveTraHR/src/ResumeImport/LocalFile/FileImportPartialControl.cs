@@ -992,6 +992,27 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
         /// <summary>
         /// 停止导入
         /// </summary>
+        /// <summary>
+        /// 重新读取导入日志和简历总数
+        /// </summary>
+        internal void ReBind()
+        {
+            SetSumResumes();
+            queryFileLog();
+        }
+
+        /// <summary>
+        /// 没有在导入时，回到初始界面
+        /// </summary>
+        internal void ClearStatus()
+        {
+            if (Status != ResumeImportFormStatus.Importing)
+            {
+                initCount(true);
+                Status = ResumeImportFormStatus.Initial;
+            }
+        }
+
         internal void StopImport()
         {
             _isUserStopImport = true;

@@ -161,7 +161,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // description of only spaces is stored empty.
             if (string.IsNullOrWhiteSpace(txt_name.Text))
             {
-                MessBoxHelper.MessBoxInfo("名称不能为空", "系统提示", Icon: MessBoxIcons.Error);
+                MessBoxHelper.MessBoxInfo("名称不能为空", "系统提示", icon: MessBoxIcons.Error);
                 return false;
             }
             return true;

@@ -71,7 +71,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void InitResource()
         {
-            interviewerService = Container.Default.Resolve<IInterviewerRepository>();
+            interviewerService = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewerRepository>();
         }
       
         /// <summary>

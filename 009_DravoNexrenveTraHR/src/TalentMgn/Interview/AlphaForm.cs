@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using NativeInterop;
 
 namespace DravoNex.renveTra.HR.TalentMgn.Interview
 {
@@ -75,11 +76,11 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             IntPtr memDc = Win32.CreateCompatibleDC(screenDC);
             try
             {
-                Win32.POINT topLoc = new Win32.POINT(this.Left, this.Top);
-                Win32.SIZE bitMapSize = new Win32.SIZE(bitmap.Width, bitmap.Height);
-                Win32.BLENDFUNCTION blendFunc;
-                blendFunc = new Win32.BLENDFUNCTION();
-                Win32.POINT srcLoc = new Win32.POINT(0, 0);
+                Win32.Point topLoc = new Win32.Point(this.Left, this.Top);
+                Win32.Size bitMapSize = new Win32.Size(bitmap.Width, bitmap.Height);
+                Win32.BlendFunction blendFunc;
+                blendFunc = new Win32.BlendFunction();
+                Win32.Point srcLoc = new Win32.Point(0, 0);
                 // The HBITMAP background colour is fully transparent, so pixels keep their own
                 // alpha.
                 hBitmap = bitmap.GetHbitmap(Color.FromArgb(0));

@@ -22,6 +22,7 @@ using DravoNex.renveTra.HR.Controls;
 using DravoNex.renveTra.HR.Controls.EmailTemplates;
 using DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage;
 using DravoNex.renveTra.IDataAccess;
+using DravoNex.renveTra.Register;
 using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.Utilities;
 
@@ -889,7 +890,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 		private void LoadPageShow()
 		{
 			EmailTemplate templateObject = new EmailTemplate();
-			templateObject.EmailTemplateType = ((int)EmailTemplateType.淘汰单独回复信息邮件模板).ToString();
+			templateObject.EmailTemplateType = ((int)EmailTemplateType.Retir).ToString();
 			// At load time the template is written through DocumentText. Templates chosen later go
 			// through BodyHtml instead.
 			if (m_emailTemplateRepository.HasDefaultTemplate(templateObject))
@@ -1035,6 +1036,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 		/// </summary>
 		/// <param name="keyWord"></param>
 		/// <returns></returns>
+		private const string ImgKeyWordID = "";
+
 		private Regex GetReplaceImgKeyWordRegex(string keyWord) {
 			// ImgKeyWordID is put in front of the keyword so the regex matches only the
 			// placeholder image markup.
@@ -1123,10 +1126,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 		private void InitTemplateChooseControl()
 		{
 			EmailTemplate templateObject = new EmailTemplate();
-			templateObject.EmailTemplateType = ((int)EmailTemplateType.淘汰单独回复信息邮件模板).ToString();
+			templateObject.EmailTemplateType = ((int)EmailTemplateType.Retir).ToString();
 			// The system template is added before the list is read, so it always appears among the
 			// choices.
-			EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.淘汰单独回复信息邮件模板);
+			EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.Retir);
 			this.emailTemplateChooseControl.EmailTemplateList = m_emailTemplateRepository.GetList(templateObject);
 			this.emailTemplateChooseControl.InitialData();
 		}
@@ -1141,7 +1144,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 			//隐藏模板选择器
 			HideChooseModel();
 			TalentSettingForm frm = new TalentSettingForm(4);
-			frm.emailTemplateType = EmailTemplateType.淘汰单独回复信息邮件模板;
+			frm.emailTemplateType = EmailTemplateType.Retir;
 			frm.ShowDialog();
 		}
 		#endregion

@@ -13,7 +13,6 @@ using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.AdoDataAccess.Factory;
 using System.IO;
-using DravoNex.renveTra.HR.TalentMgn.Workflow;
 using DravoNex.renveTra.Entities.Interactive;
 using System.Drawing;
 
@@ -86,7 +85,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         {
             if (recruitStatusManager == null)
             {
-                recruitStatusManager = DravoNex.renveTra.AdoDataAccess.Factory.Container.Default.Resolve<IRecruitStatusRepository>();
+                recruitStatusManager = DravoNex.renveTra.Utilities.Container.Default.Resolve<IRecruitStatusRepository>();
             }
             var status = recruitStatusManager.QueryRecruitStatus();
             // The strip is rebuilt on every call, so stages added or removed elsewhere show up
@@ -202,7 +201,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         public EliminateControl()
         {
             InitializeComponent();
-            resumeBaseManager = DravoNex.renveTra.AdoDataAccess.Factory.Container.Default.Resolve<IResumeRepository>();
+            resumeBaseManager = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
 
             SetRefreshControlVisible();
             InitCellImagePainting();
@@ -289,7 +288,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             chkHead.Checked = false;
             if (candidateManager == null)
             {
-                candidateManager = DravoNex.renveTra.AdoDataAccess.Factory.Container.Default.Resolve<ICandidateRepository>();
+                candidateManager = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
             }
             // The selected combo value is one of the strings "1" to "4" added in InitCombobox. It
             // is parsed to an int for the query filter.
@@ -1123,7 +1122,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         {
             if (candidateManager == null)
             {
-                candidateManager = DravoNex.renveTra.AdoDataAccess.Factory.Container.Default.Resolve<ICandidateRepository>();
+                candidateManager = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
             }
             int count = candidateManager.GetRecruitRecordNumber();
             // The guide shows only when the record count is zero or less. Any positive count hides

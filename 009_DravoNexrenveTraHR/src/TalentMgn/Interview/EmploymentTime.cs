@@ -56,8 +56,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// </summary>
         public EmploymentTime(List<Candidate> interviewCandidate)
         {
-            _interviewRepository = Container.Default.Resolve<IInterviewRepository>();
-            _candidateRepository = Container.Default.Resolve<ICandidateRepository>();
+            _interviewRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewRepository>();
+            _candidateRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
             candidates = interviewCandidate;
             InitializeComponent();
             AddMailReceiver();

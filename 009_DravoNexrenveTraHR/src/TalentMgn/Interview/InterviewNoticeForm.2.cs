@@ -428,10 +428,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private bool SelectSendResume(Resume resume)
         {
             // Each call scans the receiver controls and matches a resume by reference against each
-            // control's Tag. Removing a receiver control therefore removes that resume from the
+            // control's Resume. Removing a receiver control therefore removes that resume from the
             // send, and every control in that container must be a MailReceiverControl, or Cast
             // throws.
-            return this.dUBAq325PZD.Controls.Cast<MailReceiverControl>().Select(s => s.Tag as Resume).Where(t => t == resume).Count() > 0;
+            return this.dUBAq325PZD.Controls.Cast<MailReceiverControl>().Select(GetReceiverResume).Where(t => t == resume).Count() > 0;
         }
 
         /// <summary>
@@ -515,8 +515,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             template = template.Replace("#简历姓名", resumeName);
             // The template is loaded into an editor document so that only the body's inner HTML is
             // sent.
-            txt.Document.Write(template);
-            SendMailInfo sendMailInfo = new SendMailInfo(title, txt.Document.Body.InnerHtml, address, null, attachs);
+            txt.DocumentText = template;
+            SendMailInfo sendMailInfo = new SendMailInfo(title, txt.BodyHtml, address, null, attachs);
             txt.Dispose();
             #endregion
 

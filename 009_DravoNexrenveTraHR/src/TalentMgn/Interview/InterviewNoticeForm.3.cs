@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using DravoNex.renveTra.Common;
 using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Controls.ExtCheckBox;
-using DravoNex.renveTra.Common.RemindEvent;
-using DravoNex.renveTra.DataAccess;
 using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
@@ -280,7 +278,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         {
             this.HideMailMergeTemplateChoiceControl();
             TalentSettingForm talent = new TalentSettingForm(4);
-            talent.emailTemplateType = EmailTemplateType.InterviewNoticeTemplate;
+            talent.emailTemplateType = EmailTemplateType.Interview;
             talent.ShowDialog();
         }
 
@@ -309,10 +307,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private void SetEmailTemplateControl()
         {
             EmailTemplate emailTemplate = new EmailTemplate();
-            emailTemplate.EmailTemplateType = ((int)EmailTemplateType.InterviewNoticeTemplate).ToString();
+            emailTemplate.EmailTemplateType = ((int)EmailTemplateType.Interview).ToString();
             // The system template is registered before the list is read so it appears among the
             // choices.
-            EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.InterviewNoticeTemplate);
+            EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.Interview);
             this.emailTemplateChooseControl.EmailTemplateList = this._iEmailTemplateRepository.GetList(emailTemplate);
             this.emailTemplateChooseControl.InitialData();
         }
@@ -336,7 +334,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private void SetDefaultTemplate()
         {
             EmailTemplate emailTemplate = new EmailTemplate();
-            emailTemplate.EmailTemplateType = ((int)EmailTemplateType.InterviewNoticeTemplate).ToString();
+            emailTemplate.EmailTemplateType = ((int)EmailTemplateType.Interview).ToString();
             EmailTemplate emailTemplateResult;
 
             // With no stored default, the built-in system template is used.
@@ -386,6 +384,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void SetJdElementValue(bool flag)
         {
+            // Without a browser document (Mono's WebBrowser) there are no elements to update;
+            // GetHtmlDataAndDispost still refreshes the body text.
+            if (this.htmlEditor_content.Document == null)
+            {
+                return;
+            }
             HtmlElementCollection allHtmlElement = this.htmlEditor_content.Document.GetElementsByTagName("img");
             foreach (HtmlElement currHtmlElement in allHtmlElement)
             {

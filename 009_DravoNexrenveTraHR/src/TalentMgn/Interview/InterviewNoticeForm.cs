@@ -10,10 +10,7 @@ using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.Common.TalentManagement;
-using DravoNex.renveTra.HR.Controls.Common;
 using DravoNex.renveTra.HR.Controls.EmailTemplates;
-using DravoNex.renveTra.HR.Controls.Halper;
-using DravoNex.renveTra.HR.Controls.TalentManagement;
 using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.Utilities;
@@ -88,32 +85,32 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private ExtLabel label5;
         private ExtButtonEx btnSend;
         private DateTimePicker dtpInterviewDate;
-        private OpenFileDialog ofdAttach;
+        private OpenFileDialog ofdAttach => openFileDialog;
         private DateTimePicker dtpInterviewTime;
         private ExtLabel label6;
         private ImageList imageList1;
         private ExtLabel label7;
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbSmsCantidate;
-        private ExtPanel plInterviewNotice;
-        private ExtPanel plReceivers;
+        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbSmsCantidate => firstNotifyCheckBox;
+        private ExtPanel plInterviewNotice => detailsPanel;
+        private ExtPanel plReceivers => leftPanel;
         private ExtPanel panel1;
         private ExtPanel panel2;
-        private ExtToolTip toolTip1;
-        private ExtPanel plReceiverList;
+        private ExtToolTip toolTip1 => toolTip;
+        private ExtPanel plReceiverList => recipientsPanel;
         private ExtPanel panel4;
-        private ExtFlowLayoutPanel uiPanelReceiver;
+        private ExtFlowLayoutPanel uiPanelReceiver => recipientsFlowPanel;
         private ExtPanel panel5;
         private ExtPanel panel6;
-        private ExtPanel panel3;
+        private ExtPanel panel3 => rightPanel;
         private ExtPanel panel7;
         private ExtHtmlEditor htmlEditor;
-        private ExtPanel plMailBody;
+        private ExtPanel plMailBody => editorContainerPanel;
         private ExtLabel lblAttach;
-        private ExtPanel plEnclosure;
-        private ExtLabel llNoAccessory;
+        private ExtPanel plEnclosure => optionalRowBoxPanel;
+        private ExtLabel llNoAccessory => optionalRowHintLabel;
         private ExtPanel plSendAccount;
-        private ExtPictureBox picChangeMail;
-        private ExtLabel lblSelectedMail;
+        private ExtPictureBox picChangeMail => templateArrowPictureBox;
+        private ExtLabel lblSelectedMail => templateChooseLabel;
         private ExtPanel panel8;
         private ExtLinkLabel linkLabel1;
         private ExtLabel label8;
@@ -122,20 +119,20 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private ExtLinkLabel linkLabel3;
         private ExtLabel label10;
         private ExtLinkLabel linkLabel4;
-        private DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox txtEmailBody;
+        private DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox txtEmailBody => subjectTextBox;
         private ExtLabel label11;
         private ExtLabel label12;
-        private EmailTemplateChooseControl ctlMailTempSelector;
+        private EmailTemplateChooseControl ctlMailTempSelector => emailTemplateChooseControl;
         private InterViewKeyWordControl ctlKeyWord;
         private ExtPanel panel9;
-        private ExtLinkLabel llPosition;
+        private ExtLinkLabel llPosition => firstChoiceLink;
         private ExtPanel panel10;
         private ExtLinkLabel linkLabel5;
         private ExtPanel panel11;
         private ExtLinkLabel linkLabel6;
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbMailInterviewer;
+        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbMailInterviewer => bottomCheckBox;
         private ExtPanel panel12;
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbSmsInterviewer;
+        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbSmsInterviewer => secondNotifyCheckBox;
         private List<Resume> _selectedResumes;
 
         #endregion
@@ -144,10 +141,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         public InterviewNoticeForm(List<Resume> resumeList, InterviewJobPosition historyPosition = null,
             bool IsFromElimate = false)
         {
-            _emailSettingRepository = Container.Default.Resolve<IEmailSettingRepository>();
-            _notificationRepository = Container.Default.Resolve<INotificationRepository>();
+            _emailSettingRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IEmailSettingRepository>();
+            _notificationRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<INotificationRepository>();
             position = new InterviewJobPosition();
-            _mailTemplateRepository = Container.Default.Resolve<IEmailTemplateRepository>();
+            _mailTemplateRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IEmailTemplateRepository>();
             resume = new List<Resume>();
             EmailSettingLs = new List<EmailSetting>();
             PositionName = string.Empty;
@@ -167,9 +164,6 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             ResizeReceiverPanel();
             InitSendAccount();
             Replace();
-            // This dialog fills in the body itself, so the template control's replace button is
-            // hidden.
-            ctlMailTempSelector.btnReplace.Visible = false;
             this.picChangeMail.Image = Resources.ResV2.人才库_本地人才库_简历对比左侧展开图标_7x4;
             InitMailTemplateControl();
             InitAttachPanle();
@@ -335,12 +329,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void InitServer()
         {
-            companyService = Container.Default.Resolve<ICompanySettingRepository>();
-            locationService = Container.Default.Resolve<IInterviewLocationRepository>();
-            positionService = Container.Default.Resolve<IInterviewJobPositionRepository>();
-            interviewService = Container.Default.Resolve<IInterviewRepository>();
-            candidateService = Container.Default.Resolve<ICandidateRepository>();
-            candidateInterviewService = Container.Default.Resolve<ICandidateInterviewRepository>();
+            companyService = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICompanySettingRepository>();
+            locationService = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewLocationRepository>();
+            positionService = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewJobPositionRepository>();
+            interviewService = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewRepository>();
+            candidateService = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
+            candidateInterviewService = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateInterviewRepository>();
             company = companyService.Get(UserManager.CurrentUser);
         }
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DravoNex.renveTra.TabControls;
-using DravoNex.renveTra.BasicData;
 using DravoNex.renveTra.Controls;
 
 using System.Linq;
@@ -14,8 +13,6 @@ using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.Utilities;
 using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.Resources;
-using DravoNex.renveTra.Config;
-using DravoNex.renveTra.HR.TalentMgn.TalentSearch;
 
 namespace DravoNex.renveTra.HR.TalentMgn.Interview
 {
@@ -434,7 +431,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             {
                 item = new CandidateInfo();
                 item.CandidateId = candidate.CandidateID;
-                item.SetCandidateName(candidate.Resume.Name);
+                item.Name = candidate.Resume.Name;
                 candidatesDic.Add(item);
             }
 
@@ -467,7 +464,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 CandidateInfo ci = GetCandidateInfoById(Guid.Parse(e.Value.ToString()));
                 // The display text is built from the lookup filled by BindCandidateAndAccount, not
                 // from the bound value itself.
-                e.Value = "候选人：" + ci.GetCandidateName();
+                e.Value = "候选人：" + ci.Name;
             }
         }
 

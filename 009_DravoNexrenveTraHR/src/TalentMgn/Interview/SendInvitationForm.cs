@@ -75,10 +75,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         public SendInvitationForm(IList<Resume> resumes)
         {
-            this.interviewJobPositionRepository = Container.Default.Resolve<IInterviewJobPositionRepository>();
-            this.companySettingBLL = Container.Default.Resolve<ICompanySettingRepository>();
-            this.emailSettingRepository = Container.Default.Resolve<IEmailSettingRepository>();
-            this.emailTemplateRepository = Container.Default.Resolve<IEmailTemplateRepository>();
+            this.interviewJobPositionRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewJobPositionRepository>();
+            this.companySettingBLL = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICompanySettingRepository>();
+            this.emailSettingRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IEmailSettingRepository>();
+            this.emailTemplateRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IEmailTemplateRepository>();
             candidata = new List<Resume>();
             emailSettings = new List<EmailSetting>();
             job = new InterviewJobPosition();
@@ -627,7 +627,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // editor's plain text, and it also gets a pending interview.
             foreach (var resume in SuccessSendResumeList)
             {
-                ICandidateRepository candidateRepository = Container.Default.Resolve<ICandidateRepository>();
+                ICandidateRepository candidateRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
                 var oldCandidate = candidateRepository.GetCandidateByBoleCode(resume.BoleCode);
                 if (oldCandidate != null)
                 {
@@ -662,7 +662,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// <param name="candidate"></param>
         private void AddInterview(Candidate candidate)
         {
-            IInterviewRepository interviewRepository = Container.Default.Resolve<IInterviewRepository>();
+            IInterviewRepository interviewRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewRepository>();
             DravoNex.renveTra.Entities.Interview interview = new DravoNex.renveTra.Entities.Interview();
             interview.Candidate = candidate;
             interview.InterviewTime = DateTime.Now;
@@ -1587,6 +1587,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// </summary>
         private void UpdateKeyWordElements(bool isLoad)
         {
+            // Without a browser document (Mono's WebBrowser) there are no elements to update;
+            // LoadReplaceHtml still refreshes the body text.
+            if (ptEmailContent.Document == null)
+            {
+                return;
+            }
             HtmlElementCollection elements = ptEmailContent.Document.GetElementsByTagName("span");
             foreach (HtmlElement element in elements)
             {

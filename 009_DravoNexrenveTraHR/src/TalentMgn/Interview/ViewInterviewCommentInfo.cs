@@ -63,7 +63,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             InitializeComponent();
             LoadData();
             AddAct.Image = ResV2.添加16x16;
-            Util.ChangeBackGroundByMouseAct(DelAct, ResV2.删除_缺省, ResV2.删除_鼠标经过, ResV2.删除_鼠标按下);
+            DravoNex.renveTra.Controls.Util.ChangeBackGroundByMouseAct(DelAct, ResV2.删除_缺省, ResV2.删除_鼠标经过, ResV2.删除_鼠标按下);
             Init();
 
             MouseWheel += new MouseEventHandler(ViewInterviewCommentInfo_MouseWheel);
@@ -117,7 +117,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             List<Interviewer> enableInterviewers = _interviewerRepository.GetAllEnable().ToList();
             // DisplayMember is set before DataSource, so the items show the interviewer name from
             // the moment they are bound.
-            InterviewerCombobox.DisplayMember = "Name";
+            InterviewerCombobox.DisplayMember = "DisplayName";
             InterviewerCombobox.DataSource = enableInterviewers;
         }
 

@@ -186,13 +186,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         }
 
         #endregion
-        private Controls.ExtLabel lbl_手机;
-        private Controls.ExtLabel lbl_姓名;
-        private Controls.ExtLabel lbl_electronicage;
-        private Controls.ExtLabel lbl_电子部落;
-        private Controls.ExtButtonEx ExtBtnSure;
-        private Controls.ExtCombobox.ExtCombobox extCbInterviewer;
-        private Controls.ExtTextBox.ExtTextBox txtInterviewComment;
+        private global::DravoNex.renveTra.Controls.ExtLabel lbl_手机;
+        private global::DravoNex.renveTra.Controls.ExtLabel lbl_姓名;
+        private global::DravoNex.renveTra.Controls.ExtLabel lbl_electronicage;
+        private global::DravoNex.renveTra.Controls.ExtLabel lbl_电子部落;
+        private global::DravoNex.renveTra.Controls.ExtButtonEx ExtBtnSure;
+        private global::DravoNex.renveTra.Controls.ExtCombobox.ExtCombobox extCbInterviewer;
+        private global::DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox txtInterviewComment;
 
     }
 }

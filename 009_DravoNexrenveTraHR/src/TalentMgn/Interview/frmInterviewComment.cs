@@ -29,14 +29,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private void BindInterviewer()
         {
             if (_InterviewerRepository == null)
-                _InterviewerRepository = Container.Default.Resolve<IInterviewerRepository>();
+                _InterviewerRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewerRepository>();
             if (_InterviewRepository == null)
-                _InterviewRepository = Container.Default.Resolve<ICandidateInterviewRepository>();
+                _InterviewRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateInterviewRepository>();
 
             // Candidate.Interview must be non-null here; the combo lists only the interviewers of
             // this interview.
             List<Entities.Interviewer> ListInterviewer = _InterviewRepository.GetCurrentInterviewer(Candidate.Interview.InterviewId);
-            this.extCbInterviewer.DisplayMember = "FullName";
+            this.extCbInterviewer.DisplayMember = "DisplayName";
             this.extCbInterviewer.DataSource = ListInterviewer;
          }
 
@@ -62,7 +62,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private void OnOKClick(object sender, EventArgs e)
         {
             if (_InterviewRepository == null)
-                _InterviewRepository = Container.Default.Resolve<ICandidateInterviewRepository>();
+                _InterviewRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateInterviewRepository>();
             try
             {
                 CandidateInterview data = new CandidateInterview();

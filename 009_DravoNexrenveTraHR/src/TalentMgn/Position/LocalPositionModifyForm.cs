@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using DravoNex.renveTra.HR.API;
 using System.Collections.Generic;
 using DravoNex.renveTra.Controls;
+using ExtTextBox = DravoNex.renveTra.Controls.ExtTextBox;
 using DravoNex.renveTra.Resources;
 
 namespace DravoNex.renveTra.HR.TalentMgn.Position
@@ -36,7 +37,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Position
         {
             // The repository is resolved before InitializeComponent, so it exists for every
             // constructor path.
-            iInterviewJobPositionRepository = Container.Default.Resolve<IInterviewJobPositionRepository>();
+            iInterviewJobPositionRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewJobPositionRepository>();
             InitializeComponent();
 
         }

@@ -402,7 +402,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                             if (sort.ParentSortId == sort.ResumeSortId && sort.SortIndex == 0)
                             {
                                 //This time is 0 XX Uncategorized Resume
-                                sortedResumes = m_Resumes.Cast<Resume>().Where(rs => rs.ResumeSortId == 0).ToList();
+                                sortedResumes = m_Resumes.Cast<Resume>().Where(rs => rs.ResumeSortId == "0").ToList();
                             }
                             else
                             {

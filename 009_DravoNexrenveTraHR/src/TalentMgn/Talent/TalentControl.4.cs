@@ -50,7 +50,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                     // Candidates already in the comparison (same Resumeid) are skipped silently,
                     // so re-selecting a compared resume adds nothing.
                     if (Resumes.Cast<Resume>().ToList().Where(
-                        item => item.Resumeid == t.Resumeid).ToList().Count == 0)
+                        item => item.ResumeId == t.ResumeId).ToList().Count == 0)
                     {
                         resumeAdd.Add(t);
                     }
@@ -381,7 +381,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             MessBoxHelper.MessBoxInfo("最多涞贾兑操?个个人简历。" + Environment.NewLine + "如果需要添加新的简历，请移除右侧窗口中已有的简历！", "涞贾兑操?简历超过上限", MessageBoxButtons.OK, MessBoxIcons.Information);
         }
-        else if(Resumes.Cast<Resume>().ToList().Where(resume1 => resume1.Resumeid == resume.Resumeid).ToList().Count > 0)
+        else if(Resumes.Cast<Resume>().ToList().Where(resume1 => resume1.ResumeId == resume.ResumeId).ToList().Count > 0)
         {
             MessBoxHelper.MessBoxInfo("当前简历已在对比窗口。", "添加简历失败", MessageBoxButtons.OK, MessBoxIcons.Information);
         }
@@ -457,7 +457,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         // Remove works by reference.
         Resume resume = (sender as PictureBox).Tag as Resume;
         if (Resumes.Cast<Resume>().ToList().Where(resume1 =>
-          resume1.Resumeid == resume.Resumeid).ToList().Count > 0)
+          resume1.ResumeId == resume.ResumeId).ToList().Count > 0)
         {
             Resumes.Remove(resume);
         }

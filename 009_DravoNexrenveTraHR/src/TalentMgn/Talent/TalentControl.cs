@@ -146,6 +146,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         public TalentControl()
         {
             InitializeComponent();
+            InitializeListComponent();
 
             gridViewSettingOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<IGridViewSettingRepository>();
             notificationOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<INotificationRepository>();

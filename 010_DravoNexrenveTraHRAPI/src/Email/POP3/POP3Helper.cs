@@ -65,10 +65,10 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
             string[] strSplit =  dateString.Split(new char[]{' ', ':'},
                                       StringSplitOptions.RemoveEmptyEntries);
             // Splitting "Sun, 04 Sep 2005 14:29:43 +0200" on spaces and colons gives eight pieces:
-            // "Sun,", "04", "Sep", "2005", "14", "29", "43", "+0200". With fewer than eight pieces
+            // "Sun,", "04", "Sep", "2005", "14", "29", "43", "+0200". With fewer than seven pieces
             // the indexing throws IndexOutOfRangeException, and nothing here catches it.
             string goodDataString = string.Format("{0} {2} {1} {3} {4}:{5}:{6}", strSplit[0], strSplit[2], 
-                strSplit[1], strSplit[7], strSplit[3],strSplit[4],strSplit[5]);
+                strSplit[1], strSplit[3], strSplit[4],strSplit[5],strSplit[6]);
             // Parsing uses the current culture, and a string it cannot read throws FormatException
             // to the caller.
             DateTime dt = Convert.ToDateTime(goodDataString);

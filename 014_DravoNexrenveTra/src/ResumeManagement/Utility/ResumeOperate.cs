@@ -224,7 +224,7 @@ namespace DravoNex.renveTra.ResumeManagement.Utility
                 string sucMessage = "";
                 IList<TempResume> unSaveTempResumeList = new List<TempResume>();
                 saveResumeCount = tempFavouriteReporitory.CollectTempResumes(resumeList, SystemInfo.CurrentUser.UserId
-                    , ref sucMessage, ref unSaveTempResumeList);
+                    , out sucMessage, out unSaveTempResumeList);
                 // The favourite count change is broadcast before any message box and also in
                 // silent mode.
                 AppManager.SendResumeFormComman(parentForm, new AppManager.CommanEventArgs(AppManager.CommanArgs.ChangeFavoriteCount, null, saveResumeCount));
@@ -539,7 +539,7 @@ namespace DravoNex.renveTra.ResumeManagement.Utility
             ITempResumeRepository tempResumeRepository = Container.Default.Resolve<ITempResumeRepository>();
             // FetchMailRecord fills TempMailRecordList on the passed resume. Emptiness is checked
             // only after this call.
-            tempResumeRepository.FetchMailRecord(tempResume);
+            tempResumeRepository.FetchMailRecord(tempResume, (int)EmailRecordType.Send);
             if (tempResume.TempMailRecordList == null
                 || tempResume.TempMailRecordList.Count == 0)
             {

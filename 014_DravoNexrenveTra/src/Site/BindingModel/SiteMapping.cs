@@ -20,8 +20,51 @@ namespace DravoNex.renveTra.BindingModel
         [XmlAttribute("title")]
         public string Title { get; set; }
 
+        /// <summary>
+        /// The icon file of the site, relative to the sites package folder.
+        /// </summary>
         [XmlAttribute("icon")]
-        public string Icon { get; set; }
+        public string IconFile { get; set; }
+
+        /// <summary>
+        /// The site's icon: its icon file when it can be read, else a blank placeholder.
+        /// </summary>
+        [XmlIgnore]
+        public System.Drawing.Image Icon
+        {
+            get
+            {
+                if (icon == null)
+                {
+                    string path = string.IsNullOrEmpty(IconFile) ? null : System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "SitesPackage", IconFile);
+                    try
+                    {
+                        icon = path != null && System.IO.File.Exists(path) ? System.Drawing.Image.FromFile(path) : null;
+                    }
+                    catch (System.Exception)
+                    {
+                        icon = null;
+                    }
+                    if (icon == null)
+                        icon = new System.Drawing.Bitmap(16, 16);
+                }
+                return icon;
+            }
+        }
+
+        private System.Drawing.Image icon;
+
+        /// <summary>
+        /// The site's services (pages of its operations), by service name.
+        /// </summary>
+        [XmlElement("service")]
+        public ServiceMappingCollection ServiceMappings
+        {
+            get { return serviceMappings ?? (serviceMappings = new ServiceMappingCollection()); }
+            set { serviceMappings = value; }
+        }
+
+        private ServiceMappingCollection serviceMappings;
 
         [XmlAttribute("selected")]
         public bool Selected { get; set; }

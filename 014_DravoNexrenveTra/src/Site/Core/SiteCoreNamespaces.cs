@@ -7,3 +7,7 @@ namespace DravoNex.renveTra.Site.Core.Entities
 namespace DravoNex.renveTra.Site.Core.DataDescriptor
 {
 }
+
+namespace DravoNex.renveTra.ResumeSearch
+{
+}

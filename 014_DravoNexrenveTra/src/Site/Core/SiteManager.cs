@@ -15,12 +15,14 @@ namespace DravoNex.renveTra.Site.Core
     {
         private static readonly object syncRoot = new object();
         private static List<SiteMapping> siteMappings = new List<SiteMapping>();
+        private static Dictionary<SiteMapping, string> siteFiles = new Dictionary<SiteMapping, string>();
 
         public static User CurrentUser { get; private set; }
 
         public static void Initialize(User user, string packagePath)
         {
             var mappings = new List<SiteMapping>();
+            var files = new Dictionary<SiteMapping, string>();
             if (Directory.Exists(packagePath))
             {
                 var serializer = new XmlSerializer(typeof(SiteMapping));
@@ -28,7 +30,9 @@ namespace DravoNex.renveTra.Site.Core
                 {
                     using (var stream = File.OpenRead(file))
                     {
-                        mappings.Add((SiteMapping)serializer.Deserialize(stream));
+                        var mapping = (SiteMapping)serializer.Deserialize(stream);
+                        mappings.Add(mapping);
+                        files[mapping] = file;
                     }
                 }
             }
@@ -36,6 +40,7 @@ namespace DravoNex.renveTra.Site.Core
             {
                 CurrentUser = user;
                 siteMappings = mappings;
+                siteFiles = files;
             }
         }
 
@@ -69,6 +74,30 @@ namespace DravoNex.renveTra.Site.Core
             lock (syncRoot)
             {
                 return siteMappings.FirstOrDefault(s => s.Title == title);
+            }
+        }
+
+        /// <summary>
+        /// Selects or deselects the site of this title and writes its package file; false when
+        /// the package has no such site.
+        /// </summary>
+        public static bool SetSelected(string title, bool selected)
+        {
+            lock (syncRoot)
+            {
+                SiteMapping mapping = siteMappings.FirstOrDefault(s => s.Title == title);
+                if (mapping == null)
+                    return false;
+                mapping.Selected = selected;
+                string file;
+                if (siteFiles.TryGetValue(mapping, out file))
+                {
+                    using (var stream = File.Create(file))
+                    {
+                        new XmlSerializer(typeof(SiteMapping)).Serialize(stream, mapping);
+                    }
+                }
+                return true;
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.AddinAccess.AddinItem;
 using DravoNex.renveTra.PositionManagement;
 using DravoNex.renveTra.Utilities;
@@ -18,6 +19,17 @@ namespace DravoNex.renveTra.Sites.AddIns
 
         internal static readonly string strButtonTag = "Csu_Native_Job_Publication0";
         public const string ButtonItemText = "职位管理";
+
+        public JobPublicationAddin()
+            : base(new topButtonItem(ButtonItemText)
+            {
+                Text = ButtonItemText,
+                ButtonImage = ResourcesReader.ToolBarIcon_本地职位管理,
+                ButtonType = AddInButtonEnumType.App
+            })
+        {
+            _JobPublicationAddin = this;
+        }
 
         public static JobPublicationAddin Instance
         {

@@ -1,12 +1,25 @@
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.PositionManagement;
 using System.Windows.Forms;
+using DravoNex.renveTra.AddinAccess.AddinItem;
+using DravoNex.renveTra.Resources;
 
 namespace DravoNex.renveTra.Sites.AddIns
 {
     public class OnlineDeliveryAddin : SiteAddinBase
     {
         private static OnlineDeliveryAddin _instance = null;
+
+        public OnlineDeliveryAddin()
+            : base(new topButtonItem(ButtonItemText)
+            {
+                Text = ButtonItemText,
+                ButtonImage = ResourcesReader.ToolBarIcon_应聘简历,
+                ButtonType = AddInButtonEnumType.App
+            })
+        {
+            _instance = this;
+        }
 
         public static OnlineDeliveryAddin Instance
         {

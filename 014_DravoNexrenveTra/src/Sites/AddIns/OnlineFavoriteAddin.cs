@@ -1,12 +1,25 @@
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.ResumeManagement;
 using System.Windows.Forms;
+using DravoNex.renveTra.AddinAccess.AddinItem;
+using DravoNex.renveTra.Resources;
 
 namespace DravoNex.renveTra.Sites.AddIns
 {
     public class OnlineFavoriteAddin : SiteAddinBase
     {
         private static OnlineFavoriteAddin _instance = null;
+
+        public OnlineFavoriteAddin()
+            : base(new topButtonItem(ButtonItemText)
+            {
+                Text = ButtonItemText,
+                ButtonImage = ResourcesReader.ToolBarIcon_收藏夹,
+                ButtonType = AddInButtonEnumType.App
+            })
+        {
+            _instance = this;
+        }
 
         public static OnlineFavoriteAddin Instance
         {

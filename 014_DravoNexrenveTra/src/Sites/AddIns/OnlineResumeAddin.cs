@@ -33,14 +33,24 @@ namespace DravoNex.renveTra.Sites.AddIns
         public static ResumeSearchUserControl _resumeSearchUserControl = null;
         private ICustomSitesRepository _customSitesRepository;
 
+        public OnlineResumeAddin()
+            : base(new topButtonItem(ButtonItemText)
+            {
+                Text = ButtonItemText,
+                ButtonImage = ResourcesReader.ToolBarIcon_在线搜索,
+                ButtonType = AddInButtonEnumType.App
+            })
+        {
+            _instance = this;
+        }
+
         public static bool IsOnlineResumeOpen
         {
             get { return _instance != null; }
         }
 
         /// <summary>
-        /// The constructor does not store itself here in the code shown, so this getter relies on
-        /// _instance being set somewhere else.
+        /// The constructor stores itself in _instance, so the first read creates the add-in.
         /// </summary>
         public static OnlineResumeAddin Instance
         {

@@ -30,7 +30,78 @@ namespace DravoNex.renveTra.Sites.AddIns
         public abstract UserControl CreateUserControl();
 
         [DllImport("user32", EntryPoint = "SetParent")]
-        public static extern IntPtr SetParent(IntPtr hWndChild, IntPtr hWndNewParent);
+        private static extern IntPtr NativeSetParent(IntPtr hWndChild, IntPtr hWndNewParent);
+
+        /// <summary>
+        /// Puts the holder window into the host window. A host window of this process takes the
+        /// holder as its child control; where user32 can't be called (Mono, see DESIGN "Windows
+        /// calls under Mono") the holder is shown in a window of its own.
+        /// </summary>
+        public static IntPtr SetParent(IntPtr hWndChild, IntPtr hWndNewParent)
+        {
+            Control child = Control.FromHandle(hWndChild);
+            Control host = hWndNewParent == IntPtr.Zero ? null : Control.FromHandle(hWndNewParent);
+            if (child != null && host != null)
+            {
+                host.Controls.Add(child);
+                return hWndNewParent;
+            }
+            try
+            {
+                return NativeSetParent(hWndChild, hWndNewParent);
+            }
+            catch (EntryPointNotFoundException)
+            {
+            }
+            catch (DllNotFoundException)
+            {
+            }
+            if (child != null)
+            {
+                ShowInOwnWindow(child);
+            }
+            return IntPtr.Zero;
+        }
+
+        /// <summary>
+        /// Number of screens shown in their own window; the process ends when the last one closes.
+        /// </summary>
+        private static int ownWindowCount;
+
+        private static void ShowInOwnWindow(Control holder)
+        {
+            Form window = holder.Parent as Form;
+            if (window == null)
+            {
+                window = new Form();
+                window.Text = holder.Text;
+                window.StartPosition = FormStartPosition.CenterScreen;
+                window.ClientSize = holder.Width < 400 || holder.Height < 300 ? new Size(1000, 650) : holder.Size;
+                foreach (Control screen in holder.Controls)
+                {
+                    screen.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                }
+                Size screenSize = window.ClientSize;
+                holder.Size = screenSize;
+                foreach (Control screen in holder.Controls)
+                {
+                    screen.Size = new Size(screenSize.Width + 6, screenSize.Height + 4);
+                }
+                holder.Dock = DockStyle.Fill;
+                window.Controls.Add(holder);
+                ownWindowCount++;
+                window.FormClosed += (s, e) =>
+                {
+                    window.Controls.Remove(holder);
+                    if (--ownWindowCount == 0)
+                    {
+                        Application.Exit();
+                    }
+                };
+            }
+            window.Show();
+            window.Activate();
+        }
 
         private UserControl myControl = null;
 

@@ -1,4 +1,3 @@
-using DravoNex.renveTra.Controls.Data;
 using DravoNex.renveTra.Controls.ExtCombobox;
 using DravoNex.renveTra.Utilities;
 using System;

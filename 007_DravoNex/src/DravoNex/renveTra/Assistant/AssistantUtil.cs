@@ -185,7 +185,7 @@ namespace DravoNex.renveTra.Assistant
             }
             else
             {
-                string runExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ProcessConfig.ProcessName.DravoNex_zensaLia);
+                string runExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Utilities.ProcessConfig.ProcessName.DravoNex_zensaLia);
 
                 // If the executable is missing beside this program, nothing happens and no error
                 // is raised.
@@ -261,7 +261,14 @@ namespace DravoNex.renveTra.Assistant
             AcceptEIA_ProcessId = GetProcessIdByName(Config3M.Process.NameAcceptEIA);
 
             EnumWindowsProc proc = new EnumWindowsProc(FindHandle);
-            EnumWindows(proc, 0);
+            try
+            {
+                EnumWindows(proc, 0);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // user32 has no EnumWindows under Mono: no module window is found and the list stays empty.
+            }
         }
 
         /// <summary>

@@ -243,6 +243,13 @@ namespace DravoNex.renveTra.Assistant
                     break;
                     
                 case AssistantTooBarEnum.InformalApplication: icon = ResourcesReader.ToolBarIcon_应聘简历; break;
+                case AssistantTooBarEnum.SignUp: icon = ResV2.注册用户_48x48; break;
+                case AssistantTooBarEnum.ChannelView: icon = ResV2.渠道分析_48x48; break;
+                case AssistantTooBarEnum.ConversionView: icon = ResV2.转化分析_48x48; break;
+                case AssistantTooBarEnum.Audit: icon = ResV2.审核任务_48x48; break;
+                case AssistantTooBarEnum.HRData: icon = ResV2.招聘数据_48x48; break;
+                case AssistantTooBarEnum.ControlWarning: icon = ResV2.监控任务_48x48; break;
+                case AssistantTooBarEnum.ExitSystem: icon = ResV2.退出系统_48x48; break;
                     
 
                 // Any module without an icon throws, so new toolbar modules must be added here.

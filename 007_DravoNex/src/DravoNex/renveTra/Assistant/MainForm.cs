@@ -55,11 +55,11 @@ namespace DravoNex.renveTra.Assistant
                     if (isHidden)
                     {
                         MinProcessMemory();
-                        timer.Stop();
+                        timer?.Stop();
                     }
                     else
                     {
-                        timer.Start();
+                        timer?.Start();
                     }
                 }
             }
@@ -249,8 +249,8 @@ namespace DravoNex.renveTra.Assistant
 
             InitUserAssistantForm(this.ToolBarItemCollection[0]);
 
-            // The timer is created only once the form is shown, so IsHidden and the tick handlers
-            // must not use it before Shown has fired.
+            // The timer is created only once the form is shown; IsHidden, which OnLoad can already
+            // reach through InitUserStyle, skips it until then.
             this.Shown += delegate
             {
                 timer = new Timer();//创建定时器  
@@ -436,8 +436,15 @@ namespace DravoNex.renveTra.Assistant
             // The counter is reset to 10 right away, so the loop body runs at most once per call.
             while (cleanMemoryCount <= 0)
             {
-                IntPtr thisprocess = ProcessUtil.GetCurrentProcess();
-                ProcessUtil.SetProcessWorkingSetSize(thisprocess, -1, -1);
+                try
+                {
+                    IntPtr thisprocess = ProcessUtil.GetCurrentProcess();
+                    ProcessUtil.SetProcessWorkingSetSize(thisprocess, -1, -1);
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // kernel32 is not there under Mono: the working set is left to the runtime.
+                }
                 cleanMemoryCount = 10;
             }
         }
@@ -772,6 +779,7 @@ namespace DravoNex.renveTra.Assistant
         {
             switch (module)
             {
+                case AssistantTooBarEnum.Setting:
                 case AssistantTooBarEnum.AssistantSetting:
                     // Settings need a signed-in user; without one the main system is started
                     // instead.
@@ -892,13 +900,13 @@ namespace DravoNex.renveTra.Assistant
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitUserStyle()
         {
-            var dock = SettingUtil.GetDockStyle();
+            var dock = DravoNex.renveTra.HR.API.SettingUtil.GetDockStyle();
             if (dock != null)
             {
                 // false routes through the Dock setter, so the settings window is kept up to date.
                 SetDock(dock.Value, false);
             }
-            IsAutoHidden = SettingUtil.IsHide();
+            IsAutoHidden = DravoNex.renveTra.HR.API.SettingUtil.IsHide();
         }
 
         /// <summary>
@@ -1249,7 +1257,7 @@ namespace DravoNex.renveTra.Assistant
                 setting.Dispose();
             }
             // Saves the dock so InitUserStyle restores it on next start.
-            SettingUtil.SetDockStyle(Dock);
+            DravoNex.renveTra.HR.API.SettingUtil.SetDockStyle(Dock);
             base.OnClosing(e);
         }
 
@@ -1369,7 +1377,7 @@ namespace DravoNex.renveTra.Assistant
         {
             // The property names come through the file watcher set up in OnLoad, which may fire
             // off the UI thread, so both actions marshal with Invoke.
-            if (e.PropertyName == "IsLogout")
+            if (e.PropertyName == "Off")
             {
                 if (this.InvokeRequired)
                 {
@@ -1380,7 +1388,7 @@ namespace DravoNex.renveTra.Assistant
                     this.Close();
                 }
             }
-            else if (e.PropertyName == "UpdateUserInfo")
+            else if (e.PropertyName == "Login")
             {
                 if (this.InvokeRequired)
                 {

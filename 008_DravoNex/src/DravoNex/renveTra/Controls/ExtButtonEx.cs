@@ -62,11 +62,70 @@ namespace DravoNex.renveTra.Controls
         /// <summary>True draws the text also while the pointer is away (normal state) over an image background.</summary>
         public bool IsPaintTextWhenAway { get; set; }
 
-        /// <summary>Whether a drop-down list item opened from this button sizes itself to its text.</summary>
+        /// <summary>Whether the drop-down list (<see cref="PupBox"/>) sizes itself to its items' text.</summary>
         public bool IsListBoxItemAutoSize { get; set; }
 
-        /// <summary>The item chosen through this button, if it offers a choice.</summary>
+        /// <summary>The item chosen in the drop-down list.</summary>
         public object SelectItem { get; set; }
+
+        /// <summary>The items the drop-down list offers.</summary>
+        public System.Collections.Generic.List<ExtListBoxItem> ListBoxItems
+        {
+            get { return listBoxItems; }
+        }
+
+        private readonly System.Collections.Generic.List<ExtListBoxItem> listBoxItems = new System.Collections.Generic.List<ExtListBoxItem>();
+
+        /// <summary>The list shown under the button when it is clicked; set through <see cref="AddPupBox"/>.</summary>
+        public ListBox PupBox { get; private set; }
+
+        /// <summary>
+        /// Makes <paramref name="listBox"/> this button's drop-down: it is filled with
+        /// <see cref="ListBoxItems"/>, opens under the button on click and closes on a choice,
+        /// which becomes <see cref="SelectItem"/> and the button's text.
+        /// </summary>
+        public void AddPupBox(ListBox listBox)
+        {
+            PupBox = listBox;
+            listBox.Visible = false;
+            listBox.Items.Clear();
+            foreach (ExtListBoxItem item in listBoxItems)
+                listBox.Items.Add(item);
+            if (IsListBoxItemAutoSize)
+            {
+                int width = Width;
+                foreach (ExtListBoxItem item in listBoxItems)
+                    width = Math.Max(width, TextRenderer.MeasureText(item.Text ?? string.Empty, listBox.Font).Width + 8);
+                listBox.Width = width;
+                listBox.Height = listBox.ItemHeight * Math.Max(1, listBoxItems.Count) + 4;
+            }
+            listBox.SelectedIndexChanged += (sender, e) =>
+            {
+                if (listBox.SelectedItem == null)
+                    return;
+                SelectItem = listBox.SelectedItem;
+                Text = listBox.SelectedItem.ToString();
+                listBox.Visible = false;
+            };
+            listBox.Leave += (sender, e) => listBox.Visible = false;
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (PupBox == null)
+                return;
+            if (PupBox.Parent == null && Parent != null)
+                Parent.Controls.Add(PupBox);
+            if (PupBox.Parent == Parent)
+                PupBox.Location = new Point(Left, Bottom);
+            PupBox.Visible = !PupBox.Visible;
+            if (PupBox.Visible)
+            {
+                PupBox.BringToFront();
+                PupBox.Focus();
+            }
+        }
 
         protected override void OnMouseEnter(EventArgs e) { state = ControlState.Hover; Invalidate(); base.OnMouseEnter(e); }
         protected override void OnMouseLeave(EventArgs e) { state = ControlState.Normal; Invalidate(); base.OnMouseLeave(e); }

@@ -165,6 +165,18 @@ namespace DravoNex.renveTra.Controls
             return Rows[rowIndex].DataBoundItem as T;
         }
 
+        /// <summary>Sets every row's height again for the current layout (after a rebind, for instance).</summary>
+        public void UpdateRowsHeight()
+        {
+            ApplyRowHeights();
+        }
+
+        /// <summary>The text the member's property paths give on the bound item <paramref name="row"/> (empty when it is null).</summary>
+        public string GetPropertyValue(DescriptionMember member, object row)
+        {
+            return ReadValue(row, member);
+        }
+
         private int RowHeightFor(int rowIndex)
         {
             int height = IsMulitRowView ? mulitRowViewRowHeight : simpleViewRowHeight;

@@ -20,6 +20,13 @@ namespace DravoNex.renveTra.Controls
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
         }
 
+        /// <summary>A label owned by <paramref name="container"/>, which disposes it.</summary>
+        public ExtLabel(IContainer container) : this()
+        {
+            if (container != null)
+                container.Add(this);
+        }
+
         /// <summary>Space between the lines of a wrapped text, in pixels.</summary>
         [DefaultValue(5)]
         public int LineDistance
@@ -60,7 +67,7 @@ namespace DravoNex.renveTra.Controls
         {
             base.OnSizeChanged(e);
             if (isPaintingByControl)
-                Invalidate();
+                Relayout();
         }
 
         private void Relayout()

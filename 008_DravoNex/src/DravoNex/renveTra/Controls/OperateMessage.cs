@@ -21,6 +21,18 @@ namespace DravoNex.renveTra.Controls
             get { return string.IsNullOrEmpty(MainMessage) && SuccessMessages.Count == 0 && CancelMessages.Count == 0; }
         }
 
+        /// <summary>True when some item succeeded.</summary>
+        public bool IsHasSuccessMessage
+        {
+            get { return SuccessMessages.Count > 0; }
+        }
+
+        /// <summary>True when some item failed (was skipped).</summary>
+        public bool IsHasFailMessage
+        {
+            get { return CancelMessages.Count > 0; }
+        }
+
         /// <summary>All lines in display order: main line, successes, then skipped items.</summary>
         public override string ToString()
         {

@@ -10,6 +10,9 @@ namespace DravoNex.renveTra.Controls
         public Image PressedImage { get; set; }
         public Image NotAvailableImage { get; set; }
 
+        /// <summary>The image of the part while it is the selected one.</summary>
+        public Image SelectImage { get; set; }
+
         /// <summary>The image for a state; a missing one falls back to the normal image.</summary>
         public Image GetImage(ControlState state, bool enabled)
         {

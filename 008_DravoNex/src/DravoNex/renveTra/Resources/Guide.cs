@@ -43,5 +43,15 @@ namespace DravoNex.renveTra.Resources
         {
             get { return PlaceholderImage.Create(776, 305); }
         }
+
+        public static Bitmap 邮件导入_首次导入_没有设置邮箱810x329
+        {
+            get { return PlaceholderImage.Create(810, 329); }
+        }
+
+        public static Bitmap 收藏夹_首次进入_没有收藏871x294
+        {
+            get { return PlaceholderImage.Create(871, 294); }
+        }
     }
 }

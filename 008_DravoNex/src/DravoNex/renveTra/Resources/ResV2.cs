@@ -190,9 +190,10 @@ namespace DravoNex.renveTra.Resources
             get { return PlaceholderImage.Create(16, 16); }
         }
 
+        /// <summary>Assistant bar background: left cap 120 wide, a 1-pixel middle, right cap (MainForm clipping).</summary>
         public static Bitmap toolBarBack
         {
-            get { return PlaceholderImage.Create(16, 16); }
+            get { return PlaceholderImage.Create(256, 64); }
         }
 
         public static Bitmap word
@@ -1568,6 +1569,296 @@ namespace DravoNex.renveTra.Resources
         public static string 鲁
         {
             get { return "鲁"; }
+        }
+
+        public static Bitmap 注册用户_48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
+
+        public static Bitmap 渠道分析_48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
+
+        public static Bitmap 转化分析_48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
+
+        public static Bitmap 审核任务_48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
+
+        public static Bitmap 招聘数据_48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
+
+        public static Bitmap 监控任务_48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
+
+        public static Bitmap 退出系统_48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
+
+        public static Bitmap MenuItem_未选中_1x40
+        {
+            get { return PlaceholderImage.Create(1, 40); }
+        }
+
+        public static Bitmap MenuItem_选中_1x40
+        {
+            get { return PlaceholderImage.Create(1, 40); }
+        }
+
+        public static Bitmap 人才库_面试查看_进度100x25
+        {
+            get { return PlaceholderImage.Create(100, 25); }
+        }
+
+        public static Bitmap 人才库_面试查看_进度2x6
+        {
+            get { return PlaceholderImage.Create(2, 6); }
+        }
+
+        public static Bitmap 回收站16x16
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 回收站选中16x16
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 已加入人才库16x16
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 已加入人才库选中16x16
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 未处理16x16
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 未处理选中16x16
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 邮件打开16x16
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 导入出错_54x53
+        {
+            get { return PlaceholderImage.Create(54, 53); }
+        }
+
+        public static Bitmap 操作完成56x56
+        {
+            get { return PlaceholderImage.Create(56, 56); }
+        }
+
+        public static Bitmap 退出新手引导_缺省
+        {
+            get { return PlaceholderImage.Create(90, 16); }
+        }
+
+        public static Bitmap 退出新手引导_鼠标滑过
+        {
+            get { return PlaceholderImage.Create(90, 16); }
+        }
+
+        public static Bitmap 帐户充值
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 人力资源网
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 个人中心
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap registerline
+        {
+            get { return PlaceholderImage.Create(1, 1); }
+        }
+
+        public static Bitmap 首页_工作安排_备忘提醒日期左则背景_禁止
+        {
+            get { return PlaceholderImage.Create(23, 25); }
+        }
+
+        public static Bitmap 首页_工作安排_备忘提醒日期左则背景_缺省
+        {
+            get { return PlaceholderImage.Create(23, 25); }
+        }
+
+        public static Bitmap 首页_工作安排_备忘提醒日期左则背景_鼠标按下
+        {
+            get { return PlaceholderImage.Create(23, 25); }
+        }
+
+        public static Bitmap 首页_工作安排_备忘提醒日期左则背景_鼠标经过
+        {
+            get { return PlaceholderImage.Create(23, 25); }
+        }
+
+        public static Bitmap 首页_工作安排_备忘提醒日期右则背景_禁止
+        {
+            get { return PlaceholderImage.Create(23, 25); }
+        }
+
+        public static Bitmap 首页_工作安排_备忘提醒日期右则背景_缺省
+        {
+            get { return PlaceholderImage.Create(23, 25); }
+        }
+
+        public static Bitmap 首页_工作安排_备忘提醒日期右则背景_鼠标按下
+        {
+            get { return PlaceholderImage.Create(23, 25); }
+        }
+
+        public static Bitmap 首页_工作安排_备忘提醒日期右则背景_鼠标经过
+        {
+            get { return PlaceholderImage.Create(23, 25); }
+        }
+
+        public static Bitmap 人才库_面试管理_发送邀请通知_插入关键字_背景
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static string 不能添加大于M的文件
+        {
+            get { return "不能添加大于M的文件"; }
+        }
+
+        public static string 发送面试邮件需要邮件系统配置
+        {
+            get { return "发送面试邮件需要邮件系统配置"; }
+        }
+
+        public static string 当前系统存在多个邮件发送服务商请选择其中一个作为发送服务商
+        {
+            get { return "当前系统存在多个邮件发送服务商请选择其中一个作为发送服务商"; }
+        }
+
+        public static string 当前邮箱不正确请检查发送邮箱
+        {
+            get { return "当前邮箱不正确请检查发送邮箱"; }
+        }
+
+        public static string 您当前没有插入点
+        {
+            get { return "您当前没有插入点"; }
+        }
+
+        public static string 您最多只能添加2个附件
+        {
+            get { return "您最多只能添加2个附件"; }
+        }
+
+        public static string 您还没有填写淘汰回复正文
+        {
+            get { return "您还没有填写淘汰回复正文"; }
+        }
+
+        public static string 您还没有配置系统邮箱
+        {
+            get { return "您还没有配置系统邮箱"; }
+        }
+
+        public static string 您选择的文件已经存在不能再次添加
+        {
+            get { return "您选择的文件已经存在不能再次添加"; }
+        }
+
+        public static string 打开编辑器工具栏
+        {
+            get { return "打开编辑器工具栏"; }
+        }
+
+        public static string 提示
+        {
+            get { return "提示"; }
+        }
+
+        public static string 操作提示
+        {
+            get { return "操作提示"; }
+        }
+
+        public static string 无法发送邮件请检查邮箱为无法使用的邮箱
+        {
+            get { return "无法发送邮件请检查邮箱为无法使用的邮箱"; }
+        }
+
+        public static string 淘汰回复操作成功
+        {
+            get { return "淘汰回复操作成功"; }
+        }
+
+        public static string 立即配置
+        {
+            get { return "立即配置"; }
+        }
+
+        public static string 经邮箱系统分析目前只有个企业邮箱支持系统迷你招聘邮箱账号功能差异性因素请联系技术人员
+        {
+            get { return "经邮箱系统分析目前只有个企业邮箱支持系统迷你招聘邮箱账号功能差异性因素请联系技术人员"; }
+        }
+
+        public static string 请选择要发送的邮箱地址
+        {
+            get { return "请选择要发送的邮箱地址"; }
+        }
+
+        public static string 选择要添加的附件
+        {
+            get { return "选择要添加的附件"; }
+        }
+
+        public static string 隐藏编辑器工具栏
+        {
+            get { return "隐藏编辑器工具栏"; }
+        }
+
+        public static string 提示_调研
+        {
+            get { return "提示"; }
+        }
+
+        public static string 顿号
+        {
+            get { return "、"; }
+        }
+
+        public static string 发送邮箱_各邮箱列表
+        {
+            get { return "发送邮箱：{0}"; }
+        }
+
+        public static string 给简历中的人发送邮件失败请检查他们的邮箱地址是否有效
+        {
+            get { return "给简历中的人发送邮件失败：{0}，请检查他们的邮箱地址是否有效"; }
         }
     }
 }

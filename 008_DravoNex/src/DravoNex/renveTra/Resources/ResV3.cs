@@ -183,5 +183,35 @@ namespace DravoNex.renveTra.Resources
         {
             get { return PlaceholderImage.Create(16, 16); }
         }
+
+        public static Bitmap 简历导入_过滤邮件22x18
+        {
+            get { return PlaceholderImage.Create(22, 18); }
+        }
+
+        public static Bitmap qqOnline
+        {
+            get { return PlaceholderImage.Create(100, 50); }
+        }
+
+        public static Bitmap 今日要点16x16
+        {
+            get { return PlaceholderImage.Create(16, 16); }
+        }
+
+        public static Bitmap 今日要点_最新16x18
+        {
+            get { return PlaceholderImage.Create(16, 18); }
+        }
+
+        public static Bitmap 本地人才库48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
+
+        public static Bitmap 人才库_未分类48x48
+        {
+            get { return PlaceholderImage.Create(48, 48); }
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace DravoNex.renveTra.TabControls
                 return;
             added = true;
             Owner.SizeMode = TabSizeMode.Fixed;
-            Owner.ItemSize = new Size(defaultItemWidth, Owner.ItemSize.Height);
+            Owner.ItemSize = new Size(defaultItemWidth, System.Math.Max(Owner.ItemSize.Height, 24));
             Owner.PaintingHeaderAndBackground += (sender, e) => OnHeadderAndBackgroundPaint(e);
             Owner.PaintingTabPageBorder += (sender, e) => OnTabPageBorderPaint(e);
             Owner.TabPageClosed += (sender, e) =>
@@ -84,6 +84,12 @@ namespace DravoNex.renveTra.TabControls
             Owner.TabPages.Add(page);
             Owner.SelectedExtTab = page;
             return page;
+        }
+
+        /// <summary>Opens <paramref name="control"/> on a new page of a report screen, with no image.</summary>
+        public TabPage AddTabPageReport(Control control, string text)
+        {
+            return AddTabPage(control, text, null);
         }
 
         /// <summary>Changes the text and image of the page that holds <paramref name="control"/>.</summary>

@@ -111,7 +111,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile.UI
 
                 // The progress window is only closed in worker_RunWorkerCompleted, so a null
                 // upload below leaves it shown.
-                progressForm = new UploadProgressForm();
+                progressForm = new UploadProgressForm(100, 0);
                 progressForm.Show(this);
                 progressForm.ProgressValue = 10;
                 UserUpload userUpload = CreateUserUpload();

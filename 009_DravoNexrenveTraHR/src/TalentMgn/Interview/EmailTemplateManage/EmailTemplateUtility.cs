@@ -14,6 +14,18 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
         public const string imgPathPrefix = "模板关键字_";
 
         public const string imgPathLastfix = ".png";
+
+        /// <summary>候选人姓名变量</summary>
+        public const string KEYWORD_NAME = "候选人姓名";
+
+        /// <summary>职位名称变量</summary>
+        public const string KEYWORD_POSITION = "职位名称";
+
+        /// <summary>职位描述变量</summary>
+        public const string KEYWORD_DES = "职位描述";
+
+        /// <summary>变量元素上记录变量名的属性</summary>
+        public const string KEYWORD_KEY = "KeyWord";
         
         public static string GetReplaceHtml(string htmlName,string htmlValue)
         {

@@ -25,7 +25,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
         /// <summary>
         /// 邮件模板管理
         /// </summary>
-        private IEmailTemplateRepository iEmailTemplateRepository = Container.Default.Resolve<IEmailTemplateRepository>();
+        private IEmailTemplateRepository iEmailTemplateRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IEmailTemplateRepository>();
         #endregion
 
         #region 属性

@@ -41,7 +41,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage
         private System.ComponentModel.IContainer components;
         private ExtButtonEx btnCancel;
         private ExtButtonEx btnOK;
-        private ExtTextBox.ExtTextBox txtStatus;
+        private DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox txtStatus;
         private ExtLabel lblStar;
         private ExtLabel lblStatus;
         private PictureBox lblErrInfo;
@@ -113,7 +113,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage
                 {
                     // The limit is counted in bytes, not characters, so fewer characters fit when
                     // they take more than one byte each.
-                    if (txtStatus.Text.GetByteLength() > 16)
+                    if (DravoNex.renveTra.Utilities.StaticUtility.GetByteLength(txtStatus.Text) > 16)
                     {
                         lblErrText.Text = "状态名称过長";
                         lblErrInfo.Visible = true;
@@ -181,7 +181,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage
         {
             // Once the text reaches 16 bytes, further keys are swallowed; the backspace check
             // below must come after this so deletion still works.
-            if (txtStatus.Text.GetByteLength() >= 16)
+            if (DravoNex.renveTra.Utilities.StaticUtility.GetByteLength(txtStatus.Text) >= 16)
             {
                 e.Handled = true;
             }
@@ -211,7 +211,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmAddRecruitStatus));
             this.btnCancel = new ExtButtonEx();
             this.btnOK = new ExtButtonEx();
-            this.txtStatus = new ExtTextBox.ExtTextBox();
+            this.txtStatus = new DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox();
             this.lblStar = new ExtLabel(this.components);
             this.lblStatus = new ExtLabel(this.components);
             this.lblErrInfo = new PictureBox();

@@ -40,6 +40,24 @@ namespace DravoNex.renveTra.Site.Core.Helpers
             string fullPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, filePath);
             Directory.CreateDirectory(Path.GetDirectoryName(fullPath));
 
+            WriteMht(webBrowser, url, fullPath);
+            return filePath;
+        }
+
+        /// <summary>
+        /// Saves the page as an .mht file at fileName and returns that path.
+        /// </summary>
+        public static string SaveToMht(WebBrowser webBrowser, string fileName)
+        {
+            string directory = Path.GetDirectoryName(Path.GetFullPath(fileName));
+            if (!string.IsNullOrEmpty(directory))
+                Directory.CreateDirectory(directory);
+            WriteMht(webBrowser, webBrowser.Url != null ? webBrowser.Url.ToString() : string.Empty, fileName);
+            return fileName;
+        }
+
+        private static void WriteMht(WebBrowser webBrowser, string url, string fullPath)
+        {
             string html = webBrowser.Document != null && webBrowser.Document.Body != null
                 ? "<html>" + webBrowser.Document.Body.Parent.OuterHtml + "</html>"
                 : webBrowser.DocumentText;
@@ -54,7 +72,6 @@ namespace DravoNex.renveTra.Site.Core.Helpers
             mht.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(html ?? string.Empty), Base64FormattingOptions.InsertLineBreaks));
             mht.Append("\r\n\r\n--" + boundary + "--\r\n");
             File.WriteAllText(fullPath, mht.ToString(), Encoding.ASCII);
-            return filePath;
         }
     }
 }

@@ -5,6 +5,9 @@ namespace DravoNex.renveTra.Utilities
     /// </summary>
     public enum ActionType
     {
-        AgentException
+        AgentException,
+        CustomGetSite,
+        CustomAddSite,
+        Feedback
     }
 }

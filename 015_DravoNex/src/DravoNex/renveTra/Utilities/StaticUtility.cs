@@ -46,7 +46,7 @@ namespace DravoNex.renveTra.Utilities
         /// <summary>
         /// The text with each character a file name can't hold replaced by the given one.
         /// </summary>
-        public static string ReplaceInvalidCharInFileName(string fileName, char replacement)
+        public static string ReplaceInvalidCharInFileName(this string fileName, char replacement)
         {
             if (fileName == null)
             {
@@ -62,7 +62,7 @@ namespace DravoNex.renveTra.Utilities
         /// <summary>
         /// Replaces every occurrence of oldValue, ignoring case; an empty oldValue changes nothing.
         /// </summary>
-        public static string ReplaceEx(string original, string oldValue, string newValue)
+        public static string ReplaceEx(this string original, string oldValue, string newValue)
         {
             if (string.IsNullOrEmpty(original) || string.IsNullOrEmpty(oldValue))
             {

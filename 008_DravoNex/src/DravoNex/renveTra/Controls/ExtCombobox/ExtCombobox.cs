@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -34,10 +35,17 @@ namespace DravoNex.renveTra.Controls.ExtCombobox
         public Color MouseDownButtonBackgroundColor1 { get; set; }
         public Color MouseDownButtonBackgroundColor2 { get; set; }
 
-        /// <summary>The text of the selected item as the list shows it (empty when nothing is selected).</summary>
-        public string CurrentSelectTextValue
+        /// <summary>The selected item as text and value: its text as the list shows it, keyed to its value
+        /// (the ValueMember's value when one is set, else the item itself); empty when nothing is selected.</summary>
+        public Dictionary<string, object> CurrentSelectTextValue
         {
-            get { return SelectedIndex < 0 ? string.Empty : GetItemText(SelectedItem); }
+            get
+            {
+                Dictionary<string, object> textValue = new Dictionary<string, object>();
+                if (SelectedIndex >= 0)
+                    textValue[GetItemText(SelectedItem)] = string.IsNullOrEmpty(ValueMember) ? SelectedItem : SelectedValue;
+                return textValue;
+            }
         }
 
         /// <summary>Shows <paramref name="placeHolder"/> in grey in the box's edit field while its text is empty.</summary>

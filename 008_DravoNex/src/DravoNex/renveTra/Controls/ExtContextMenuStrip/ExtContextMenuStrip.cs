@@ -3,17 +3,17 @@ using System.Windows.Forms;
 
 namespace DravoNex.renveTra.Controls.ExtContextMenuStrip
 {
-    /// <summary>The context menu of the custom control set, drawn with the professional renderer.</summary>
+    /// <summary>The context menu of the custom control set, drawn by ExtContextMenuItemRenderer.</summary>
     public class ExtContextMenuStrip : ContextMenuStrip
     {
         public ExtContextMenuStrip()
         {
-            this.RenderMode = ToolStripRenderMode.Professional;
+            this.Renderer = new ExtContextMenuItemRenderer();
         }
 
         public ExtContextMenuStrip(IContainer container) : base(container)
         {
-            this.RenderMode = ToolStripRenderMode.Professional;
+            this.Renderer = new ExtContextMenuItemRenderer();
         }
     }
 }

@@ -1,0 +1,370 @@
+// Methods of TalentControl that its other parts call but none of them declares. Where another
+// part already has the method under another name, the name here hands on to it.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.Controls;
+using DravoNex.renveTra.Entities;
+using DravoNex.renveTra.HR.API;
+using DravoNex.renveTra.HR.Common;
+using DravoNex.renveTra.HR.Controls;
+using DravoNex.renveTra.IDataAccess;
+using DravoNex.renveTra.Entities.Resumes;
+using DravoNex.renveTra.Utilities;
+
+namespace DravoNex.renveTra.HR.TalentMgn.Talent
+{
+    public partial class TalentControl
+    {
+        #region texts of the keyword statistics (cbkeySort_ValueChanged)
+        /// <summary>分类与值之间的分隔</summary>
+        private const string selectPrefixHelp = "：";
+        /// <summary>分类名后的说明</summary>
+        private const string selectPostfixHelp = "(选中)";
+        /// <summary>值后的人数说明</summary>
+        private const string selectPostfixTotalKeyNum = "人";
+        #endregion
+
+        #region grid settings
+        private IGridViewSettingRepository GridViewOptionValue
+        {
+            get { return gridViewSettingOperate ?? (gridViewSettingOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<IGridViewSettingRepository>()); }
+        }
+
+        private IGridViewSettingRepository GridViewUISetter
+        {
+            get { return GridViewOptionValue; }
+        }
+
+        /// <summary>切换表格的显示方式（.2 的 ChangeExtDataGridViewType）</summary>
+        private void InitDataGridView(ExtDataGridViewType type, bool isSaveConfiguration)
+        {
+            ChangeExtDataGridViewType(type, isSaveConfiguration);
+        }
+
+        private void N2sADl65nxU(ExtDataGridViewType type, bool isSaveConfiguration)
+        {
+            ChangeExtDataGridViewType(type, isSaveConfiguration);
+        }
+        #endregion
+
+        #region search
+        /// <summary>
+        /// 由关键字、时间范围、分类和表头筛选组合查询条件
+        /// </summary>
+        private Dictionary<string, object> CombineCondition()
+        {
+            var condition = new Dictionary<string, object>();
+            if (!string.IsNullOrWhiteSpace(Keyword))
+            {
+                condition["KeyWords"] = Keyword;
+            }
+            ListItem<string> time = comboBoxTime.SelectedItem as ListItem<string>;
+            if (time != null && time.Value != "0")
+            {
+                int[] days = { 0, 1, 7, 30, 90, 180, 365 };
+                int index;
+                if (int.TryParse(time.Value, out index) && index > 0 && index < days.Length)
+                {
+                    condition["RecentDays"] = days[index];
+                }
+            }
+            ResumeSort sort = _resumeSort ?? selectedResumeSort;
+            if (sort != null)
+            {
+                condition[ResumeFiledValue.Sort] = sort;
+                condition["ResumeSort"] = sort;
+                condition["SortId"] = sort.ResumeSortId;
+                condition["isAllChildrensSort"] = true;
+            }
+            if (outOfServiceOnly)
+            {
+                condition["IsStopped"] = true;
+            }
+            return condition;
+        }
+
+        /// <summary>从第一页重新查询</summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            ResetPageIndex();
+            Query(0);
+        }
+
+        private void tbArea_OnButtonClick(object sender, EventArgs e)
+        {
+            btnSearch_Click(sender, e);
+        }
+
+        /// <summary>表头筛选改变后重新查询</summary>
+        private void SearchButton_Click(object sender, EventArgs e)
+        {
+            btnSearch_Click(sender, e);
+        }
+
+        private void extBtFilter_Click(object sender, EventArgs e)
+        {
+            btnSearch_Click(sender, e);
+        }
+
+        private void SearchControl_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Return)
+            {
+                btnSearch_Click(sender, e);
+            }
+        }
+
+        private void ResetPageIndex()
+        {
+            pager1.PageIndex = 0;
+        }
+
+        private void RefreshData()
+        {
+            Query(pager1.PageIndex < 0 ? 0 : pager1.PageIndex);
+        }
+
+        private void RefreshResult()
+        {
+            RefreshData();
+        }
+
+        private void RefreshResumeList()
+        {
+            RefreshData();
+        }
+
+        private void IncrementalRefresh()
+        {
+            RefreshData();
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            RefreshData();
+        }
+
+        private void extRecruitmentRefreash_Click(object sender, EventArgs e)
+        {
+            RefreshData();
+        }
+
+        private void Rd9ANu0IrAK(object sender, EventArgs e)
+        {
+            RefreshData();
+        }
+
+        private void tpgSimpleResult_Enter(object sender, EventArgs e)
+        {
+            RefreshData();
+        }
+
+        private void pag_ResumeListPage_PageSizeChanged(object sender, EventArgs e)
+        {
+            Query(0);
+        }
+
+        private void objPager_Paging(object sender, PagingEventArgs e)
+        {
+            Query(e.PageIndex);
+        }
+
+        private void objPager_PageIndexChanging(object sender, PageIndexEventArgs e)
+        {
+            e.Cancel = isSearching;
+        }
+
+        /// <summary>
+        /// 把一页简历绑定到表格，并恢复表头筛选的选中值
+        /// </summary>
+        private void AddResumeListTag(BindingSource source)
+        {
+            dgvBinding.DataSource = source;
+            if (dicCurrentEmbedCondition == null)
+            {
+                return;
+            }
+            foreach (KeyValuePair<FilterDataGridViewHeaderCell, string> item in dicCurrentEmbedCondition)
+            {
+                if (!string.IsNullOrEmpty(item.Value))
+                {
+                    item.Key.SetSelectedFilterValue(item.Value);
+                }
+            }
+        }
+        #endregion
+
+        #region selection
+        /// <summary>选中（勾选）的简历</summary>
+        private List<Resume> GetSelectedItems()
+        {
+            return GetGridResumes(true);
+        }
+
+        /// <summary>
+        /// 选中的简历（isSelected）或列表中全部简历；没有时按需提示，返回 null
+        /// </summary>
+        private List<Resume> GetResumeList(string message, string caption, bool isSelected, bool showMessage)
+        {
+            List<Resume> resumes = GetGridResumes(isSelected);
+            if (resumes.Count == 0)
+            {
+                if (showMessage)
+                {
+                    MessBoxHelper.MessBoxInfo(message, caption);
+                }
+                return null;
+            }
+            return resumes;
+        }
+
+        private List<Resume> GetSelectedResumeList(string message, string caption, bool isSelected, bool showMessage)
+        {
+            return GetResumeList(message, caption, isSelected, showMessage);
+        }
+
+        private List<Resume> GetselectedResumeCollection(string message, string caption, bool isSelected, bool showMessage)
+        {
+            return GetResumeList(message, caption, isSelected, showMessage);
+        }
+
+        /// <summary>
+        /// 表格中的简历：勾选列选中的行，或全部行
+        /// </summary>
+        private List<Resume> GetGridResumes(bool onlySelected)
+        {
+            var resumes = new List<Resume>();
+            foreach (DataGridViewRow row in dgvBinding.Rows)
+            {
+                Resume resume = row.DataBoundItem as Resume;
+                if (resume == null)
+                {
+                    continue;
+                }
+                if (!onlySelected || IsRowChecked(row) || row.Selected)
+                {
+                    resumes.Add(resume);
+                }
+            }
+            return resumes;
+        }
+
+        private void extChkAll_Click(object sender, EventArgs e)
+        {
+            bool check = GetGridResumes(true).Count < dgvBinding.Rows.Count;
+            if (dgvchkColumn1 != null && dgvchkColumn1.DataGridView == dgvBinding)
+            {
+                foreach (DataGridViewRow row in dgvBinding.Rows)
+                {
+                    row.Cells[dgvchkColumn1.Index].Value = check;
+                }
+            }
+            UpdateSelectedLabe();
+        }
+
+        /// <summary>显示选中的份数</summary>
+        private void UpdateSelectedLabe()
+        {
+            extLabel1.Text = "已选 " + GetGridResumes(true).Count + " 份";
+        }
+
+        /// <summary>从比较列表中去掉已更新的简历</summary>
+        private void RemoveOldresume(List<Resume> list)
+        {
+            if (Resumes == null || list == null)
+            {
+                return;
+            }
+            var ids = new HashSet<Guid>(list.Select(r => r.ResumeId));
+            Resumes = Resumes.Where(r => !ids.Contains(r.ResumeId)).ToList();
+        }
+
+        private void OnResumesCompared(List<Resume> list)
+        {
+            RemoveOldresume(list);
+            RefreshData();
+        }
+
+        /// <summary>选中的简历是否可以进入招聘流程（.4 的 CheckSendResumeList）</summary>
+        private bool CheckCandidateStatuValid(List<Resume> resumes)
+        {
+            return CheckSendResumeList(resumes, string.Empty);
+        }
+        #endregion
+
+        #region resume actions
+        /// <summary>打开简历查看窗口（.4）</summary>
+        private void OpenResumeList(IList<Resume> resumes, ResumeGridDataSource dataSource)
+        {
+            HRUIHelper.ViewResume(resumes, dataSource);
+        }
+
+        /// <summary>查看选中的简历（.5 的详细信息、查看简历）</summary>
+        private void EERANTphUhx()
+        {
+            List<Resume> resumes = GetResumeList("请选择要查看的简历", "查看简历", true, true);
+            if (resumes != null)
+            {
+                OpenResumeList(resumes, ResumeGridDataSource.Talent);
+            }
+        }
+
+        /// <summary>打印选中的简历：在查看窗口中打印</summary>
+        private void zlaAN80wPlE()
+        {
+            EERANTphUhx();
+        }
+
+        /// <summary>更新选中行的提醒标记</summary>
+        private void VKmAChMAxHi()
+        {
+            UpdateSelectedLabe();
+        }
+
+        /// <summary>投递记录</summary>
+        private void j90AC4g4FRx(List<Resume> list)
+        {
+            if (list != null && list.Count > 0)
+            {
+                OpenResumeList(list, ResumeGridDataSource.SendResult);
+            }
+        }
+
+        /// <summary>分类路径的提示文字</summary>
+        private string tqqADKMHydV(string sortFullPathList)
+        {
+            return string.IsNullOrEmpty(sortFullPathList) ? string.Empty : RefreshSortFullPath(sortFullPathList.TrimEnd('/'));
+        }
+
+        private void extDataGridViewTalentCandidate_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            EERANTphUhx();
+        }
+        #endregion
+
+        #region sort tree
+        /// <summary>重建分类树</summary>
+        public void RefreshSortTree()
+        {
+            if (ucSortTreeView != null)
+            {
+                ucSortTreeView.RefreshTreeView();
+            }
+        }
+
+        /// <summary>选中分类并显示其中的简历</summary>
+        public void SelectSortBySortId(string sortId)
+        {
+            if (ucSortTreeView != null)
+            {
+                ucSortTreeView.SelectSortBySortId(sortId);
+            }
+        }
+        #endregion
+    }
+}

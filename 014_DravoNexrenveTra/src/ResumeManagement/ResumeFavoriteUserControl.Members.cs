@@ -1,0 +1,559 @@
+// New: the members of ResumeFavoriteUserControl that its parts use and no part declares. The parts .2 to .7
+// name the designer fields of ResumeFavoriteUserControl.cs under other (obfuscated) names: each such name is
+// joined here to the field it stands for; the missing methods are written from their callers.
+using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.Controls;
+using DravoNex.renveTra.Controls.ExtCheckBox;
+using DravoNex.renveTra.Controls.ExtCombobox;
+using DravoNex.renveTra.Controls.ExtContextMenuStrip;
+using DravoNex.renveTra.Entities;
+using DravoNex.renveTra.HR.API;
+using DravoNex.renveTra.IDataAccess;
+using DravoNex.renveTra.ResumeManagement.Utility;
+using DravoNex.renveTra.SkinLoader;
+using DravoNex.renveTra.TabControls;
+using DravoNex.renveTra.Utilities;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DravoNex.renveTra.ResumeManagement
+{
+    public partial class ResumeFavoriteUserControl
+    {
+        #region names of the designer fields used by the parts
+
+        // first tab (tabPageFavorites)
+        private DravoNex.renveTra.TabControls.ExtTabControl gDN9OmPPdq { get { return this.tabControlFavorites; } }
+        private DravoNex.renveTra.TabControls.ExtTabPage UAy9c3UgAu { get { return this.tabPageFavorites; } }
+        private ExtDataGridView IQTXPl4nx5 { get { return this.dgvFavorites; } }
+        private ExtDataGridView dgvFavorite { get { return this.dgvFavorites; } }
+        private PagerControl D26Xr7P8aB { get { return this.pagerFavorites; } }
+        private PagerControl favoritePager { get { return this.pagerFavorites; } }
+        private ExtDataGridViewCheckBoxColumn wSo9YhqhR5 { get { return this.columnChecked; } }
+        private DataGridViewTextBoxColumn Gk6DgkcRaJ { get { return this.dataGridViewTextBoxColumn2; } }
+        private DataGridViewTextBoxColumn colCreatedTime { get { return this.dataGridViewTextBoxColumn16; } }
+        private ExtCheckBox C34XM88vTj { get { return this.chkSelectAll; } }
+        private ExtContextMenuStrip R4MXIM10Ap { get { return this.contextMenuFavorites; } }
+        private ExtCombobox SFc9sBWw1C { get { return this.cmbPositionName; } }
+        private ExtCombobox tbKey { get { return this.cmbPositionName; } }
+        private ExtCombobox g1bXGTj63g { get { return this.extCombobox1; } }
+        private ExtCombobox NNp9p4SlAM { get { return this.cmbTagFlag; } }
+        private PictureBox euYXCD1jiP { get { return this.pictureBox1; } }
+        private Label ExEXY5IWbp { get { return this.label1; } }
+        private Label xfXXevSnLK { get { return this.label2; } }
+        private Label V3JX2qdFjR { get { return this.label3; } }
+        private Label abLXby0HDA { get { return this.label4; } }
+        private Label vK1XU0UcKe { get { return this.label5; } }
+        private Label alwX0nfKtE { get { return this.label6; } }
+        private Label lblFavoriteTotalPrefix { get { return this.label4; } }
+        private Label lblFavoriteTotal { get { return this.label5; } }
+        private Label lblFavoriteTotalSuffix { get { return this.label6; } }
+        private ExtPanel Ocg9UXto81 { get { return this.panelGuide; } }
+        private ExtPictureBox tct9bvHiKH { get { return this.pictureBoxGuide; } }
+        private ExtButtonEx Ve7XFnoHIQ { get { return this.extButtonEx2; } }
+        private ExtButtonEx Edr92PJZMY { get { return this.extButtonEx2; } }
+
+        // the seven columns shown only in the simple view of the first grid
+        private DataGridViewTextBoxColumn oHW9zKACHe { get { return this.dataGridViewTextBoxColumn3; } }
+        private DataGridViewTextBoxColumn xyJ9j8IXJS { get { return this.dataGridViewTextBoxColumn4; } }
+        private DataGridViewTextBoxColumn T2oDa8ItTA { get { return this.dataGridViewTextBoxColumn5; } }
+        private DataGridViewTextBoxColumn Y3UDOTv85l { get { return this.dataGridViewTextBoxColumn6; } }
+        private DataGridViewTextBoxColumn dw6DcMyyEs { get { return this.dataGridViewTextBoxColumn7; } }
+        private DataGridViewTextBoxColumn kpbDBISDT2 { get { return this.dataGridViewTextBoxColumn8; } }
+        private DataGridViewTextBoxColumn hiKD4h7nZs { get { return this.dataGridViewTextBoxColumn9; } }
+
+        // other tab (tabPageOther)
+        private ExtDataGridView VQY9t3B7kC { get { return this.dgvFavoritesOther; } }
+        private ExtDataGridView dgvOther { get { return this.dgvFavoritesOther; } }
+        private PagerControl r2t99wmF28 { get { return this.pagerFavoritesOther; } }
+        private PagerControl otherPager { get { return this.pagerFavoritesOther; } }
+        private ExtDataGridViewCheckBoxColumn qZPDJcSGUQ { get { return this.columnCheckedOther; } }
+        private DataGridViewTextBoxColumn colCreateZhipin { get { return this.dataGridViewTextBoxColumn22; } }
+        private ExtCheckBox N029D9Wepl { get { return this.chkSelectAllOther; } }
+        private ExtCombobox M3q9kby0Vh { get { return this.cmbJobPositionName; } }
+        private ExtCombobox tbOtherKey { get { return this.cmbJobPositionName; } }
+        private ExtCombobox uaq95DksMf { get { return this.extCombobox2; } }
+        private ExtCombobox Tfp9L7aJCl { get { return this.cmbTagFlagOther; } }
+        private PictureBox qVf98UTgLo { get { return this.pictureBox2; } }
+        private Label UWw9wgaKNj { get { return this.label7; } }
+        private Label jsZ9XDvACK { get { return this.label8; } }
+        private Label VyY9qS2poL { get { return this.label9; } }
+        private Label wp99nvioBB { get { return this.label10; } }
+        private Label Lxv9HYBRg9 { get { return this.label11; } }
+        private Label f099KBdreV { get { return this.label12; } }
+        private Label lblOtherTotalPrefix { get { return this.label10; } }
+        private Label lblOtherTotal { get { return this.label11; } }
+        private Label lblOtherTotalSuffix { get { return this.label12; } }
+        private ExtPanel eAS93VAFKu { get { return this.panelGuideOther; } }
+        private ExtPictureBox m9396d2U0F { get { return this.pictureBoxGuideOther; } }
+
+        // shared
+        private ExtToolTip ac994DbTNX { get { return this.extToolTip1; } }
+        private IContainer e0BXv0XYZN { get { return this.components; } }
+        private ExtTabControlGarvilia gI3XDiAIGE { get { return this.m_tabControlGarvilia; } }
+        private BackgroundWorker Kl6Xcv3aPi { get { return this.m_worker; } }
+        private ITempResumeFavoriteRepository nMiXgQ12VN { get { return this.m_tempResumeFavoriteRepository; } set { this.m_tempResumeFavoriteRepository = value; } }
+        private ITempResumeTagFalgsRepository XWiXNmmfHl { get { return this.m_iTempResumeTagFalgsRepository; } set { this.m_iTempResumeTagFalgsRepository = value; } }
+        private IGridViewSettingRepository MS6XKrwm63 { get { return this.resumeGridViewSettingRepository; } }
+        private Dictionary<FilterDataGridViewHeaderCell, string> fKlXRMdx5o { get { return this.m_filterHeaderCells; } }
+        private Dictionary<string, string> oWmXt7jSX2 { get { return this.m_filterConditions; } }
+        private IList<TempResume> ChIXB70nNO { get { return this.favortieAllTempResumeList; } set { this.favortieAllTempResumeList = value; } }
+        private IList<TempResume> gridRefreshOption { get { return this.favortieAllTempResumeList; } }
+        private IList<TempResume> a3HXTLrvVl { get { return this.tmpTempResumeList; } set { this.tmpTempResumeList = value; } }
+        private MessageType dc0XnvVMd6 { get { return this.messageType; } set { this.messageType = value; } }
+        private MessageType uNnXHTRcG9 { get { return this.tmpMessageType; } set { this.tmpMessageType = value; } }
+        private int D23XJDJCvb { get { return this.totalCountRealMax; } set { this.totalCountRealMax = value; } }
+        private int KplXZkHtch { get { return this.totalCountRealMaxOther; } set { this.totalCountRealMaxOther = value; } }
+
+        #endregion
+
+        #region fields no part declares
+
+        /// <summary>page number (1-based) and page size of the next load of the first tab</summary>
+        private int iElXQpYJZx = 1;
+        private int hIdXm8aYis = 20;
+        /// <summary>page number (1-based) and page size of the next load of the other tab</summary>
+        private int kIhXqfUOL9 = 1;
+        private int DiGX8a2O9d = 20;
+        private Func<bool> skJDKGboCp;
+        private Func<bool> C81Dw6qwPg;
+        private readonly TalentImportApi apiInstance = new TalentImportApi();
+
+        /// <summary>the column the grids are sorted by after a load, and its direction (0 ascending)</summary>
+        private SortTypeEnum SortType = SortTypeEnum.CreateTime;
+        private int SortOrder = 1;
+
+        /// <summary>
+        /// Stand-in for the control's resource texts read by key (no .resx was shipped): the texts of the keys
+        /// the parts read, written from their use; an unknown key gives null.
+        /// </summary>
+        private static class ResourceManager
+        {
+            private static readonly Dictionary<string, string> texts = new Dictionary<string, string>
+            {
+                { "ResumeModule_ResumeListYpk_filter_lbConditionYpk", "搜索条件：" },
+                { "ResumeManagementModule_ResumeListYpk_filter_lbcityZhipin", "全部简历" },
+                { "emailResumeGradeTextbox_Text", "请输入关键字" },
+                { "ZhaopinResumeGradeTextbox_Text", "请输入关键字" },
+            };
+
+            public static string GetString(string name)
+            {
+                string text;
+                return texts.TryGetValue(name, out text) ? text : null;
+            }
+        }
+
+        private enum SortTypeEnum
+        {
+            None,
+            CreateTime
+        }
+
+        /// <summary>the sort types of the other tab: the same values</summary>
+        private static class SortTypeEmail
+        {
+            public const SortTypeEnum CreatedTime = SortTypeEnum.CreateTime;
+        }
+
+        /// <summary>The error box of a failed load (the load runs on the worker: the box is posted to the UI thread).</summary>
+        private static class MessageBoxEx
+        {
+            public static void ShowError(IWin32Window owner, string text)
+            {
+                MessBoxHelper.MessBoxError(owner, text);
+            }
+        }
+
+        private sealed partial class ImportFailureNotice
+        {
+            public Exception ex;
+        }
+
+        /// <summary>
+        /// Imports the favourites whose codes are given (comma separated) into the talent pool.
+        /// </summary>
+        private sealed class TalentImportApi
+        {
+            public bool ResumeImportTalent(string codes, bool isMulit, bool isNeedShowMess)
+            {
+                var codeList = (codes ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim()).ToList();
+                var repository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ITempResumeFavoriteRepository>();
+                int count;
+                var resumes = repository.SearchPageResult(new Dictionary<string, object>(), 1, int.MaxValue, false, out count)
+                    .Where(r => codeList.Contains(r.Code)).Cast<ResumeBase>().ToList();
+                if (!isMulit && resumes.Count > 1)
+                    resumes = resumes.Take(1).ToList();
+                return ResumeOperate.ImportTalent(resumes, isNeedShowMess);
+            }
+        }
+
+        #endregion
+
+        #region set-up called by the constructor
+
+        /// <summary>此处以下为手动添加代码: the style of the control</summary>
+        private void AfterInitializeComponent()
+        {
+            this.SetStyle();
+        }
+
+        /// <summary>
+        /// The worker that loads the pages, the repositories, the tab helper for opened résumés, and the
+        /// handlers the designer does not wire.
+        /// </summary>
+        private void InitializeControls()
+        {
+            this.m_tempResumeFavoriteRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ITempResumeFavoriteRepository>();
+            this.m_iTempResumeTagFalgsRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ITempResumeTagFalgsRepository>();
+            this.m_ResumeTagRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeTagRepository>();
+            this.m_tabControlGarvilia = new ExtTabControlGarvilia(this.tabControlFavorites);
+
+            this.m_worker = new BackgroundWorker();
+            this.m_worker.DoWork += this.loadResumeWorker_DoWork;
+            this.m_worker.DoWork += this.pagingWorker_DoWork;
+
+            this.pagerFavorites.OnPageChanged += this.pagerFavorites_PageChanged;
+            this.pagerFavoritesOther.OnPageChanged += this.pagerFavoritesOther_PageChanged;
+            this.chkSelectAll.CheckedChanged += new EventHandler(this.chkSelectAll_CheckedChanged);
+        }
+
+        private void InitResumeFavoriteGridView()
+        {
+            this.dgvFavorites.AutoGenerateColumns = false;
+            this.dgvFavorites.ExtDataGridViewTypeChanged += this.extDataGridViewExV21_DataGridViewTypeChanged;
+            this.dgvFavorites.ExtDataGridViewTypeChanged += this.dataGridViewType_ChangedExOther;
+        }
+
+        private void InitResumeFavoriteOtherGridView()
+        {
+            this.dgvFavoritesOther.AutoGenerateColumns = false;
+        }
+
+        /// <summary>The view (simple or expanded) the user chose last for this grid.</summary>
+        private void InitGridViewSettings()
+        {
+            this.resumeGridViewSettingRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IGridViewSettingRepository>();
+            GridViewDisplayStyle style = this.resumeGridViewSettingRepository.Load(UserManager.CurrentUser, GridViewCategory.DataGridViewOld);
+            this.dgvFavorites.DataGridViewType = style == GridViewDisplayStyle.GridViewOnlySimple ? ExtDataGridViewType.Simple : ExtDataGridViewType.Expand;
+        }
+
+        #endregion
+
+        #region handlers
+
+        private void ResumeFavoriteUserControl_Load(object sender, EventArgs e)
+        {
+            this.InfoContent_Load();
+        }
+
+        /// <summary>The first time the control is shown, the page of the selected tab is loaded.</summary>
+        private void ResumeFavoriteUserControl_VisibleChanged(object sender, EventArgs e)
+        {
+            if (this.Visible && this.GetResumeGridView().DataSource == null)
+            {
+                this.btnSearch_Click(null, e);
+            }
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            this.btnKeywordsYpk_Click(sender, e);
+        }
+
+        /// <summary>Clears the conditions of the first tab and shows all its favourites.</summary>
+        private void linkLabelFavorites_Click(object sender, EventArgs e)
+        {
+            this.cmbPositionName.Text = string.Empty;
+            this.extCombobox1.SelectedIndex = 0;
+            this.cmbTagFlag.Tag = null;
+            this.btnSearch_Click(sender, e);
+        }
+
+        /// <summary>Clears the conditions of the other tab and shows all its favourites.</summary>
+        private void linkLabelOther_Click(object sender, EventArgs e)
+        {
+            this.cmbJobPositionName.Text = string.Empty;
+            this.extCombobox2.SelectedIndex = 0;
+            this.cmbTagFlagOther.Tag = null;
+            this.btnSearch_Click(sender, e);
+        }
+
+        private void ExportButton_Click(object sender, EventArgs e)
+        {
+            ResumeOperate.LogOperateForResumeModule("导出简历", "简历管理-简历收藏", "导出了简历");
+        }
+
+        private void chkSelectAll_CheckedChanged(object sender, EventArgs e)
+        {
+            this.selectAllCheckBox_CheckedChanged(sender, e);
+        }
+
+        private void dgvFavoritesOther_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            this.resumeGrid_CellContentClick(sender, e);
+        }
+
+        private void dgvFavoritesOther_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                this.ViewResumeFunc(false);
+        }
+
+        private void panelGuide_SizeChanged(object sender, EventArgs e)
+        {
+            this.centerTCTPanel(sender, e);
+        }
+
+        private void panelGuideOther_SizeChanged(object sender, EventArgs e)
+        {
+            this.centerTCTPanelV2(sender, e);
+        }
+
+        private void pagerFavorites_PageChanged(int pageIndex)
+        {
+            this.iElXQpYJZx = pageIndex + 1;
+            this.hIdXm8aYis = this.pagerFavorites.PageSize;
+            this.LoadPage(false);
+        }
+
+        private void pagerFavoritesOther_PageChanged(int pageIndex)
+        {
+            this.kIhXqfUOL9 = pageIndex + 1;
+            this.DiGX8a2O9d = this.pagerFavoritesOther.PageSize;
+            this.LoadPage(false);
+        }
+
+        /// <summary>A tag chosen as condition starts a new search; a tag set on résumés reloads the page.</summary>
+        private void TagFalgMenuItem_Click(object sender, TagFalgMenuClickEventArgs e)
+        {
+            if (e.MenuType == TagFalgMenuType.ConditionSetting)
+            {
+                ExtCombobox combobox = this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu ? this.cmbTagFlag : this.cmbTagFlagOther;
+                combobox.Tag = e.TagFalgs;
+                this.btnSearch_Click(null, EventArgs.Empty);
+            }
+            else
+            {
+                this.RefreshGirdCurrentPage();
+            }
+        }
+
+        private List<TempResume> GetChoseResumeList(TagFalgMenuType menuType)
+        {
+            var list = this.GetSelectTempResumeList(string.Empty, string.Empty, menuType == TagFalgMenuType.MenuSetting, false);
+            return list == null ? null : list.ToList();
+        }
+
+
+        /// <summary>Back from the résumé window: the grid shows the résumés as they were saved there.</summary>
+        private void OnResumeInfoBack(object sender, BackEventArgs e)
+        {
+            if (e != null && e.TempResumeList != null)
+                ResumeCommon.RefreshGrid(this.dgvFavorites, e.TempResumeList);
+        }
+
+        #endregion
+
+        #region grid and selection
+
+        private ExtDataGridView atvwW1i5Od()
+        {
+            return this.currentDataGridView();
+        }
+
+        private ExtDataGridView GetResumeGrid()
+        {
+            return this.currentDataGridView();
+        }
+
+        private ExtDataGridView GetResumeGridView()
+        {
+            return this.currentDataGridView();
+        }
+
+        private DataGridViewColumn CurrentCheckColumn()
+        {
+            return this.currentDataGridView() == this.dgvFavorites ? (DataGridViewColumn)this.columnChecked : this.columnCheckedOther;
+        }
+
+        private static bool IsTicked(DataGridViewRow row, DataGridViewColumn column)
+        {
+            object value = row.Cells[column.Index].Value;
+            return value != null && value.ToString().ToUpper() == "True".ToUpper();
+        }
+
+        /// <summary>
+        /// The résumés to act on in the grid of the selected tab: with isMulit the ticked rows, otherwise the
+        /// selected row. With none, the message of that case is shown and null is returned.
+        /// </summary>
+        private IEnumerable<TempResume> ObtainSelectedResume(string noCheckedMessage, string noSelectedMessage, bool isMulit)
+        {
+            ExtDataGridView grid = this.currentDataGridView();
+            DataGridViewColumn column = this.CurrentCheckColumn();
+            List<TempResume> list;
+            string message;
+            if (isMulit)
+            {
+                list = grid.Rows.Cast<DataGridViewRow>().Where(r => IsTicked(r, column)).Select(r => r.DataBoundItem as TempResume).Where(r => r != null).ToList();
+                message = noCheckedMessage;
+            }
+            else
+            {
+                list = grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem as TempResume).Where(r => r != null).ToList();
+                if (list.Count == 0 && grid.CurrentRow != null && grid.CurrentRow.DataBoundItem is TempResume)
+                    list.Add((TempResume)grid.CurrentRow.DataBoundItem);
+                message = noSelectedMessage;
+            }
+            if (list.Count == 0)
+            {
+                if (!string.IsNullOrEmpty(message))
+                    MessBoxHelper.MessBoxInfo(message, UIConstant.TITLE_INFORMATION, MessageBoxButtons.OK, MessBoxIcons.Information);
+                return null;
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The ticked résumés of the grid of the selected tab; with isFullText and none ticked, the selected row.
+        /// With none, the message is shown (when isShowMessage) and null is returned.
+        /// </summary>
+        private IEnumerable<TempResume> GetSelectTempResumeList(string title, string message, bool isFullText, bool isShowMessage)
+        {
+            ExtDataGridView grid = this.currentDataGridView();
+            DataGridViewColumn column = this.CurrentCheckColumn();
+            List<TempResume> list = grid.Rows.Cast<DataGridViewRow>().Where(r => IsTicked(r, column)).Select(r => r.DataBoundItem as TempResume).Where(r => r != null).ToList();
+            if (list.Count == 0 && isFullText)
+                list = grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem as TempResume).Where(r => r != null).ToList();
+            if (list.Count == 0)
+            {
+                if (isShowMessage)
+                    MessBoxHelper.MessBoxInfo(title, message, MessageBoxButtons.OK, MessBoxIcons.Information);
+                return null;
+            }
+            return list;
+        }
+
+        private static bool HasAnyResume(IEnumerable<TempResume> resumes)
+        {
+            return resumes.Any(r => r != null && r.ResumeId != Guid.Empty);
+        }
+
+        /// <summary>Keeps the select-all box of the other tab in step with the ticks of its grid.</summary>
+        private void BindResumeDataFromGrid(bool value)
+        {
+            this.SetSelectAllBom(value);
+        }
+
+        private void ViewResumeFunc(bool isMulit)
+        {
+            IEnumerable<TempResume> selected = this.ObtainSelectedResume(UIConstant.RESUMEFAVORITE_NO_SELECT_RECORD, UIConstant.RESUMEFAVORITE_NO_SELECT_RECORD, isMulit);
+            if (selected != null)
+                this.ShowResumeViewer(selected, false);
+        }
+
+        private ResumeBase GetNextResume()
+        {
+            return this.MoveCurrentRow(1);
+        }
+
+        private ResumeBase GetPreResume()
+        {
+            return this.MoveCurrentRow(-1);
+        }
+
+        /// <summary>Selects the row step rows from the current one and returns its résumé (null past either end).</summary>
+        private ResumeBase MoveCurrentRow(int step)
+        {
+            ExtDataGridView grid = this.currentDataGridView();
+            int index = (grid.CurrentRow == null ? -1 : grid.CurrentRow.Index) + step;
+            if (index < 0 || index >= grid.Rows.Count)
+                return null;
+            grid.ClearSelection();
+            grid.Rows[index].Selected = true;
+            grid.CurrentCell = grid.Rows[index].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+            return grid.Rows[index].DataBoundItem as ResumeBase;
+        }
+
+        #endregion
+
+        #region loading
+
+        /// <summary>Loads one page of the selected tab (the same load the search runs).</summary>
+        private void LoadPagedData(bool isSearch, int pageNumber, int pageSize)
+        {
+            this.SendLoadResumeListMessage(isSearch, pageNumber, pageSize);
+        }
+
+        private void QueryAndBindingMutiData(bool isSearch, int pageNumber, int pageSize)
+        {
+            this.SendLoadResumeListMessage(isSearch, pageNumber, pageSize);
+        }
+
+        /// <summary>Loads the stored page of the selected tab on the worker, unless it is busy.</summary>
+        private void LoadPage(bool isSearch)
+        {
+            if (this.m_worker.IsBusy)
+                return;
+            if (this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu)
+                this.dc0XnvVMd6 = MessageType.LoadPageData;
+            else
+                this.uNnXHTRcG9 = MessageType.LoadPageData;
+            this.m_worker.RunWorkerAsync(isSearch ? MessageType.FormSearch : MessageType.LoadPageData);
+        }
+
+        /// <summary>
+        /// The reload asked for after every row of a page was deleted (argument Paging): the page stored for the
+        /// selected tab is loaded again with the conditions of the last search.
+        /// </summary>
+        private void pagingWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            if ((MessageType)e.Argument != MessageType.Paging)
+                return;
+            if (!this.atvwW1i5Od().Name.Contains("Other"))
+                this.SendLoadResumeListMessage(true, this.iElXQpYJZx, this.hIdXm8aYis);
+            else
+                this.SendLoadResumeListMessage(true, this.kIhXqfUOL9, this.DiGX8a2O9d);
+        }
+
+        /// <summary>Refreshes the page count shown by both pagers.</summary>
+        private void RefreshPagerButtons()
+        {
+            this.pagerFavorites.Invalidate(true);
+            this.pagerFavoritesOther.Invalidate(true);
+        }
+
+        /// <summary>The first tab's condition line: the labels follow one another.</summary>
+        private void rfuKzUZkRO()
+        {
+            this.AdjustKeywordsFilter();
+        }
+
+        /// <summary>
+        /// The conditions of a new search, as the favourites repository reads them: the current user's
+        /// favourites, and the text typed in the tab's key box (matched in the résumé's keywords).
+        /// (initSearchParamter of .6 builds its dictionary under keys that are no column of the favourites
+        /// tables, so the repository cannot read them.)
+        /// </summary>
+        private Dictionary<string, object> qMywlx0KyG()
+        {
+            var conditions = new Dictionary<string, object>();
+            conditions.Add("creatoruserid", SystemInfo.CurrentUser.UserId);
+            ExtCombobox keyBox = this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu ? this.cmbPositionName : this.cmbJobPositionName;
+            string key = keyBox.Text.Trim();
+            if (!string.IsNullOrEmpty(key))
+                conditions.Add("Keyword_Like", key);
+            return conditions;
+        }
+
+        private void svWwJw6HKC(bool isFullText)
+        {
+            this.OperatingRoleText(isFullText);
+        }
+
+        #endregion
+    }
+}
