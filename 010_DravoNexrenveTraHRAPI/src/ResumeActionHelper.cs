@@ -55,7 +55,7 @@ namespace DravoNex.renveTra.HR.API
                                     validationSuccess = false;
                                     break;
                                 }
-                                if (!Validation.EmailValidate(c.Email.Trim()))
+                                if (!Utilities.Validation.EmailValidate(c.Email.Trim()))
                                 {
                                     MessBoxHelper.MessBoxInfo(string.Format(MessageTxt.EmailInvalid, c.BoleCode, c.Name), MessageTxt.OperateFailed);
                                     validationSuccess = false;
@@ -72,7 +72,7 @@ namespace DravoNex.renveTra.HR.API
                                     if (frmSendResume.ShowDialog() == DialogResult.OK)
                                     {
                                         //添加操作日志
-                                        operatorLogRepository.Save(UserControl.CandidateDepartment, UserModuleName.R_S_Candidate, UserOperateType.SendResumsToInterviewer, UserManager.CurrentUser.UserId);
+                                        operatorLogRepository.Save(OperatorDepartment.CandidateDepartment, UserModuleName.R_S_Candidate, UserOperateType.SendResumsToInterviewer, UserManager.CurrentUser.UserId);
                                     }
                                 }
                             }
@@ -90,7 +90,7 @@ namespace DravoNex.renveTra.HR.API
                                     if (frmSendResume.ShowDialog() == DialogResult.OK)
                                     {
                                         //添加操作日志
-                                        operatorLogRepository.Save(UserControl.CandidateDepartment, UserModuleName.RS_Resume, UserOperateType.SendResumsToInterviewer, UserManager.CurrentUser.UserId);
+                                        operatorLogRepository.Save(OperatorDepartment.CandidateDepartment, UserModuleName.RS_Resume, UserOperateType.SendResumsToInterviewer, UserManager.CurrentUser.UserId);
                                     }
                                 }
                             }
@@ -141,7 +141,7 @@ namespace DravoNex.renveTra.HR.API
                                     validationSuccess = false;
                                     break;
                                 }
-                                if (!Validation.EmailValidate(c.Email.Trim()))
+                                if (!Utilities.Validation.EmailValidate(c.Email.Trim()))
                                 {
                                     MessBoxHelper.MessBoxInfo(string.Format(MessageTxt.EmailInvalid, c.BoleCode, c.Name), MessageTxt.OperateFailed);
                                     validationSuccess = false;
@@ -156,7 +156,7 @@ namespace DravoNex.renveTra.HR.API
                                     if (frmSendResume.ShowDialog() == DialogResult.OK)
                                     {
                                         //添加操作日志
-                                        operatorLogRepository.Save(UserControl.CandidateDepartment, UserModuleName.R_S_Candidate, UserOperateType.SendResumsToInterviewer, UserManager.CurrentUser.UserId);
+                                        operatorLogRepository.Save(OperatorDepartment.CandidateDepartment, UserModuleName.R_S_Candidate, UserOperateType.SendResumsToInterviewer, UserManager.CurrentUser.UserId);
                                     }
                                 }
                             }
@@ -172,7 +172,7 @@ namespace DravoNex.renveTra.HR.API
                                     if (frmSendResume.ShowDialog() == DialogResult.OK)
                                     {
                                         //添加操作日志
-                                        operatorLogRepository.Save(UserControl.CandidateDepartment, UserModuleName.RS_Resume, UserOperateType.SendResumsToInterviewer, UserManager.CurrentUser.UserId);
+                                        operatorLogRepository.Save(OperatorDepartment.CandidateDepartment, UserModuleName.RS_Resume, UserOperateType.SendResumsToInterviewer, UserManager.CurrentUser.UserId);
                                     }
                                 }
                             }

@@ -370,7 +370,7 @@ namespace DravoNex.renveTra.HR.API
             this.Location = new Point(0, 0);
             this.Name = "SendEmailChoiceForm";
             this.StateBarHeight = 40;
-            this.StateBarType = FormExt.StateBarType.Custom;
+            this.StateBarType = DravoNex.renveTra.Controls.FormExt.StateBarType.Custom;
             this.Text = "选择发送账户";
             this.Controls.SetChildIndex(this.extPictureBox1, 0);
             this.Controls.SetChildIndex(this.extButtonEx1, 0);

@@ -7,6 +7,11 @@ namespace DravoNex.renveTra.HR.API
     {
         ConditionSetting,
         GridSetting,
-        MenuSetting
+        MenuSetting,
+        // The names the résumé screen (009 TalentControl) gives the same three menus: the search
+        // condition's tag menu, the grid tool bar's menu (selected rows) and the grid's menu (all rows).
+        SelectedTagFalg = ConditionSetting,
+        GridResumeSelectedTagFalg = GridSetting,
+        GridAllTagFalg = MenuSetting
     }
 }

@@ -14,6 +14,7 @@ using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.Utilities;
+using Constant = DravoNex.renveTra.Utilities.Constant;
 
 namespace DravoNex.renveTra.HR.API
 {

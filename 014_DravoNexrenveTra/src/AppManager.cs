@@ -146,6 +146,18 @@ namespace DravoNex.renveTra
                 case ProcessMessageType.Search_AddOtherSite:
                 case ProcessMessageType.GoCoxFormRequest:
                     OnlineCommand command = OnlineModuleHelper.GetOnlineCommand(info.Message);
+                    // 主程序首页的自定义网站(没有名为 "mySites"/"myOnlines" 的顶部按钮时发来)：
+                    // 打开在线搜索并打开该网站，或打开自定义网站管理
+                    if (command == OnlineCommand.SearchOtherSite)
+                    {
+                        OnlineResumeAddin.Instance.ShowControl(info.Message);
+                        break;
+                    }
+                    if (command == OnlineCommand.AddOtherSite && info.type == ProcessMessageType.GoCoxFormRequest)
+                    {
+                        OnlineResumeAddin.Instance.ShowControl(OnlineModuleHelper.CreateCommandString(OnlineCommand.GoResumeManagement, OnlineModuleHelper.GetOtherSiteName(info.Message)));
+                        break;
+                    }
                     if ((command == OnlineCommand.AddOtherSite || command == OnlineCommand.DeleteOtherSite)
                         && OnlineResumeAddin._resumeSearchUserControl != null)
                     {

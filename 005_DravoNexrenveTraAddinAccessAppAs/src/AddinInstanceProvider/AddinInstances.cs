@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace DravoNex.renveTra.AddinInstanceProvider
 {
@@ -8,42 +9,47 @@ namespace DravoNex.renveTra.AddinInstanceProvider
     public static class AddinInstances
     {
         /// <summary>
-        /// 所有插件的类型(都有无参构造函数)，按主程序显示的先后排列
+        /// 所有插件的类型(都有无参构造函数)，按主程序显示的先后排列；类型按名称在本程序集中查找
         /// </summary>
-        public static readonly Type[] AddinTypes = new Type[]
+        public static Type[] AddinTypes
+        {
+            get { return AddinTypeNames.Select(n => typeof(AddinInstances).Assembly.GetType(n)).Where(t => t != null).ToArray(); }
+        }
+
+        private static readonly string[] AddinTypeNames = new string[]
         {
             // 009 顶部按钮
-            typeof(DravoNex.renveTra.HR.Addins.TalentMenu),
-            typeof(DravoNex.renveTra.HR.Addins.ResumeImportMenu),
-            typeof(DravoNex.renveTra.HR.Addins.ReportMenu),
-            typeof(DravoNex.renveTra.HR.Addins.RecruitGuideMenu),
-            typeof(DravoNex.renveTra.HR.Addins.TalentGuideMenu),
-            typeof(DravoNex.renveTra.HR.Addins.ResumeImportGuideMenu),
-            typeof(DravoNex.renveTra.HR.Addins.ReportGuideMenu),
+            "DravoNex.renveTra.HR.Addins.TalentMenu",
+            "DravoNex.renveTra.HR.Addins.ResumeImportMenu",
+            "DravoNex.renveTra.HR.Addins.ReportMenu",
+            "DravoNex.renveTra.HR.Addins.RecruitGuideMenu",
+            "DravoNex.renveTra.HR.Addins.TalentGuideMenu",
+            "DravoNex.renveTra.HR.Addins.ResumeImportGuideMenu",
+            "DravoNex.renveTra.HR.Addins.ReportGuideMenu",
             // 014 招聘网站顶部按钮
-            typeof(DravoNex.renveTra.Sites.AddIns.OnlineResumeAddin),
-            typeof(DravoNex.renveTra.Sites.AddIns.OnlineFavoriteAddin),
-            typeof(DravoNex.renveTra.Sites.AddIns.OnlineDeliveryAddin),
-            typeof(DravoNex.renveTra.Sites.AddIns.JobPublicationAddin),
+            "DravoNex.renveTra.Sites.AddIns.OnlineResumeAddin",
+            "DravoNex.renveTra.Sites.AddIns.OnlineFavoriteAddin",
+            "DravoNex.renveTra.Sites.AddIns.OnlineDeliveryAddin",
+            "DravoNex.renveTra.Sites.AddIns.JobPublicationAddin",
             // 左侧主导航面板
-            typeof(DravoNex.renveTra.HR.Addins.RecruitGuide),
-            typeof(DravoNex.renveTra.HR.Addins.ResumeImportGuide),
-            typeof(DravoNex.renveTra.HR.Addins.TalentGuide),
-            typeof(DravoNex.renveTra.AddIns.OnlineResumeGuide),
+            "DravoNex.renveTra.HR.Addins.RecruitGuide",
+            "DravoNex.renveTra.HR.Addins.ResumeImportGuide",
+            "DravoNex.renveTra.HR.Addins.TalentGuide",
+            "DravoNex.renveTra.AddIns.OnlineResumeGuide",
             // 首页信息统计
-            typeof(DravoNex.renveTra.HR.Addins.TalentHrInfo),
-            typeof(DravoNex.renveTra.HR.Addins.EmailUnDoHrInfo),
-            typeof(DravoNex.renveTra.HR.Addins.InviteHrInfo),
-            typeof(DravoNex.renveTra.HR.Addins.InterviewHrInfo),
-            typeof(DravoNex.renveTra.HR.Addins.EmployHrInfo),
-            typeof(DravoNex.renveTra.HR.Addins.AllSendEmailRecordInfo),
-            typeof(DravoNex.renveTra.HR.Addins.WorkArrangeHrInfo),
-            typeof(DravoNex.renveTra.AddIns.PositionCandidatesGuide),
+            "DravoNex.renveTra.HR.Addins.TalentHrInfo",
+            "DravoNex.renveTra.HR.Addins.EmailUnDoHrInfo",
+            "DravoNex.renveTra.HR.Addins.InviteHrInfo",
+            "DravoNex.renveTra.HR.Addins.InterviewHrInfo",
+            "DravoNex.renveTra.HR.Addins.EmployHrInfo",
+            "DravoNex.renveTra.HR.Addins.AllSendEmailRecordInfo",
+            "DravoNex.renveTra.HR.Addins.WorkArrangeHrInfo",
+            "DravoNex.renveTra.AddIns.PositionCandidatesGuide",
             // 首页本地人才库、招聘网站
-            typeof(DravoNex.renveTra.HR.Addins.TalentSortGuide),
-            typeof(DravoNex.renveTra.AddIns.OnlineSitesGuide),
+            "DravoNex.renveTra.HR.Addins.TalentSortGuide",
+            "DravoNex.renveTra.AddIns.OnlineSitesGuide",
             // 通知区
-            typeof(DravoNex.renveTra.HR.Addins.MemoReminder),
+            "DravoNex.renveTra.HR.Addins.MemoReminder",
         };
     }
 }

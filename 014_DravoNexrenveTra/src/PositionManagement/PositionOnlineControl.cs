@@ -649,7 +649,7 @@ namespace DravoNex.renveTra.PositionManagement
                 exception,
                 ReportLogTitleResource.ResumeOnine_Title,
                 ReportLogContentResource.ResumeOnline_Content,
-                MessageBoxButtons.OK, icon: MessBoxIcons.SystemError, defaultDialogResult: DialogResult.None);
+                MessageBoxButtons.OK, icon: MessBoxIcons.SystemError, closeResult: DialogResult.None);
         }
         #endregion
         #region 释放资源

@@ -49,7 +49,7 @@ namespace DravoNex.renveTra.ResumeManagement
             this.SizeChanged += new EventHandler(SiteSearchResumeUserControl_SizeChanged);
             this.extPnlTool.VisibleChanged += new EventHandler(SiteSearchResumeUserControl_SizeChanged);
             this.btnBackAdvanceSite.Click += new EventHandler(SiteSearchResumeUserControl_ResumeDetailClick);
-            this.advanceSearchBackPictureBox.Image = Resources.Guide.在线搜索_高级搜索_点击这里返回146x21;
+            this.advanceSearchBackPictureBox.Image = DravoNex.renveTra.Resources.Guide.在线搜索_高级搜索_点击这里返回146x21;
             this.advanceSearchBackPictureBox.Visible = false;
             SetStyle();
         }

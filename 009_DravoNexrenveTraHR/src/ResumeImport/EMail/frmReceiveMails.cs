@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using LumiSoft.Net.POP3.Client;
 using DravoNex.renveTra.Entities;
+using DravoNex.renveTra.ParseEngine;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.API.Email;
 using DravoNex.renveTra.HR.API.Email.POP3;

@@ -22,7 +22,6 @@ using DravoNex.renveTra.HR.Controls;
 using DravoNex.renveTra.HR.Controls.EmailTemplates;
 using DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage;
 using DravoNex.renveTra.IDataAccess;
-using DravoNex.renveTra.Register;
 using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.Utilities;
 

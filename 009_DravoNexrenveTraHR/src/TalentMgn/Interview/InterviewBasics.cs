@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DravoNex.renveTra.HR.API;
-using DravoNex.renveTra.Register;
 using System.Windows.Forms;
 using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Entities;

@@ -570,8 +570,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // placeholders are inserted as images, and this regex is how they are found and
             // replaced. Changing the placeholder markup in InsertKeyWordHtml or
             // EmailTemplateUtility means changing this pattern as well.
-            string keyStr = @"<(img)\b((?!style).)*?(?<keyWord>\[#" + keyWord;
-            return EmailTemplateUtility.GetReplaceImgKeyWordRegex(keyStr);
+            // The match runs to the end of the tag, so the whole placeholder image is replaced.
+            string keyStr = @"<(img)\b((?!style).)*?(?<keyWord>\[#" + keyWord + @"[^>]*)>";
+            return new Regex(keyStr, RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
 
         /// <summary>

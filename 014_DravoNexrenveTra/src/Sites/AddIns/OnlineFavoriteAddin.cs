@@ -3,6 +3,7 @@ using DravoNex.renveTra.ResumeManagement;
 using System.Windows.Forms;
 using DravoNex.renveTra.AddinAccess.AddinItem;
 using DravoNex.renveTra.Resources;
+using DravoNex.renveTra.Entities;
 
 namespace DravoNex.renveTra.Sites.AddIns
 {

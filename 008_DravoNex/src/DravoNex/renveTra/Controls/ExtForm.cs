@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DravoNex.renveTra.Controls.FormExt;
 
@@ -30,6 +31,8 @@ namespace DravoNex.renveTra.Controls
         private ControlState closeState, maxState, minState;
         private bool dragging;
         private Point dragStart;
+        private ControlRoundStyle roundStyle = ControlRoundStyle.None;
+        private bool roundRegionSet;
 
         public ExtForm()
         {
@@ -101,6 +104,32 @@ namespace DravoNex.renveTra.Controls
 
         /// <summary>Shows the "new user guide" box in the caption; clicking it raises <see cref="NoviceBoxClick"/>.</summary>
         public bool NoviceBox { get; set; }
+
+        /// <summary>The form's corners: other than None, its outline (Region) is cut round with a radius of <see cref="RoundRadius"/>.</summary>
+        public ControlRoundStyle RoundStyle { get { return roundStyle; } set { roundStyle = value; UpdateRoundRegion(); Invalidate(); } }
+
+        private const int RoundRadius = 6;
+
+        private void UpdateRoundRegion()
+        {
+            if (roundStyle == ControlRoundStyle.None)
+            {
+                if (roundRegionSet)
+                    Region = null;
+                roundRegionSet = false;
+                return;
+            }
+            using (GraphicsPath path = GraphicsPathHelper.CreatePath(new Rectangle(Point.Empty, Size), RoundRadius, roundStyle, false))
+                Region = new Region(path);
+            roundRegionSet = true;
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (roundStyle != ControlRoundStyle.None)
+                UpdateRoundRegion();
+        }
 
         public Point ControlBoxOffset { get; set; }
         public int ControlBoxSpace { get; set; }
