@@ -70,11 +70,33 @@ namespace DravoNex.renveTra.AdoDataAccess
             int pageStart = (pageIndex - 1) * pageNum;
 
             StringBuilder searchSqlBuilder = new StringBuilder();
-            SQLiteParameter[] parms = DataHelper.SetSendEmailRecordSearchCoditions(searchSqlBuilder, dicCondition);
+            // UserId, EnumEmailTemplateType, ReceiverNickName and OrderByClause are the form's own keys, not
+            // columns: they are matched below (the order is EmailListSql's), the other keys go to the column filter.
+            string[] ownKeys = { "UserId", "EnumEmailTemplateType", "ReceiverNickName", "OrderByClause" };
+            SQLiteParameter[] parms = DataHelper.SetSendEmailRecordSearchCoditions(searchSqlBuilder, dicCondition.Where(p => !ownKeys.Contains(p.Key)).ToDictionary(p => p.Key, p => p.Value));
             List<SQLiteParameter> parmList = new List<SQLiteParameter>();
             // The filter parameters are copied into a list so the paging parameters can be added
             // later without being sent to the count query.
             parmList.AddRange(parms);
+            object value;
+            if (dicCondition.TryGetValue("UserId", out value))
+            {
+                // Stored by Add as a GUID (DbType.Guid), so it is compared as one, not as text.
+                searchSqlBuilder.Append(" AND TS.UserId = @userId ");
+                parmList.Add(new SQLiteParameter("@userId", DbType.Guid) { Value = value });
+            }
+            if (dicCondition.TryGetValue("EnumEmailTemplateType", out value))
+            {
+                searchSqlBuilder.Append(" AND TS.RecordType = @recordType ");
+                parmList.Add(new SQLiteParameter("@recordType", DbType.Int32) { Value = Convert.ToInt32(value) });
+            }
+            if (dicCondition.TryGetValue("ReceiverNickName", out value))
+            {
+                // Several receivers may be given comma separated; a record matches when its "To" holds any of them.
+                string[] names = value.ToString().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                searchSqlBuilder.Append(" AND (").Append(names.Length == 0 ? "1=1" : string.Join(" OR ", names.Select((n, i) => @"TS.""To"" LIKE @receiver" + i))).Append(") ");
+                parmList.AddRange(names.Select((n, i) => new SQLiteParameter("@receiver" + i, "%" + n.Trim() + "%")));
+            }
 
             string sql = string.Empty;
             //执行统计记录总数
@@ -198,13 +220,13 @@ namespace DravoNex.renveTra.AdoDataAccess
         }
 
         /// <summary>
-        /// 获取某个用户状态为1的邮件
+        /// 获取某个用户已发送（状态为0，SendRecordStatue.OutBox）的邮件
         /// </summary>
         /// <returns>邮件集合</returns>
         public IList<SendEmailRecord> GetAll(Guid userId)
         {
-            // Only records with statue 1 for this user are returned.
-            string sql = @"select * from TBL_SendEmailRecord where UserId =@userId and statue = 1";
+            // Only records with statue 0 (OutBox, as sent mails are saved) for this user are returned.
+            string sql = @"select * from TBL_SendEmailRecord where UserId =@userId and statue = 0";
             SQLiteParameter[] parameters = new SQLiteParameter[] { new SQLiteParameter("@userId", DbType.Guid) };
             parameters[0].Value = userId;
             // Null when the user has no such records.

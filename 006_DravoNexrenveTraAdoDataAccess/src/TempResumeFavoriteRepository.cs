@@ -56,7 +56,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         /// <summary>
         /// SQL for delete favourite resume
         /// </summary>
-        private const string sql_Delete = @"delete from TBL_TempResumeFavorite where ";
+        private const string sql_Delete = @"delete from TBL_TempResumeFavorite where ResumeId = @ResumeId and userid = @userid";
 
         /// <summary>
         /// SQL for add favourite resume

@@ -146,6 +146,50 @@ namespace DravoNex.renveTra.HR.API
             }
         }
 
+        /// <summary>
+        /// Draws the sort arrow of a sorted column in its header while the grid paints (CellPainting).
+        /// Only the header cell (row -1) of a sorted column is drawn on: the direction is the grid's sort
+        /// order, or, for a column sorted through this helper, its header Tag ("ASC"/"DESC").
+        /// </summary>
+        /// <param name="imageRights">one arrow for each entry, this many pixels left of the header's right edge</param>
+        /// <param name="upWhenAscending">per arrow: true when it points up for an ascending sort (a missing entry counts as true)</param>
+        /// <param name="paintCell">paint the header cell (background, border, text) first and mark the paint handled</param>
+        /// <param name="highlight">draw the arrows in the selection colour instead of the text colour</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ColumnHeaderPaintSortImage(object sender, DataGridViewCellPaintingEventArgs e, int[] imageRights, bool[] upWhenAscending, bool paintCell, bool highlight)
+        {
+            DataGridView grid = sender as DataGridView;
+            if (grid == null || e.RowIndex != -1 || e.ColumnIndex < 0 || imageRights == null)
+                return;
+            DataGridViewColumn col = grid.Columns[e.ColumnIndex];
+            bool ascending;
+            if (col.HeaderCell.Tag != null && (col.HeaderCell.Tag.ToString() == "ASC" || col.HeaderCell.Tag.ToString() == "DESC"))
+                ascending = col.HeaderCell.Tag.ToString() == "ASC";
+            else if (grid.SortedColumn == col && grid.SortOrder != SortOrder.None)
+                ascending = grid.SortOrder == SortOrder.Ascending;
+            else
+                return;
+            if (paintCell)
+            {
+                e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentBackground);
+                e.Handled = true;
+            }
+            Color color = highlight ? e.CellStyle.SelectionBackColor : e.CellStyle.ForeColor;
+            using (SolidBrush brush = new SolidBrush(color))
+            {
+                for (int i = 0; i < imageRights.Length; i++)
+                {
+                    bool up = ascending == (upWhenAscending == null || i >= upWhenAscending.Length || upWhenAscending[i]);
+                    int x = e.CellBounds.Right - imageRights[i];
+                    int y = e.CellBounds.Top + e.CellBounds.Height / 2;
+                    Point[] arrow = up
+                        ? new Point[] { new Point(x, y + 2), new Point(x + 8, y + 2), new Point(x + 4, y - 2) }
+                        : new Point[] { new Point(x, y - 2), new Point(x + 8, y - 2), new Point(x + 4, y + 2) };
+                    e.Graphics.FillPolygon(brush, arrow);
+                }
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsSortArea(DataGridViewColumn col, Point p)
         {

@@ -1,4 +1,5 @@
 using System;
+using DravoNex.renveTra.Utilities;
 using System.Drawing;
 using System.Windows.Forms;
 using DravoNex.renveTra.Controls;

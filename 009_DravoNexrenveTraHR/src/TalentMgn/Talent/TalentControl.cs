@@ -311,7 +311,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             ResumeDataGridViewUILogic<Resume> dataGridViewLogic = new ResumeDataGridViewUILogic<Resume>(this.dataGridViewType1);
             dataGridViewLogic.InitTagFlagColumn(this.dgvimgCol_TagFlag);
 
-            this.dataGridViewType1.RealCellContentPainting += (s, e) =>
+            this.dataGridViewType1.CellPainting += (s, e) =>
             {
                 // The sort glyph is drawn only while the grid is sorted by the dgvtxtReal column,
                 // which is the one registered for double sort in InitColumnsNew.

@@ -10,7 +10,7 @@ namespace DravoNex.renveTra.Controls
     {
         private static Bitmap Blank
         {
-            get { return new Bitmap(32, 32); }
+            get { return DravoNex.renveTra.Resources.PlaceholderImage.Create(32, 32); }
         }
 
         internal static Bitmap 人才库_标签选中26x26 { get { return Blank; } }
