@@ -482,6 +482,12 @@ namespace DravoNex.renveTra
             {
                 return;
             }
+            // Other copy-data messages are the acknowledgements of the sites process for Channel.
+            if (m.Msg == WindowsAPI.WM_COPYDATA)
+            {
+                Channel.ReceiveMessage((COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT)));
+                return;
+            }
             base.WndProc(ref m);
         }
 

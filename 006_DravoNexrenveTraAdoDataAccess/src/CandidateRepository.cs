@@ -20,7 +20,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         private const string sql_SelectByBoleCode = "SELECT " + CandidateColumns + " FROM TBL_Candidate c INNER JOIN TBL_Resume r ON c.ResumeId=r.ResumeId WHERE r.BoleCode=@BoleCode AND IFNULL(c.DeleteFlag,0)=0";
         private const string sql_Insert = "INSERT INTO TBL_Candidate(CandidateID,ResumeId,Status,InterviewJobId,DeleteFlag,CreateTime,InviteTime,InviteContent,EmploymentTime,EliminateTime) VALUES(@CandidateID,@ResumeId,@Status,@InterviewJobId,0,@CreateTime,@InviteTime,@InviteContent,@EmploymentTime,@EliminateTime)";
         private const string sql_LastInterview = "SELECT InterviewId,Type,CreateTime,InterviewTime,InterviewNumber,Location,Description,InterviewJobId FROM TBL_Interview WHERE CandidateID=@CandidateID ORDER BY InterviewNumber DESC, CreateTime DESC LIMIT 1";
-        private const string sql_Interviews = "SELECT InterviewId,Type,CreateTime,InterviewTime,InterviewNumber,Location,Description,InterviewJobId FROM TBL_Interview WHERE CandidateID=@CandidateID ORDER BY InterviewNumber, CreateTime";
+        private const string sql_Interviews = "SELECT i.InterviewId,i.Type,i.CreateTime,i.InterviewTime,i.InterviewNumber,i.Location,i.Description,i.InterviewJobId,c.CIId,c.Comment,c.InterviewerName,c.CommentTime FROM TBL_Interview i LEFT JOIN InterviewComment c ON c.InterviewId=i.InterviewId WHERE i.CandidateID=@CandidateID ORDER BY i.InterviewNumber, i.CreateTime, c.CommentTime";
 
         private static SQLiteParameter GuidParameter(string name, Guid value)
         {
@@ -409,6 +409,14 @@ namespace DravoNex.renveTra.AdoDataAccess
                     item.Interview = interview;
                     item.Comment = interview.Description;
                     item.CommentTime = ReadDate(dr, "CreateTime") ?? interview.InterviewTime;
+                    // 有面试评价（InterviewComment）时，每条评价一项
+                    if (!Convert.IsDBNull(dr["CIId"]))
+                    {
+                        item.CIId = ReadGuid(dr, "CIId");
+                        item.Comment = Convert.IsDBNull(dr["Comment"]) ? null : dr["Comment"].ToString();
+                        item.InterviewerName = Convert.IsDBNull(dr["InterviewerName"]) ? null : dr["InterviewerName"].ToString();
+                        item.CommentTime = ReadDate(dr, "CommentTime") ?? item.CommentTime;
+                    }
                     list.Add(item);
                 }
             }

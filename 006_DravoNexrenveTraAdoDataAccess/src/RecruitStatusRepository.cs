@@ -36,11 +36,10 @@ namespace DravoNex.renveTra.AdoDataAccess
         }
 
         /// <summary>
-        /// 新增状态：编号与序号都取当前最大值加一
+        /// 新增状态：编号用调用方算好的，序号取当前最大值加一
         /// </summary>
         public void AddRecruitStatus(RecruitStatus newRecruitStatus)
         {
-            newRecruitStatus.StatusId = SQLLiteHelper.GetMaxID("StatusId", "Tbl_RecruitStatus");
             newRecruitStatus.StatusIndex = SQLLiteHelper.GetMaxID("StatusIndex", "Tbl_RecruitStatus");
             SQLLiteHelper.ExecuteSql("INSERT INTO Tbl_RecruitStatus(StatusId,StatusName,StatusIndex,IsFixed) VALUES(@StatusId,@StatusName,@StatusIndex,@IsFixed)",
                 new SQLiteParameter("@StatusId", DbType.Int32) { Value = newRecruitStatus.StatusId },

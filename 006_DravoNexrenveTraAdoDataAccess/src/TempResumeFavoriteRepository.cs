@@ -476,7 +476,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                     foreach (TempResume resume in resumelist)
                     {
                         if (hadCollectList.Count(i => i.Code == resume.Code && i.Source == resume.Source) > 0
-                            && hadfavouritedcodes.Count(x => x.ToLower() == resume.ResumeId.ToString().ToLower()) > 0)    //在人才资料库中已经存在且已近收藏,则认为不合格
+                            && hadfavouritedcodes.Count(x => x.ToLower() == resume.Code.ToLower()) > 0)    //在人才资料库中已经存在且已近收藏,则认为不合格
                         {
                             beforeCollectedCodes = beforeCollectedCodes + resume.Code + ",";
                         }

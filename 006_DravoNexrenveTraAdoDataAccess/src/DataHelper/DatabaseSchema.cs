@@ -3,6 +3,7 @@ namespace DravoNex.renveTra.DataHelper
     /// <summary>
     /// 数据库结构（SQLite）：代码中的 SQL 用到的表和视图，只含用到的列。
     /// 程序打开数据库而文件不存在时，SQLLiteHelper 按此建库。
+    /// SQL 里带架构名的表（Talentbase.、Staffing.、System.）指向同一文件：SQLLiteHelper 打开连接时把它以这些名字附加。
     /// </summary>
     public static class DatabaseSchema
     {
@@ -74,12 +75,16 @@ CREATE TABLE SBL_Setting (UserId GUID, Name TEXT, SettingKey TEXT, SettingValue 
 CREATE TABLE SBL_AppVersion (Language TEXT PRIMARY KEY, Version TEXT, IsDefault INT);
 CREATE TABLE v_DepartmentRelations (CreateUser TEXT, theSortId TEXT);
 CREATE TABLE PXUser (DepartmentId TEXT, UserName TEXT);
+CREATE TABLE InterviewComment (CIId GUID PRIMARY KEY, InterviewId GUID, Comment TEXT, InterviewerId GUID, InterviewerName TEXT, CommentTime DATETIME);
 CREATE VIEW v_Resume AS SELECT r.*, r.ResumeId AS v_ResumeId, r.Code AS v_Code, r.Name AS v_Name, r.Gender AS v_Gender, r.DateofBirth AS v_DateofBirth, r.YrsofExperience AS v_YrsofExperience, r.IdType AS v_IdType, r.IdNumber AS v_IdNumber, r.Residency AS v_Residency, r.Email AS v_Email, r.CurrentSalary AS v_CurrentSalary, r.MobilePhone AS v_MobilePhone, r.WorkTel AS v_WorkTel, r.HomeTel AS v_HomeTel, r.HuKou AS v_HuKou, r.CurSituation AS v_CurSituation, r.Keyword AS v_Keyword, r.EmploymentType AS v_EmploymentType, r.DesiredLocation AS v_DesiredLocation, r.DesiredIndustry AS v_DesiredIndustry, r.DesiredPosition AS v_DesiredPosition, r.DesiredSalary AS v_DesiredSalary, r.CanStart AS v_CanStart, r.SelfAssessment AS v_SelfAssessment, r.Source AS v_Source, r.URL AS v_URL, r.UpdateTime AS v_UpdateTime, r.PrefessionalSkill AS v_PrefessionalSkill, r.LanguageSkill AS v_LanguageSkill, r.WorkExperience AS v_WorkExperience, r.EduExperience AS v_EduExperience, r.Training AS v_Training, r.BoleCode AS v_BoleCode, r.Education AS v_Education, r.Boss AS v_Boss, r.Married AS v_Married, r.CurrentPosition AS v_CurrentPosition, r.WorkDetail AS v_WorkDetail, r.CreateTime AS v_CreateTime, r.GraduationColleges AS v_GraduationColleges, r.Major AS v_Major, r.SortFullPathList AS v_SortFullPathList, r.Remark AS v_Remark, r.CreateType AS v_CreateType, r.ResumeNotificationID AS v_ResumeNotificationID, r.Credentials AS v_Credentials, r.Photo AS v_Photo, r.SocureFilePath AS v_SocureFilePath, r.InterviewPosition AS v_InterviewPosition, r.WorkYearNumber AS v_WorkYearNumber, r.EducationEumn AS v_EducationEumn, r.ResumeSourceID AS v_ResumeSourceID, (SELECT COUNT(*) FROM TBL_Invitor i WHERE i.Email = r.Email) AS loginStatus, (SELECT b.InvitorStatue FROM TBL_Invitor i INNER JOIN TBL_InvitorBasic b ON i.InvitorId = b.InvitorId WHERE i.Email = r.Email LIMIT 1) AS ""L.InvitorStatue"" FROM TBL_Resume r;
 CREATE VIEW v_ResumeWorkExperience AS SELECT * FROM TBL_ResumeWorkExperience;
 CREATE VIEW v_ResumeEduExperience AS SELECT * FROM TBL_ResumeEduExperience;
 CREATE VIEW v_MailRecord AS SELECT * FROM TBL_MailRecord;
 CREATE VIEW vv_ResumeBySort AS SELECT ResumeId, SortFullPathList FROM TBL_Resume;
 CREATE VIEW TAGFALGS AS SELECT * FROM Tbl_TagFalgs;
+CREATE VIEW Interview AS SELECT * FROM TBL_Interview;
+CREATE VIEW Interviewer AS SELECT InterviewId, InterviewerId FROM TBL_InterviewInterviewer;
+CREATE VIEW Staff AS SELECT InterviewerId AS StaffId, DisplayName AS StaffName FROM TBL_Interviewer;
 CREATE TRIGGER TAGFALGS_Update INSTEAD OF UPDATE ON TAGFALGS BEGIN UPDATE Tbl_TagFalgs SET TagFalgName = NEW.TagFalgName, TagFalgColor = NEW.TagFalgColor, RecentlyTime = NEW.RecentlyTime, UsedTimes = NEW.UsedTimes WHERE TagFalgId = OLD.TagFalgId; END;
 INSERT INTO Tbl_RecruitStatus (StatusId, StatusName, StatusIndex, IsFixed) VALUES (1, '邀请', 1, 1), (2, '面试', 2, 1), (3, '录用', 3, 1), (4, '淘汰', 4, 1);
 INSERT INTO SBL_AppVersion (Language, Version, IsDefault) VALUES ('zh-CN', '1.0.0.0', 1);

@@ -203,13 +203,31 @@ namespace DravoNex.renveTra.DataHelper
         }
 
         /// <summary>
+        /// 打开连接，并把同一数据库文件以 SQL 里用到的架构名（Talentbase、Staffing、System）附加。
+        /// 事务（ExecuteSqlTran）的连接不附加：BEGIN IMMEDIATE 要锁住每个附加的库，同一文件会锁不上。
+        /// </summary>
+        private static void Open(SQLiteConnection conn)
+        {
+            conn.Open();
+            string file = new SQLiteConnectionStringBuilder(conn.ConnectionString).DataSource;
+            foreach (string schema in new string[] { "Talentbase", "Staffing", "System" })
+            {
+                using (SQLiteCommand cmd = new SQLiteCommand("ATTACH DATABASE @File AS " + schema, conn))
+                {
+                    cmd.Parameters.Add(new SQLiteParameter("@File", file));
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
         /// 准备命令：打开连接，设定语句、事务与参数
         /// </summary>
         public static void PrepareCommand(SQLiteCommand cmd, SQLiteConnection conn, SQLiteTransaction trans, string cmdText, SQLiteParameter[] cmdParms)
         {
             if (conn.State != ConnectionState.Open)
             {
-                conn.Open();
+                Open(conn);
             }
             cmd.Connection = conn;
             cmd.CommandText = cmdText;

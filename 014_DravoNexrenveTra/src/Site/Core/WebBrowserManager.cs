@@ -53,7 +53,7 @@ namespace DravoNex.renveTra.Site.Core
         private static void AttachNewWindow(WebBrowser webBrowser)
         {
             Func<WebBrowser, NewPupWindowHandler> factory = FuncNewWindow;
-            object activeX = webBrowser.ActiveXInstance;
+            object activeX; try { activeX = webBrowser.ActiveXInstance; } catch (NotSupportedException) { return; } // Mono's browser has no ActiveX instance
             if (factory == null || !(activeX is SHDocVw.WebBrowser_V1))
                 return;
             NewPupWindowHandler handler = factory(webBrowser);

@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.Entities;
+using DravoNex.renveTra.HR.API;
+using DravoNex.renveTra.HR.API.Email;
+using DravoNex.renveTra.HR.API.Email.POP3;
+using DravoNex.renveTra.HR.API.Email.SMTP;
+using DravoNex.renveTra.HR.ResumeImport.EMail;
+using DravoNex.renveTra.HR.ResumeImport.LocalFile;
+using DravoNex.renveTra.IDataAccess;
+using NPOI.XSSF.UserModel;
+using NPOI.XWPF.UserModel;
+using Xunit;
+using Container = DravoNex.renveTra.Utilities.Container;
+
+namespace DravoNex.Tests
+{
+    /// <summary>HR jobs 9-14: talent pool, resume views, import from files and mail, hand-made resumes, mail accounts.</summary>
+    public class HrImportTests
+    {
+        const string ResumeText = "个人简历\n姓名：{0}\n性别：男\n手机：13812345678\n电子邮件：{1}\n学历：本科\n";
+
+        readonly string dir = Path.Combine(Path.GetTempPath(), "testhr-" + Guid.NewGuid().ToString("N"));
+
+        public HrImportTests()
+        {
+            Directory.CreateDirectory(dir);
+            new UserManager(Guid.NewGuid());
+        }
+
+        static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 10); }
+
+        /// <summary>The readers put text on the clipboard and the importer runs them on an STA thread, as the screens do.</summary>
+        static T Sta<T>(Func<T> f)
+        {
+            T result = default(T);
+            Exception error = null;
+            var t = new Thread(() => { try { result = f(); } catch (Exception e) { error = e; } });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (error != null) throw error;
+            return result;
+        }
+
+        static Resume Talent(string name)
+        {
+            var resume = new Resume { Name = name, Email = name + "@example.com", Code = "C" + Guid.NewGuid().ToString("N") };
+            Container.Default.Resolve<ITalentRepository>().ImportTalentFromTempResume(new List<ResumeBase> { resume });
+            return Container.Default.Resolve<IResumeRepository>().GetResumeById(resume.ResumeId);
+        }
+
+        // job 9
+        [Fact]
+        public void TalentPool_KeywordSearchFindsTheResume_AndTheSortTreeShowsANewSort()
+        {
+            string name = Unique("搜");
+            Resume resume = Talent(name);
+            int total, pages;
+            var found = Container.Default.Resolve<IResumeRepository>().SearchByCoditions(
+                new Dictionary<string, object> { { "KeyWords", name } }, string.Empty, true, 20, 1, out total, out pages);
+            Assert.Contains(found, r => r.ResumeId == resume.ResumeId);
+
+            var sorts = Container.Default.Resolve<IResumeSortRepository>();
+            string id = sorts.CreateResumeSortId();
+            sorts.AddResumeSort(new ResumeSort { ResumeSortId = id, SortName = "S" + id, ParentSortId = id, FullPath = id, SortIndex = 0 });
+            using (var tree = new TreeView())
+            {
+                new ResumeSortHelper().GetRootNodes(tree, true);
+                Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Text == "S" + id);
+            }
+        }
+
+        [Fact]
+        public void TalentPool_TagSetOnAResume_ReadsBack()
+        {
+            Resume resume = Talent(Unique("标"));
+            var tags = Container.Default.Resolve<IResumeTagRepository>();
+            string tagName = Unique("T");
+            tags.AddResumeTag(new List<TagFalgs> { new TagFalgs { TagFalgName = tagName, TagFalgColor = "Red" } });
+            TagFalgs tag = tags.GetResumeTagList().Single(t => t.TagFalgName == tagName);
+            var flags = Container.Default.Resolve<IResumeTagFalgsRepository>();
+            flags.Add(resume.ResumeId, tag.TagFalgId);
+            Assert.Contains(flags.GetResumeFlagsByResumeId(resume.ResumeId), t => t.TagFalgName == tagName);
+        }
+
+        // job 10
+        [Fact]
+        public void ViewResume_WritesThePageWithTheResumesName()
+        {
+            string name = Unique("看");
+            Resume resume = Talent(name);
+            using (var view = new ViewResumeControl())
+            {
+                view.SetContorlValue(resume);
+            }
+            string page = AppDomain.CurrentDomain.BaseDirectory + "CommonTemplate\\Resume\\" + resume.BoleCode + ".html";
+            Assert.Contains(name, System.Net.WebUtility.HtmlDecode(File.ReadAllText(page)));
+        }
+
+        [Fact]
+        public void CompareResumes_RefusesFewerThanTwo()
+        {
+            using (var compare = new ResumesCompareControl())
+            {
+                compare.CompareResumes = new List<Resume> { Talent(Unique("比")) };
+                Assert.ThrowsAny<Exception>(() => compare.BindResumes());
+            }
+        }
+
+        // job 11
+        [Fact]
+        public void FileReader_ReadsHtmlTxtWordAndExcel()
+        {
+            string html = Path.Combine(dir, "cv.html");
+            File.WriteAllText(html, "<html><head><meta charset=\"utf-8\"></head><body><p>姓名：张三 html</p></body></html>");
+            string txt = Path.Combine(dir, "cv.txt");
+            File.WriteAllText(txt, "姓名：张三 txt", System.Text.Encoding.UTF8);
+            string docx = Path.Combine(dir, "cv.docx");
+            using (var doc = new XWPFDocument())
+            using (var fs = File.Create(docx))
+            {
+                doc.CreateParagraph().CreateRun().SetText("姓名：张三 word");
+                doc.Write(fs);
+            }
+            string xlsx = Path.Combine(dir, "cv.xlsx");
+            using (var book = new XSSFWorkbook())
+            using (var fs = File.Create(xlsx))
+            {
+                var row = book.CreateSheet("简历").CreateRow(0);
+                row.CreateCell(0).SetCellValue("姓名");
+                row.CreateCell(1).SetCellValue("张三 excel");
+                book.Write(fs);
+            }
+            var reader = new FileReaderHelper();
+            Assert.Contains("张三 html", Sta(() => reader.ReadText(html)));
+            Assert.Contains("张三 txt", Sta(() => reader.ReadText(txt)));
+            Assert.Contains("张三 word", Sta(() => reader.ReadText(docx)));
+            Assert.Contains("张三 excel", Sta(() => reader.ReadText(xlsx)));
+        }
+
+        [Fact]
+        public void FileImport_ImportsATxtResumeIntoTheTalentPool()
+        {
+            var rnd = new Random();
+            string name = "王" + (char)(0x4E00 + rnd.Next(0x4000)) + (char)(0x4E00 + rnd.Next(0x4000));
+            string email = Unique("imp") + "@example.com";
+            string txt = Path.Combine(dir, "import.txt");
+            File.WriteAllText(txt, string.Format(ResumeText, name, email), System.Text.Encoding.UTF8);
+            var bll = new FileImportBll();
+            DialogResult answer;
+            var notSupported = new List<ImportResumeModel>();
+            List<ImportResumeModel> queue = bll.AddImportFile(new[] { txt }, false, out answer, ref notSupported);
+            Assert.Equal(DialogResult.Yes, answer);
+
+            ImportResumeModel done = Sta(() => bll.ImportResume(queue.Single()));
+            Assert.Equal(DravoNex.renveTra.HR.Enums.ImportStatusEnum.ImportSuccess, done.StatusEnum);
+            Resume back = Container.Default.Resolve<IResumeRepository>().GetResumeById(done.Resume.ResumeId);
+            Assert.Equal(email, back.Email);
+        }
+
+        [Fact]
+        public void FileImport_RefusesAnEmptyFile_AndLeavesOutAnUnsupportedOne()
+        {
+            string empty = Path.Combine(dir, "empty.txt");
+            File.WriteAllText(empty, "");
+            Assert.ThrowsAny<Exception>(() => Sta(() => new FileReaderHelper().ReadText(empty)));
+            var bll = new FileImportBll();
+            Assert.ThrowsAny<Exception>(() => Sta(() => bll.ImportResume(new ImportResumeModel { FileName = empty })));
+
+            string other = Path.Combine(dir, "cv.zip");
+            File.WriteAllText(other, "x");
+            DialogResult answer;
+            var notSupported = new List<ImportResumeModel>();
+            List<ImportResumeModel> queue = bll.AddImportFile(new[] { empty, other }, false, out answer, ref notSupported);
+            Assert.Equal(new[] { empty }, queue.Select(m => m.FileName));
+            Assert.Equal(new[] { other }, notSupported.Select(m => m.FileName));
+        }
+
+        // job 12
+        [Fact]
+        public void MailImport_AResumeSentOverSmtp_IsReceivedOverPop3AndSaved()
+        {
+            string subject = Unique("Resume ");
+            string attach = Path.Combine(dir, "resume.txt");
+            File.WriteAllText(attach, "姓名：李四 " + subject, System.Text.Encoding.UTF8);
+            var account = new MailAccount
+            {
+                MailAddress = "hrtest@localhost", Password = "hrtest", MailUserName = "hrtest",
+                SmtpUrl = "127.0.0.1", SmtpPort = 25, PopUrl = "127.0.0.1", PopPort = 110
+            };
+            var message = new SendMailMessage { Subject = subject, Content = "<p>请查收</p>", Tos = new List<Mailbox> { new Mailbox("HR", "hrtest@localhost") }, AttachPaths = new List<string> { attach } };
+            using (var smtp = new SMTPClient(account, message))
+            {
+                Assert.True(smtp.SendMail(false), smtp.ErrMsgRaw);
+                Assert.True(smtp.MailResults.All(r => r.Result));
+            }
+
+            ResumeMail saved = null;
+            for (int i = 0; i < 30 && saved == null; i++)
+            {
+                using (var pop = new POP3Client(account, new ReceiveCondition { BeginReceiveDate = DateTime.Today }))
+                {
+                    Assert.True(pop.ReceiveMailReady(), pop.ErrMsgRaw);
+                    pop.ReceiveMail((index, count, mail) =>
+                    {
+                        if (!mail.HeaderToString().Contains(subject)) return true;
+                        var handle = new ReceiveMailHandle();
+                        handle.Initialize(account.MailAddress, mail);
+                        if (handle.ResumeMail.Subject == subject)
+                        {
+                            Assert.False(handle.IsSkip(new List<string> { "无关" }));
+                            Assert.True(handle.IsSkip(new List<string> { "", "Resume" }));
+                            handle.SaveMail();
+                            saved = handle.ResumeMail;
+                        }
+                        handle.Dispose();
+                        return true;
+                    });
+                }
+                if (saved == null) Thread.Sleep(1000);
+            }
+            Assert.NotNull(saved);
+            ResumeMailAttach attachment = saved.MailAttachs.Single();
+            Assert.Equal("resume.txt", attachment.AttachName);
+            Assert.Contains(subject, Sta(() => ReceiveMailHandle.ReadAttachmentText(attachment)).Text);
+            var stored = Container.Default.Resolve<IResumeMailRepository>().Gets("hrtest@localhost", null, UserManager.CurrentUser.UserId, null, null);
+            Assert.Contains(stored, m => m.Subject == subject);
+        }
+
+        [Fact]
+        public void MailImport_RefusesAWrongPassword()
+        {
+            var account = new MailAccount { MailAddress = "hrtest@localhost", MailUserName = "hrtest", Password = "wrong", PopUrl = "127.0.0.1", PopPort = 110 };
+            using (var pop = new POP3Client(account, new ReceiveCondition()))
+            {
+                Assert.False(pop.ReceiveMailReady());
+                Assert.Equal(ReceiveStep.Authentication, pop.CurrentReceiveStep);
+            }
+        }
+
+        // job 14
+        [Fact]
+        public void MailAccount_SavesAndReloadsInTheEditor()
+        {
+            string address = Unique("hr") + "@localhost";
+            Guid id;
+            using (var editor = new EmailSettingConcise(Guid.Empty))
+            {
+                editor.Save(new MailAccount { MailAddress = address, Password = "p", SmtpUrl = "127.0.0.1", SmtpPort = 25, PopUrl = "127.0.0.1", PopPort = 110 });
+                id = editor.EmailSettingId;
+            }
+            Assert.True(SMEmailHelper.IsEmailSettingEnable());
+            using (var editor = new EmailSettingConcise(id))
+            {
+                MailAccount back = editor.GetMailAccount();
+                Assert.Equal(address, back.MailAddress);
+                Assert.Equal("127.0.0.1", back.PopUrl);
+                Assert.Equal(110, back.PopPort);
+            }
+            var first = Container.Default.Resolve<IEmailSettingRepository>().GetEmailSettings(UserManager.CurrentUser.UserId).Single();
+            Assert.True(first.IsDefaultSendAccount && first.IsDefaultReceiveAccount);
+        }
+
+        [Fact]
+        public void MailAccount_RefusesAnEmptyAddress()
+        {
+            using (var editor = new EmailSettingConcise(Guid.Empty))
+            {
+                string message;
+                Assert.False(editor.CheckAndSave(out message));
+                Assert.Equal(ErrorMessage.SendErrorMailAddress, message);
+            }
+            Assert.False(SMEmailHelper.IsEmailSettingEnable());
+        }
+    }
+}

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.Entities;
+using DravoNex.renveTra.HR.API;
+using DravoNex.renveTra.HR.API.Email;
+using DravoNex.renveTra.HR.API.Email.SMTP;
+using DravoNex.renveTra.HR.TalentMgn.Interview;
+using DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage;
+using DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage;
+using DravoNex.renveTra.IDataAccess;
+using Xunit;
+using Container = DravoNex.renveTra.Utilities.Container;
+
+namespace DravoNex.Tests
+{
+    /// <summary>HR jobs 15-23: the recruitment pipeline, its mails, interview settings, comments and templates.</summary>
+    public class HrPipelineTests
+    {
+        public HrPipelineTests()
+        {
+            new UserManager(Guid.NewGuid());
+        }
+
+        static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        static ICandidateRepository Candidates { get { return Container.Default.Resolve<ICandidateRepository>(); } }
+
+        /// <summary>A talent invited for a new position (status 1), as the invite screen adds it.</summary>
+        static Candidate Invite(string name)
+        {
+            var resume = new Resume { Name = name, Email = "hrtest@localhost", Code = "C" + Guid.NewGuid().ToString("N") };
+            Container.Default.Resolve<ITalentRepository>().ImportTalentFromTempResume(new List<ResumeBase> { resume });
+            resume = Container.Default.Resolve<IResumeRepository>().GetResumeById(resume.ResumeId);
+            var job = new InterviewJobPosition { ID = Guid.NewGuid(), Name = Unique("Job"), CreateTime = DateTime.Now };
+            Container.Default.Resolve<IInterviewJobPositionRepository>().AddJobPosition(job);
+            var candidate = new Candidate { CandidateID = Guid.NewGuid(), Resume = resume, InviteTime = DateTime.Now, CreateTime = DateTime.Now, InterviewJobPosition = job };
+            candidate.Status.StatusId = 1;
+            Candidates.Add(candidate);
+            return candidate;
+        }
+
+        static Interview ArrangeInterview(Candidate candidate, DateTime time)
+        {
+            var interview = new Interview { Candidate = candidate, InterviewTime = time, InterviewId = Guid.NewGuid(), InterviewJobPosition = candidate.InterviewJobPosition, Location = "A" };
+            interview.Type.StatusId = 2;
+            Container.Default.Resolve<IInterviewRepository>().InsertInterviewInfo(interview);
+            Candidates.ChangeCandidateStatus(new List<RecruitmentSelectedCandidate> { new RecruitmentSelectedCandidate { Id = candidate.CandidateID } }, 2);
+            return interview;
+        }
+
+        static Control Find(Control root, Func<Control, bool> match)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (match(c)) return c;
+                Control inner = Find(c, match);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        static Guid SaveAccount()
+        {
+            using (var editor = new EmailSettingConcise(Guid.Empty))
+            {
+                editor.Save(new MailAccount { MailAddress = "hrtest@localhost", SmtpUrl = "127.0.0.1", SmtpPort = 25, PopUrl = "127.0.0.1", PopPort = 110 });
+                return editor.EmailSettingId;
+            }
+        }
+
+        // job 15
+        [Fact]
+        public void Pipeline_InviteInterviewEmployAndEliminate_MoveTheCandidateBetweenLists()
+        {
+            Candidate hired = Invite(Unique("聘"));
+            Assert.Contains(Candidates.GetCandidateInterviewStatus(1, hired.Resume.Name, 0), c => c.CandidateID == hired.CandidateID);
+            ArrangeInterview(hired, DateTime.Now.AddDays(1));
+            Assert.Contains(Candidates.GetCandidateInterviewStatus(2, hired.Resume.Name, 0), c => c.CandidateID == hired.CandidateID);
+            Assert.Empty(Candidates.GetCandidateInterviewStatus(1, hired.Resume.Name, 0));
+
+            Candidates.ChangeCandidateStatus(new List<RecruitmentSelectedCandidate> { new RecruitmentSelectedCandidate { Id = hired.CandidateID } }, 3);
+            Assert.Contains(Candidates.GetCandidateInterviewStatus(3, hired.Resume.Name, 0), c => c.CandidateID == hired.CandidateID);
+
+            Candidate out_ = Invite(Unique("汰"));
+            Candidates.ChangeCandidateStatus(new List<RecruitmentSelectedCandidate> { new RecruitmentSelectedCandidate { Id = out_.CandidateID, EliminateTime = DateTime.Now } }, 4);
+            Candidate back = Candidates.Get(out_.CandidateID);
+            Assert.Equal(4, back.Status.StatusId);
+            Assert.NotNull(back.EliminateTime);
+        }
+
+        [Fact]
+        public void CustomRecruitStatus_IsAddedOnce_AndADuplicateNameIsRefused()
+        {
+            string name = Unique("S");
+            var statuses = Container.Default.Resolve<IRecruitStatusRepository>();
+            int max = statuses.QueryRecruitStatus().Max(s => s.StatusId);
+            for (int i = 0; i < 2; i++)
+            {
+                using (var form = new frmAddRecruitStatus())
+                {
+                    form.Show();
+                    Find(form, c => c.Name == "txtStatus").Text = name;
+                    ((Button)Find(form, c => c.Name == "btnOK")).PerformClick();
+                    if (i == 0) Assert.Equal(name, form.NewStatus.StatusName);
+                    else Assert.Null(form.NewStatus);
+                }
+            }
+            RecruitStatus added = statuses.QueryRecruitStatus().Single(s => s.StatusName == name);
+            Assert.Equal(max + 1 > 5 ? max + 1 : 6, added.StatusId);
+            Assert.False(added.IsFixed);
+        }
+
+        // jobs 16 and 23
+        [Fact]
+        public void InvitationMail_GoesOutOverSmtpWithTheTemplate_AndIsRecorded()
+        {
+            Candidate candidate = Invite(Unique("邀"));
+            var template = new EmailTemplate { EmailTemplateId = Guid.NewGuid(), EmailTemplateName = Unique("T"), EmailTemplateType = ((int)EmailTemplateType.Interview).ToString(), EmailTemplateContent = "<p>" + EmailTemplateUtility.KEYWORD_NAME + "，请来面试</p>" };
+            Container.Default.Resolve<IEmailTemplateRepository>().Add(template);
+            string content = Container.Default.Resolve<IEmailTemplateRepository>().Get(template.EmailTemplateId).EmailTemplateContent.Replace(EmailTemplateUtility.KEYWORD_NAME, candidate.Resume.Name);
+            string subject = Unique("面试邀请 ");
+            var message = new SendMailMessage { Subject = subject, Content = content, Tos = new List<Mailbox> { new Mailbox(candidate.Resume.Name, candidate.Resume.Email) } };
+            using (var splash = new SendEmailSplashForm(EnumSendEmailType.SendInviteNotice, SaveAccount(), new List<SendMailMessage> { message }, null))
+            {
+                Assert.True(splash.SendEmail());
+                Assert.Single(splash.SendSuccessAddrList);
+            }
+            SendEmailRecord record = Container.Default.Resolve<ISendEmailRecordRepository>().GetAll(UserManager.CurrentUser.UserId).Single(r => r.Subject == subject);
+            Assert.Contains(candidate.Resume.Name, record.Content);
+            Assert.Equal((int)EnumSendEmailType.SendInviteNotice, record.RecordType);
+        }
+
+        [Fact]
+        public void Smtp_RefusesAMailWithoutAccountOrAddress()
+        {
+            using (var smtp = new SMTPClient(null, new SendMailMessage { Subject = "x", Tos = new List<Mailbox> { new Mailbox("a", "hrtest@localhost") } }))
+            {
+                Assert.False(smtp.SendMail(false));
+                Assert.Equal(ErrorMessage.AuthNoSmtp, smtp.ErrMsg);
+            }
+            var account = new MailAccount { MailAddress = "hrtest@localhost", SmtpUrl = "127.0.0.1", SmtpPort = 25 };
+            using (var smtp = new SMTPClient(account, new SendMailMessage { Subject = "x", Tos = new List<Mailbox>() }))
+            {
+                Assert.False(smtp.SendMail(false));
+                Assert.Equal(ErrorMessage.SendErrorMailAddress, smtp.ErrMsg);
+            }
+        }
+
+        // job 17
+        [Fact]
+        public void InterviewNotice_AttachesEachResumesSourceFileUnderTheCandidatesName()
+        {
+            string source = Path.Combine(Path.GetTempPath(), Unique("cv") + ".txt");
+            File.WriteAllText(source, "cv");
+            var resumes = new List<TempResume> { new TempResume { Name = "张三", SocureFilePath = source }, new TempResume { Name = "无文件" } };
+            string folder = Path.Combine(Path.GetTempPath(), Unique("att"));
+            var paths = InterviewEmailHelper.GetAttachTempUrlList(resumes, folder, true).ToList();
+            Assert.Equal(new[] { Path.Combine(folder, "张三.txt") }, paths);
+            Assert.Empty(InterviewEmailHelper.GetAttachTempUrlList(resumes, folder, false));
+        }
+
+        // job 18
+        [Fact]
+        public void InterviewSettings_InterviewerLocationAndCompanySave()
+        {
+            var interviewers = Container.Default.Resolve<IInterviewerRepository>();
+            var interviewer = new Interviewer { InterviewerId = Guid.NewGuid(), DisplayName = Unique("官"), Email = "i@localhost", Phone = "1" };
+            interviewers.CreateInterviewer(interviewer);
+            Assert.Equal(interviewer.DisplayName, interviewers.GetByInterviewerId(interviewer.InterviewerId).DisplayName);
+            Assert.True(interviewers.IsExists(interviewer.DisplayName, Guid.NewGuid()));
+
+            var locations = Container.Default.Resolve<IInterviewLocationRepository>();
+            var location = new InterviewLocation { LocationId = Guid.NewGuid(), Name = Unique("地"), Description = "3楼" };
+            locations.CreateInterviewLocation(location);
+            Assert.Equal("3楼", locations.GetInterviewLocation(location.LocationId).Description);
+            Assert.True(locations.IsExistsLocation(location.Name, Guid.NewGuid()));
+
+            var companies = Container.Default.Resolve<ICompanySettingRepository>();
+            string company = Unique("公司");
+            companies.Save(UserManager.CurrentUser, new CompanySetting { Name = company, Address = "路1号", Tel = "2" });
+            Assert.Equal(company, companies.Get(UserManager.CurrentUser).Name);
+        }
+
+        // job 19
+        [Fact]
+        public void InterviewComment_IsKeptInTheCandidatesHistory()
+        {
+            Candidate candidate = Invite(Unique("评"));
+            Interview interview = ArrangeInterview(candidate, DateTime.Now.AddHours(-1));
+            string comment = Unique("表现");
+            interview.Interviewers.Add(new Interviewer { InterviewerId = Guid.NewGuid(), DisplayName = "面试官" });
+            Container.Default.Resolve<ICandidateInterviewRepository>().CreateInterviewComment(
+                new CandidateInterview { CIId = Guid.NewGuid(), Interview = interview, Comment = comment, InterviewerName = "面试官", CommentTime = DateTime.Now });
+            Assert.Contains(Candidates.GetCandidateInterviewHistory(candidate.CandidateID), c => c.Comment == comment);
+        }
+
+        // job 20
+        [Fact]
+        public void Employ_SetsTheStatusAndTheHireDate()
+        {
+            Candidate candidate = Invite(Unique("录"));
+            ArrangeInterview(candidate, DateTime.Now.AddDays(-1));
+            candidate = Candidates.Get(candidate.CandidateID);
+            using (var form = new Employ(new List<Candidate> { candidate }))
+            {
+                form.Show();
+                ((Button)Find(form, c => c is Button && c.Text == "确定")).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Candidate back = Candidates.Get(candidate.CandidateID);
+            Assert.Equal(3, back.Status.StatusId);
+            Assert.NotNull(back.EmploymentTime);
+        }
+
+        // job 22
+        [Fact]
+        public void EmailTemplate_EditAndDefault_ReadBack()
+        {
+            var templates = Container.Default.Resolve<IEmailTemplateRepository>();
+            EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.Employ);
+            EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.Employ);
+            var type = ((int)EmailTemplateType.Employ).ToString();
+            Assert.Single(templates.GetList(new EmailTemplate { EmailTemplateType = type }), t => t.IsSystemEmailTemplate);
+
+            var template = new EmailTemplate { EmailTemplateId = Guid.NewGuid(), EmailTemplateName = Unique("T"), EmailTemplateType = type, EmailTemplateContent = "<p>旧</p>" };
+            templates.Add(template);
+            template.EmailTemplateContent = "<p>新</p>";
+            templates.Update(template);
+            templates.SetDefault(template);
+            Assert.Equal("<p>新</p>", templates.Get(template.EmailTemplateId).EmailTemplateContent);
+            Assert.Equal(template.EmailTemplateId, templates.GetDefaultTemplate(new EmailTemplate { EmailTemplateType = type }).EmailTemplateId);
+        }
+    }
+}
