@@ -102,9 +102,12 @@ namespace DravoNex.renveTra.AddinAccess
                 {
                     File.Delete(IoConfig.EmployeeLeavePath);
                 }
-                using (FileStream stream = new FileStream(IoConfig.UserInfoXmlPath, FileMode.Create, FileAccess.Write))
+                // Serialized first and written in one call, so a watcher that reads the file as soon as it is
+                // created finds it whole.
+                using (MemoryStream stream = new MemoryStream())
                 {
                     new XmlSerializer(typeof(User)).Serialize(stream, user);
+                    File.WriteAllBytes(IoConfig.UserInfoXmlPath, stream.ToArray());
                 }
             }
             catch (Exception ex)
