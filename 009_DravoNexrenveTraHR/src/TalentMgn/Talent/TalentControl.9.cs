@@ -45,7 +45,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
         private void RsManagement_VisibleChanged(object sender, EventArgs e)
         {
-            if (Visible)
+            // Before the handle exists (the layout hides the onboarding tabs in the constructor) Load does the first query.
+            if (Visible && IsHandleCreated)
             {
                 OnControlShown();
             }
