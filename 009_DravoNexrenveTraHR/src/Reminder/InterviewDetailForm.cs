@@ -1,124 +1,37 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 using DravoNex.renveTra.Entities;
-using DravoNex.renveTra.HR.API;
-using DravoNex.renveTra.IDataAccess;
-using DravoNex.renveTra.Utilities;
 
 namespace DravoNex.renveTra.HR.Reminder
 {
     /// <summary>
     /// 面试提醒清单：列出提醒中的候选人及面试时间，可逐条解除提醒
     /// </summary>
-    public class InterviewDetailForm : DialogBase
+    public class InterviewDetailForm : ReminderDetailForm
     {
-        private readonly List<Candidate> candidates;
-        private readonly List<Notification> notifications;
-        private INotificationRepository notificationRepository;
-        private ICandidateRepository candidateRepository;
-
-        private DataGridView detailList;
-        private Button btnDelete;
-        private Button btnClose;
-
         /// <summary>
         /// 解除一条提醒后激发，sender 为该提醒的“通知ID”
         /// </summary>
         public event EventHandler DeleteInterviewed;
 
         public InterviewDetailForm(List<Candidate> candidates, List<Notification> notifications)
+            : base(candidates, notifications, "面试提醒清单", "候选人ID", true, "面试时间", "面试地点")
         {
-            this.candidates = candidates;
-            this.notifications = notifications;
-            notificationRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<INotificationRepository>();
-            candidateRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
-            InitializeComponent();
-            LoadList();
         }
 
-        private void LoadList()
+        protected override string GetContact(Candidate candidate)
         {
-            detailList.Rows.Clear();
-            foreach (Notification notification in notifications)
-            {
-                string candidateId;
-                notification.InfoArgs.TryGetValue("候选人ID", out candidateId);
-                Candidate candidate = candidates.FirstOrDefault(c => c.CandidateID.ToString() == candidateId);
-                int index = detailList.Rows.Add(
-                    candidate == null || candidate.Resume == null ? notification.InfoContext : candidate.Resume.Name,
-                    candidate == null || candidate.InterviewJobPosition == null ? string.Empty : candidate.InterviewJobPosition.Name,
-                    notification.InfoCallTime.ToString("yyyy-MM-dd HH:mm"),
-                    candidate == null || candidate.Interview == null ? string.Empty : candidate.Interview.Location);
-                detailList.Rows[index].Tag = notification;
-            }
-            this.Text = "面试提醒清单(" + notifications.Count + ")";
+            return candidate == null || candidate.Interview == null ? string.Empty : candidate.Interview.Location;
         }
 
-        private void btnDelete_Click(object sender, EventArgs e)
+        protected override void OnDeleted(Notification notification, string candidateId)
         {
-            if (detailList.SelectedRows.Count == 0)
-            {
-                return;
-            }
-            Notification notification = detailList.SelectedRows[0].Tag as Notification;
-            notificationRepository.Delete(notification.Infoid);
-            string candidateId;
-            if (notification.InfoArgs.TryGetValue("候选人ID", out candidateId))
-            {
-                candidateRepository.SetCandidateNotification(Guid.Parse(candidateId), Guid.Empty, true);
-            }
             string key;
             notification.InfoArgs.TryGetValue("通知ID", out key);
             if (DeleteInterviewed != null)
             {
                 DeleteInterviewed(key ?? notification.Infoid.ToString(), EventArgs.Empty);
             }
-            if (notifications.Count == 0 || IsDisposed)
-            {
-                Close();
-                return;
-            }
-            LoadList();
-        }
-
-        private void InitializeComponent()
-        {
-            this.detailList = new DataGridView();
-            this.btnDelete = new Button();
-            this.btnClose = new Button();
-            this.SuspendLayout();
-            this.detailList.AllowUserToAddRows = false;
-            this.detailList.AllowUserToDeleteRows = false;
-            this.detailList.ReadOnly = true;
-            this.detailList.RowHeadersVisible = false;
-            this.detailList.MultiSelect = false;
-            this.detailList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.detailList.BackgroundColor = Color.White;
-            this.detailList.Location = new Point(3, 3);
-            this.detailList.Size = new Size(524, 220);
-            this.detailList.Columns.Add("CandidateName", "候选人");
-            this.detailList.Columns.Add("Position", "应聘职位");
-            this.detailList.Columns.Add("InterviewTime", "面试时间");
-            this.detailList.Columns.Add("Location", "面试地点");
-            this.detailList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.btnDelete.Text = "解除提醒";
-            this.btnDelete.Location = new Point(340, 232);
-            this.btnDelete.Size = new Size(86, 26);
-            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
-            this.btnClose.Text = "关闭";
-            this.btnClose.Location = new Point(434, 232);
-            this.btnClose.Size = new Size(86, 26);
-            this.btnClose.Click += (s, e) => this.Close();
-            this.ContentPanel.Controls.Add(this.detailList);
-            this.ContentPanel.Controls.Add(this.btnDelete);
-            this.ContentPanel.Controls.Add(this.btnClose);
-            this.ClientSize = new Size(534, 300);
-            this.Name = "InterviewDetailForm";
-            this.Text = "面试提醒清单";
-            this.ResumeLayout(false);
         }
     }
 }

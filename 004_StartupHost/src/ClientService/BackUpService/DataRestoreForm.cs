@@ -11,17 +11,15 @@ namespace ClientService.BackUpService
     /// <summary>
     /// 数据还原窗体：列出备份，选中后在后台线程还原(BackupManager)，界面轮询处理进度
     /// </summary>
-    public class DataRestoreForm : ExtForm
+    public class DataRestoreForm : BackupProgressForm
     {
         /// <summary>
         /// 还原的步骤数(BackupManager.RestoreFromBackup 的 CurrentSetp 最大值)
         /// </summary>
         private const int StepCount = 7;
 
-        private HandleInfo handleInfo;
-        private Thread restoreThread;
-
         public DataRestoreForm()
+            : base(StepCount)
         {
             InitializeComponent();
             LoadBackups();
@@ -52,7 +50,7 @@ namespace ClientService.BackUpService
 
         private void lvBackups_SelectedIndexChanged(object sender, EventArgs e)
         {
-            btnRestore.Enabled = lvBackups.SelectedItems.Count > 0 && (restoreThread == null || !restoreThread.IsAlive);
+            btnRestore.Enabled = lvBackups.SelectedItems.Count > 0 && (worker == null || !worker.IsAlive);
         }
 
         private void btnRestore_Click(object sender, EventArgs e)
@@ -66,29 +64,16 @@ namespace ClientService.BackUpService
             btnRestore.Enabled = false;
             btnClose.Enabled = false;
             progressBar.Value = 0;
-            restoreThread = new Thread(new ThreadStart(() => BackupManager.RestoreFromBackup(handleInfo, backUpInfo)));
-            restoreThread.IsBackground = true;
-            restoreThread.Start();
-            timer.Start();
+            StartWorker(new ThreadStart(() => BackupManager.RestoreFromBackup(handleInfo, backUpInfo)));
         }
 
-        private void timer_Tick(object sender, EventArgs e)
+        protected override string GetErrorStatus()
         {
-            progressBar.Value = Math.Max(0, Math.Min(StepCount, handleInfo.CurrentSetp));
-            lblStatus.Text = handleInfo.StatusInfo;
-            if (!handleInfo.IsFinsh)
-            {
-                return;
-            }
-            timer.Stop();
-            if (handleInfo.ExceptionInfo == null)
-            {
-                progressBar.Value = StepCount;
-            }
-            else if (handleInfo.ExceptionInfo.Message != handleInfo.StatusInfo)
-            {
-                lblStatus.Text = handleInfo.StatusInfo + Environment.NewLine + handleInfo.ExceptionInfo.Message;
-            }
+            return handleInfo.ExceptionInfo.Message != handleInfo.StatusInfo ? base.GetErrorStatus() : handleInfo.StatusInfo;
+        }
+
+        protected override void OnWorkFinished()
+        {
             // 还原失败时备份信息可能已被删除，重新列出
             string status = lblStatus.Text;
             LoadBackups();
@@ -96,65 +81,31 @@ namespace ClientService.BackUpService
             btnClose.Enabled = true;
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void DataRestoreForm_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // 还原进行中不能关闭
-            if (restoreThread != null && restoreThread.IsAlive)
-            {
-                e.Cancel = true;
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
-            this.lblTitle = new DravoNex.renveTra.Controls.ExtLabel(this.components);
             this.lvBackups = new System.Windows.Forms.ListView();
             this.colTime = new System.Windows.Forms.ColumnHeader();
             this.colVersion = new System.Windows.Forms.ColumnHeader();
             this.colPath = new System.Windows.Forms.ColumnHeader();
-            this.progressBar = new DravoNex.renveTra.Controls.ExtProgressBar();
-            this.lblStatus = new DravoNex.renveTra.Controls.ExtLabel(this.components);
             this.btnRestore = new DravoNex.renveTra.Controls.ExtButtonEx();
-            this.btnClose = new DravoNex.renveTra.Controls.ExtButtonEx();
-            this.timer = new System.Windows.Forms.Timer(this.components);
             this.ContentPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // ContentPanel
             // 
-            this.ContentPanel.BackColor = System.Drawing.Color.White;
             this.ContentPanel.Controls.Add(this.btnClose);
             this.ContentPanel.Controls.Add(this.btnRestore);
             this.ContentPanel.Controls.Add(this.lblStatus);
             this.ContentPanel.Controls.Add(this.progressBar);
             this.ContentPanel.Controls.Add(this.lvBackups);
             this.ContentPanel.Controls.Add(this.lblTitle);
-            this.ContentPanel.Location = new System.Drawing.Point(2, 31);
             this.ContentPanel.Size = new System.Drawing.Size(496, 292);
             // 
             // lblTitle
             // 
-            this.lblTitle.FixedSize = true;
-            this.lblTitle.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lblTitle.Location = new System.Drawing.Point(20, 16);
-            this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(456, 20);
             this.lblTitle.Text = "请选择要还原的备份：";
             // 
@@ -188,16 +139,11 @@ namespace ClientService.BackUpService
             // progressBar
             // 
             this.progressBar.Location = new System.Drawing.Point(20, 172);
-            this.progressBar.Maximum = StepCount;
-            this.progressBar.Name = "progressBar";
             this.progressBar.Size = new System.Drawing.Size(456, 20);
             // 
             // lblStatus
             // 
-            this.lblStatus.FixedSize = true;
-            this.lblStatus.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lblStatus.Location = new System.Drawing.Point(20, 202);
-            this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(456, 40);
             // 
             // btnRestore
@@ -212,44 +158,23 @@ namespace ClientService.BackUpService
             // 
             // btnClose
             // 
-            this.btnClose.ForeColor = System.Drawing.Color.FromArgb(29, 111, 168);
             this.btnClose.Location = new System.Drawing.Point(401, 252);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(75, 26);
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
-            // 
-            // timer
-            // 
-            this.timer.Interval = 200;
-            this.timer.Tick += new System.EventHandler(this.timer_Tick);
             // 
             // DataRestoreForm
             // 
-            this.CanResize = false;
             this.ClientSize = new System.Drawing.Size(500, 325);
-            this.IsStateBarVisible = false;
-            this.MaximizeBox = false;
             this.Name = "DataRestoreForm";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "数据还原";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DataRestoreForm_FormClosing);
             this.ContentPanel.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         #endregion
 
-        private System.ComponentModel.IContainer components;
-        private ExtLabel lblTitle;
         private ListView lvBackups;
         private ColumnHeader colTime;
         private ColumnHeader colVersion;
         private ColumnHeader colPath;
-        private ExtProgressBar progressBar;
-        private ExtLabel lblStatus;
         private ExtButtonEx btnRestore;
-        private ExtButtonEx btnClose;
-        private System.Windows.Forms.Timer timer;
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.TalentMgn.Position;
@@ -14,16 +12,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
     /// 选择职位 / 更改候选人的职位。isSelect 为 true 时只选择职位（ChoicePosition）；
     /// 否则把 candidateIDList 中的候选人改到选中的职位，isEliminate 时按淘汰候选人记录更改时间。
     /// </summary>
-    public class ChangePosition : DialogBase
+    public class ChangePosition : ChoiceDialog
     {
         private readonly string positionName;
         private readonly bool isSelect;
         private readonly bool isEliminate;
         private readonly IInterviewJobPositionRepository positionRepository;
         private readonly ListBox lbPosition = new ListBox();
-        private readonly ExtButtonEx btnOK = new ExtButtonEx();
-        private readonly ExtButtonEx btnCancel = new ExtButtonEx();
-        private readonly ExtLinkLabel llAdd = new ExtLinkLabel();
 
         /// <summary>
         /// 要更改职位的候选人
@@ -47,30 +42,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void InitializeComponent()
         {
-            Text = isSelect ? "选择职位" : "更改职位";
-            ClientSize = new Size(320, 330);
-            StartPosition = FormStartPosition.CenterParent;
             lbPosition.DisplayMember = "Name";
-            lbPosition.Location = new Point(12, 12);
-            lbPosition.Size = new Size(296, 250);
             lbPosition.DoubleClick += btnOK_Click;
-            llAdd.Text = "新建职位";
-            llAdd.AutoSize = true;
-            llAdd.Location = new Point(12, 275);
-            llAdd.LinkClicked += llAdd_LinkClicked;
-            btnOK.Text = "确定";
-            btnOK.Size = new Size(80, 26);
-            btnOK.Location = new Point(136, 290);
-            btnOK.Click += btnOK_Click;
-            btnCancel.Text = "取消";
-            btnCancel.Size = new Size(80, 26);
-            btnCancel.Location = new Point(228, 290);
-            btnCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; };
-            Control host = ContentPanel ?? (Control)this;
-            host.Controls.Add(lbPosition);
-            host.Controls.Add(llAdd);
-            host.Controls.Add(btnOK);
-            host.Controls.Add(btnCancel);
+            InitializeChoice(lbPosition, isSelect ? "选择职位" : "更改职位", "新建职位", "取消", null);
         }
 
         private void LoadPositions(string selectName)
@@ -80,7 +54,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             lbPosition.SelectedIndex = positions.FindIndex(x => x.Name == selectName);
         }
 
-        private void llAdd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        protected override void llAdd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             using (LocalPositionModifyForm form = new LocalPositionModifyForm())
             {
@@ -91,7 +65,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override void btnOK_Click(object sender, EventArgs e)
         {
             InterviewJobPosition selected = lbPosition.SelectedItem as InterviewJobPosition;
             if (selected == null)

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.IDataAccess;
@@ -12,13 +10,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
     /// <summary>
     /// 选择面试地点：单选，可不选（清空）
     /// </summary>
-    public class InterviewLocationChoiceForm : DialogBase
+    public class InterviewLocationChoiceForm : ChoiceDialog
     {
         private readonly IInterviewLocationRepository locationRepository;
         private readonly ListBox lbLocation = new ListBox();
-        private readonly ExtButtonEx btnOK = new ExtButtonEx();
-        private readonly ExtButtonEx btnClear = new ExtButtonEx();
-        private readonly ExtLinkLabel llAdd = new ExtLinkLabel();
 
         public InterviewLocationChoiceForm(InterviewLocation currentLocation)
         {
@@ -35,30 +30,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void InitializeComponent()
         {
-            Text = "选择面试地点";
-            ClientSize = new Size(320, 330);
-            StartPosition = FormStartPosition.CenterParent;
             lbLocation.DisplayMember = "Name";
-            lbLocation.Location = new Point(12, 12);
-            lbLocation.Size = new Size(296, 250);
             lbLocation.DoubleClick += btnOK_Click;
-            llAdd.Text = "新建面试地点";
-            llAdd.AutoSize = true;
-            llAdd.Location = new Point(12, 275);
-            llAdd.LinkClicked += llAdd_LinkClicked;
-            btnOK.Text = "确定";
-            btnOK.Size = new Size(80, 26);
-            btnOK.Location = new Point(136, 290);
-            btnOK.Click += btnOK_Click;
-            btnClear.Text = "不选";
-            btnClear.Size = new Size(80, 26);
-            btnClear.Location = new Point(228, 290);
-            btnClear.Click += btnClear_Click;
-            Control host = ContentPanel ?? (Control)this;
-            host.Controls.Add(lbLocation);
-            host.Controls.Add(llAdd);
-            host.Controls.Add(btnOK);
-            host.Controls.Add(btnClear);
+            InitializeChoice(lbLocation, "选择面试地点", "新建面试地点", "不选", btnClear_Click);
         }
 
         private void LoadLocations()
@@ -72,7 +46,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             }
         }
 
-        private void llAdd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        protected override void llAdd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             using (AddInterviewLocationForm form = new AddInterviewLocationForm())
             {
@@ -83,7 +57,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override void btnOK_Click(object sender, EventArgs e)
         {
             InterviewLocation selected = lbLocation.SelectedItem as InterviewLocation;
             if (selected == null)
