@@ -1824,7 +1824,7 @@ namespace DravoNex.renveTra.HR.Controls
       // The whole tree is rebuilt, so every TreeNode held outside this call goes stale. That is
       // why RefreshTreeView clears curTreeNode, and why the drag-and-drop code looks nodes up
       // again by ResumeSortId.
-      this.treeView = resumeSortHelper.GetRootNodes(this.treeView, true, true, true);
+      this.treeView = resumeSortHelper.GetRootNodes(this.treeView, true, true, true) ?? this.treeView;
       this.treeView.ExpandAll();
       // Every rebuild reports a change to the host, including rebuilds caused by a delete or a
       // drop.

@@ -74,7 +74,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 }
             }
             ResumeSort sort = _resumeSort ?? selectedResumeSort;
-            if (sort != null)
+            // The tree's "all" node carries a sort without an id: no sort condition.
+            if (sort != null && !string.IsNullOrEmpty(sort.ResumeSortId))
             {
                 condition[ResumeFiledValue.Sort] = sort;
                 condition["ResumeSort"] = sort;
@@ -159,14 +160,29 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             RefreshData();
         }
 
+        /// <summary>
+        /// Query calls this (on the UI thread) when the page asked for starts past the result's end:
+        /// like SplitResumes, the pager steps back one page
+        /// </summary>
         private void tpgSimpleResult_Enter(object sender, EventArgs e)
         {
-            RefreshData();
+            if (pager1.PageIndex > 0)
+            {
+                pager1.PageIndex--;
+            }
+            pag_ResumeListPage_PageSizeChanged(sender, e);
         }
 
+        /// <summary>
+        /// Query calls this (on the UI thread) once resumeTotal is known: the pager shows the page count
+        /// </summary>
         private void pag_ResumeListPage_PageSizeChanged(object sender, EventArgs e)
         {
-            Query(0);
+            pager1.PageCount = (resumeTotal + pager1.PageSize - 1) / pager1.PageSize;
+            if (pager1.PageIndex < 0)
+            {
+                pager1.PageIndex = 0;
+            }
         }
 
         private void objPager_Paging(object sender, PagingEventArgs e)

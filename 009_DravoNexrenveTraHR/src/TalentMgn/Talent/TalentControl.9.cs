@@ -31,6 +31,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             InitTalentObjectDataGridView();
             InitTreeView();
             InitSortSearch();
+            // After .2 has stored the chosen sort, the list shows that sort's resumes.
+            defaltResumeSortTree.SearchResumeBySort += (s, a) => btnSearch_Click(s, a);
             InitSortTreeUC();
             InitSortOperate();
             JudgeViewType();
@@ -183,7 +185,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         #region resume grid (.2)
         private KeyValuePair<Image, string> TalentObjectDataGridView_CellImagePainting(object sender, int columnIndex, int rowIndex)
         {
-            return new KeyValuePair<Image, string>(null, string.Empty);
+            // No image and no text of its own: the grid draws the cell's value as usual.
+            return new KeyValuePair<Image, string>(null, null);
         }
 
         private void TalentObjectDataGridView_DataSourceChanged(object sender, EventArgs e)
