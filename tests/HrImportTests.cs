@@ -57,23 +57,31 @@ namespace DravoNex.Tests
 
         // job 9
         [Fact]
-        public void TalentPool_KeywordSearchFindsTheResume_AndTheSortTreeShowsANewSort()
+        public void TalentPool_KeywordSearchAndASortChosenInTheTree_FindTheResume()
         {
             string name = Unique("搜");
             Resume resume = Talent(name);
-            int total, pages;
-            var found = Container.Default.Resolve<IResumeRepository>().SearchByCoditions(
-                new Dictionary<string, object> { { "KeyWords", name } }, string.Empty, true, 20, 1, out total, out pages);
-            Assert.Contains(found, r => r.ResumeId == resume.ResumeId);
-
             var sorts = Container.Default.Resolve<IResumeSortRepository>();
             string id = sorts.CreateResumeSortId();
-            sorts.AddResumeSort(new ResumeSort { ResumeSortId = id, SortName = "S" + id, ParentSortId = id, FullPath = id, SortIndex = 0 });
+            var sort = new ResumeSort { ResumeSortId = id, SortName = "S" + id, ParentSortId = id, FullPath = id, SortIndex = 1 };
+            sorts.AddResumeSort(sort);
+            var helper = new ResumeSortHelper();
+            var resumes = Container.Default.Resolve<IResumeRepository>();
             using (var tree = new TreeView())
             {
-                new ResumeSortHelper().GetRootNodes(tree, true);
-                Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Text == "S" + id);
+                tree.CreateControl();
+                helper.GetRootNodes(tree, true, true, true);
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "S" + id);
+                resume.SortFullPathList = helper.GetSelectedSortFullPathList(tree);
+                resumes.UpdateResumeSortFullPathList(new List<Resume> { resume });
+
+                helper.GetRootNodes(tree, true, true, true);
+                Assert.Equal(1, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => (ResumeSort)n.Tag).Single(s => s.ResumeSortId == id).ResumeTotal);
             }
+            int total, pages;
+            var condition = new Dictionary<string, object> { { "KeyWords", name }, { DravoNex.renveTra.Entities.Resumes.ResumeFiledValue.Sort, sort }, { "ResumeSort", sort }, { "SortId", id }, { "isAllChildrensSort", true } };
+            var found = resumes.SearchByCoditions(condition, string.Empty, true, 20, 1, out total, out pages);
+            Assert.Equal(id, found.Single(r => r.ResumeId == resume.ResumeId).ResumeSortId);
         }
 
         [Fact]

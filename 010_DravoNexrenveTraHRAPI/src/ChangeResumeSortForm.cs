@@ -43,7 +43,7 @@ namespace DravoNex.renveTra.HR.API
             treeSort.ExpandAll();
         }
 
-        /// <summary>The full path of the chosen sort followed by ';', empty when none is chosen.</summary>
+        /// <summary>The full path of the chosen sort followed by '/', empty when none is chosen.</summary>
         public string GetSelectedSortFullPathList()
         {
             return sortHelper.GetSelectedSortFullPathList(treeSort);

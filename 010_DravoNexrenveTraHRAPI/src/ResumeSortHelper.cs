@@ -262,8 +262,8 @@ namespace DravoNex.renveTra.HR.API
         }
 
         /// <summary>
-        /// Returns the FullPath of the first selected node followed by ";", or an empty string when
-        /// nothing is selected. Search stops at the first match.
+        /// Returns the FullPath of the first selected node followed by "/", as the talent SQL reads it, or an
+        /// empty string when nothing is selected. Search stops at the first match.
         /// </summary>
         public string GetSelectedSortFullPathList(TreeView treeView)
         {
@@ -272,7 +272,7 @@ namespace DravoNex.renveTra.HR.API
             {
                 if (node.IsSelected)
                 {
-                    path = ((ResumeSort)node.Tag).FullPath + ";";
+                    path = ((ResumeSort)node.Tag).FullPath + "/";
                     break;
                 }
 
@@ -300,7 +300,7 @@ namespace DravoNex.renveTra.HR.API
                 {
                     if (item.IsSelected)
                     {
-                        path = ((ResumeSort)item.Tag).FullPath + ";";
+                        path = ((ResumeSort)item.Tag).FullPath + "/";
                         break;
                     }
 
