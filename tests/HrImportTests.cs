@@ -85,6 +85,31 @@ namespace DravoNex.Tests
         }
 
         [Fact]
+        public void TalentPool_EducationAndUpdateTimeFilters_HideTheRowsOutsideTheChosenEntries()
+        {
+            using (var form = new Form())
+            {
+                var grid = new DataGridView { AutoGenerateColumns = false, AllowUserToAddRows = false, Dock = DockStyle.Fill };
+                var education = new DataGridViewTextBoxColumn { DataPropertyName = "Education" };
+                var updated = new DataGridViewTextBoxColumn { DataPropertyName = "UpdateTime" };
+                grid.Columns.AddRange(education, updated);
+                form.Controls.Add(grid);
+                education.CreateEducationFilter();
+                updated.CreateUpdateTimeFilter();
+                form.Show();
+                grid.DataSource = new BindingSource { DataSource = new List<Resume> {
+                    new Resume { Education = "大专", UpdateTime = DateTime.Now },
+                    new Resume { Education = "本科", UpdateTime = DateTime.Now.AddYears(-1) },
+                    new Resume { Education = "本科", UpdateTime = DateTime.Now } } };
+
+                ((FilterDataGridViewHeaderCell)education.HeaderCell).SetSelectedFilterValue("本科");
+                Assert.Equal(new[] { false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+                ((FilterDataGridViewHeaderCell)updated.HeaderCell).SetSelectedFilterValue("最近3天");
+                Assert.Equal(new[] { false, false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+            }
+        }
+
+        [Fact]
         public void TalentPool_TagSetOnAResume_ReadsBack()
         {
             Resume resume = Talent(Unique("标"));

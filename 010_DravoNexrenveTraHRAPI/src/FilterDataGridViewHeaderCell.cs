@@ -2,14 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DravoNex.renveTra.HR.API
 {
     /// <summary>
     /// A column header with a filter menu: All, the CustomFilters, Blanks and NonBlanks. Choosing
-    /// one sets SelectedFilterValue; with IsDefineFilterEvent the owner filters (DefineFilterEvent is
-    /// raised with this cell as sender), otherwise the cell hides the grid rows that don't match.
+    /// one sets SelectedFilterValue; with IsDefineFilterEvent the owner is told first
+    /// (DefineFilterEvent is raised with this cell as sender: it queries again and puts the value back
+    /// through SetSelectedFilterValue), otherwise the grid rows that don't match every filter are hidden.
     /// </summary>
     public class FilterDataGridViewHeaderCell : DataGridViewColumnHeaderCell
     {
@@ -33,14 +35,17 @@ namespace DravoNex.renveTra.HR.API
                 DisplayText = displayText;
             }
 
-            /// <summary>A range entry: rows whose value lies between begin and end (both compared through the column's converter).</summary>
-            public FilterInfo(string value, string begin, string end, bool isRange)
+            /// <summary>
+            /// A range entry: rows whose value lies between begin and end (numbers, dates, or ranks from the
+            /// column's converter). With isOneValue, begin and end are the same text, matched by its rank.
+            /// </summary>
+            public FilterInfo(string begin, string end, string displayText, bool isOneValue)
             {
-                Value = value;
-                DisplayText = value;
+                Value = displayText;
+                DisplayText = displayText;
                 BeginValue = begin;
                 EndValue = end;
-                Strategy = isRange ? FilterStrategy.Between : FilterStrategy.Equal;
+                Strategy = FilterStrategy.Between;
             }
 
             public string Value { get; set; }
@@ -124,10 +129,22 @@ namespace DravoNex.renveTra.HR.API
             FilterMemberType = memberType;
         }
 
-        /// <summary>Chooses an entry by its value and applies it.</summary>
+        /// <summary>Chooses an entry by its value and hides the rows that don't match.</summary>
         public void SetSelectedFilterValue(string value)
         {
             SelectedFilterValue = value;
+            ApplyFilter();
+        }
+
+        /// <summary>The entry chosen in the menu: the owner's event when it filters itself, else the rows are filtered.</summary>
+        private void ChooseFilterValue(string value)
+        {
+            SelectedFilterValue = value;
+            if (IsDefineFilterEvent && DefineFilterEvent != null)
+            {
+                DefineFilterEvent(this, EventArgs.Empty);
+                return;
+            }
             ApplyFilter();
         }
 
@@ -145,14 +162,32 @@ namespace DravoNex.renveTra.HR.API
             }
         }
 
-        protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
+        private DataGridView hookedGrid;
+
+        /// <summary>
+        /// A header cell's own mouse methods are not called under Mono: the grid's header click opens the menu
+        /// when it lands on the glyph.
+        /// </summary>
+        protected override void OnDataGridViewChanged()
         {
-            if (DataGridView != null && e.Button == MouseButtons.Left && e.X >= Size.Width - GlyphWidth)
+            base.OnDataGridViewChanged();
+            if (hookedGrid != null)
+            {
+                hookedGrid.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
+            }
+            hookedGrid = DataGridView;
+            if (hookedGrid != null)
+            {
+                hookedGrid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
+            }
+        }
+
+        private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.ColumnIndex == ColumnIndex && e.Button == MouseButtons.Left && e.X >= Size.Width - GlyphWidth)
             {
                 ShowFilterMenu(new Point(DataGridView.GetCellDisplayRectangle(ColumnIndex, -1, false).Left, Size.Height));
-                return;
             }
-            base.OnMouseClick(e);
         }
 
         private static Rectangle GlyphBounds(Rectangle cellBounds)
@@ -172,7 +207,7 @@ namespace DravoNex.renveTra.HR.API
             {
                 string value = entry.Key;
                 var item = new ToolStripMenuItem(entry.Value) { Checked = value == (SelectedFilterValue ?? AllFilterValue) };
-                item.Click += (s, e) => SetSelectedFilterValue(value);
+                item.Click += (s, e) => ChooseFilterValue(value);
                 menu.Items.Add(item);
             }
             menu.Show(DataGridView, location);
@@ -180,29 +215,26 @@ namespace DravoNex.renveTra.HR.API
 
         private void ApplyFilter()
         {
-            if (IsDefineFilterEvent)
-            {
-                if (DefineFilterEvent != null)
-                {
-                    DefineFilterEvent(this, EventArgs.Empty);
-                }
-                return;
-            }
             DataGridView grid = DataGridView;
             if (grid == null || ColumnIndex < 0)
             {
                 return;
             }
             grid.CurrentCell = null;
-            foreach (DataGridViewRow row in grid.Rows)
+            var filters = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderCell).OfType<FilterDataGridViewHeaderCell>().ToList();
+            var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+            var shown = rows.Where(r => filters.All(c => c.Matches(r.Cells[c.ColumnIndex].Value))).ToList();
+            // The row at the binding's position can't be hidden: the position moves to the first row shown.
+            CurrencyManager binding = grid.DataSource == null ? null : grid.BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager;
+            if (binding != null && shown.Count > 0)
             {
-                if (row.IsNewRow)
-                {
-                    continue;
-                }
+                binding.Position = shown[0].Index;
+            }
+            foreach (DataGridViewRow row in rows)
+            {
                 try
                 {
-                    row.Visible = Matches(row.Cells[ColumnIndex].Value);
+                    row.Visible = shown.Contains(row);
                 }
                 catch (InvalidOperationException)
                 {
@@ -254,7 +286,16 @@ namespace DravoNex.renveTra.HR.API
                 return converter(value);
             }
             float number;
-            return value != null && float.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? number : -1f;
+            DateTime date;
+            if (value is DateTime)
+            {
+                return (float)((DateTime)value).ToOADate();
+            }
+            if (value != null && float.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                return number;
+            }
+            return value != null && DateTime.TryParse(value.ToString(), out date) ? (float)date.ToOADate() : -1f;
         }
     }
 }
