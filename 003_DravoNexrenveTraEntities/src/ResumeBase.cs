@@ -208,5 +208,33 @@ namespace DravoNex.renveTra.Entities
         /// 简历的标签, 开始就不为空
         /// </summary>
         public IList<TagFalgs> ResumeTagFalgList { get; set; } = new List<TagFalgs>();
+        /// <summary>
+        /// 是否有联系方式: 1 有
+        /// </summary>
+        public int IsHasContact { get; set; }
+        /// <summary>
+        /// 是否投递的简历: 1 是
+        /// </summary>
+        public int IsDelivery { get; set; }
+        /// <summary>
+        /// 是否看过详细: 1 是
+        /// </summary>
+        public int IsHasView { get; set; }
+        /// <summary>
+        /// 是否其他网站的
+        /// </summary>
+        public bool IsOtherSite { get; set; }
+        /// <summary>
+        /// 工作经历
+        /// </summary>
+        public IList<TempResumeWorkExperience> TempResumeWorkExperienceList { get; set; } = new List<TempResumeWorkExperience>();
+        /// <summary>
+        /// 教育经历
+        /// </summary>
+        public IList<TempResumeEduExperience> TempResumeEduExperienceList { get; set; } = new List<TempResumeEduExperience>();
+        /// <summary>
+        /// 沟通记录
+        /// </summary>
+        public IList<TempMailRecord> TempMailRecordList { get; set; } = new List<TempMailRecord>();
     }
 }

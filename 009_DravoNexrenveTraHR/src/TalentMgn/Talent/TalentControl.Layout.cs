@@ -105,6 +105,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             dataGridViewType1.AutoGenerateColumns = false;
             dataGridViewType1.AllowUserToAddRows = false;
             dataGridViewType1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dataGridViewType1.CellMouseDoubleClick += extDataGridViewTalentCandidate_CellMouseDoubleClick;
             dgvchkColumn1.Name = "dgvchkColumn1";
             dgvchkColumn1.Width = 30;
             SetColumn(dataGridViewName, "dataGridViewName", "Name", "姓名");
@@ -177,6 +178,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             column.Name = name;
             column.DataPropertyName = property;
             column.HeaderText = header;
+            column.ReadOnly = true;
             column.SortMode = DataGridViewColumnSortMode.Automatic;
         }
     }
