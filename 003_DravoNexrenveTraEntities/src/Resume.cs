@@ -17,6 +17,10 @@ namespace DravoNex.renveTra.Entities
         /// </summary>
         public string ResumeSortId { get; set; }
         /// <summary>
+        /// 列表中显示的姓名
+        /// </summary>
+        public string ResumeName { get { return Name; } }
+        /// <summary>
         /// 备注
         /// </summary>
         public string Remark { get; set; }

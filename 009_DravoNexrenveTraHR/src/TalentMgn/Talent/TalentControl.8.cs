@@ -330,6 +330,19 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             }
         }
 
+        /// <summary>修改选中的简历：保存后列表换上修改过的简历</summary>
+        private void btnModifyResume_Click(object sender, EventArgs e)
+        {
+            List<Resume> resumes = GetResumeList("请选择要修改的简历", "修改简历", true, true);
+            if (resumes != null)
+            {
+                using (var form = new frmMultiModifyResumeInfo(resumes, UpdateRecords))
+                {
+                    form.ShowDialog(this);
+                }
+            }
+        }
+
         /// <summary>打印选中的简历：在查看窗口中打印</summary>
         private void zlaAN80wPlE()
         {

@@ -146,11 +146,25 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             extButtonEx1.Location = new Point(492, 6);
             extButtonEx1.Size = new Size(60, 24);
             extButtonEx1.Click += btnSearch_Click;
-            refreshControl1.Location = new Point(560, 9);
+            refreshControl1.Location = new Point(760, 9);
             refreshControl1.Click += btnRefresh_Click;
-            extLabel1.Location = new Point(650, 10);
+            extLabel1.Location = new Point(820, 10);
             extLabel1.AutoSize = true;
-            QueryPanel.Controls.AddRange(new Control[] { tbxKeyword, comboBoxTime, cbListSort, extButtonEx1, refreshControl1, extLabel1 });
+            // 对比、修改、导出选中的简历
+            extButtonEx5.Text = "对比";
+            extButtonEx5.Location = new Point(560, 6);
+            extButtonEx5.Size = new Size(60, 24);
+            extButtonEx5.Click += btnCompareResume_Click;
+            extButtonEx3.Text = "修改";
+            extButtonEx3.Location = new Point(626, 6);
+            extButtonEx3.Size = new Size(60, 24);
+            extButtonEx3.Click += btnModifyResume_Click;
+            extButtonEx4.Text = "导出";
+            extButtonEx4.Location = new Point(692, 6);
+            extButtonEx4.Size = new Size(60, 24);
+            extButtonEx4.Click += btnExportMht_Click;
+            QueryPanel.Controls.AddRange(new Control[] { tbxKeyword, comboBoxTime, cbListSort, extButtonEx1, refreshControl1, extLabel1,
+                extButtonEx5, extButtonEx3, extButtonEx4 });
 
             // 左侧：分类树；下方：分页
             ResumeSortPanel.Dock = DockStyle.Left;

@@ -15,13 +15,14 @@ namespace DravoNex.renveTra.Utilities
     public static class StaticUtility
     {
         /// <summary>
-        /// The value cut to at most maxLength characters, trimmed first when trim is true; null stays null.
+        /// The value to store: cut to at most maxLength characters, trimmed first when trim is true; null is stored
+        /// as an empty text, as the screens read these columns back without a null check.
         /// </summary>
         public static string SetValue(string value, int maxLength, bool trim = true)
         {
             if (value == null)
             {
-                return null;
+                return string.Empty;
             }
             if (trim)
             {
