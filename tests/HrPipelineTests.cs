@@ -93,6 +93,16 @@ namespace DravoNex.Tests
         }
 
         [Fact]
+        public void Pipeline_OnlyAnEndedCandidacyIsAResumesHistory()
+        {
+            Candidate candidate = Invite(Unique("史"));
+            var resumes = new List<Resume> { candidate.Resume };
+            Assert.Empty(Candidates.HistoryCandidateResume(resumes));
+            Candidates.ChangeCandidateStatus(new List<RecruitmentSelectedCandidate> { new RecruitmentSelectedCandidate { Id = candidate.CandidateID, EliminateTime = DateTime.Now } }, 4);
+            Assert.Equal(4, Candidates.HistoryCandidateResume(resumes).Single().Value);
+        }
+
+        [Fact]
         public void CustomRecruitStatus_IsAddedOnce_AndADuplicateNameIsRefused()
         {
             string name = Unique("S");

@@ -424,15 +424,18 @@ namespace DravoNex.renveTra.AdoDataAccess
         }
 
         /// <summary>
-        /// 各简历编码对应的候选人条数
+        /// 已结束招聘的简历：简历编码 → 最近一次的状态（3 录用，4 淘汰）
         /// </summary>
         public IDictionary<string, int> HistoryCandidateResume(List<Resume> resumeList)
         {
             Dictionary<string, int> result = new Dictionary<string, int>();
             foreach (Resume resume in resumeList)
             {
-                object count = SQLLiteHelper.GetSingle("SELECT COUNT(*) FROM TBL_Candidate WHERE ResumeId=@ResumeId", GuidParameter("@ResumeId", resume.ResumeId));
-                result[resume.BoleCode ?? resume.ResumeId.ToString()] = count == null ? 0 : Convert.ToInt32(count);
+                object status = SQLLiteHelper.GetSingle("SELECT Status FROM TBL_Candidate WHERE ResumeId=@ResumeId AND IFNULL(DeleteFlag,0)=0 ORDER BY CreateTime DESC LIMIT 1", GuidParameter("@ResumeId", resume.ResumeId));
+                if (status != null && status != DBNull.Value && (Convert.ToInt32(status) == 3 || Convert.ToInt32(status) == 4))
+                {
+                    result[resume.BoleCode ?? resume.ResumeId.ToString()] = Convert.ToInt32(status);
+                }
             }
             return result;
         }

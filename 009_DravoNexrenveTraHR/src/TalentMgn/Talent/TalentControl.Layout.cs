@@ -146,25 +146,19 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             extButtonEx1.Location = new Point(492, 6);
             extButtonEx1.Size = new Size(60, 24);
             extButtonEx1.Click += btnSearch_Click;
-            refreshControl1.Location = new Point(760, 9);
+            refreshControl1.Location = new Point(560, 9);
             refreshControl1.Click += btnRefresh_Click;
-            extLabel1.Location = new Point(820, 10);
+            extLabel1.Location = new Point(650, 10);
             extLabel1.AutoSize = true;
-            // 对比、修改、导出选中的简历
-            extButtonEx5.Text = "对比";
-            extButtonEx5.Location = new Point(560, 6);
-            extButtonEx5.Size = new Size(60, 24);
-            extButtonEx5.Click += btnCompareResume_Click;
-            extButtonEx3.Text = "修改";
-            extButtonEx3.Location = new Point(626, 6);
-            extButtonEx3.Size = new Size(60, 24);
-            extButtonEx3.Click += btnModifyResume_Click;
-            extButtonEx4.Text = "导出";
-            extButtonEx4.Location = new Point(692, 6);
-            extButtonEx4.Size = new Size(60, 24);
-            extButtonEx4.Click += btnExportMht_Click;
-            QueryPanel.Controls.AddRange(new Control[] { tbxKeyword, comboBoxTime, cbListSort, extButtonEx1, refreshControl1, extLabel1,
-                extButtonEx5, extButtonEx3, extButtonEx4 });
+            // 第二行：对选中的简历邀请、安排面试、加标签、对比、修改、导出
+            QueryPanel.Height = 68;
+            AddActionButton(extButtonEx6, "邀请", 0, BtnChangeStatusClick);
+            AddActionButton(extButtonEx7, "面试", 1, btnToPosition_Click);
+            AddActionButton(extButtonEx8, "标签", 2, BtnLabelClick);
+            AddActionButton(extButtonEx5, "对比", 3, btnCompareResume_Click);
+            AddActionButton(extButtonEx3, "修改", 4, btnModifyResume_Click);
+            AddActionButton(extButtonEx4, "导出", 5, btnExportMht_Click);
+            QueryPanel.Controls.AddRange(new Control[] { tbxKeyword, comboBoxTime, cbListSort, extButtonEx1, refreshControl1, extLabel1 });
 
             // 左侧：分类树；下方：分页
             ResumeSortPanel.Dock = DockStyle.Left;
@@ -185,6 +179,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             Controls.Add(extPanel2);
             Controls.Add(ResumeSortPanel);
             extPanel2.BringToFront();
+        }
+
+        private void AddActionButton(DravoNex.renveTra.Controls.ExtButtonEx button, string text, int index, EventHandler click)
+        {
+            button.Text = text;
+            button.Location = new Point(8 + index * 66, 38);
+            button.Size = new Size(60, 24);
+            button.Click += click;
+            QueryPanel.Controls.Add(button);
         }
 
         private static void SetColumn(DataGridViewTextBoxColumn column, string name, string property, string header)
