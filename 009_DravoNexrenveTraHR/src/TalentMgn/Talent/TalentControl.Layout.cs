@@ -154,7 +154,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             QueryPanel.Height = 68;
             AddActionButton(extButtonEx6, "邀请", 0, BtnChangeStatusClick);
             AddActionButton(extButtonEx7, "面试", 1, btnToPosition_Click);
-            AddActionButton(extButtonEx8, "标签", 2, BtnLabelClick);
+            AddActionButton(AddToTagTool, "标签", 2, null);
             AddActionButton(extButtonEx5, "对比", 3, btnCompareResume_Click);
             AddActionButton(extButtonEx3, "修改", 4, btnModifyResume_Click);
             AddActionButton(extButtonEx4, "导出", 5, btnExportMht_Click);
