@@ -441,10 +441,17 @@ namespace DravoNex.renveTra.AdoDataAccess
         }
 
         /// <summary>
-        /// 某状态下、面试时间在 date 当天的候选人
+        /// 某状态下、面试时间在 date 当天的候选人；录用（3）的按入职时间取 date 起一周的
         /// </summary>
         public IList<Candidate> GetCandidateInterviewStatus(int interViewStates, DateTime date)
         {
+            if (interViewStates == 3)
+            {
+                return ReadCandidates(sql_Select + "WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=@Status AND c.EmploymentTime>=@From AND c.EmploymentTime<@To",
+                    new SQLiteParameter("@Status", DbType.Int32) { Value = interViewStates },
+                    new SQLiteParameter("@From", DbType.DateTime) { Value = date.Date },
+                    new SQLiteParameter("@To", DbType.DateTime) { Value = date.Date.AddDays(7) });
+            }
             return ReadCandidates(sql_Select + "WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=@Status AND EXISTS (SELECT 1 FROM TBL_Interview i WHERE i.CandidateID=c.CandidateID AND i.InterviewTime>=@From AND i.InterviewTime<@To)",
                 new SQLiteParameter("@Status", DbType.Int32) { Value = interViewStates },
                 new SQLiteParameter("@From", DbType.DateTime) { Value = date.Date },

@@ -28,6 +28,7 @@ namespace DravoNex.renveTra.HR
         {
             candidateRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>();
             InitializeComponent();
+            interviewDateNav.DateRangeType = DateNavControl.DateRangeTypes.Day;
             interviewDateNav.DateArray = candidateRepository.GetInterviewTimes().ToArray();
             interviewDateNav.Date = DateTime.Today;
             interviewDateNav.Redirect += LoadInterviews;

@@ -70,10 +70,10 @@ namespace DravoNex.renveTra.HR.API
                 new KeyValuePair<string, Control[]>("POP3", new Control[] { txtPopUrl, numPopPort }),
                 new KeyValuePair<string, Control[]>("", new Control[] { chkPopSSL }),
             };
-            int top = 40;
+            int top = 10;
             foreach (var row in rows)
             {
-                Controls.Add(new Label { Text = row.Key, Location = new Point(16, top + 3), Size = new Size(80, 20) });
+                ContentPanel.Controls.Add(new Label { Text = row.Key, Location = new Point(16, top + 3), Size = new Size(80, 20) });
                 int left = 100;
                 foreach (var control in row.Value)
                 {
@@ -86,21 +86,21 @@ namespace DravoNex.renveTra.HR.API
                     {
                         control.Width = 64;
                     }
-                    Controls.Add(control);
+                    ContentPanel.Controls.Add(control);
                     left += control.Width + 6;
                 }
                 top += 30;
             }
             lblMessage.Location = new Point(16, top);
             lblMessage.Size = new Size(330, 36);
-            Controls.Add(lblMessage);
+            ContentPanel.Controls.Add(lblMessage);
             top += 40;
             btnOK.Location = new Point(180, top);
             btnCancel.Location = new Point(265, top);
-            Controls.Add(btnOK);
-            Controls.Add(btnCancel);
+            ContentPanel.Controls.Add(btnOK);
+            ContentPanel.Controls.Add(btnCancel);
             CancelButton = btnCancel;
-            ClientSize = new Size(360, top + 40);
+            ClientSize = new Size(360, top + 40 + CaptionAndToolBarHeight + StateBarHeight);
 
             txtAddress.TextChanged += (s, e) => FillServers();
             EventHandler edited = (s, e) => { if (txtSmtpUrl.Focused || txtPopUrl.Focused) serversEdited = true; };

@@ -56,6 +56,7 @@ namespace DravoNex.renveTra.HR.API
         public EmailSettingListControl(bool IsSend = true, bool IsReceive = true)
         {
             InitializeComponent();
+            dgvViewEmailSetting.AutoGenerateColumns = false;
             _isSend = IsSend;
             _isReceive = IsReceive;
             SetEmailSettingEnable();

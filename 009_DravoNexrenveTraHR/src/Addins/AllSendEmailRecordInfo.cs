@@ -38,6 +38,7 @@ namespace DravoNex.renveTra.HR.Addins
                         {
                             ShowSendEmailRecord();
                         }
+                        item.IsRaiseClickEvent = false;
                         AdoDataAccess.Factory.LogFactory.WriteClickLog(DataPointTypeEnum.Unknown109, UserManager.CurrentUser.UserId);
                     };
                     item.Enable = true;

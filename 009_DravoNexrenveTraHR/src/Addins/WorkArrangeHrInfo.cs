@@ -35,6 +35,7 @@ namespace DravoNex.renveTra.HR.Addins
                                 istrue = true;
                             HRSubSysManager.HRAppInstance.ShowWorkArrange(istrue);
                         }
+                        item.IsRaiseClickEvent = false;
                         // Logged on every click, whether the message went to another process or
                         // the screen opened locally.
                         AdoDataAccess.Factory.LogFactory.WriteClickLog(DravoNex.renveTra.Entities.DataPointTypeEnum.Unknown104, UserManager.CurrentUser.UserId);

@@ -36,6 +36,7 @@ namespace DravoNex.renveTra.HR.Controls
             imgList = new ImageList();
             result = new List<DravoNex.renveTra.Entities.Candidate>();
             InitializeComponent();
+            ExtDataGridView1.AutoGenerateColumns = false;
             // Set after InitializeComponent so the pager exists. This overrides whatever size the
             // pager's own list would start with.
             PagerControl.PageSize = 5;

@@ -131,7 +131,7 @@ namespace DravoNex.renveTra.HR.Controls
             // 
             // tkt_assessment_labelName
             // 
-            this.tkt_assessment_labelName.DataPropertyName = "ResumeName";
+            this.tkt_assessment_labelName.DataPropertyName = "ResumeContent";
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             dataGridViewCellStyle7.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
@@ -147,7 +147,7 @@ namespace DravoNex.renveTra.HR.Controls
             // PositionName
             // 
             this.PositionName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.PositionName.DataPropertyName = "Content";
+            this.PositionName.DataPropertyName = "InfoContext";
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             dataGridViewCellStyle8.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
@@ -162,7 +162,7 @@ namespace DravoNex.renveTra.HR.Controls
             // 
             // demand_labelPurposeCity
             // 
-            this.demand_labelPurposeCity.DataPropertyName = "CallDateRemind";
+            this.demand_labelPurposeCity.DataPropertyName = "ExpireTime";
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle11.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             dataGridViewCellStyle11.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));

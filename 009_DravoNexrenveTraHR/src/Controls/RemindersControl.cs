@@ -24,6 +24,7 @@ namespace DravoNex.renveTra.HR.Controls
             resumeList = new List<Resume>();
             result = new List<MemoReminder>();
             InitializeComponent();
+            m_DataGridView.AutoGenerateColumns = false;
             // A size of 5 matches the first entry in the pager's PageSizes.
             pagerControl.PageSize = 5;
             dateNavControl.DateArray = notificationRepository.GetReminderTimes();

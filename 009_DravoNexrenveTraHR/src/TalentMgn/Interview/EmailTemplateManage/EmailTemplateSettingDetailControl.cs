@@ -41,6 +41,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
         {
             lbTemplates.Dock = DockStyle.Left;
             lbTemplates.Width = 180;
+            lbTemplates.FormattingEnabled = true;
             lbTemplates.Format += (s, e) =>
             {
                 EmailTemplate template = e.ListItem as EmailTemplate;
@@ -53,6 +54,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
 
             Panel editPanel = new Panel();
             editPanel.Dock = DockStyle.Fill;
+            editPanel.Size = new Size(500, 400);
             editPanel.Padding = new Padding(10);
             lblName.Text = "模板名称：";
             lblName.AutoSize = true;
