@@ -23,7 +23,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         protected void InitializeChoice(ListBox list, string text, string linkText, string cancelText, EventHandler cancelClick)
         {
             Text = text;
-            ClientSize = new Size(320, 330);
+            ClientSize = new Size(320, 390);
             StartPosition = FormStartPosition.CenterParent;
             list.Location = new Point(12, 12);
             list.Size = new Size(296, 250);

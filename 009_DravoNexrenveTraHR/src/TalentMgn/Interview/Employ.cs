@@ -50,7 +50,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private void InitializeComponent()
         {
             Text = "录用";
-            ClientSize = new Size(360, 230);
+            ClientSize = new Size(360, 275);
             StartPosition = FormStartPosition.CenterParent;
             lblReceiver.Text = "录用人员：";
             lblReceiver.Location = new Point(20, 17);

@@ -241,7 +241,8 @@ namespace DravoNex.renveTra.Controls
                     }
                 }
             }
-            if (CellImagePainting != null)
+            // The screens' image handlers answer for their image columns (reminder, remark, source ...) only.
+            if (CellImagePainting != null && Columns[e.ColumnIndex] is DataGridViewImageColumn)
             {
                 KeyValuePair<Image, string> pair = CellImagePainting(this, e.ColumnIndex, e.RowIndex);
                 if (pair.Key != null || pair.Value != null)
