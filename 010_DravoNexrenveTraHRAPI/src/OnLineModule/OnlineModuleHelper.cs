@@ -136,6 +136,12 @@ namespace DravoNex.renveTra.HR.API.OnLineModule
             {
                 return null;
             }
+            // The reply channel's "-filterkey:…-receive:…" follows the last value.
+            int tail = message.IndexOf("-filterkey:");
+            if (tail >= 0)
+            {
+                message = message.Substring(0, tail);
+            }
             foreach (string part in message.Split('&'))
             {
                 int eq = part.IndexOf('=');

@@ -152,6 +152,11 @@ namespace DravoNex.renveTra.Sites.AddIns
         {
             MessageChannel messageChannel = sender as MessageChannel;
             string message = args is MessageEventArgs ? (args as MessageEventArgs).Message : null;
+            if (message == null && sender is topButtonItem)
+            {
+                // The main client's top button gives no command: an empty one opens the screen.
+                message = OnlineModuleHelper.Create(new System.Collections.Generic.Dictionary<string, string>());
+            }
 
             if (!AddinHelper.SendMessageToProcess(ButtonItem, AppDomainEnumType.Current, message, messageChannel, !IsLoaded))
             {

@@ -210,7 +210,11 @@ namespace DravoNex.renveTra.Controls
         protected override void OnLayout(LayoutEventArgs levent)
         {
             if (contentPanel != null)
+            {
+                // The form places the panel between its bars itself: a designer's Fill dock would cover the caption.
+                contentPanel.Dock = DockStyle.None;
                 contentPanel.Bounds = ContentRect;
+            }
             base.OnLayout(levent);
             PerformToolBarLayout();
         }
