@@ -465,6 +465,12 @@ namespace DravoNex.renveTra
                     {
                         form.ShowDialog(this);
                     }
+                    // Under Mono the restart's quit message ends only the dialog's loop and the main loop
+                    // runs on with no window: the restarted copy is already up, so this one ends here.
+                    if (this.IsDisposed)
+                    {
+                        Environment.Exit(0);
+                    }
                     break;
                 case "Exit":
                     this.isExiting = true;

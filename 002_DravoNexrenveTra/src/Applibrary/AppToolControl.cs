@@ -39,9 +39,16 @@ namespace DravoNex.renveTra.Applibrary
             this.webBrowser.ScriptErrorsSuppressed = true;
             this.webBrowser.TabStop = false;
             this.webBrowser.WebBrowserShortcutsEnabled = false;
-            SHDocVw.WebBrowser_V1 wb = (SHDocVw.WebBrowser_V1)this.webBrowser.ActiveXInstance;
-            System.Runtime.InteropServices.ComAwareEventInfo wbPopUpEvent = new System.Runtime.InteropServices.ComAwareEventInfo(typeof(SHDocVw.DWebBrowserEvents_Event), "NewWindow2");
-            wbPopUpEvent.AddEventHandler(wb, GetDWebBrowserEvents2NewWindow2_EventHandler(webBrowser));
+            try
+            {
+                SHDocVw.WebBrowser_V1 wb = (SHDocVw.WebBrowser_V1)this.webBrowser.ActiveXInstance;
+                System.Runtime.InteropServices.ComAwareEventInfo wbPopUpEvent = new System.Runtime.InteropServices.ComAwareEventInfo(typeof(SHDocVw.DWebBrowserEvents_Event), "NewWindow2");
+                wbPopUpEvent.AddEventHandler(wb, GetDWebBrowserEvents2NewWindow2_EventHandler(webBrowser));
+            }
+            catch (NotSupportedException)
+            {
+                // Mono's WebBrowser has no ActiveX instance: pop-ups are not turned into tabs here.
+            }
             this.webBrowser.DocumentCompleted += this.WebBrowserDocumentCompleted;
         }
 
