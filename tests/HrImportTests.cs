@@ -195,6 +195,9 @@ namespace DravoNex.Tests
             Assert.Equal(DravoNex.renveTra.HR.Enums.ImportStatusEnum.ImportSuccess, done.StatusEnum);
             Resume back = Container.Default.Resolve<IResumeRepository>().GetResumeById(done.Resume.ResumeId);
             Assert.Equal(email, back.Email);
+            // the import keeps a copy of the file and leaves the user's file as it was
+            Assert.Contains(email, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, back.SocureFilePath)));
+            Assert.Contains(email, File.ReadAllText(txt));
         }
 
         [Fact]

@@ -64,6 +64,7 @@ namespace DravoNex.renveTra.AdoDataAccess
             if (resumeId != Guid.Empty)
             {
                 candidate.Resume = new ResumeRepository().GetResumeById(resumeId);
+                candidate.CandidateName = candidate.Resume == null ? null : candidate.Resume.Name;
             }
             Guid jobId = ReadGuid(dr, "InterviewJobId");
             if (jobId != Guid.Empty)

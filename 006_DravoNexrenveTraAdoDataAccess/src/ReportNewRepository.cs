@@ -67,7 +67,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                 StatusId = Convert.IsDBNull(row["Status"]) ? 0 : Convert.ToInt32(row["Status"].ToString()),
                 StatusName = Convert.IsDBNull(row["StatusName"]) ? "" : row["StatusName"].ToString(),
                 NumberStatus = Convert.IsDBNull(row["StatusNumber"]) ? 0 : Convert.ToInt32(row["StatusNumber"].ToString()),
-                DeleteFlag = Convert.IsDBNull(row["DeleteFlag"]) ? false : Convert.ToBoolean(row["DeleteFlag"].ToString()),
+                DeleteFlag = Convert.IsDBNull(row["DeleteFlag"]) ? false : Convert.ToBoolean(row["DeleteFlag"]),
                 StatusIndex = Convert.IsDBNull(row["StatusIndex"]) ? 0 : Convert.ToInt32(row["StatusIndex"].ToString()),
             };
         }

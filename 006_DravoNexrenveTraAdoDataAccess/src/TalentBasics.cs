@@ -44,7 +44,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         public const string CandidateResult = "cnd.CandidateName";
 
         /// <summary>面试官列</summary>
-        public const string InterviewerResult = "ivwer.InterviewerId,ivwer.InterviewId,stf.StaffName AS InterviewerName";
+        public const string InterviewerResult = "ivwer.InterviewerId,ivwer.InterviewId,stf.StaffName AS DisplayName";
 
         /// <summary>简历分类表</summary>
         public const string ResumeSortResult = "ResumeSort";
@@ -179,8 +179,17 @@ namespace DravoNex.renveTra.AdoDataAccess
                     name = name.Substring(prefix.Length);
                 }
                 PropertyInfo property = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-                if (property == null || !property.CanWrite || dr[column] == DBNull.Value)
+                if (property == null || !property.CanWrite)
                 {
+                    continue;
+                }
+                if (dr[column] == DBNull.Value)
+                {
+                    // An empty text column reads as "": the screens trim and compare these texts without a null check.
+                    if (property.PropertyType == typeof(string))
+                    {
+                        property.SetValue(item, string.Empty, null);
+                    }
                     continue;
                 }
                 property.SetValue(item, Helpers.DataHelper.ChangeType(dr[column], property.PropertyType), null);

@@ -22,6 +22,7 @@ namespace DravoNex.renveTra.AdoDataAccess
             // command with one shared parameter array.
             string insertLog = @"INSERT INTO TBL_Resume_Import_Log (Id, UserName, StartDate, EndTime, AppVersion, ImportType, ImportCount, Average, Exception) VALUES(@Id, @UserName, @StartDate, @EndTime, @AppVersion, @ImportType, @ImportCount, @Average, @Exception); ";
             helper.Add("Id", DbType.Guid, id);
+            helper.Add("IdImportLog", DbType.Guid, id);
             helper.Add("UserName", DbType.String, log.UserName);
             helper.Add("StartDate", DbType.DateTime, log.GetStartDate());
             helper.Add("EndTime", DbType.DateTime, log.GetEndTime());

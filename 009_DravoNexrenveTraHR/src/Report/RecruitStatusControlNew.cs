@@ -261,6 +261,10 @@ namespace DravoNex.renveTra.HR.Report
                 extDataGridView1.Columns.Insert(extDataGridView1.Columns.Count, dgvTextColumn);
             }
 
+            var deletedColumn = addDataGridViewColumns(new RecruitStatus() { StatusName = "已删除" });
+            deletedColumn.Name = "Deleted_PositionRecruitStatusInfo";
+            extDataGridView1.Columns.Insert(extDataGridView1.Columns.Count, deletedColumn);
+
             // Only the last dynamic column fills the remaining width. The other columns keep their
             // fixed width of 90.
             extDataGridView1.Columns[extDataGridView1.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;

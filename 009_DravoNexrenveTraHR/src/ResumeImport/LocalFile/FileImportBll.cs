@@ -278,9 +278,8 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
                     Directory.CreateDirectory(sourceFileDir);
                 }
 
-                // Takes the text after the last backslash as the file name; a path using only
-                // forward slashes would be kept whole.
-                sourceFileDir = Path.Combine(sourceFileDir, sourceFullPath.Substring(sourceFullPath.LastIndexOf(@"\") + 1));
+                // The copy keeps the source file's name.
+                sourceFileDir = Path.Combine(sourceFileDir, Path.GetFileName(sourceFullPath));
                
                 File.Copy(sourceFullPath, sourceFileDir, true);
 

@@ -98,20 +98,6 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 // The detail view is loaded first and the grid bound after it, so currentCandidate
                 // is set before any click or key handler compares against it.
                 BindInterview();
-                // The operation runs again here after BindInterviewData has already run it for the
-                // first candidate, so on load the chosen dialog or editor is opened twice.
-                switch (this.operation)
-                {
-                    case CandidateOperation.Comment:
-                        iView.AddOrUpdateInterviewOverall();                        
-                        break;
-                    case CandidateOperation.Reminder:
-                        iView.lblLinkReminder_LinkClicked(null, null);
-                        break;
-                    case CandidateOperation.Remark:
-                        iView.lblLinkMemo_LinkClicked(null, null);
-                        break;
-                }
             }
             catch
             { }

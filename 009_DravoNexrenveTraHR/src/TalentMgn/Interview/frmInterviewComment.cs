@@ -69,6 +69,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 data.CIId = Guid.NewGuid();
                 data.Comment = this.txtInterviewComment.Text.Trim();
                 data.InterviewerName = this.extCbInterviewer.Text;
+                data.CommentTime = DateTime.Now;
                 data.Interview = this.Candidate.Interview;
                 // The shared Interview object's interviewer list is replaced with a single entry,
                 // so after saving, Candidate.Interview carries only the chosen reviewer.
