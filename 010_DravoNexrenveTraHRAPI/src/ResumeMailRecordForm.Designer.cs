@@ -169,11 +169,12 @@ namespace DravoNex.renveTra.HR.API
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(661, 477);
-            this.Controls.Add(this.panel2);
-            this.Controls.Add(this.CancelButton);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.ShowNumLbl);
+            this.ClientSize = new System.Drawing.Size(661, 535);
+            this.ContentPanel.Size = new System.Drawing.Size(657, 477);
+            this.ContentPanel.Controls.Add(this.panel2);
+            this.ContentPanel.Controls.Add(this.CancelButton);
+            this.ContentPanel.Controls.Add(this.panel1);
+            this.ContentPanel.Controls.Add(this.ShowNumLbl);
             this.DoubleBuffered = true;
             this.Name = "ResumeMailRecordForm";
             this.Text = "投递记录";

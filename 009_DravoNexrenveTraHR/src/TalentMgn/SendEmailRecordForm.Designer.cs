@@ -466,6 +466,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
             // 
             // dgd_EmailTo
             // 
+            this.dgd_EmailTo.DataPropertyName = "To";
             this.dgd_EmailTo.Name = "dgd_EmailTo";
             this.dgd_EmailTo.ReadOnly = true;
             this.dgd_EmailTo.Width = 200;
@@ -473,6 +474,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
             // dgd_Subject
             // 
             this.dgd_Subject.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgd_Subject.DataPropertyName = "Subject";
             this.dgd_Subject.Name = "dgd_Subject";
             this.dgd_Subject.ReadOnly = true;
             // 
@@ -488,6 +490,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
             // 
             // dgd_ctime
             // 
+            this.dgd_ctime.DataPropertyName = "SendTime";
             this.dgd_ctime.Name = "dgd_ctime";
             this.dgd_ctime.ReadOnly = true;
             // 
