@@ -146,14 +146,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
             // The string keys "0" to "7" are the values CreateTime returns for the filter; their
             // order and values must stay as they are, since the query reads them.
-            comboBoxTime.Items.Add(new ListItem<string>("0", "全部时间"));
-            comboBoxTime.Items.Add(new ListItem<string>("1", "一天之内"));
-            comboBoxTime.Items.Add(new ListItem<string>("2", "一周之内"));
-            comboBoxTime.Items.Add(new ListItem<string>("3", "一月之内"));
-            comboBoxTime.Items.Add(new ListItem<string>("4", "三月之内"));
-            comboBoxTime.Items.Add(new ListItem<string>("5", "一年之内"));
-            comboBoxTime.Items.Add(new ListItem<string>("6", "三年之内"));
-            comboBoxTime.Items.Add(new ListItem<string>("7", "三年之前"));
+            comboBoxTime.Items.Add(new ListItem<string>("全部时间", "0"));
+            comboBoxTime.Items.Add(new ListItem<string>("一天之内", "1"));
+            comboBoxTime.Items.Add(new ListItem<string>("一周之内", "2"));
+            comboBoxTime.Items.Add(new ListItem<string>("一月之内", "3"));
+            comboBoxTime.Items.Add(new ListItem<string>("三月之内", "4"));
+            comboBoxTime.Items.Add(new ListItem<string>("一年之内", "5"));
+            comboBoxTime.Items.Add(new ListItem<string>("三年之内", "6"));
+            comboBoxTime.Items.Add(new ListItem<string>("三年之前", "7"));
 
             // Selecting index 0 makes "全部时间" the default, so the time filter is never unset after
             // initialisation.

@@ -66,7 +66,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             ListItem<string> time = comboBoxTime.SelectedItem as ListItem<string>;
             if (time != null && time.Value != "0")
             {
-                int[] days = { 0, 1, 7, 30, 90, 180, 365 };
+                int[] days = { 0, 1, 7, 30, 90, 365, 1095 };
                 int index;
                 if (int.TryParse(time.Value, out index) && index > 0 && index < days.Length)
                 {
