@@ -132,7 +132,7 @@ namespace DravoNex.renveTra.HR.API
             {
                 if (!e.Cancelled)
                 {
-                    MessBoxHelper.MessBoxError(MessageTxt.NewFunctionIntroduce, MessageTxt.DownloadBulletinFailed);
+                    MessBoxHelper.MessBoxError(MessageTxt.DownloadBulletinFailed, MessageTxt.NewFunctionIntroduce);
                 }
                 // A failed or cancelled download deletes the partial file so the next run does not
                 // treat it as a valid cache.

@@ -18,6 +18,7 @@ namespace DravoNex.renveTra.CustomControl
         char startChar='(';
         char endChar =')';
         int number;
+        bool isDisplayCount = true;
 
         public ExtHomeInfoStatisicControl()
             : base()
@@ -48,6 +49,7 @@ namespace DravoNex.renveTra.CustomControl
         {
             this.Text = item.info;
             this.Number = item.Count;
+            this.isDisplayCount = item.IsDisplayCount;
             this.Enabled = item.Enable;
             this.Click += new EventHandler(item.OnClick);
             item.OnRefresh += new Refresh(delegate(object obj)
@@ -159,6 +161,10 @@ namespace DravoNex.renveTra.CustomControl
             // Drawing starts at the clip rectangle's origin, so a paint of only part of the label
             // places the text relative to that part.
             g.DrawString(this.Text, this.Font, b, e.ClipRectangle.Location);
+            if (!this.isDisplayCount)
+            {
+                return;
+            }
             SolidBrush b1 = new SolidBrush(this.NumberForeColor);
             // The number begins 1 pixel after the measured width of the caption, so a longer
             // caption pushes it further right.

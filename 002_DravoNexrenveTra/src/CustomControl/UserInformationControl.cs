@@ -486,7 +486,7 @@ namespace DravoNex.renveTra.CustomControl
             {
                 IExceptionLogRepository repository = Utilities.Container.Default.Resolve<IExceptionLogRepository>();
                 repository.LogWrite(ex, Entities.ModuleTypeEnum.Client, "跳转等级网站", Entities.ExceptionLevelEnum.中等, null);
-                MessBoxHelper.MessBoxError("提示信息", "跳转等级网站失败!");
+                MessBoxHelper.MessBoxError("跳转等级网站失败!", "提示信息");
             }
         }
 

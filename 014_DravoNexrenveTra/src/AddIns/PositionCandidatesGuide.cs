@@ -40,6 +40,7 @@ namespace DravoNex.renveTra.AddIns
                     {
                         // Asks the recruitment add-in domain to open the candidate guide.
                         AddinHelper.SendMessageToProcess(AppDomainEnumType.RecruitAddIn, Utilities.ProcessMessageType.CandidatesGuide, item.MessageProtocolCode);
+                        item.IsRaiseClickEvent = false;
                     }; 
 
                     item.Enable = true;
