@@ -36,6 +36,8 @@ namespace DravoNex.renveTra.AdoDataAccess
 			try
 			{
 				result = TalentBasics.ReadEmailSettingBasicsList(dataTable);
+				foreach (EmailSetting item in result)
+					item.EmailPassWord = this._symmetricProvider.Decrypt(item.EmailPassWord);
 			}
 			finally
 			{
@@ -223,6 +225,8 @@ namespace DravoNex.renveTra.AdoDataAccess
 			try
 			{
 				result = TalentBasics.ReadEmailSettingBasicsList(dataTable);
+				foreach (EmailSetting item in result)
+					item.EmailPassWord = this._symmetricProvider.Decrypt(item.EmailPassWord);
 			}
 			finally
 			{

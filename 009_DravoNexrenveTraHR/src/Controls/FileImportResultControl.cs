@@ -30,6 +30,13 @@ namespace DravoNex.renveTra.HR.Controls
             lnkAction.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             lnkAction.Location = new Point(Width - 120, 8);
             lnkAction.LinkClicked += (s, e) => { if (Action != null) Action(); };
+            // 设计器给的操作链接文字为空：整行可点击
+            EventHandler rowClick = (s, e) => { if (Action != null) Action(); };
+            Click += rowClick;
+            lblTitle.Click += rowClick;
+            lblCount.Click += rowClick;
+            lblDescription.Click += rowClick;
+            Cursor = Cursors.Hand;
             Controls.AddRange(new Control[] { lblTitle, lblCount, lblDescription, lnkAction });
         }
 

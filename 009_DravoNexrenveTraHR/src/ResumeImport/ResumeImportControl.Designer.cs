@@ -249,7 +249,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
         private void extLabel_Title_Click(object sender, EventArgs e)
         { 
             {
-                if (this.extLabel_Title.Text == "收藏邮箱")
+                if (this.extLabel_Title.Text == "投递日志")
                 {
                     //记录点击日志
                     DravoNex.renveTra.AdoDataAccess.Factory.LogFactory.WriteClickLog(DravoNex.renveTra.Entities.DataPointTypeEnum.ResumeImportMailSettingClick, DravoNex.renveTra.AddinAccess.UserManager.CurrentUser.UserId);
@@ -261,7 +261,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
             }
 
             {
-                if (this.extLabel_Title.Text == "解析日志")
+                if (this.extLabel_Title.Text == "资源下载")
                 {
                     //记录点击日志
                     DravoNex.renveTra.AdoDataAccess.Factory.LogFactory.WriteClickLog(DravoNex.renveTra.Entities.DataPointTypeEnum.ResumeImportParseLogClick, DravoNex.renveTra.AddinAccess.UserManager.CurrentUser.UserId);

@@ -645,7 +645,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
             // 
             // Receiver
             // 
-            this.Receiver.DataPropertyName = "Receiver";
+            this.Receiver.DataPropertyName = "From";
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.Receiver.DefaultCellStyle = dataGridViewCellStyle9;
             this.Receiver.HeaderText = "来自";
@@ -668,7 +668,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
             // MailText
             // 
             this.MailText.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.MailText.DataPropertyName = "MailText";
+            this.MailText.DataPropertyName = "Subject";
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.MailText.DefaultCellStyle = dataGridViewCellStyle11;
             this.MailText.HeaderText = "主题";

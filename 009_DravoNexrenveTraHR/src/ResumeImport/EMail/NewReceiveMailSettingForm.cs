@@ -149,10 +149,10 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
             this.cmbAppointDay.DisplayMember = "Display";
             this.cmbAppointDay.ValueMember = "Value";
             int value = _bll.GetIncludeDaysAndKeyWords(_user,out keywords);
-            // SelectedValue is set as a string while the Value column holds Int32. A value that
+            // The Value column holds Int32 (Mono finds no row for a string key). A value that
             // matches no row, for example a count that is not one of -1..-5, leaves the combo
             // without a real selection, and a later save then has no value to parse.
-            this.cmbAppointDay.SelectedValue = value.ToString();
+            this.cmbAppointDay.SelectedValue = value;
 
             // A blank saved filter leaves the designer's grey guide text in place.
             if (!string.IsNullOrWhiteSpace(keywords))

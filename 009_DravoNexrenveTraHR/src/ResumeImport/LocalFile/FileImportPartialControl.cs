@@ -70,6 +70,8 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
             _maxFileCount = 500;
             _logId = Guid.Empty;
             InitializeComponent();
+            // 导入日志窗口在 Load 之前绑定日志
+            dgvQueryFileLog.AutoGenerateColumns = false;
             BindResultActions();
             SetDoubleBuffer();
         }

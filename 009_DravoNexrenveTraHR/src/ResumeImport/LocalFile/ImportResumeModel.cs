@@ -39,9 +39,9 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
                         // Files without a dot get a placeholder extension rather than empty text.
                         ExtendName = ".未知";
                     }
-                    index = _fileName.LastIndexOf('\\');
+                    index = _fileName.LastIndexOfAny(new[] { '\\', '/' });
                     // Despite the backing field name, FName keeps the extension; e.g.
-                    // "C:\a\cv.pdf" gives "cv.pdf". A path with no backslash gives an empty name.
+                    // "C:\a\cv.pdf" or "/a/cv.pdf" gives "cv.pdf". A path with no separator gives an empty name.
                     FName = index > 0 ? _fileName.Substring(index + 1) : string.Empty;
                 }
             }

@@ -55,9 +55,10 @@ namespace DravoNex.renveTra.Utilities
 
         public string Decrypt(string cipherText)
         {
-            if (cipherText == null)
+            // A text that was never set (stored NULL, read as empty) stays as it is.
+            if (string.IsNullOrEmpty(cipherText))
             {
-                return null;
+                return cipherText;
             }
             byte[] data = Convert.FromBase64String(cipherText);
             lock (algorithm)
