@@ -298,6 +298,7 @@ namespace DravoNex.Tests
                 Assert.Equal(address, back.MailAddress);
                 Assert.Equal("127.0.0.1", back.PopUrl);
                 Assert.Equal(110, back.PopPort);
+                Assert.Equal("p", back.Password);
             }
             var first = Container.Default.Resolve<IEmailSettingRepository>().GetEmailSettings(UserManager.CurrentUser.UserId).Single();
             Assert.True(first.IsDefaultSendAccount && first.IsDefaultReceiveAccount);
