@@ -196,11 +196,11 @@ namespace DravoNex.renveTra.ResumeManagement
 
         private void ShowLoadingImageYPK(bool isBusyCheck)
         {
-            if (Ocg9UXto81.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 // Called from the worker thread, so it re-enters itself on the UI thread before
                 // touching the controls.
-                Ocg9UXto81.Invoke(new Action<bool>(ShowLoadingImageYPK), new object[] { isBusyCheck });
+                this.Invoke(new Action<bool>(ShowLoadingImageYPK), new object[] { isBusyCheck });
             }
             else
             {
@@ -211,9 +211,9 @@ namespace DravoNex.renveTra.ResumeManagement
 
         private void ShowLoadingImageEmail(bool isBusyCheck)
         {
-            if (this.eAS93VAFKu.InvokeRequired)
+            if (this.InvokeRequired)
             {
-                eAS93VAFKu.Invoke(new Action<bool>(ShowLoadingImageEmail), new object[] { isBusyCheck });
+                this.Invoke(new Action<bool>(ShowLoadingImageEmail), new object[] { isBusyCheck });
             }
             else
             {
