@@ -14,6 +14,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class Chart : Control, ISupportInitialize
     {
         private object dataSource;
+        // bound once per DataSource: binding changes the points, which invalidates the chart
+        private bool bound;
 
         public Chart()
         {
@@ -44,7 +46,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Invalidate(); }
+            set { dataSource = value; bound = false; Invalidate(); }
         }
 
         public void BeginInit() { }
@@ -111,7 +113,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
             base.OnPaint(e);
             try
             {
-                DataBind();
+                if (!bound)
+                {
+                    bound = true;
+                    DataBind();
+                }
                 Draw(e.Graphics, ClientRectangle);
             }
             catch (Exception ex)

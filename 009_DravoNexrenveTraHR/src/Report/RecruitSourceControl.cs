@@ -182,7 +182,8 @@ namespace DravoNex.renveTra.HR.Report
         private void InitTitleBars()
         {
             titleBarControl1 = new TitleBarControl();
-            titleBarControl1.Location = new Point(193, 215);
+            // Just under the grid (193, 215 at design size), so the bar follows the grid when the form scales.
+            titleBarControl1.Location = new Point(extDataGridView1.Left + 10, extDataGridView1.Bottom - 2);
             titleBarControl1.ForeColor = Color.FromArgb(45, 115, 167);
             Dictionary<string, Action> siteActions = new Dictionary<string, Action>();
             siteActions.Add(ControlHelper.ReportRecruitSource.RecruitProcessReport.TextSiteEmployRate, new Action(ShowSiteEmployRate));
