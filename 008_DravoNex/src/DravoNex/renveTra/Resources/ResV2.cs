@@ -468,7 +468,7 @@ namespace DravoNex.renveTra.Resources
 
         public static string 发送邀请通知邮箱模板V2_05
         {
-            get { return "<html><body><p><img src=\"ResPath@\\模板关键字_面试人姓名.png\" />：</p><p>您好！<img src=\"ResPath@\\模板关键字_公司名称.png\" />诚邀您应聘。</p><p><img src=\"ResPath@\\模板关键字_邮箱签名.png\" /></p></body></html>"; }
+            get { return "<html><body><p><img alt=\"[#候选人姓名]\" src=\"ResPath@\\模板关键字_面试人姓名.png\" />：</p><p>您好！%ExhangeInterviewv3_Company%诚邀您应聘<img alt=\"[#职位名称]\" src=\"ResPath@\\模板关键字_面试人姓名.png\" />。</p><p>%ExchangeInterview_HrName%</p></body></html>"; }
         }
 
         public static Bitmap 发送错误16x16
@@ -478,7 +478,7 @@ namespace DravoNex.renveTra.Resources
 
         public static string 发送面试通知邮箱模板V2_05
         {
-            get { return "<html><body><p><img src=\"ResPath@\\模板关键字_面试人姓名.png\" />：</p><p>您好！请按时到<img src=\"ResPath@\\模板关键字_面试地址.png\" />参加面试，<img src=\"ResPath@\\模板关键字_遵守时间.png\" />。</p><p>请携带：<img src=\"ResPath@\\模板关键字_所需资料.png\" /></p><p><img src=\"ResPath@\\模板关键字_公司名称.png\" /></p><p><img src=\"ResPath@\\模板关键字_邮箱签名.png\" /></p></body></html>"; }
+            get { return "<html><body><p>${候选人姓名}：</p><p>您好！请于${面试时间}参加${面试职位}的面试。</p></body></html>"; }
         }
 
         public static string 四十
@@ -1558,7 +1558,7 @@ namespace DravoNex.renveTra.Resources
 
         public static string 面试预约邮箱模板
         {
-            get { return "<html><body><p>#姓名：</p><p>请于#面试时间参加面试。</p></body></html>"; }
+            get { return "<html><body><p>#面试官：</p><p>请于#面试时间在#面试地点面试#职位名称的候选人#简历姓名。</p></body></html>"; }
         }
 
         public static string 预约面试操作信息

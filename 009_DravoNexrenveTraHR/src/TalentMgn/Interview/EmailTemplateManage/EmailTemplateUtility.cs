@@ -29,10 +29,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
         
         public static string GetReplaceHtml(string htmlName,string htmlValue)
         {
-            // The opening tag uses htmlName and the closing tag uses htmlValue. Group 1 captures
-            // the text between them, which cannot contain '>'. For example, ("a", "b") gives
-            // "<@a>([^>]+)</@b>".
-            string replaceClassCSs_1 = "<@" + htmlName + ">([^>]+)</@" + htmlValue + ">";
+            // The value goes into a span carrying the keyword in its KeyWord attribute, the element
+            // CreateHtmlElement makes and UpdateKeyWordElements reads back.
+            string replaceClassCSs_1 = "<span " + KEYWORD_KEY + "=\"" + htmlName + "\">" + htmlValue + "</span>";
             return replaceClassCSs_1;
         }
         
