@@ -47,6 +47,7 @@ namespace DravoNex.renveTra.Controls
             this.contentPanel = new ExtPanel();
             this.contentPanel.Name = "ContentPanel";
             this.contentPanel.BackColor = Color.Transparent;
+            this.contentPanel.Size = Size.Empty;
             this.Controls.Add(this.contentPanel);
         }
 
@@ -207,13 +208,30 @@ namespace DravoNex.renveTra.Controls
             }
         }
 
+        private Rectangle laidContentBounds;
+        private int designContentTop = -1;
+        private int designContentBottomGap;
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             if (contentPanel != null)
             {
                 // The form places the panel between its bars itself: a designer's Fill dock would cover the caption.
                 contentPanel.Dock = DockStyle.None;
-                contentPanel.Bounds = ContentRect;
+                // A designer that sizes the panel itself (often down over the state bar, where its buttons sit) keeps
+                // the panel's top and its distance from the form's bottom.
+                if (designContentTop < 0 && contentPanel.Height > 0 && contentPanel.Bounds != laidContentBounds)
+                {
+                    designContentTop = contentPanel.Top;
+                    designContentBottomGap = Height - contentPanel.Bottom;
+                }
+                Rectangle rect = ContentRect;
+                if (designContentTop >= 0)
+                {
+                    rect = Rectangle.FromLTRB(rect.Left, designContentTop, rect.Right, Math.Max(designContentTop, Height - designContentBottomGap));
+                }
+                contentPanel.Bounds = rect;
+                laidContentBounds = contentPanel.Bounds;
             }
             base.OnLayout(levent);
             PerformToolBarLayout();
