@@ -158,6 +158,10 @@ namespace DravoNex.renveTra.Sites.AddIns
                 message = OnlineModuleHelper.Create(new System.Collections.Generic.Dictionary<string, string>());
             }
 
+            // The send waits for the started process inside the button's mouse-up; the pointer
+            // capture of that click is let go first, or Mono keeps the pointer grabbed by this window.
+            foreach (Form form in Application.OpenForms)
+                form.Capture = false;
             if (!AddinHelper.SendMessageToProcess(ButtonItem, AppDomainEnumType.Current, message, messageChannel, !IsLoaded))
             {
                 if (sender is topButtonItem)
