@@ -67,11 +67,11 @@ namespace DravoNex.renveTra.HR.Reminder
 				ExtCheckBoxExt3.Checked = value;
 				if (value)
 				{
-					ExtLabel7.ForeColor = (ExtLabel9.ForeColor = (ExtCombobox2.ForeColor = Color.FromArgb(102, 102, 102)));
+					ExtLabel7.ForeColor = (ExtLabel6.ForeColor = (ExtCombobox2.ForeColor = Color.FromArgb(102, 102, 102)));
 				}
 				else
 				{
-					ExtLabel7.ForeColor = (ExtLabel9.ForeColor = (ExtCombobox2.ForeColor = Color.FromArgb(191, 191, 191)));
+					ExtLabel7.ForeColor = (ExtLabel6.ForeColor = (ExtCombobox2.ForeColor = Color.FromArgb(191, 191, 191)));
 				}
 			}
 		}

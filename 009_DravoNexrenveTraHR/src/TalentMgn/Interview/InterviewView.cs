@@ -148,7 +148,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             }
             using (SetReminder form = new SetReminder(candidate.Resume.ResumeNotificationID, candidate.Resume.ResumeId))
             {
-                form.ShowDialog();
+                // The resume keeps the reminder's id, as the talent pool's reminder does.
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    candidate.Resume.ResumeNotificationID = form.NotificationInfo.Infoid;
+                    DravoNex.renveTra.Utilities.Container.Default.Resolve<DravoNex.renveTra.IDataAccess.IResumeRepository>().UpdateResumeNotificationId(candidate.Resume);
+                }
             }
         }
 
