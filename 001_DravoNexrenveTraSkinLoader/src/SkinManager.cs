@@ -59,6 +59,14 @@ namespace DravoNex.renveTra.SkinLoader
         public SkinMapping CurrentSKinMapping { get; private set; }
 
         /// <summary>
+        /// The skins a user can choose, the base skin first.
+        /// </summary>
+        public System.Collections.Generic.List<SkinMapping> Skins
+        {
+            get { return _SkinGroup.SkinList; }
+        }
+
+        /// <summary>
         /// Raised after LoadSkin has changed the skin.
         /// </summary>
         public event SkinChangedEventHandler SkinChanged;

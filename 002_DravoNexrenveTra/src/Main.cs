@@ -14,6 +14,7 @@ using DravoNex.renveTra.Controls.FormExt;
 using DravoNex.renveTra.CustomControl;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
+using DravoNex.renveTra.SkinLoader;
 using DravoNex.renveTra.SystemSetting;
 using DravoNex.renveTra.Utilities;
 
@@ -130,6 +131,33 @@ namespace DravoNex.renveTra
                 boxItem.Click += (sender, e) => TopButtonClick(button, null);
                 this.ControlBoxItems.Add(boxItem);
             }
+
+            ControlBoxItem skinBoxItem = new ControlBoxItem();
+            skinBoxItem.Name = "Skin";
+            skinBoxItem.Text = "换肤";
+            skinBoxItem.IsLeftToParent = false;
+            skinBoxItem.IsAutoClickChangeSelected = false;
+            skinBoxItem.Click += (sender, e) => ShowSkinMenu();
+            this.ControlBoxItems.Add(skinBoxItem);
+        }
+
+        /// <summary>
+        /// 换肤：选中的皮肤立即生效，并为当前用户保存(下次启动时加载)
+        /// </summary>
+        private void ShowSkinMenu()
+        {
+            ContextMenuStrip menu = new ContextMenuStrip(this.components);
+            foreach (SkinMapping skin in SkinManager.Instance.Skins)
+            {
+                ToolStripMenuItem menuItem = new ToolStripMenuItem(skin.Title) { Tag = skin.Name, Checked = skin == SkinManager.Instance.CurrentSKinMapping };
+                menuItem.Click += (sender, e) =>
+                {
+                    SkinManager.Instance.LoadSkin((string)((ToolStripItem)sender).Tag, UserManager.CurrentUser);
+                    this.Invalidate(true);
+                };
+                menu.Items.Add(menuItem);
+            }
+            menu.Show(Cursor.Position);
         }
 
         /// <summary>
