@@ -89,7 +89,7 @@ namespace DravoNex.Tests
                 Assert.Empty(moved);
                 var radios = Descendants(settings).OfType<RadioButton>().ToList();
                 radios.Single(r => r.Text == "底部").Checked = true;
-                Descendants(settings).OfType<CheckBox>().Single(c => !(c is RadioButton)).Checked = true;
+                Descendants(settings).OfType<CheckBox>().Single(c => c.Text == "自动隐藏").Checked = true;
                 settings.SaveSetting();
                 Assert.Equal(new List<DockStyle> { DockStyle.Bottom }, moved);
             }

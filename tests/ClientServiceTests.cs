@@ -74,6 +74,22 @@ namespace DravoNex.Tests
         }
 
         [Fact]
+        public void Restore_OfAnOlderBackupWithNoUpgradeScript_RollsBackAndKeepsTheDatabase()
+        {
+            string name = NewName();
+            BackupManager.BackupData(new HandleInfo());
+            Settings.Save(null, name, new Dictionary<string, string> { { "a", "1" } });
+
+            BackUpInfo backup = BackUpInfo.GetBackupInfo();
+            backup.BackUpVersion = "0.1.0.0";
+            var handle = new HandleInfo();
+            BackupManager.RestoreFromBackup(handle, backup);
+
+            Assert.NotNull(handle.ExceptionInfo);
+            Assert.Equal("1", Settings.Load(null, name)["a"]);
+        }
+
+        [Fact]
         public void RestoreForm_ListsTheBackup()
         {
             BackupManager.BackupData(new HandleInfo());
@@ -89,20 +105,24 @@ namespace DravoNex.Tests
         }
 
         [Fact]
-        public void BackgroundCheck_EndsWhenTheClientIsNotRunning()
+        public void BackgroundCheck_RunsWhileTheClientRuns_AndEndsWhenItExits()
         {
-            if (File.Exists(UpgradeHelper.TempFileName)) File.Delete(UpgradeHelper.TempFileName);
-            var started = DateTime.Now;
+            UpgradeHelper.CreateTempFile();
+            bool clientExited = false, timedOut = false;
+            using (var exit = new System.Windows.Forms.Timer { Interval = 6000 })
             using (var guard = new System.Windows.Forms.Timer { Interval = 15000 })
             {
-                guard.Tick += (s, e) => Application.ExitThread();
+                exit.Tick += (s, e) => { exit.Stop(); clientExited = true; UpgradeHelper.DeleteTempFile(); };
+                guard.Tick += (s, e) => { timedOut = true; Application.ExitThread(); };
+                exit.Start();
                 guard.Start();
                 using (new frmCheck(false))
                 {
                     Application.Run();
                 }
             }
-            Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(10));
+            Assert.True(clientExited);
+            Assert.False(timedOut);
         }
 
         private static string NewDatabase(string sql)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DravoNex.renveTra.AddinAccess;
@@ -12,6 +13,7 @@ using DravoNex.renveTra.HR.API.Email.POP3;
 using DravoNex.renveTra.HR.API.Email.SMTP;
 using DravoNex.renveTra.HR.ResumeImport.EMail;
 using DravoNex.renveTra.HR.ResumeImport.LocalFile;
+using DravoNex.renveTra.HR.TalentMgn.Talent;
 using DravoNex.renveTra.IDataAccess;
 using NPOI.XSSF.UserModel;
 using NPOI.XWPF.UserModel;
@@ -122,6 +124,33 @@ namespace DravoNex.Tests
             Assert.Contains(flags.GetResumeFlagsByResumeId(resume.ResumeId), t => t.TagFalgName == tagName);
         }
 
+        [Fact]
+        public void TalentPool_TagButtonsClearItem_ClearsTheChosenResumesTags()
+        {
+            string name = Unique("签");
+            var tags = Container.Default.Resolve<IResumeTagRepository>();
+            tags.AddResumeTag(new List<TagFalgs> { new TagFalgs { TagFalgName = name, TagFalgColor = "Red" } });
+            int tagId = tags.GetResumeTagList().Single(t => t.TagFalgName == name).TagFalgId;
+            var flags = Container.Default.Resolve<IResumeTagFalgsRepository>();
+            Resume[] resumes = { Talent(name + "甲"), Talent(name + "乙") };
+            foreach (Resume r in resumes) flags.Add(r.ResumeId, tagId);
+            using (var form = new Form())
+            {
+                var talent = new TalentControl { Dock = DockStyle.Fill };
+                form.Controls.Add(talent);
+                form.Show();
+                Func<object, string, object> field = (o, n) => o.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+                ((Control)field(talent, "tbxKeyword")).Text = name;
+                ((Button)field(talent, "extButtonEx1")).PerformClick();
+                ((DataGridView)field(talent, "dataGridViewType1")).SelectAll();
+                ((Button)field(talent, "AddToTagTool")).PerformClick();
+                object logic = field(talent, "tagFalgSettingLogic");
+                var menu = (ToolStrip)logic.GetType().GetProperty("TagFalgMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(logic);
+                menu.Items.Cast<ToolStripItem>().Single(i => i.Text == TagFalgSettingLogic<Resume>.ClearTagText).PerformClick();
+            }
+            Assert.All(resumes, r => Assert.Empty(flags.GetResumeFlagsByResumeId(r.ResumeId)));
+        }
+
         // job 10
         [Fact]
         public void ViewResume_WritesThePageWithTheResumesName()
@@ -142,7 +171,20 @@ namespace DravoNex.Tests
             using (var compare = new ResumesCompareControl())
             {
                 compare.CompareResumes = new List<Resume> { Talent(Unique("比")) };
-                Assert.ThrowsAny<Exception>(() => compare.BindResumes());
+                Assert.Equal(k2qLN3uIyuemTfiR6L.hF3motDmd26JY3kb7H.tBITUOjeC2(32710), Assert.Throws<Exception>(() => compare.BindResumes()).Message);
+            }
+        }
+
+        [Fact]
+        public void CompareResumes_PageHoldsTheWidthsAndACellPerResume()
+        {
+            using (var compare = new ResumesCompareControl())
+            {
+                compare.CompareResumes = new List<Resume> { Talent(Unique("比")), Talent(Unique("较")) };
+                compare.BindResumes();
+                string page = File.ReadAllText(Path.Combine(Application.StartupPath, k2qLN3uIyuemTfiR6L.hF3motDmd26JY3kb7H.tBITUOjeC2(32646)));
+                Assert.Contains("th{width:" + compare.RowHeadWidth + "px}", page);
+                Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(page, k2qLN3uIyuemTfiR6L.hF3motDmd26JY3kb7H.tBITUOjeC2(33052)).Count);
             }
         }
 
@@ -205,9 +247,9 @@ namespace DravoNex.Tests
         {
             string empty = Path.Combine(dir, "empty.txt");
             File.WriteAllText(empty, "");
-            Assert.ThrowsAny<Exception>(() => Sta(() => new FileReaderHelper().ReadText(empty)));
+            Assert.Equal("文件附件可能已损坏，请检查！", Assert.Throws<Exception>(() => Sta(() => new FileReaderHelper().ReadText(empty))).Message);
             var bll = new FileImportBll();
-            Assert.ThrowsAny<Exception>(() => Sta(() => bll.ImportResume(new ImportResumeModel { FileName = empty })));
+            Assert.Equal(LocalStrings.管理_履历详细_导入解析检查状态, Assert.Throws<Exception>(() => Sta(() => bll.ImportResume(new ImportResumeModel { FileName = empty }))).Message);
 
             string other = Path.Combine(dir, "cv.zip");
             File.WriteAllText(other, "x");

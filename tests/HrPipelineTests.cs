@@ -173,6 +173,18 @@ namespace DravoNex.Tests
             Assert.Empty(InterviewEmailHelper.GetAttachTempUrlList(resumes, folder, false));
         }
 
+        [Fact]
+        public void InterviewNotice_TheFirstInterviewAfterTheInvitationIsRoundOne()
+        {
+            Candidate candidate = Invite(Unique("轮"));
+            var invitation = new Interview { Candidate = candidate, InterviewTime = DateTime.Now, InterviewJobPosition = candidate.InterviewJobPosition };
+            invitation.Type.StatusId = 1;
+            Container.Default.Resolve<IInterviewRepository>().InsertInterviewInfo(invitation);
+            using (var form = new InterviewNoticeForm(new List<Resume> { candidate.Resume }, candidate.InterviewJobPosition))
+                typeof(InterviewNoticeForm).GetMethod("SaveSettingGuilds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { new List<Resume> { candidate.Resume } });
+            Assert.Equal(1, Candidates.Get(candidate.CandidateID).InterviewNumber);
+        }
+
         // job 18
         [Fact]
         public void InterviewSettings_InterviewerLocationAndCompanySave()

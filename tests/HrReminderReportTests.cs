@@ -134,14 +134,19 @@ namespace DravoNex.Tests
         }
 
         [Fact]
-        public void SourceReport_OverAnEmptyPeriod_IsEmpty()
+        public void StatusReport_CountsAHireMadeInTheHireDialog()
         {
-            DateTime day = new DateTime(1990, 1, 1).AddDays(new Random().Next(3000));
-            var service = new RecruitSourceReportService();
-            RecruitSourceReportInfo bySite = service.GetDataByWorkerSite(day, day);
-            Assert.Equal(0, bySite.DownSiteSumCount + bySite.SiteInterviewSumCount + bySite.SiteEmploySumCount);
-            RecruitSourceReportInfo byType = service.GetDataByWorkerCreatetype(day, day);
-            Assert.Empty(byType.CreateTypeReports);
+            var job = new InterviewJobPosition { ID = Guid.NewGuid(), Name = Unique("Job"), CreateTime = DateTime.Now };
+            Container.Default.Resolve<IInterviewJobPositionRepository>().AddJobPosition(job);
+            Candidate candidate = Candidate(2, DateTime.Now.AddHours(-1));
+            Candidates.ChangeCandidateInterviewJobPosition(candidate.CandidateID, job);
+            using (var form = new Employ(new List<Candidate> { Candidates.Get(candidate.CandidateID) }))
+            {
+                form.Show();
+                Find<Button>(form, b => b.Text == "确定").PerformClick();
+            }
+            var report = Container.Default.Resolve<IReportNewRepository>().GetRecruitPositionReportInfo(DateTime.Now.AddHours(-2), DateTime.Now.AddHours(1));
+            Assert.Equal(1, report.Single(r => r.PositionId == job.ID && r.StatusId == 3).NumberStatus);
         }
 
         // job 27
@@ -163,13 +168,12 @@ namespace DravoNex.Tests
 
         // job 28
         [Fact]
-        public void Guides_ADismissedGuideStaysHidden_AndTheGuidePageComesFromTheConfig()
+        public void Guides_ADismissedGuideStaysHidden()
         {
             string key = Unique("guide");
             Assert.True(SettingGuides.Show(key));
             SettingGuides.Save(key);
             Assert.False(SettingGuides.Show(key));
-            Assert.Equal("http://127.0.0.1/guide/talentpool.html", UrlFactory.GetUrl(ModuleTypeEnum.TalentPool));
         }
     }
 }

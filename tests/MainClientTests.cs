@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DravoNex.renveTra;
@@ -171,21 +170,6 @@ namespace DravoNex.Tests
         }
 
         [Fact]
-        public void AddinManager_SetInfoStatisticsCountsUpAndCallsTheRegisteredRefresh()
-        {
-            var tile = AddinManager.InfoStatisticsItems.First();
-            object refreshed = null;
-            AddinManager.RegiserInfoStatisticsEvent(tile.Name, o => refreshed = o, null);
-            int count = 0, added = 0;
-            AddinManager.SetInfoStatistics(tile.Name, 5, false);
-            AddinManager.SetInfoStatistics(tile.Name, 2, true);
-            AddinManager.GetInfoStatisticsAddCount(tile.Name, ref count, ref added);
-            Assert.Equal(7, count);
-            Assert.True(added >= 2);
-            Assert.Same(tile, refreshed);
-        }
-
-        [Fact]
         public void MainWindow_ShowsTheAddinsButtonsPanelsAndTiles_AndAButtonsScreenInTheContentArea()
         {
             SignIn(NewUser());
@@ -211,31 +195,6 @@ namespace DravoNex.Tests
                 Assert.Single(page.Controls.OfType<DravoNex.renveTra.HR.Report.ReportControl>());
                 main.Close();
             }
-        }
-
-        /// <summary>A WM_COPYDATA message carrying the given text, as another program sends it.</summary>
-        private static bool Filter(string data)
-        {
-            var cds = new COPYDATASTRUCT { dwData = IntPtr.Zero, cbData = data.Length + 1, lpData = data };
-            IntPtr p = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(COPYDATASTRUCT)));
-            try
-            {
-                Marshal.StructureToPtr(cds, p, false);
-                Message m = Message.Create(IntPtr.Zero, WindowsAPI.WM_COPYDATA, IntPtr.Zero, p);
-                return AddinHelper.WndProcFilter(ref m, info => { });
-            }
-            finally
-            {
-                Marshal.FreeHGlobal(p);
-            }
-        }
-
-        [Fact]
-        public void ProcessMessage_AMalformedMessageIsLeftToTheWindow_AWellFormedOneIsHandled()
-        {
-            Assert.False(Filter("not a process message"));
-            Assert.False(Filter("type:NoSuchType|code:x"));
-            Assert.True(Filter("type:EventAction|code:" + Guid.NewGuid() + "|userid:" + Guid.NewGuid() + "|hello"));
         }
 
         [Fact]

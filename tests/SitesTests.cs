@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Serialization;
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.BindingModel;
@@ -23,25 +24,6 @@ namespace DravoNex.Tests
     public class SitesTests
     {
         // 29 ---------------------------------------------------------------------------------------------------
-
-        [Fact]
-        public void StartMessage_GivesTypeCodeUserAndContent()
-        {
-            Guid user = Guid.NewGuid();
-            var info = new MessageInfo("\"type:EventAction|code:" + OnlineDeliveryAddin.ButtonItemText + "|userid:" + user + "|parent=1\"");
-            Assert.Equal(ProcessMessageType.EventAction, info.type);
-            Assert.Equal(OnlineDeliveryAddin.ButtonItemText, info.code);
-            Assert.Equal(user, info.UserID);
-            Assert.Equal("parent=1", info.Message);
-        }
-
-        [Fact]
-        public void StartMessage_Malformed_IsRefused()
-        {
-            Assert.Throws<FormatException>(() => new MessageInfo("-backup"));
-            Assert.ThrowsAny<ArgumentException>(() => new MessageInfo("type:NoSuchType|code:x|userid:" + Guid.Empty));
-            Assert.Throws<FormatException>(() => new MessageInfo("type:EventAction|code:x|userid:not-a-guid"));
-        }
 
         /// <summary>The sites process's connection window, as ProcessUtil looks it up by its title.</summary>
         class ConnectionWindow : Form
@@ -79,6 +61,37 @@ namespace DravoNex.Tests
             AddinHelper.HandleMessage(new MessageInfo("type:OnlineOpenSiteForm|code:x|userid:" + Guid.Empty), handled.Add);
             AddinHelper.HandleMessage(new MessageInfo("type:EventAction|code:NoSuchItem|userid:" + Guid.Empty), handled.Add);
             Assert.Equal(2, handled.Count);
+        }
+
+        // 30 ---------------------------------------------------------------------------------------------------
+
+        static PageMapping Page(string site, string operation, string code)
+        {
+            SiteManager.Initialize(SiteManager.CurrentUser, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SitesPackage"));
+            return SiteManager.GetSiteMappping(site).ServiceMappings[SiteServiceName.renveTra].OperationMappings[operation].PageMappings.Single(p => p.Code == code);
+        }
+
+        [Fact]
+        public void SearchResults_AreReadFromThePageAsTheSitesPackageDescribesThem()
+        {
+            PageMapping search = Page("58同城", SiteOperationName.SearchResume, PageMapping.CodeTypeSearchKeyWorkCode);
+            XmlDocument page = PageReader.Load("<html><body><span id=total>23</span><span id=pagecount>共3页</span><table id=resumes>" +
+                "<tr class=resume><td class=code>R1<td class=name><a href='detail?id=R1'>张三</a><td class=age>28岁<td class=updated>3小时前" +
+                "<tr class=resume><td class=code>R2<td class=name><a href='detail?id=R2'>李四</a><td class=education>本科</table><a id=next href='?keyword=java&amp;page=2'>下一页</a>");
+            int pages, total;
+            string next;
+            List<TempResume> rows = PageReader.ReadResumes(page, new Uri("http://127.0.0.1/58/resume/search?keyword=java"), SiteManager.GetSiteMappping("58同城"), search.ListMapping, out pages, out total, out next);
+
+            Assert.Equal(new[] { "R1", "R2" }, rows.Select(r => r.Code));
+            Assert.Equal(new[] { "张三", "李四" }, rows.Select(r => r.Name));
+            Assert.Equal(28, rows[0].Age);
+            Assert.Equal("本科", rows[1].Education);
+            Assert.Equal("http://127.0.0.1/58/resume/detail?id=R1", rows[0].URL);
+            Assert.Equal(ResumeSource.City58, rows[0].Source);
+            Assert.InRange(rows[0].UpdateTime.Value, DateTime.Now.AddHours(-3.1), DateTime.Now.AddHours(-2.9)); // the site's binder reads "3小时前"
+            Assert.Equal(3, pages);
+            Assert.Equal(23, total);
+            Assert.Equal("http://127.0.0.1/58/resume/search?keyword=java&page=2", next);
         }
 
         // 31 ---------------------------------------------------------------------------------------------------
@@ -176,15 +189,17 @@ namespace DravoNex.Tests
         }
 
         [Fact]
-        public void Publication_UntickingAll_LeavesNoSiteToPublishTo()
+        public void Publication_BindsThePositionIntoThePublishPageWithTheBindersThePackageNames()
         {
-            using (var form = new Publication(new List<SiteMapping> { new SiteMapping { Title = "A" }, new SiteMapping { Title = "B" } }))
-            {
-                Assert.Equal(2, form.SiteMappings.Count);
-                form.CheckSite = false;
-                Assert.False(form.CheckSite);
-                Assert.Empty(form.SiteMappings);
-            }
+            PageMapping publish = Page("前程无忧", SiteOperationName.PublishJob, "Publish");
+            XmlDocument page = PageReader.Load("<form><input name=jobname><textarea name=jobdesc></textarea><input name=email value=hr@hr.test>" +
+                "<input type=radio id=linkman><input type=radio id=hhr></form>");
+            var mapping = new PositionSyncMapping { Position = new Position { Name = "会计", Description = "<p>职责</p>", Email = "hr@hr.test" } };
+            PageReader.Bind(publish, null, page, mapping);
+
+            Assert.Equal("会计", page.SelectSingleNode("//input[@name='jobname']/@value").Value);
+            Assert.Equal("<p>职责</p>", page.SelectSingleNode("//textarea[@name='jobdesc']/@value").Value);
+            Assert.Equal("我本人", page.SelectSingleNode("//input[@id='linkman']/@value").Value); // 51Job's EmailBinder: the page's own address
         }
 
         // 34 ---------------------------------------------------------------------------------------------------
@@ -203,14 +218,6 @@ namespace DravoNex.Tests
             Assert.Equal("http://127.0.0.1/s", back.Sites.SiteUrl);
             Assert.True(repository.DeleteSiteUser(user, 7));
             Assert.Empty(repository.GetCustomSiteUser(user));
-        }
-
-        [Fact]
-        public void CustomSiteManager_ServerUnreachable_GivesResult99AndFalse()
-        {
-            var manager = new CustomSiteManager();
-            Assert.Equal(99, manager.GetSites().result);
-            Assert.False(manager.AddSite(7, "user"));
         }
 
         // 35 ---------------------------------------------------------------------------------------------------

@@ -370,6 +370,8 @@ namespace DravoNex.renveTra
             entry.Controls.Add(info);
             EventHandler click = (sender, e) =>
             {
+                // An item may wait for another program; the pointer capture of this click is let go first.
+                ((Control)sender).Capture = false;
                 if (item.Click != null)
                 {
                     item.Click(item, EventArgs.Empty);

@@ -38,28 +38,29 @@ namespace DravoNex.renveTra.Entities
         /// </summary>
         Inviting,
         /// <summary>
-        /// 意向
+        /// 意向 (1-5: the sent-mail records' categories, valued as the RecordType, EnumSendEmailType, of
+        /// the mails they list: invitation, interview notice, hire, rejection, to interviewers)
         /// </summary>
-        Intion,
+        Intion = 1,
         /// <summary>
         /// 委托
         /// </summary>
-        Entrust,
+        Entrust = 3,
         /// <summary>
         /// 跟进
         /// </summary>
-        Follow,
+        Follow = 2,
         /// <summary>
         /// 推荐
         /// </summary>
-        Recommend,
+        Recommend = 5,
         /// <summary>
         /// 离职
         /// </summary>
-        Retir,
+        Retir = 12,
         /// <summary>
         /// 测评记录
         /// </summary>
-        TestRecord
+        TestRecord = 4
     }
 }

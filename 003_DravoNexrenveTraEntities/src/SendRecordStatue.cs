@@ -8,7 +8,7 @@ namespace DravoNex.renveTra.Entities
         /// <summary>
         /// 已发送
         /// </summary>
-        OutBox,
+        OutBox = 1,
         /// <summary>
         /// 草稿
         /// </summary>

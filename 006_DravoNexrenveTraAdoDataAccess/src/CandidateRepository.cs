@@ -334,7 +334,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         public IList<Notification> GetCandidateInterviewNotification(int PreviousMinute, string username)
         {
             List<Notification> list = new List<Notification>();
-            using (DataTable dt = QueryReminders("SELECT c.CandidateID, i.InterviewId, i.InterviewTime AS CallTime, r.Name FROM TBL_Candidate c INNER JOIN TBL_Interview i ON i.CandidateID=c.CandidateID LEFT JOIN TBL_Resume r ON c.ResumeId=r.ResumeId WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=2 AND i.InterviewTime<=@To AND (c.InterviewNotificationId IS NULL OR c.InterviewNotificationId<>@Empty) ORDER BY i.InterviewTime", PreviousMinute))
+            using (DataTable dt = QueryReminders("SELECT c.CandidateID, i.InterviewId, i.InterviewTime AS CallTime, r.Name FROM TBL_Candidate c INNER JOIN TBL_Interview i ON i.CandidateID=c.CandidateID LEFT JOIN TBL_Resume r ON c.ResumeId=r.ResumeId WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=2 AND i.Type=2 AND i.InterviewTime<=@To AND (c.InterviewNotificationId IS NULL OR c.InterviewNotificationId<>@Empty) ORDER BY i.InterviewTime", PreviousMinute))
             {
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -453,20 +453,29 @@ namespace DravoNex.renveTra.AdoDataAccess
                     new SQLiteParameter("@From", DbType.DateTime) { Value = date.Date },
                     new SQLiteParameter("@To", DbType.DateTime) { Value = date.Date.AddDays(7) });
             }
-            return ReadCandidates(sql_Select + "WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=@Status AND EXISTS (SELECT 1 FROM TBL_Interview i WHERE i.CandidateID=c.CandidateID AND i.InterviewTime>=@From AND i.InterviewTime<@To)",
+            return ReadCandidates(sql_Select + "WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=@Status AND EXISTS (SELECT 1 FROM TBL_Interview i WHERE i.CandidateID=c.CandidateID AND i.Type=2 AND i.InterviewTime>=@From AND i.InterviewTime<@To)",
                 new SQLiteParameter("@Status", DbType.Int32) { Value = interViewStates },
                 new SQLiteParameter("@From", DbType.DateTime) { Value = date.Date },
                 new SQLiteParameter("@To", DbType.DateTime) { Value = date.Date.AddDays(1) });
         }
 
+        /// <summary>
+        /// DateNavControl's days in order: today first (its index 0), then each later day with an interview
+        /// </summary>
         public IList<DateTime> GetInterviewTimes()
         {
-            return ReadTimes("SELECT DISTINCT i.InterviewTime AS T FROM TBL_Interview i INNER JOIN TBL_Candidate c ON i.CandidateID=c.CandidateID WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=2 AND i.InterviewTime IS NOT NULL");
+            return ReadTimes("SELECT DISTINCT i.InterviewTime AS T FROM TBL_Interview i INNER JOIN TBL_Candidate c ON i.CandidateID=c.CandidateID WHERE IFNULL(c.DeleteFlag,0)=0 AND c.Status=2 AND i.Type=2 AND i.InterviewTime IS NOT NULL")
+                .Select(d => d.Date).Where(d => d > DateTime.Today).Distinct().OrderBy(d => d).Prepend(DateTime.Today).ToList();
         }
 
+        /// <summary>
+        /// DateNavControl's weeks (Mondays) in order: this week first (its index 0), then each later week with a hire
+        /// </summary>
         public IList<DateTime> GetEmploymentTimes()
         {
-            return ReadTimes("SELECT DISTINCT EmploymentTime AS T FROM TBL_Candidate WHERE IFNULL(DeleteFlag,0)=0 AND Status=3 AND EmploymentTime IS NOT NULL");
+            Func<DateTime, DateTime> week = d => d.Date.AddDays(-(((int)d.DayOfWeek + 6) % 7));
+            return ReadTimes("SELECT DISTINCT EmploymentTime AS T FROM TBL_Candidate WHERE IFNULL(DeleteFlag,0)=0 AND Status=3 AND EmploymentTime IS NOT NULL")
+                .Select(week).Where(d => d > week(DateTime.Today)).Distinct().OrderBy(d => d).Prepend(week(DateTime.Today)).ToList();
         }
 
         private static IList<DateTime> ReadTimes(string sql)

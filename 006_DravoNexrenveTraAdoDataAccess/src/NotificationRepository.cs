@@ -97,6 +97,9 @@ namespace DravoNex.renveTra.AdoDataAccess
                 new SQLiteParameter("@To", DbType.DateTime) { Value = date.Date.AddDays(1) });
         }
 
+        /// <summary>
+        /// DateNavControl's days in order: today first (its index 0), then each later day with a reminder
+        /// </summary>
         public DateTime[] GetReminderTimes()
         {
             List<DateTime> list = new List<DateTime>();
@@ -104,10 +107,10 @@ namespace DravoNex.renveTra.AdoDataAccess
             {
                 foreach (DataRow dr in dt.Rows)
                 {
-                    list.Add(Convert.ToDateTime(dr["InfoCallTime"]));
+                    list.Add(Convert.ToDateTime(dr["InfoCallTime"]).Date);
                 }
             }
-            return list.ToArray();
+            return list.Where(d => d > DateTime.Today).Distinct().Prepend(DateTime.Today).ToArray();
         }
     }
 }

@@ -220,13 +220,13 @@ namespace DravoNex.renveTra.AdoDataAccess
         }
 
         /// <summary>
-        /// 获取某个用户已发送（状态为0，SendRecordStatue.OutBox）的邮件
+        /// 获取某个用户状态为1的邮件
         /// </summary>
         /// <returns>邮件集合</returns>
         public IList<SendEmailRecord> GetAll(Guid userId)
         {
-            // Only records with statue 0 (OutBox, as sent mails are saved) for this user are returned.
-            string sql = @"select * from TBL_SendEmailRecord where UserId =@userId and statue = 0";
+            // Only records with statue 1 for this user are returned.
+            string sql = @"select * from TBL_SendEmailRecord where UserId =@userId and statue = 1";
             SQLiteParameter[] parameters = new SQLiteParameter[] { new SQLiteParameter("@userId", DbType.Guid) };
             parameters[0].Value = userId;
             // Null when the user has no such records.

@@ -316,8 +316,9 @@ namespace DravoNex.renveTra.AdoDataAccess
             SiteSetting existSiteSetting = _single(dataset);
 
             SQLiteParameter siteUrlIdParameter;
-            // A new row gets a fresh Guid and Enabled set to true. The empty SiteSetting then
-            // sends every key below down the insert path.
+            // A new row gets a fresh Guid and Enabled set to the encrypted "True" that Enabled and
+            // ListEnabled compare with. The empty SiteSetting then sends every key below down the
+            // insert path.
             if (existSiteSetting == null)
             {
                 // 如果不存在，直接插入新的 Siteurl 记录。
@@ -328,8 +329,8 @@ namespace DravoNex.renveTra.AdoDataAccess
 
                 var selectedParameter = _P(
                     "Enabled",
-                    DbType.Boolean,
-                    true);
+                    DbType.String,
+                    _cryptoProvider.Encrypt(bool.TrueString));
 
                 SQLLiteHelper.ExecuteSql(
                     _insertSql,

@@ -24,6 +24,7 @@ namespace DravoNex.renveTra.HR
         private TalentMgnForm mTalentMgnForm;
         private Form mResumeImportForm;
         private Form mReportForm;
+        private Control mReportControl;
         private static Dictionary<int, int> mInitializeList;
         #endregion
 
@@ -154,7 +155,7 @@ namespace DravoNex.renveTra.HR
         /// </summary>
         public void ShowResumeImport()
         {
-            mResumeImportForm = ShowHostForm(mResumeImportForm, () => new DravoNex.renveTra.HR.ResumeImport.ResumeImportControl());
+            mResumeImportForm = ShowHostForm(mResumeImportForm, ResumeImportGuideMenu.ResumeImportControl);
         }
 
         /// <summary>
@@ -162,7 +163,7 @@ namespace DravoNex.renveTra.HR
         /// </summary>
         public void ShowReport()
         {
-            mReportForm = ShowHostForm(mReportForm, () => new DravoNex.renveTra.HR.Report.ReportControl());
+            mReportForm = ShowHostForm(mReportForm, () => mReportControl ?? (mReportControl = new DravoNex.renveTra.HR.Report.ReportControl()));
         }
 
         private void ShowTalentMgnForm(TalentMgnForm.TalentFormShownState state)
@@ -182,24 +183,21 @@ namespace DravoNex.renveTra.HR
         }
 
         /// <summary>
-        /// 在一个窗口里显示模块界面；窗口已打开时激活它
+        /// 在一个窗口里显示模块界面(每次是同一个)；关闭窗口只是隐藏它
         /// </summary>
-        private static Form ShowHostForm(Form hostForm, Func<Control> createContent)
+        private static Form ShowHostForm(Form hostForm, Func<Control> content)
         {
-            if (hostForm == null || hostForm.IsDisposed)
+            if (hostForm == null)
             {
                 hostForm = new Form();
                 hostForm.StartPosition = FormStartPosition.CenterScreen;
                 hostForm.Size = new System.Drawing.Size(1000, 690);
-                Control content = createContent();
-                content.Dock = DockStyle.Fill;
-                hostForm.Controls.Add(content);
-                hostForm.Show();
+                hostForm.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; ((Form)s).Hide(); } };
             }
-            else
-            {
-                hostForm.Activate();
-            }
+            content().Dock = DockStyle.Fill;
+            hostForm.Controls.Add(content());
+            hostForm.Show();
+            hostForm.Activate();
             return hostForm;
         }
 

@@ -11,7 +11,7 @@ namespace DravoNex.renveTra.HR.API
     {
         public static string UploadLogExceptionUrl
         {
-            get { return ConfigurationManager.AppSettings["UploadLogExceptionUrl"] ?? "http://127.0.0.1/"; }
+            get { return ConfigurationManager.AppSettings["UploadLogExceptionUrl"]; }
         }
 
         /// <summary>The version of the running program.</summary>

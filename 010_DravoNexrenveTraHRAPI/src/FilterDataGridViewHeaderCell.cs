@@ -148,6 +148,22 @@ namespace DravoNex.renveTra.HR.API
             ApplyFilter();
         }
 
+        /// <summary>
+        /// The chosen entry as the DefineFilterEvent handlers read it, "key-value": a cell with date ranges gives
+        /// "FilterCTime-yyyy/M/d,yyyy/M/d", another its column's DataPropertyName and the entry's value; All,
+        /// Blanks and NonBlanks give no value.
+        /// </summary>
+        public override string ToString()
+        {
+            FilterInfo filter = customFilters.Find(f => f.Value == SelectedFilterValue);
+            if (customFilters.Exists(f => f.Strategy == FilterStrategy.Between))
+            {
+                return "FilterCTime-" + (filter == null ? "" : DateTime.Parse(filter.BeginValue).ToString("yyyy/M/d", CultureInfo.InvariantCulture)
+                    + "," + DateTime.Parse(filter.EndValue).ToString("yyyy/M/d", CultureInfo.InvariantCulture));
+            }
+            return OwningColumn.DataPropertyName + "-" + (filter == null ? "" : filter.Value);
+        }
+
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex,
             DataGridViewElementStates dataGridViewElementState, object value, object formattedValue, string errorText,
             DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)

@@ -26,9 +26,9 @@ namespace DravoNex.renveTra.HR.API
 
         public const string DelQuestion_Content = "确定要删除选中的邮箱吗？";
 
-        public const string Message_DelSucessTitle = "删除邮箱";
+        public const string Message_DelSucessTitle = "删除成功。";
 
-        public const string Message_DelSucessContent = "删除成功。";
+        public const string Message_DelSucessContent = "删除邮箱";
 
         public const string SysLogMsg_Del = "删除邮箱";
 

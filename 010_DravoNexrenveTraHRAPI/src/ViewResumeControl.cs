@@ -942,7 +942,7 @@ namespace DravoNex.renveTra.HR.API
                     sf.FileOk +=new System.ComponentModel.CancelEventHandler(sf_FileOk);
                     if (sf.ShowDialog() == DialogResult.OK)
                     {
-                        return WebbrowserUtil.SaveToMht(webBrowser1, sf.FileName);
+                        return WebbrowserUtil.SaveToMht(webBrowser1, sf.FileName, new Uri(_curresumeFilepath));
                     }
                     return string.Empty;
                 }

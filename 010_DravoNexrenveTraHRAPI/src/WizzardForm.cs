@@ -81,9 +81,6 @@ namespace DravoNex.renveTra.HR.API
                     _downloadingForm = new WizzardDownloadingForm();
                     _downloadingForm.TopLevel = true;
                     _downloadingForm.FormClosed += new FormClosedEventHandler(_downloadingForm_FormClosed);
-                    // Lets pending messages, such as the hide, be processed before the modal
-                    // dialog blocks this call.
-                    Application.DoEvents();
                     _downloadingForm.ShowDialog(this);
                 }
                 else

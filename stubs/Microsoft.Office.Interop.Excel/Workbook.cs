@@ -52,8 +52,6 @@ namespace Microsoft.Office.Interop.Excel
             this.sheets = sheets;
         }
 
-        public int Count { get { return sheets.Count; } }
-
         public IEnumerator GetEnumerator()
         {
             return sheets.GetEnumerator();

@@ -7,8 +7,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly List<Workbook> open = new List<Workbook>();
 
-        public int Count { get { return open.Count; } }
-
         public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password,
             object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable,
             object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)

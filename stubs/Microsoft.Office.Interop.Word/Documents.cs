@@ -7,8 +7,6 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly List<Document> open = new List<Document>();
 
-        public int Count { get { return open.Count; } }
-
         public Document Open(ref object FileName, ref object ConfirmConversions, ref object ReadOnly, ref object AddToRecentFiles,
             ref object PasswordDocument, ref object PasswordTemplate, ref object Revert, ref object WritePasswordDocument,
             ref object WritePasswordTemplate, ref object Format, ref object Encoding, ref object Visible, ref object OpenAndRepair,

@@ -42,7 +42,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Color BackSecondaryColor { get; set; } = Color.Empty;
         public GradientStyle BackGradientStyle { get; set; }
 
-        /// <summary>The data the series bind to; bound again at each paint.</summary>
+        /// <summary>The data the series bind to; bound at the first paint after it is set.</summary>
         public object DataSource
         {
             get { return dataSource; }

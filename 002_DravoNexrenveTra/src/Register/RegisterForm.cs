@@ -63,7 +63,7 @@ namespace DravoNex.renveTra.Register
       };
       m_userActivaControl.NextChanged += (a, e) =>
       {
-        this.Size = e ? new Size(540, 425) : new Size(540, 310);
+        this.Size = new Size(540, this.TitleHeight + this.m_UserResultControl.Height + this.BorderWidth);
         this.m_UserResultControl.Dock = DockStyle.Fill;
         this.m_UserResultControl.UserName = this.UserName;
         this.m_UserResultControl.Email = this.m_userInfoControl.Email;

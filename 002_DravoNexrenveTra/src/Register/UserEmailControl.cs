@@ -284,7 +284,7 @@ namespace DravoNex.renveTra.Register
             labUnActivation.Size = new Size(77, 12);
             labUnActivation.TabIndex = 3;
             labUnActivation.TabStop = true;
-            labUnActivation.Text = "";
+            labUnActivation.Text = "修改邮箱";
             labUnActivation.LinkClicked += new LinkLabelLinkClickedEventHandler(labUnActivation_Click);
             // 
             // panTextBoxEdit

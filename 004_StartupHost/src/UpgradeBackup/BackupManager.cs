@@ -166,7 +166,8 @@ namespace UpgradeBackup
                 }
                 handleInfo.CurrentSetp = 4;
                 handleInfo.StatusInfo = LookupStrings.GetString(1188);
-                ProcessEntries(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.BaseDirectory, FileOperation.RenameFile, LookupStrings.GetString(1204));
+                string suffix = LookupStrings.GetString(1204);
+                ProcessEntries(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.BaseDirectory, FileOperation.RenameFile, suffix);
                 try
                 {
                     string hrsqlscript = string.Empty;
@@ -189,13 +190,13 @@ namespace UpgradeBackup
                         SQLLiteHelper.ExecuteSql(hrsqlscript);
                     }
                     handleInfo.CurrentSetp = 7;
-                    ProcessEntries(AppDomain.CurrentDomain.BaseDirectory, "", FileOperation.DeleteFile, "", LookupStrings.GetString(1346));
+                    ProcessEntries(AppDomain.CurrentDomain.BaseDirectory, "", FileOperation.DeleteFile, "", suffix);
                     handleInfo.StatusInfo = LookupStrings.GetString(1358);
                 }
                 catch (Exception ex2)
                 {
                     ProcessEntries(AppDomain.CurrentDomain.BaseDirectory, "", FileOperation.DeleteFile);
-                    ProcessEntries(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.BaseDirectory, FileOperation.RenameFile, "", LookupStrings.GetString(1374));
+                    ProcessEntries(AppDomain.CurrentDomain.BaseDirectory, AppDomain.CurrentDomain.BaseDirectory, FileOperation.RenameFile, "", suffix);
                     throw ex2;
                 }
             }

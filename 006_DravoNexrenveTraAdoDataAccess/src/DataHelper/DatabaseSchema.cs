@@ -57,7 +57,7 @@ CREATE TABLE T_renveTra_CommonMemo (ID GUID PRIMARY KEY, MemoContent TEXT, TypeI
 CREATE TABLE EmailConfig (EmailType TEXT PRIMARY KEY, IsSmtpSSL INT, IsSmtpTLS INT, IsSmtpAuth INT, IsPopSSL INT, POPAddr TEXT, POPPort INT, SMTPAddr TEXT, SMTPPort INT, IsUserNameEqualAddress INT);
 CREATE TABLE MailReceivedRecord (ID GUID PRIMARY KEY, MailAddress TEXT, MailServerID TEXT, UserID GUID);
 CREATE TABLE ResumeImportLog (LogId GUID PRIMARY KEY, ImportTime DATETIME, FileCount INT, SuccessCount INT, SimilarCount INT, NotNameOrMobileCount INT, NullCount INT, NotSupportCount INT, CancelCount INT, GiveUpCount INT, userid GUID);
-CREATE TABLE T_renveTra_SiteUrl (ID GUID PRIMARY KEY, UserID GUID, Title TEXT, Enabled TEXT, Selected TEXT, SID INT, Host TEXT, ConfigPath TEXT, Icon);
+CREATE TABLE T_renveTra_SiteUrl (ID GUID PRIMARY KEY, UserID GUID, Title TEXT, Enabled TEXT, Selected TEXT DEFAULT 'True', SID INT, Host TEXT, ConfigPath TEXT, Icon);
 CREATE TABLE T_renveTra_SiteUrlSettings (SiteUrlID GUID, ""Key"" TEXT, ""Value"" TEXT, Enabled BOOLEAN);
 CREATE TABLE TBL_Position_Sync_Mapping (Id GUID PRIMARY KEY, PositionId GUID, Site TEXT, MappingId TEXT, ""Action"" INT, Message TEXT, PostedResumeCount INT, PublishTime DATETIME, RefreshTime DATETIME, ExpireTime DATETIME, Status TEXT);
 CREATE TABLE TBL_JobPosition (Id GUID PRIMARY KEY, Code TEXT, Name TEXT, Description TEXT, EmploymentType TEXT, Province TEXT, City TEXT, District TEXT, ""Function"" TEXT, FunctionType TEXT, Amount INT, WorkingYears TEXT, SalaryFrom TEXT, SalaryTo TEXT, Education TEXT, Language TEXT, EMail TEXT, PublishedDate DATETIME, RefreshedDate DATETIME, ExpiredDate DATETIME, Enabled INT, CreateTime DATETIME);

@@ -209,7 +209,7 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
 
         /// <summary>
         /// 按条件字典生成临时简历查询条件（参数化）。
-        /// 键 "ResumeId"：逗号分隔的简历 ID；"StrIntInCondition"/"Code"：逗号分隔的编码；"Xxx_Equal"、"Xxx_NotEqual"、"Xxx_Like"：对列 Xxx 的比较；"creatoruserid"/"OwnerId_Equal"：收藏者；"SearchResultSource_Equal"/"_NotEqual"：简历来源（创建方式）；"direct"：是否投递；其余键：列等于值。
+        /// 键 "ResumeId"：逗号分隔的简历 ID；"StrIntInCondition"/"Code"：逗号分隔的编码；"Xxx_Equal"、"Xxx_NotEqual"、"Xxx_Like"：对列 Xxx 的比较；"creatoruserid"/"OwnerId_Equal"：收藏者；"SearchResultSource_Equal"/"_NotEqual"：简历来源（创建方式）；"direct"：是否投递；"FilterCTime"：发送时间范围；其余键：列等于值。
         /// </summary>
         /// <param name="sql">条件追加到此</param>
         /// <param name="dicCondition">条件</param>
@@ -284,6 +284,16 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
                             ? prefix + "CreateType = " + name
                             : "(" + prefix + "CreateType IS NULL OR " + prefix + "CreateType <> " + name + ")");
                         parameters.Add(new SQLiteParameter(name, DbType.Int32) { Value = createType });
+                        continue;
+                    }
+                    if (column == "FilterCTime")
+                    {
+                        // 发送时间的范围 "@yyyy-MM-dd@,@yyyy-MM-dd@"
+                        string[] days = value.ToString().Split(new char[] { '@', ',' }, StringSplitOptions.RemoveEmptyEntries);
+                        string begin = "@p" + index++, end = "@p" + index++;
+                        conditions.Add(prefix + "SendTime BETWEEN " + begin + " AND " + end);
+                        parameters.Add(new SQLiteParameter(begin, DbType.DateTime) { Value = DateTime.Parse(days[0]) });
+                        parameters.Add(new SQLiteParameter(end, DbType.DateTime) { Value = DateTime.Parse(days[1]) });
                         continue;
                     }
                     if (column == "direct")

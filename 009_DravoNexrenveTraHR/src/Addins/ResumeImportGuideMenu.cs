@@ -63,10 +63,10 @@ namespace DravoNex.renveTra.HR.Addins
         /// 获得导入控件实例
         /// </summary>
         /// <returns></returns>
-        private static ResumeImportControl ResumeImportControl()
+        internal static ResumeImportControl ResumeImportControl()
         {
-            // Lazy accessor; a control created here has no parent and no resize hook, and
-            // ShowControl will then skip its own setup because the field is no longer null.
+            // Lazy accessor (the import window of HRSubSysManager shows this control too); a
+            // control created here has no resize hook, and ShowControl then only adds it.
             if (ucResumeImportControl == null)
             {
                 ucResumeImportControl = new ResumeImportControl();
@@ -77,8 +77,8 @@ namespace DravoNex.renveTra.HR.Addins
 
         public static void ShowControl(ContainerUc parent, MessageEventArgs args)
         {
-            // A single static instance is shared for the process and is attached to the first
-            // parent it is shown in.
+            // A single static instance is shared for the process and is attached to the parent
+            // it is shown in.
             if (ucResumeImportControl == null)
             {
                 ucResumeImportControl = new ResumeImportControl();
@@ -92,6 +92,7 @@ namespace DravoNex.renveTra.HR.Addins
                     ucResumeImportControl.Location = new Point(-3, 0);
                 };
             }
+            parent.Controls.Add(ucResumeImportControl);
             // Size is applied again on each show in case the parent was resized before the hook
             // existed.
             ucResumeImportControl.Size = new Size(parent.Size.Width + 6, parent.Height + 4);

@@ -100,13 +100,13 @@ namespace DravoNex.renveTra.HR.Controls
                         e.Value = c.Resume.Name;
                     if (e.ColumnIndex == this.ExtDataGridView1.Columns[1].Index)
                         e.Value = c.InterviewJobPosition == null || c.InterviewJobPosition.ID == Guid.Empty ? "" : c.InterviewJobPosition.Name;
-                    if (e.ColumnIndex == this.ExtDataGridView1.Columns[2].Index)
-                        e.Value = c.Resume.ResumeId;
                     if (e.ColumnIndex == this.ExtDataGridView1.Columns[3].Index)
+                        e.Value = c.Resume.ResumeId;
+                    if (e.ColumnIndex == this.ExtDataGridView1.Columns[4].Index)
                         //将面试时间显示出来
                         e.Value = c.EmploymentTime == null ? "" : Convert.ToDateTime(c.EmploymentTime).ToString("HH:mm");
                     //联系电话
-                    if (e.ColumnIndex == this.ExtDataGridView1.Columns[4].Index)
+                    if (e.ColumnIndex == this.ExtDataGridView1.Columns[2].Index)
                     {
                         string phone = string.Empty;
                         // Falls back from mobile to work phone to home phone. The home phone is

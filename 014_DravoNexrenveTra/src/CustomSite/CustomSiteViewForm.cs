@@ -2,13 +2,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DravoNex.renveTra.Entities.Interactive;
+using DravoNex.renveTra.ParseCore;
 using DravoNex.renveTra.Site.Core;
 using DravoNex.renveTra.Util;
 
 namespace DravoNex.renveTra.CustomSite
 {
     /// <summary>
-    /// 自定义网站浏览：每个打开的网站一页，浏览器打开网站地址
+    /// 自定义网站浏览：每个打开的网站一页，浏览器打开网站地址；有记下的登录信息时，页面加载完后
+    /// 用它登录网站(SiteLoginBase 找出登录页面的用户名、密码和登录按钮)
     /// </summary>
     public class CustomSiteViewForm : Form
     {
@@ -19,7 +21,6 @@ namespace DravoNex.renveTra.CustomSite
             Text = "自定义网站";
             ClientSize = new Size(1000, 650);
             StartPosition = FormStartPosition.CenterScreen;
-            Icon = DravoNex.renveTra.Controls.Resource.三茅招聘;
             tabControl.Dock = DockStyle.Fill;
             Controls.Add(tabControl);
             FormClosed += (s, e) =>
@@ -55,12 +56,41 @@ namespace DravoNex.renveTra.CustomSite
                 page.Controls.Add(browser);
                 tabControl.TabPages.Add(page);
                 Uri uri;
+                if (loginInfo != null)
+                {
+                    WebBrowserDocumentCompletedEventHandler login = null;
+                    login = (s, e) =>
+                    {
+                        if (browser.ReadyState != WebBrowserReadyState.Complete || browser.Document == null)
+                        {
+                            return;
+                        }
+                        browser.DocumentCompleted -= login;
+                        Login(browser, siteItem.SiteName, loginInfo);
+                    };
+                    browser.DocumentCompleted += login;
+                }
                 if (Uri.TryCreate(siteItem.SiteUrl, UriKind.Absolute, out uri))
                 {
                     browser.Navigate(uri);
                 }
             }
             tabControl.SelectedTab = page;
+        }
+
+        private static void Login(WebBrowser browser, string siteName, SiteLoginInfo loginInfo)
+        {
+            var siteLogin = new SiteLoginBase();
+            HtmlElement userName = siteLogin.GetUserNameElement(browser, siteName);
+            HtmlElement password = siteLogin.GetPasswordElement(browser, siteName);
+            HtmlElement button = siteLogin.GetLoginButtonElement(browser, siteName);
+            if (userName == null || password == null || button == null)
+            {
+                return;
+            }
+            userName.SetAttribute("value", loginInfo.UserName);
+            password.SetAttribute("value", loginInfo.Password);
+            button.InvokeMember("click");
         }
     }
 }

@@ -1,15 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.BindingModel;
+using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
+using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.Site.Core;
 
 namespace DravoNex.renveTra.PositionManagement
 {
     /// <summary>
-    /// 应聘简历：每个启用的网站一页，打开网站上收到的简历(网站操作 PositionResume)
+    /// 应聘简历：每个启用的网站一页，打开网站上收到的简历(网站操作 PositionResume)；页面列出的简历
+    /// (网站包里的列表)存为应聘简历，点页头查看
     /// </summary>
     public class PositionResumeTabControl : UserControl
     {
@@ -66,7 +71,9 @@ namespace DravoNex.renveTra.PositionManagement
             var context = new NavigationContext(site, OperationName, null, null) { WebBrowser = browser };
             INavigationHandler handler = queue.Enlist(context);
             NavigationHelper.Initialize(handler, ParentForm);
-            handler.Completed += (s, e) => status.Visible = false;
+            status.Cursor = Cursors.Hand;
+            status.Click += (s, e) => ShowResumes(status.Tag as List<TempResume>);
+            handler.Completed += (s, e) => ReadResumes(site, browser, status);
             handler.Error += (s, e) =>
             {
                 status.Text = site.Title + ": " + e.GetException().Message;
@@ -74,6 +81,37 @@ namespace DravoNex.renveTra.PositionManagement
             };
             queues.Add(queue);
             NavigationRuntime.Start(queue);
+        }
+
+        /// <summary>
+        /// 读出网站页面列出的简历，存为应聘简历
+        /// </summary>
+        private void ReadResumes(SiteMapping site, WebBrowser browser, Label status)
+        {
+            PageMapping page = site.ServiceMappings[SiteServiceName.renveTra].OperationMappings[OperationName].PageMappings.FirstOrDefault(p => p.ListMapping != null);
+            if (page == null)
+            {
+                status.Visible = false;
+                return;
+            }
+            int pageCount, total;
+            string next;
+            List<TempResume> resumes = PageReader.ReadResumes(PageReader.Load(browser), browser.Url, site, page.ListMapping, out pageCount, out total, out next);
+            resumes.ForEach(r => r.IsDelivery = 1);
+            status.Tag = Utilities.Container.Default.Resolve<ITempResumeRepository>().SaveWhenViewOrDownload(resumes, UserManager.CurrentUser.UserId, false, true);
+            status.Text = site.Title + "：收到 " + resumes.Count + " 份应聘简历，点击这里查看";
+        }
+
+        private void ShowResumes(List<TempResume> resumes)
+        {
+            if (resumes == null || resumes.Count == 0)
+            {
+                return;
+            }
+            using (var form = new frmMultiResumeInfoExt(resumes, ResumeGridDataSource.FromPositionResume))
+            {
+                form.ShowDialog(this);
+            }
         }
 
         private void DisposeQueues()

@@ -61,7 +61,7 @@ namespace DravoNex.renveTra.ResumeManagement
                     IQTXPl4nx5.SuspendLayout();
                     IQTXPl4nx5.RowsDefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(238, 248, 255);
                     IQTXPl4nx5.RowsDefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
-                    IQTXPl4nx5.DataSource = source;
+                    new FavoriteGridBinding { state = new SearchState { owner = this, resumeList = resumeList, sumResultCount = sumResultCount, isSearch = isSearch }, source = source }.Apply();
 
                     switch (SortType)
                     {
@@ -94,7 +94,7 @@ namespace DravoNex.renveTra.ResumeManagement
                     VQY9t3B7kC.SuspendLayout();
                     VQY9t3B7kC.RowsDefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(238, 248, 255);
                     VQY9t3B7kC.RowsDefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
-                    VQY9t3B7kC.DataSource = source;
+                    new OtherGridBinding { state = new SearchState { owner = this, resumeList = resumeList, sumResultCount = sumResultCount, isSearch = isSearch }, source = source }.Apply();
 
                     switch (SortType)
                     {

@@ -3549,6 +3549,7 @@ namespace DravoNex.renveTra.ResumeManagement
 
         #endregion
 
+        private System.ComponentModel.IContainer components;
         private DravoNex.renveTra.Controls.ExtLabel lblHelp;
         private DravoNex.renveTra.Controls.ExtPictureBox picHelp;
         private DravoNex.renveTra.TabControls.ExtTabControl tabControl;

@@ -1,4 +1,4 @@
-// New: the designer part of ResumeFavoriteUserControl. No .Designer.cs was shipped; this InitializeComponent
+// The designer part of ResumeFavoriteUserControl. No .Designer.cs was shipped; this InitializeComponent
 // creates the fields that ResumeFavoriteUserControl.cs declares, in the plainest layout (two tab pages, each with
 // its tool bar, condition line, grid and pager).
 namespace DravoNex.renveTra.ResumeManagement

@@ -1,4 +1,4 @@
-// New: the members of ResumeFavoriteUserControl that its parts use and no part declares. The parts .2 to .7
+// The members of ResumeFavoriteUserControl that its parts use and no part declares. The parts .2 to .7
 // name the designer fields of ResumeFavoriteUserControl.cs under other (obfuscated) names: each such name is
 // joined here to the field it stands for; the missing methods are written from their callers.
 using DravoNex.renveTra.AddinAccess;
@@ -219,6 +219,21 @@ namespace DravoNex.renveTra.ResumeManagement
             this.pagerFavorites.OnPageChanged += this.pagerFavorites_PageChanged;
             this.pagerFavoritesOther.OnPageChanged += this.pagerFavoritesOther_PageChanged;
             this.chkSelectAll.CheckedChanged += new EventHandler(this.chkSelectAll_CheckedChanged);
+            this.dgvFavorites.CellFormatting += this.SiteName_CellFormatting;
+            this.dgvFavoritesOther.CellFormatting += this.SiteName_CellFormatting;
+        }
+
+        /// <summary>
+        /// 来源网站: the résumé's site name, else (a job site's résumé keeps only its source) the site of its source.
+        /// </summary>
+        private void SiteName_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var grid = (DataGridView)sender;
+            TempResume resume = e.RowIndex < 0 ? null : grid.Rows[e.RowIndex].DataBoundItem as TempResume;
+            if (resume != null && resume.Source.HasValue && grid.Columns[e.ColumnIndex].DataPropertyName == "SiteName" && string.IsNullOrEmpty(e.Value as string))
+            {
+                e.Value = DravoNex.renveTra.Entities.Factories.ResumeSourceFactory.ResumeSourceSiteHelper.GetText(resume.Source.Value);
+            }
         }
 
         private void InitResumeFavoriteGridView()

@@ -689,6 +689,10 @@ namespace DravoNex.renveTra.ResumeManagement
                         UIChrome();
                         break;
                 }
+                // The status line lies over the tool bar panel (extPanel1). Under Mono the label,
+                // created with no size, is stacked beneath that panel once its text gives it one,
+                // unless it is brought to the front then.
+                lblTitle.BringToFront();
                 }
                 );
             if (this.InvokeRequired)

@@ -1,4 +1,4 @@
-// New: the image of a tag that ResumeFavoriteUserControl paints in the tag column of its other grid.
+// The image of a tag that ResumeFavoriteUserControl paints in the tag column of its other grid.
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using System.Drawing;

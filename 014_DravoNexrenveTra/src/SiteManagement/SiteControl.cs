@@ -1,13 +1,18 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.BindingModel;
+using DravoNex.renveTra.Entities;
+using DravoNex.renveTra.HR.API;
+using DravoNex.renveTra.IDataAccess;
 using DravoNex.renveTra.Site.Core;
 
 namespace DravoNex.renveTra.SiteManagement
 {
     /// <summary>
-    /// 网站设置：包里的每个招聘网站一项，启用或停用网站
+    /// 网站设置：包里的每个招聘网站一项，启用或停用网站；设置网站有效性后存下站点管理
+    /// (ISiteRepository)，站点管理由此开启
     /// </summary>
     public class SiteControl : UserControl
     {
@@ -60,6 +65,11 @@ namespace DravoNex.renveTra.SiteManagement
             {
                 item.Enabled = selected;
                 Updated = true;
+                if (!SiteHelper.IsSiteMgrEnable())
+                {
+                    var setting = new Entities.SiteSetting { SiteInfo = new SiteInfo { Title = "站点管理" } };
+                    Utilities.Container.Default.Resolve<ISiteRepository>().Save(UserManager.CurrentUser, setting);
+                }
             }
         }
     }

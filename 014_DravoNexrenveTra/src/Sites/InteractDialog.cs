@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace DravoNex.renveTra.Sites
 {
     /// <summary>
-    /// 交互对话框：在浏览器里显示网站要求操作的页面，操作完后按确定
+    /// 交互对话框：在浏览器里显示网站要求操作的页面，操作完后按确定。打开时浏览器先载入空白页，
+    /// 页面加载完成时由调用方准备要显示的页面
     /// </summary>
     public class InteractDialog : Form
     {
@@ -46,6 +47,7 @@ namespace DravoNex.renveTra.Sites
             Controls.Add(browser);
             Controls.Add(hintLabel);
             Controls.Add(buttonPanel);
+            Load += (s, e) => browser.Navigate("about:blank");
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for the init call of the protector that hid the code's strings (DESIGN.md, "Strings the code hides").
+// Stand-in for the init call of the protector that hid the code's strings (README, "Stand-ins and placeholders").
 // The original set up its string decoding; this one does nothing.
 namespace Hm9Csg4uIxbwWG4JSM
 {

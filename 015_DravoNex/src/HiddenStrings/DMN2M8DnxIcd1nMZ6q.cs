@@ -1,4 +1,4 @@
-// Stand-in for the code's hidden strings (DESIGN.md, "Strings the code hides"). The original class decoded
+// Stand-in for the code's hidden strings (README, "Stand-ins and placeholders"). The original class decoded
 // strings hidden by a protector; this one decodes nothing: it returns a placeholder made from the number alone ("s" and the number: no regex metacharacters).
 namespace Icpp1y2wnV2dHCursV
 {

@@ -11,8 +11,6 @@ namespace LumiSoft.Net.MIME
             source = value ?? string.Empty;
         }
 
-        public int Available { get { return source.Length - offset; } }
-
         /// <summary>Skips white space, then reads an atom (RFC 2822 atext run); null when none is there.</summary>
         public string Atom()
         {
@@ -51,13 +49,6 @@ namespace LumiSoft.Net.MIME
                 return -1;
             }
             return source[offset];
-        }
-
-        public string ToEnd()
-        {
-            string rest = source.Substring(offset);
-            offset = source.Length;
-            return rest;
         }
 
         private void ToFirstChar()

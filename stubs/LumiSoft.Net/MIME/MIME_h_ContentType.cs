@@ -12,20 +12,9 @@ namespace LumiSoft.Net.MIME
             this.contentType = contentType;
         }
 
-        /// <summary>"type/subtype", lower case.</summary>
-        public string TypeWithSubtype
-        {
-            get { return contentType.MimeType.ToLowerInvariant(); }
-        }
-
         public string Param_Name
         {
             get { return contentType.Name; }
-        }
-
-        public string Param_Charset
-        {
-            get { return contentType.Charset; }
         }
     }
 }

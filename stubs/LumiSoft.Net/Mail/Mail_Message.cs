@@ -27,11 +27,6 @@ namespace LumiSoft.Net.Mail
             }
         }
 
-        public static Mail_Message ParseFromFile(string file)
-        {
-            return ParseFromFile(file, Encoding.UTF8);
-        }
-
         public static Mail_Message ParseFromByte(byte[] data, Encoding headerEncoding)
         {
             using (var stream = new MemoryStream(data))
@@ -54,8 +49,6 @@ namespace LumiSoft.Net.Mail
 
         public string Subject { get { return Message.Subject; } }
 
-        public string MessageID { get { return Message.MessageId; } }
-
         public DateTime Date { get { return Message.Date.LocalDateTime; } }
 
         /// <summary>The first sender, "Name &lt;address&gt;" as in the header.</summary>
@@ -68,15 +61,6 @@ namespace LumiSoft.Net.Mail
             }
         }
 
-        public string FromDisplayName
-        {
-            get
-            {
-                var box = Message.From.Mailboxes.FirstOrDefault();
-                return box == null ? null : box.Name;
-            }
-        }
-
         public string BodyText { get { return Message.TextBody; } }
 
         public string BodyHtmlText { get { return Message.HtmlBody; } }
@@ -85,11 +69,6 @@ namespace LumiSoft.Net.Mail
         public MIME_Entity[] Attachments
         {
             get { return Message.Attachments.Select(a => new MIME_Entity(a)).ToArray(); }
-        }
-
-        public void ToFile(string file)
-        {
-            Message.WriteTo(file);
         }
 
         public byte[] ToByte()

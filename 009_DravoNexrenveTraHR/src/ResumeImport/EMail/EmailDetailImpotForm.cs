@@ -7,7 +7,6 @@ using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.Common;
 using DravoNex.renveTra.HR.Controls;
-using DravoNex.renveTra.HR.Enums;
 using DravoNex.renveTra.HR.ResumeImport.LocalFile;
 using DravoNex.renveTra.IDataAccess;
 
@@ -118,7 +117,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
             }
             btnPrevious.Enabled = index > 0;
             btnNext.Enabled = index < SelectedMails.Count - 1;
-            btnImport.Enabled = mail.Status != (int)EmailStatusEnum.Imported;
+            btnImport.Enabled = mail.Status != (int)StatusEnum.Imported;
         }
 
         /// <summary>
@@ -207,7 +206,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
         private void SetImported(int count)
         {
             ResumeMail mail = CurrentMail;
-            mail.Status = (int)EmailStatusEnum.Imported;
+            mail.Status = (int)StatusEnum.Imported;
             Repository.Update(mail);
             HRSubSysManager.HRAppInstance.ResetTalentStatistic(count, true);
             btnImport.Enabled = false;

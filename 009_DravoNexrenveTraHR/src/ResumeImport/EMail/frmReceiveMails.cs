@@ -507,7 +507,8 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
                 }
                 //现有邮件ID
                 receiveCondition.ReceivedUids = LoadMailIds(currentEmailSetting.EmailAddress);
-                //接收日期
+                //接收日期 (the setting holds the code -1..-5 of 7, 30, 90, 180 or 365 days)
+                receiveDays = receiveDays < 0 ? new[] { 7, 30, 90, 180, 365 }[-1 - receiveDays] : receiveDays;
                 receiveCondition.BeginReceiveDate = receiveDays < 1 ? DateTime.MinValue : DateTime.Now.Date.AddDays(1 - receiveDays);
 
                 return true;

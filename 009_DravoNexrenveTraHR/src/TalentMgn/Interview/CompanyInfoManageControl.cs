@@ -106,25 +106,25 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
             if (String.IsNullOrEmpty(Text_Name.Text.ToString().Trim()))
             {
-                MessBoxHelper.MessBoxInfo("错误", "单位名称不能为空。");
+                MessBoxHelper.MessBoxInfo("单位名称不能为空。", "错误");
                 Text_Name.Focus();
                 return false;
             }
             if (String.IsNullOrEmpty(Text_Address.Text.ToString().Trim()))
             {
-                MessBoxHelper.MessBoxInfo("错误", "通讯地址不能为空。");
+                MessBoxHelper.MessBoxInfo("通讯地址不能为空。", "错误");
                 Text_Address.Focus();
                 return false;
             }
             if (String.IsNullOrEmpty(Text_Tel.Text.ToString().Trim()))
             {
-                MessBoxHelper.MessBoxInfo("错误", "联系电话不能为空。");
+                MessBoxHelper.MessBoxInfo("联系电话不能为空。", "错误");
                 Text_Tel.Focus();
                 return false;
             }
             if (String.IsNullOrEmpty(Text_ExeOfficer.Text.ToString().Trim()))
             {
-                MessBoxHelper.MessBoxInfo("错误", "主要负责人不能为空。");
+                MessBoxHelper.MessBoxInfo("主要负责人不能为空。", "错误");
                 Text_ExeOfficer.Focus();
                 return false;
             }
@@ -160,18 +160,18 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 // "12345678", "010-12345678", "+86-010-12345678".
                 if (!Regex.IsMatch(Text_Tel.Text,@"^(([0\+]\d{2,3}-)?(0\d{2,3})[-]?)?\d{7,8}$", RegexOptions.IgnoreCase))
                 {
-                    MessBoxHelper.MessBoxInfo("信息", "联系电话格式不正确。");
+                    MessBoxHelper.MessBoxInfo("联系电话格式不正确。", "信息");
                     return;
                 }
                 // Fax is optional: the format is checked only when the trimmed value is non-empty,
                 // using the same pattern as Tel.
                 if (!String.IsNullOrEmpty(info.Fax) && !Regex.IsMatch(Text_Fax.Text, @"^(([0\+]\d{2,3}-)?(0\d{2,3})[-]?)?\d{7,8}$", RegexOptions.IgnoreCase))
                 {
-                    MessBoxHelper.MessBoxInfo("信息", "传真格式不正确。");
+                    MessBoxHelper.MessBoxInfo("传真格式不正确。", "信息");
                     return;
                 }
                 companyService.Save(UserManager.CurrentUser,info);
-                MessBoxHelper.MessBoxSuccess("提示", "保存成功。", MessageBoxButtons.OK, DravoNex.renveTra.Controls.MessBoxIcons.Info);
+                MessBoxHelper.MessBoxSuccess("保存成功。", "提示", MessageBoxButtons.OK, DravoNex.renveTra.Controls.MessBoxIcons.Info);
               
             }
             catch (Exception ex)

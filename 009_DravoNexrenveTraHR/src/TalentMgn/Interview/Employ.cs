@@ -147,6 +147,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 foreach (Candidate candidate in selected)
                 {
                     candidateRepository.UpdateEmploymentTime(candidate.CandidateID, EmployTime);
+                    if (candidate.Status.StatusId != 3)
+                    {
+                        Entities.Interview interview = new Entities.Interview { Candidate = candidate, InterviewTime = DateTime.Now, InterviewJobPosition = candidate.InterviewJobPosition, InterviewNumber = candidate.InterviewNumber + 1 };
+                        interview.Type.StatusId = 3;
+                        DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewRepository>().InsertInterviewInfo(interview);
+                    }
                     candidate.EmploymentTime = EmployTime;
                     candidate.Status.StatusId = 3;
                 }

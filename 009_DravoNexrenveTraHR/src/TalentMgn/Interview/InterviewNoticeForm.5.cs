@@ -375,7 +375,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 interview.Candidate = candidate;
                 interview.InterviewJobPosition = position;
                 interview.InterviewTime = InterviewTime;
-                interview.InterviewNumber = candidateService.GetCandidateInterviewHistory(candidate.CandidateID).Count + 1;
+                interview.InterviewNumber = candidateService.GetCandidateInterviewHistory(candidate.CandidateID).Where(x => x.Interview.Type.StatusId == 2).Select(x => x.Interview.InterviewId).Distinct().Count() + 1;
                 interview.Location = StringInterviewLocation();
                 interview.Description = subjectTextBox.Text.Trim();
                 interview.Type.StatusId = 2;

@@ -79,7 +79,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             this.EditMenuStrip.Items.Add(selectAll);
 
             ToolStripMenuItem send = new TagToolStripMenuItem("发送面试通知(&S)");
-            send.Click += delegate { lblReminder_Click(null, null); };
+            send.Click += delegate { btnSendInterviewNotice_Click(null, null); };
             this.EditMenuStrip.Items.Add(send);
 
             ToolStripMenuItem cue = new TagToolStripMenuItem("添加备注(&P)");

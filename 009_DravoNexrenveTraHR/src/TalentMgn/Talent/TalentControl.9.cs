@@ -171,9 +171,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             RefreshData();
         }
 
+        /// <summary>新建标签: the tag manager, where a tag is added</summary>
         private void CancelGridResumeTag(bool isSelected)
         {
-            ClearGridResumeTag(isSelected);
+            mnuResumeTagFlags_Click(null, EventArgs.Empty);
         }
 
         private void ManageTagFalg_Click(object sender, EventArgs e)

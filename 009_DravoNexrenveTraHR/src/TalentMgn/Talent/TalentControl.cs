@@ -236,19 +236,18 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         private void SaveGridResumeTag(TagToolStripMenuItem tagToolStripMenu, TagFalgs tagFalgs, bool isSelected)
         {
             // A null tag means a fixed command item rather than a tag. It is picked by the item's
-            // display text, so these case labels must match the menu texts exactly. Unmatched
-            // texts do nothing.
+            // display text, the text TagFalgSettingLogic gives the item.
             if (tagFalgs == null)
             {
                 switch (tagToolStripMenu.Text)
                 {
-                    case "Tag menu text 1":
+                    case TagFalgSettingLogic<Resume>.ClearTagText:
                         ClearGridResumeTag(isSelected);
                         break;
-                    case "Tag menu text 2":
+                    case TagFalgSettingLogic<Resume>.AddTagText:
                         CancelGridResumeTag(isSelected);
                         break;
-                    case "Tag menu text 3":
+                    case TagFalgSettingLogic<Resume>.ManagerTagText:
                         ManageTagFalg_Click(tagToolStripMenu, null);
                         break;
                 }

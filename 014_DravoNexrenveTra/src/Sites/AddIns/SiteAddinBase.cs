@@ -34,8 +34,8 @@ namespace DravoNex.renveTra.Sites.AddIns
 
         /// <summary>
         /// Puts the holder window into the host window. A host window of this process takes the
-        /// holder as its child control; where user32 can't be called (Mono, see DESIGN "Windows
-        /// calls under Mono") the holder is shown in a window of its own.
+        /// holder as its child control; where user32 can't be called (Mono, see README "Where a job
+        /// stops under Mono") the holder is shown in a window of its own.
         /// </summary>
         public static IntPtr SetParent(IntPtr hWndChild, IntPtr hWndNewParent)
         {
@@ -152,9 +152,9 @@ namespace DravoNex.renveTra.Sites.AddIns
         {
             MessageChannel messageChannel = sender as MessageChannel;
             string message = args is MessageEventArgs ? (args as MessageEventArgs).Message : null;
-            if (message == null && sender is topButtonItem)
+            if (message == null)
             {
-                // The main client's top button gives no command: an empty one opens the screen.
+                // The main client's top button or left-panel item gives no command: an empty one opens the screen.
                 message = OnlineModuleHelper.Create(new System.Collections.Generic.Dictionary<string, string>());
             }
 

@@ -10,10 +10,6 @@ namespace LumiSoft.Net.POP3.Client
         private readonly Pop3Client client = new Pop3Client();
         private POP3_ClientMessageCollection messages;
 
-        public bool IsConnected { get { return client.IsConnected; } }
-
-        public bool IsAuthenticated { get { return client.IsAuthenticated; } }
-
         /// <summary>Connects; ssl means a TLS connection from the start (port 995), else plain text upgraded by STLS when the server offers it.</summary>
         public void Connect(string host, int port, bool ssl)
         {

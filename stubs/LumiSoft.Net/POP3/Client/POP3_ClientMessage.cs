@@ -25,8 +25,6 @@ namespace LumiSoft.Net.POP3.Client
 
         public int Size { get; private set; }
 
-        public bool IsMarkedForDeletion { get; private set; }
-
         /// <summary>The raw header block (TOP n 0).</summary>
         public byte[] HeaderToByte()
         {
@@ -52,18 +50,6 @@ namespace LumiSoft.Net.POP3.Client
                 stream.CopyTo(ms);
                 return ms.ToArray();
             }
-        }
-
-        public void MessageToStream(Stream stream)
-        {
-            byte[] data = MessageToByte();
-            stream.Write(data, 0, data.Length);
-        }
-
-        public void MarkForDeletion()
-        {
-            client.DeleteMessage(index);
-            IsMarkedForDeletion = true;
         }
     }
 }

@@ -3,7 +3,7 @@ using System.IO;
 namespace DravoNex.renveTra.Assistant
 {
     /// <summary>
-    /// 3M平台配置
+    /// 平台配置
     /// </summary>
     public static class Config3M
     {

@@ -7,7 +7,7 @@ using DravoNex.renveTra.AddinAccess.AppAssistantAddin;
 namespace DravoNex.renveTra.Assistant
 {
     /// <summary>
-    /// 3M应用宝箱的模块项：模块名称和缩略图缓存目录
+    /// 应用宝箱的模块项：模块名称和缩略图缓存目录
     /// </summary>
     public static class ThumbnailHelper
     {

@@ -10,7 +10,7 @@ using DravoNex.renveTra.Entities;
 namespace DravoNex.renveTra.Assistant
 {
     /// <summary>
-    /// 头像旁的悬停菜单：当前用户、打开招聘平台，以及3M应用宝箱的各模块(点击进入该模块)。
+    /// 头像旁的悬停菜单：当前用户、打开招聘平台，以及应用宝箱的各模块(点击进入该模块)。
     /// 鼠标离开头像后开始计时隐藏，鼠标在菜单上时不隐藏；隐藏后激发 StopToHiddened。
     /// </summary>
     public class UserAssistantForm : Form
@@ -31,7 +31,7 @@ namespace DravoNex.renveTra.Assistant
         private readonly Timer hideTimer = new Timer();
 
         /// <summary>
-        /// 3M应用宝箱模块项
+        /// 应用宝箱模块项
         /// </summary>
         private readonly List<AssistantTooBarItem> assistantItems = new List<AssistantTooBarItem>();
 

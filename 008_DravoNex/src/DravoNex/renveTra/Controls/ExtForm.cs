@@ -212,19 +212,32 @@ namespace DravoNex.renveTra.Controls
         private int designContentTop = -1;
         private int designContentBottomGap;
 
+        /// <summary>
+        /// A designer that sizes the panel itself (often down over the state bar, where its buttons sit) keeps the
+        /// panel's top and its distance from the form's bottom, as they are when the designer sets the form's size.
+        /// </summary>
+        private void TakeDesignedContent()
+        {
+            if (contentPanel != null && designContentTop < 0 && contentPanel.Height > 0 && contentPanel.Size != laidContentBounds.Size)
+            {
+                designContentTop = contentPanel.Top;
+                designContentBottomGap = Height - contentPanel.Bottom;
+            }
+        }
+
+        protected override void SetClientSizeCore(int x, int y)
+        {
+            base.SetClientSizeCore(x, y);
+            TakeDesignedContent();
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             if (contentPanel != null)
             {
                 // The form places the panel between its bars itself: a designer's Fill dock would cover the caption.
                 contentPanel.Dock = DockStyle.None;
-                // A designer that sizes the panel itself (often down over the state bar, where its buttons sit) keeps
-                // the panel's top and its distance from the form's bottom.
-                if (designContentTop < 0 && contentPanel.Height > 0 && contentPanel.Bounds != laidContentBounds)
-                {
-                    designContentTop = contentPanel.Top;
-                    designContentBottomGap = Height - contentPanel.Bottom;
-                }
+                TakeDesignedContent();
                 Rectangle rect = ContentRect;
                 if (designContentTop >= 0)
                 {
@@ -287,6 +300,7 @@ namespace DravoNex.renveTra.Controls
             if (!CloseBoxRect.IsEmpty) r.RenderControlBox(g, CloseBoxRect, 0, closeState, active);
             if (!MaximizeBoxRect.IsEmpty) r.RenderControlBox(g, MaximizeBoxRect, 1, maxState, active);
             if (!MinimizeBoxRect.IsEmpty) r.RenderControlBox(g, MinimizeBoxRect, 2, minState, active);
+            if (NoviceBox) r.RenderControlBox(g, NoviceBoxRect, 3, ControlState.Normal, active);
             if (isToolBarVisible)
                 PaintToolBar(e);
             if (isStateBarVisible && stateBarHeight > 0)
@@ -426,6 +440,8 @@ namespace DravoNex.renveTra.Controls
                         }
                 }
             }
+            if (IsDisposed)
+                return;
             closeState = maxState = minState = ControlState.Normal;
             Invalidate(CaptionRect);
             base.OnMouseUp(e);

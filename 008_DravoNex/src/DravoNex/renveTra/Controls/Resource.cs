@@ -27,7 +27,7 @@ namespace DravoNex.renveTra.Controls
         internal static Bitmap 透明Tab选项卡_鼠标经过 { get { return Blank; } }
         internal static Bitmap 透明Tab选项卡_鼠标默认 { get { return Blank; } }
         internal static Bitmap 完成_缺省 { get { return Blank; } }
-        /// <summary>The product icon (forms set it as their Icon): the blank picture as an icon.</summary>
+        /// <summary>The icon forms set as their Icon: the blank picture as an icon.</summary>
         internal static Icon 三茅招聘 { get { return Icon.FromHandle(Blank.GetHicon()); } }
     }
 }

@@ -18,17 +18,17 @@ namespace DravoNex.renveTra.Resources
 
         public static string InterviewGroupName
         {
-            get { return "面试"; }
+            get { return "面试中"; }
         }
 
         public static string InviteResumeGroup
         {
-            get { return "邀请"; }
+            get { return "发送邀请"; }
         }
 
         public static string OnBoardStatus
         {
-            get { return "入职"; }
+            get { return "已录用"; }
         }
 
         public static string TalentPool

@@ -60,7 +60,7 @@ namespace DravoNex.renveTra.Resources
 
         public static string LoginPostUrl
         {
-            get { return "http://127.0.0.1/login"; }
+            get { return System.Configuration.ConfigurationManager.AppSettings["LoginPostUrl"]; }
         }
 
         public static string MemberIdentity
@@ -458,7 +458,7 @@ namespace DravoNex.renveTra.Resources
 
         public static string 发送淘汰通知邮箱模板V2_05
         {
-            get { return "<html><body><p><img src=\"ResPath@\\模板关键字_面试人姓名.png\" />：</p><p>感谢您应聘<img src=\"ResPath@\\模板关键字_公司名称.png\" />。<img src=\"ResPath@\\模板关键字_未通过原因.png\" /></p><p><img src=\"ResPath@\\模板关键字_邮箱签名.png\" /></p></body></html>"; }
+            get { return "<html><body><p><img src=\"ResPath@\\模板关键字_姓名.png\" />：</p><p>感谢您应聘<img src=\"ResPath@\\模板关键字_职位名称.png\" />。经过慎重考虑，我们暂时无法为您提供该职位。</p></body></html>"; }
         }
 
         public static Bitmap 发送邀请
@@ -468,7 +468,7 @@ namespace DravoNex.renveTra.Resources
 
         public static string 发送邀请通知邮箱模板V2_05
         {
-            get { return "<html><body><p><img alt=\"[#候选人姓名]\" src=\"ResPath@\\模板关键字_面试人姓名.png\" />：</p><p>您好！%ExhangeInterviewv3_Company%诚邀您应聘<img alt=\"[#职位名称]\" src=\"ResPath@\\模板关键字_面试人姓名.png\" />。</p><p>%ExchangeInterview_HrName%</p></body></html>"; }
+            get { return "<html><body><p><img alt=\"[#候选人姓名]\" style=\"border:0\" src=\"ResPath@\\模板关键字_面试人姓名.png\" />：</p><p>您好！%ExhangeInterviewv3_Company%诚邀您应聘<img alt=\"[#职位名称]\" style=\"border:0\" src=\"ResPath@\\模板关键字_面试人姓名.png\" />。</p><p>%ExchangeInterview_HrName%</p></body></html>"; }
         }
 
         public static Bitmap 发送错误16x16
@@ -1281,9 +1281,10 @@ namespace DravoNex.renveTra.Resources
             get { return "简历下载文件大小正则"; }
         }
 
+        /// <summary>The compare page's template: ResumesCompareControl.GenerateHtml fills the row head width, the column width and the rows.</summary>
         public static string 简历对比
         {
-            get { return "简历对比"; }
+            get { return "<html><head><meta charset=\"utf-8\" /><style>th{width:s32742px}td{width:s32774px}</style></head><body><table><tr><th></th>s33080</tr></table></body></html>"; }
         }
 
         public static Bitmap 简历导入80x80
@@ -1336,9 +1337,10 @@ namespace DravoNex.renveTra.Resources
             get { return "发送给面试官失败：{0}"; }
         }
 
+        /// <summary>The resume editor's page (Config/resume.html): the elements EditResumeControl reads back.</summary>
         public static string 编辑简历
         {
-            get { return "编辑简历"; }
+            get { return "<html><head><meta charset=\"utf-8\" /></head><body><form><select id=\"来源值\"><option value=\"0\" selected=\"selected\"></option></select><select id=\"创建方式值\"><option value=\"0\" selected=\"selected\"></option></select><select id=\"性别\"><option value=\"1\" selected=\"selected\">男</option><option value=\"2\">女</option></select><select id=\"婚姻状况\"><option value=\"0\" selected=\"selected\"></option></select><input id=\"姓名\" value=\"\" /><input id=\"手机号码\" value=\"\" /><input id=\"邮箱\" value=\"\" /><input id=\"居住地\" value=\"\" /><input id=\"户口\" value=\"\" /><input id=\"工作年限\" value=\"\" /><input id=\"毕业院校\" value=\"\" /><input id=\"最高学历\" value=\"\" /><input id=\"专业\" value=\"\" /><input id=\"出生日期\" value=\"\" /><input id=\"意向职位\" value=\"\" /><input id=\"到岗时间\" value=\"\" /><input id=\"期望薪资\" value=\"\" /><input id=\"工作类型\" value=\"\" /><input id=\"期望地点\" value=\"\" /><input id=\"期望行业\" value=\"\" /><input id=\"期望职位\" value=\"\" /><img id=\"logimg\" src=\"\" /><input type=\"button\" id=\"uploadphoto\" value=\"上传照片\" /><a id=\"download\" href=\"###\">附件</a><textarea id=\"自我评价\"></textarea><textarea id=\"专业技能\"></textarea><textarea id=\"工作表现\"></textarea><textarea id=\"语言技能\"></textarea><textarea id=\"培训教育\"></textarea><textarea id=\"其他要说\"></textarea><div id=\"工作经历容器\"></div><input type=\"button\" id=\"addwork\" value=\"添加工作经历\" /><div id=\"教育经历容器\"></div><input type=\"button\" id=\"addedu\" value=\"添加教育经历\" /></form></body></html>"; }
         }
 
         public static string 缺去年

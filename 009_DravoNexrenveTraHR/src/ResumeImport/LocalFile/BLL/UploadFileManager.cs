@@ -1,4 +1,4 @@
-// Stand-in for the vendor's file-upload web service client (DESIGN.md, "Outside code and servers": web services get
+// Stand-in for the vendor's file-upload web service client (README, "Stand-ins and placeholders": outside services get
 // plain stand-ins; the URL setting points at 127.0.0.1). It posts the zipped file to the configured address.
 using System;
 using System.Collections.Specialized;
@@ -25,7 +25,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.BLL
             {
                 return false;
             }
-            string url = ConfigurationManager.AppSettings[UploadUrlKey] ?? "http://127.0.0.1/upload";
+            string url = ConfigurationManager.AppSettings[UploadUrlKey];
             try
             {
                 using (var client = new WebClient())

@@ -80,27 +80,26 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
         [System.Diagnostics.DebuggerStepThrough()]
         void menuControl_MenuItemClick(object sender, MenuItemClickEventArgs e)
         {
-            // The first matching branch wins, so the order of these checks matters if a title
-            // contains more than one keyword. The match is a case-sensitive substring test on the
-            // menu title. A title that matches none of them does nothing.
-            if (e.MenuData.Title.Contains(invite))
+            // The menu titles are the keys InitControl and SearchTemplate use; each entry is told by
+            // the last part of its key. A title that matches none of them does nothing.
+            if (e.MenuData.Title.EndsWith("INVITED_RERUIT_TPL"))
             {
                 SetEmailTemplateType(EmailTemplateType.Invite);
                 // The name passed here must equal the Name given to the matching panel in the
                 // RightInit methods, or no panel is shown.
                 ShowDetailControl(invite);
             }
-            else if (e.MenuData.Title.Contains(interView))
+            else if (e.MenuData.Title.EndsWith("INTERVIEW_NOTIFI_TPL"))
             {
                 SetEmailTemplateType(EmailTemplateType.Interview);
                 ShowDetailControl(interView);
             }
-            else if (e.MenuData.Title.Contains(employ))
+            else if (e.MenuData.Title.EndsWith("EMPLOYE_WORK_TBL"))
             {
                 SetEmailTemplateType(EmailTemplateType.Employ);
                 ShowDetailControl(employ);
             }
-            else if (e.MenuData.Title.Contains("Retir"))
+            else if (e.MenuData.Title.EndsWith("EMPLOYE_RETIRE_TPL"))
             {
                 SetEmailTemplateType(EmailTemplateType.Retir);
                 // "Retir" is written out here and in SearchTemplate and RightInitRetir; all three

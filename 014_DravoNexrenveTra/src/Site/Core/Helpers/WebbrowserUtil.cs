@@ -45,22 +45,23 @@ namespace DravoNex.renveTra.Site.Core.Helpers
         }
 
         /// <summary>
-        /// Saves the page as an .mht file at fileName and returns that path.
+        /// Saves the page as an .mht file at fileName and returns that path; a browser that holds no
+        /// document (Mono's) gives the page file it was sent to, page.
         /// </summary>
-        public static string SaveToMht(WebBrowser webBrowser, string fileName)
+        public static string SaveToMht(WebBrowser webBrowser, string fileName, Uri page = null)
         {
             string directory = Path.GetDirectoryName(Path.GetFullPath(fileName));
             if (!string.IsNullOrEmpty(directory))
                 Directory.CreateDirectory(directory);
-            WriteMht(webBrowser, webBrowser.Url != null ? webBrowser.Url.ToString() : string.Empty, fileName);
+            WriteMht(webBrowser, webBrowser.Url != null ? webBrowser.Url.ToString() : string.Empty, fileName, page);
             return fileName;
         }
 
-        private static void WriteMht(WebBrowser webBrowser, string url, string fullPath)
+        private static void WriteMht(WebBrowser webBrowser, string url, string fullPath, Uri page = null)
         {
             string html = webBrowser.Document != null && webBrowser.Document.Body != null
                 ? "<html>" + webBrowser.Document.Body.Parent.OuterHtml + "</html>"
-                : webBrowser.DocumentText;
+                : page != null ? File.ReadAllText(page.LocalPath) : webBrowser.DocumentText;
             string boundary = "----=_NextPart_" + Guid.NewGuid().ToString("N");
             var mht = new StringBuilder();
             mht.Append("MIME-Version: 1.0\r\n");

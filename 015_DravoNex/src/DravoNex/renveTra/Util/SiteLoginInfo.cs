@@ -6,5 +6,9 @@ namespace DravoNex.renveTra.Util
     public class SiteLoginInfo
     {
         public string SiteName { get; set; }
+
+        public string UserName { get; set; }
+
+        public string Password { get; set; }
     }
 }

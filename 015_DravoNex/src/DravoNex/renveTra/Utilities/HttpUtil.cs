@@ -89,7 +89,8 @@ namespace DravoNex.renveTra.Utilities
 
 			WebBrowser m_WebBrowser = new WebBrowser();
 			m_WebBrowser.DocumentText = postDatas;
-			m_WebBrowser.Document.Write(postDatas);
+			if (m_WebBrowser.Document != null)
+				m_WebBrowser.Document.Write(postDatas);
 			m_WebBrowser.Dispose();
 		}
 

@@ -6,22 +6,22 @@ using System.Text;
 namespace DravoNex.renveTra.Utilities
 {
     /// <summary>
-    /// 对称加解密提供器 over a SymmetricAlgorithm: UTF-8 text is encrypted to Base64 text. Without a key the
-    /// algorithm's own Key and IV are used (so only this instance can read what it wrote); with a key text,
-    /// Key and IV are derived from it, so every run reads what an earlier one wrote.
+    /// 对称加解密提供器 over a SymmetricAlgorithm: UTF-8 text is encrypted to Base64 text. Key and IV are
+    /// derived from a key text (without one, the program's own), so every run reads what an earlier one
+    /// wrote.
     /// </summary>
     public class SymmetricAlgorithmProvider : ISymmetricProvider
     {
         private readonly SymmetricAlgorithm algorithm;
 
         public SymmetricAlgorithmProvider(SymmetricAlgorithm algorithm)
+            : this(algorithm, "DravoNex.renveTra")
         {
-            this.algorithm = algorithm;
         }
 
         public SymmetricAlgorithmProvider(SymmetricAlgorithm algorithm, string key)
-            : this(algorithm)
         {
+            this.algorithm = algorithm;
             byte[] keyBytes = Encoding.UTF8.GetBytes(key);
             using (SHA256 sha = SHA256.Create())
             using (MD5 md5 = MD5.Create())

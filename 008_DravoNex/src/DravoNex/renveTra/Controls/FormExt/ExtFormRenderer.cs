@@ -53,7 +53,7 @@ namespace DravoNex.renveTra.Controls.FormExt
                     g.DrawRectangle(pen, rect.X + 1, rect.Y + 1, rect.Width - 3, rect.Height - 3);
         }
 
-        /// <summary>Draws a caption button: kind 0 close, 1 maximise/restore, 2 minimise.</summary>
+        /// <summary>Draws a caption button: kind 0 close, 1 maximise/restore, 2 minimise, 3 the novice guide.</summary>
         public virtual void RenderControlBox(Graphics g, Rectangle rect, int kind, ControlState state, bool active)
         {
             ExtFormColorTable table = Form.ColorTable;
@@ -80,6 +80,8 @@ namespace DravoNex.renveTra.Controls.FormExt
                 }
                 else if (kind == 1)
                     g.DrawRectangle(pen, cx - 4, cy - 4, 8, 8);
+                else if (kind == 3)
+                    TextRenderer.DrawText(g, "?", Form.Font, rect, table.CaptionTextColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 else
                     g.DrawLine(pen, cx - 4, cy + 3, cx + 4, cy + 3);
                 g.SmoothingMode = mode;

@@ -9,8 +9,9 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
     /// <summary>
     /// Runs a resume search on one site: opens the site's search page (operation SearchResume of
     /// the renveTra service, the key word put into its address where it has "{0}") and reports
-    /// each step through its events. Reading the result list is the site's own page work; a page
-    /// that loads gives an empty last page, one that can't be opened or read an error.
+    /// each step through its events. The result rows of a loaded page are read as the page's list
+    /// in the site's package describes them, and the next page is opened at the address the list
+    /// gives; a page that can't be opened or read gives an error.
     /// </summary>
     public class ResumeSearchHandle
     {
@@ -18,6 +19,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         private WebBrowserDocumentCompletedEventHandler pending;
         private SearchConditions conditions;
         private int pageIndex;
+        private string nextUrl;
 
         public ResumeSearchHandle(ResumeHandle owner)
         {
@@ -84,7 +86,13 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         public void NextAsync()
         {
             pageIndex++;
-            ReadResults();
+            Load(nextUrl, ex =>
+            {
+                if (ex == null)
+                    ReadResults();
+                else
+                    Raise(SearchCompleted, new QueryResultEventArgs(SiteMapping, ResultStatusEnum.Failed, null, 0, true, ex));
+            });
         }
 
         public void GoToNavigateSearchPageAsync()
@@ -100,9 +108,19 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                     new InvalidOperationException(owner.SiteMapping.Title + " 的搜索结果无法读取")));
                 return;
             }
-            if (SumPageCount == 0)
-                SumPageCount = pageIndex;
-            Raise(SearchCompleted, new QueryResultEventArgs(SiteMapping, ResultStatusEnum.Successed, new List<TempResume>(), 0, true));
+            List<TempResume> resumes;
+            int pageCount, total;
+            try
+            {
+                resumes = PageReader.ReadResumes(PageReader.Load(owner.WebBrowser), owner.WebBrowser.Url, SiteMapping, SearchPage.ListMapping, out pageCount, out total, out nextUrl);
+            }
+            catch (Exception ex)
+            {
+                Raise(SearchCompleted, new QueryResultEventArgs(SiteMapping, ResultStatusEnum.Failed, null, 0, true, ex));
+                return;
+            }
+            SumPageCount = Math.Max(pageCount, pageIndex);
+            Raise(SearchCompleted, new QueryResultEventArgs(SiteMapping, ResultStatusEnum.Successed, resumes, total, nextUrl == null || (pageCount > 0 && pageIndex >= pageCount)));
         }
 
         private string SearchUrl(string keyWord)
