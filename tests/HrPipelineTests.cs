@@ -1,13 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DravoNex.renveTra.AddinAccess;
+using DravoNex.renveTra.Controls;
+using DravoNex.renveTra.DataHelper;
 using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.API.Email;
 using DravoNex.renveTra.HR.API.Email.SMTP;
+using DravoNex.renveTra.HR.TalentMgn;
 using DravoNex.renveTra.HR.TalentMgn.Interview;
 using DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage;
 using DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage;
@@ -142,6 +147,40 @@ namespace DravoNex.Tests
             SendEmailRecord record = Container.Default.Resolve<ISendEmailRecordRepository>().GetAll(UserManager.CurrentUser.UserId).Single(r => r.Subject == subject);
             Assert.Contains(candidate.Resume.Name, record.Content);
             Assert.Equal((int)EnumSendEmailType.SendInviteNotice, record.RecordType);
+        }
+
+        [Fact]
+        public void SentMailRecords_TimeAndTypeFiltersNarrowTheList()
+        {
+            var mails = new[] { EnumSendEmailType.SendInviteNotice, EnumSendEmailType.SendEliminate, EnumSendEmailType.SendEliminate }.Select(t => new SendEmailRecord { Subject = Unique("R"), To = "a@hr.test", RecordType = (int)t, Statue = (int)SendRecordStatue.OutBox, UserId = UserManager.CurrentUser.UserId }).ToList();
+            Container.Default.Resolve<ISendEmailRecordRepository>().Add(mails);
+            SQLLiteHelper.ExecuteSql("UPDATE TBL_SendEmailRecord SET SendTime=@t WHERE Subject=@s", new SQLiteParameter("@t", DbType.DateTime) { Value = DateTime.Now.AddDays(-10) }, new SQLiteParameter("@s", mails[2].Subject));
+            using (var form = new SendEmailRecordForm())
+            {
+                form.Show();
+                var grid = (DataGridView)Find(form, c => c.Name == "dataGridView1");
+                foreach (var choice in new[] { new[] { "dgd_ctime", "最近3天" }, new[] { "dgd_RecordType", "4" } })
+                {
+                    var cell = (FilterDataGridViewHeaderCell)grid.Columns[choice[0]].HeaderCell;
+                    cell.SetSelectedFilterValue(choice[1]);
+                    cell.DefineFilterEvent(cell, EventArgs.Empty);
+                }
+                Assert.Equal(new[] { mails[1].Subject }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((SendEmailRecord)r.DataBoundItem).Subject));
+            }
+        }
+
+        // jobs 21 and 23
+        [Fact]
+        public void RejectionMail_TheBuiltInTemplatesKeywordsAreFilledIn()
+        {
+            Candidate candidate = Invite(Unique("淘"));
+            using (var form = new Eliminate(new List<Candidate> { candidate }))
+            {
+                string body = ((ExtHtmlEditor)Find(form, c => c.Name == "txtNotiContent")).BodyHtml;
+                Assert.Contains(candidate.Resume.Name, body);
+                Assert.Contains(candidate.InterviewJobPosition.Name, body);
+                Assert.DoesNotContain(".png", body);
+            }
         }
 
         [Fact]
