@@ -338,6 +338,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                     userIdParameter,
                     titleParameter,
                     selectedParameter);
+                siteUrlIdParameter = _P("SiteUrlId", DbType.Guid, siteUrlIdParameter.Value);
 
                 existSiteSetting = new SiteSetting();
             }

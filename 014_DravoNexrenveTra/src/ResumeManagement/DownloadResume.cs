@@ -48,7 +48,8 @@ namespace DravoNex.renveTra.ResumeManagement
                 }
                 else
                 {
-                    operateMessage.CancelMessages.Add(resume.Name + "：请在" + (resume.SiteName ?? "网站") + "上下载联系方式");
+                    string siteName = string.IsNullOrEmpty(resume.SiteName) && resume.Source.HasValue ? Entities.Factories.ResumeSourceFactory.ResumeSourceSiteHelper.GetText(resume.Source.Value) : resume.SiteName;
+                    operateMessage.CancelMessages.Add(resume.Name + "：请在" + (siteName ?? "网站") + "上下载联系方式");
                 }
             }
             if (DownloadedResumes.Count > 0)

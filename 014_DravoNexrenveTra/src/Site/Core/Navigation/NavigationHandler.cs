@@ -67,13 +67,22 @@ namespace DravoNex.renveTra.Site.Core
                     Context.WebBrowser = WebBrowserManager.Allocate();
                 running = true;
                 Context.WebBrowser.DocumentCompleted += WebBrowser_DocumentCompleted;
-                Context.WebBrowser.Navigate(page.Url);
+                Context.WebBrowser.Navigate(PageUrl(page));
             }
             catch (Exception ex)
             {
                 Stop();
                 OnError(ex);
             }
+        }
+
+        /// <summary>
+        /// The page's address; a position's id on the site (its MappingId) fills the address's {0}.
+        /// </summary>
+        private string PageUrl(PageMapping page)
+        {
+            var mapping = Context.Data as PositionSyncMapping;
+            return mapping != null && page.Url.Contains("{0}") ? string.Format(page.Url, Uri.EscapeDataString(mapping.MappingId)) : page.Url;
         }
 
         public void Stop()
@@ -169,7 +178,7 @@ namespace DravoNex.renveTra.Site.Core
                     if (dialog != null && (dialog.Url == null || !dialog.Url.ToString().StartsWith(url, StringComparison.OrdinalIgnoreCase)))
                         dialog.Window.Navigate(page.Url);
                 },
-                dialog => Context.WebBrowser.Navigate(FindPage().Url));
+                dialog => Context.WebBrowser.Navigate(PageUrl(FindPage())));
             if (!RequestInteract(args))
                 Ask("请输入" + Context.SiteMapping.Title + "的登录密码", true, PageReader.Find(page, document, xml, "Password"));
         }
