@@ -198,6 +198,22 @@ namespace DravoNex.Tests
         }
 
         [Fact]
+        public void CaptionClose_ClosesTheForm_AndRunsNoMouseHandlerOnItOnceDisposed()
+        {
+            var form = new DravoNex.renveTra.Controls.ExtForm { Size = new System.Drawing.Size(600, 400) };
+            ToolBarRemindBox.Add(form, ToolBarRemindType.Talent);
+            bool ranOnDisposed = false;
+            form.MouseUp += (s, e) => ranOnDisposed |= form.IsDisposed;
+            form.Show();
+            Application.DoEvents();
+            var box = form.CloseBoxRect;
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, box.X + 2, box.Y + 2, 0) });
+            Assert.True(form.IsDisposed);
+            Assert.False(ranOnDisposed);
+        }
+
+        [Fact]
         public void Skin_ChangeIsSavedForTheUserAndAControlFollowsIt()
         {
             User user = NewUser();

@@ -175,11 +175,18 @@ namespace DravoNex.renveTra.Utilities
                             // Waits until the process exits, shows a main window, or acknowledges.
                             // DoEvents pumps this thread's messages so the WM_COPYDATA reply can
                             // arrive during the loop, and other UI events also run re-entrantly
-                            // here.
-                            while (!_curProcess.HasExited && _curProcess.MainWindowHandle == IntPtr.Zero && !isCanColseSpash)
+                            // here. It also ends when this program's first (main) window closes:
+                            // DoEvents has then taken the quit message of its Application.Run, which
+                            // would run on with no window, so the program ends here.
+                            Form mainWindow = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+                            while (!_curProcess.HasExited && _curProcess.MainWindowHandle == IntPtr.Zero && !isCanColseSpash && (mainWindow == null || !mainWindow.IsDisposed))
                             {
                                 System.Threading.Thread.Sleep(50);
                                 Application.DoEvents();
+                            }
+                            if (mainWindow != null && mainWindow.IsDisposed)
+                            {
+                                Environment.Exit(0);
                             }
 
                             if (channel != null)
