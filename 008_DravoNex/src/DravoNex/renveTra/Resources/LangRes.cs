@@ -8,12 +8,12 @@ namespace DravoNex.renveTra.Resources
     {
         public static string AllEmailRecordGroup
         {
-            get { return "全部邮件"; }
+            get { return "已发送邮件"; }
         }
 
         public static string EmailDraftGroup
         {
-            get { return "草稿箱"; }
+            get { return "简历邮件"; }
         }
 
         public static string InterviewGroupName
@@ -33,7 +33,7 @@ namespace DravoNex.renveTra.Resources
 
         public static string TalentPool
         {
-            get { return "人才库"; }
+            get { return "本地人才库"; }
         }
     }
 }
