@@ -7,6 +7,7 @@ using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.Business;
+using DravoNex.renveTra.HR.Controls;
 using DravoNex.renveTra.HR.Reminder;
 using DravoNex.renveTra.HR.Report;
 using DravoNex.renveTra.HR.TalentMgn.Interview;
@@ -117,6 +118,16 @@ namespace DravoNex.Tests
                 form.LoadInterviews();
                 DataGridView grid = Find<DataGridView>(form);
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((Candidate)r.Tag).CandidateID == today.CandidateID);
+            }
+        }
+
+        [Fact]
+        public void WorkArrangement_TheDateBarsArrowsLieInsideIt()
+        {
+            using (var form = new WorkArrangeForm())
+            {
+                DateNavControl nav = Find<DateNavControl>(form);
+                Assert.All(nav.Controls.Cast<Control>(), c => Assert.True(c.Right <= nav.Width, c.Name));
             }
         }
 

@@ -144,6 +144,9 @@ namespace DravoNex.renveTra.HR.Controls
 
         #endregion
 
+        // Fixed at 281x25 (Minimum/MaximumSize, which Mono's scaling leaves unscaled): the arrows keep their designed places.
+        protected override bool ScaleChildren { get { return false; } }
+
         #region 设置导航按钮状态
 
         /// <summary>

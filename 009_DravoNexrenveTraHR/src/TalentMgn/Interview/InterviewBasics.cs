@@ -114,9 +114,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// <param name="titleStr">标题</param>
         private static void TabPageNoSelectMsgShow(string gerundStr, string titleStr)
         {
-            // The gerund fills the {0} slot of the no-selection template, so the text reads as
-            // asking the user to pick resumes for that action.
-            string mgsContent = string.Format(MsgChoosePlease, gerundStr);
+            // Callers pass the template (MsgChoosePlease ...) first; the action named in the title
+            // fills its {0} slot, so the text asks the user to pick resumes for that action.
+            string mgsContent = string.Format(gerundStr, titleStr);
             MessBoxHelper.MessBoxInfo(mgsContent, titleStr, MessageBoxButtons.OK, MessBoxIcons.info);
         }
 
@@ -127,9 +127,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// <param name="titleStr">标题</param>
         private static void TabPageSelectMessageShow(string gerundStr, string titleStr)
         {
-            // Same pattern for selections over one: the gerund fills {0} of the "choose 1 resume"
-            // template.
-            string mgsContent = string.Format(MsgChoosePlease1, gerundStr);
+            // Same pattern for selections over one: the title fills {0} of the template passed
+            // (MsgChoosePlease1).
+            string mgsContent = string.Format(gerundStr, titleStr);
             MessBoxHelper.MessBoxInfo(mgsContent, titleStr, MessageBoxButtons.OK, MessBoxIcons.info);
         }
         /// <summary>
@@ -441,9 +441,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// <param name="StatusName">录用/淘汰</param>
         public static void MoveStatusNotSelect(string StatusName)
         {
-            // The status name is appended to the raw template, and the combined string is passed
-            // as the gerund. That string is then formatted into the same template's {0} slot.
-            TabPageNoSelectMsgShow(MsgChoosePlease + StatusName, SideMsgMoveClass);
+            // The status name fills the template's {0} slot and titles the box, as 录用 does.
+            TabPageNoSelectMsgShow(MsgChoosePlease, StatusName);
         }
 
         /// <summary>

@@ -1181,19 +1181,18 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             if (MoreStatusMenuStrip.Items.Count == 0)
             {
                 moreStatusPic.Visible = false;
-                // The offsets are laid out for an 800-wide control and anchored right, so
-                // this.Width - 800 moves them with the current width. At width 1000, txtPass goes
-                // to x = 448.
-                txtPass.Location = new Point(this.Width - 800 + 222 + 26, txtPass.Location.Y);
-                txNopass.Location = new Point(this.Width - 800 + 292 + 26, txNopass.Location.Y);
-                sendNoticeBtn.Location = new Point(this.Width - 800 + 362 + 26, sendNoticeBtn.Location.Y);
+                // The buttons follow each other leftwards from the icon's place (its right edge when
+                // hidden) with the designer's gaps, so they keep the designer's scaled layout.
+                sendNoticeBtn.Location = new Point(moreStatusPic.Right - 1 - sendNoticeBtn.Width, sendNoticeBtn.Location.Y);
+                txNopass.Location = new Point(sendNoticeBtn.Left - 6 - txNopass.Width, txNopass.Location.Y);
+                txtPass.Location = new Point(txNopass.Left - 6 - txtPass.Width, txtPass.Location.Y);
             }
             else
             {
                 moreStatusPic.Visible = true;
-                txtPass.Location = new Point(this.Width - 800 + 222, 9);
-                txNopass.Location = new Point(this.Width - 800 + 292, 9);
-                sendNoticeBtn.Location = new Point(this.Width - 800 + 362, 9);
+                sendNoticeBtn.Location = new Point(moreStatusPic.Left - 1 - sendNoticeBtn.Width, 9);
+                txNopass.Location = new Point(sendNoticeBtn.Left - 6 - txNopass.Width, 9);
+                txtPass.Location = new Point(txNopass.Left - 6 - txtPass.Width, 9);
             }
         }
 

@@ -309,7 +309,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             }
             if (secondNotifyCheckBox.Checked && Interviewers.Count == 0)
             {
-                InterviewBasics.InterviewerNotSelect();
+                MessBoxHelper.MessBoxInfo("请选择面试官！", "面试通知", MessageBoxButtons.OK, MessBoxIcons.Info);
                 return false;
             }
             return true;

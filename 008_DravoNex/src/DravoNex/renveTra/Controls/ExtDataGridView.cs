@@ -203,6 +203,17 @@ namespace DravoNex.renveTra.Controls
             }
         }
 
+        /// <summary>
+        /// Mono toggles a check box after CellMouseClick (whose handlers set the value and end the edit) and leaves
+        /// the toggle in edit until the grid loses focus; it is committed here, so a menu or picture box reads the tick.
+        /// </summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (IsCurrentCellInEditMode && CurrentCell is DataGridViewCheckBoxCell)
+                EndEdit();
+        }
+
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
             base.OnDataError(displayErrorDialogIfNoHandler && !IsIgnoreDataError, e);
