@@ -177,6 +177,22 @@ namespace DravoNex.Tests
             Assert.Equal("负责开发", saved.Desc);
         }
 
+        [Fact]
+        public void LocalPosition_SearchFindsAPositionByPartOfItsName()
+        {
+            string name = Unique("职位");
+            Container.Default.Resolve<IInterviewJobPositionRepository>().AddJobPosition(new InterviewJobPosition { Name = name, Desc = "d" });
+            using (var form = new Form())
+            {
+                var control = new LocalPositionControl();
+                form.Controls.Add(control);
+                form.Show();
+                Find<TextBox>(control).Text = name.Substring(2);
+                control.LoadData();
+                Assert.Equal(name, ((InterviewJobPosition)Find<DataGridView>(control).Rows.Cast<DataGridViewRow>().Single().DataBoundItem).Name);
+            }
+        }
+
         // job 28
         [Fact]
         public void Guides_ADismissedGuideStaysHidden()

@@ -585,6 +585,8 @@ namespace DravoNex.renveTra
         {
             if (disposing && this.components != null)
             {
+                // Mono's NotifyIcon does not join the container it is given: the tray frees its icon itself.
+                this.systemTray.Dispose();
                 this.components.Dispose();
             }
             base.Dispose(disposing);

@@ -88,5 +88,13 @@ namespace DravoNex.renveTra.Entities
         /// 用户
         /// </summary>
         public Guid UserId { get; set; }
+        /// <summary>
+        /// 默认接收账户列的标记
+        /// </summary>
+        public string ReceiveIdentityIcon { get { return IsDefaultReceiveAccount ? "√" : string.Empty; } }
+        /// <summary>
+        /// 默认发送账户列的标记
+        /// </summary>
+        public string SendIdentityIcon { get { return IsDefaultSendAccount ? "√" : string.Empty; } }
     }
 }

@@ -59,11 +59,11 @@ namespace DravoNex.renveTra.AdoDataAccess
         }
 
         /// <summary>
-        /// 按名称（完全相同）查询职位
+        /// 按名称模糊查询职位
         /// </summary>
         public IList<InterviewJobPosition> GetAllJobPositionList(string name)
         {
-            return Read(sql_Select + "WHERE Name=@Name ORDER BY CreateTime DESC", new SQLiteParameter("@Name", DbType.String) { Value = name });
+            return Read(sql_Select + "WHERE Name LIKE @Name ORDER BY CreateTime DESC", new SQLiteParameter("@Name", DbType.String) { Value = "%" + name + "%" });
         }
 
         /// <summary>

@@ -353,7 +353,7 @@ namespace DravoNex.renveTra.Controls
                     TextRenderer.DrawText(g, item.Message, Font, new Point(rect.X, rect.Y), colorTable.ControlCloseHover);
             }
             if (ToolBarPainting != null)
-                ToolBarPainting(this, e);
+                ToolBarPainting(this, new PaintEventArgs(g, ControlBoxItems.ToolBarFreeRect));
         }
 
         private ControlState StateFor(Rectangle rect, Point p, bool down)
