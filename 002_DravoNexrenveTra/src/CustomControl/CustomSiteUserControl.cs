@@ -338,6 +338,8 @@ namespace DravoNex.renveTra.CustomControl
             // add-site page under "myOnlines", while a site tile opens that site's search under
             // "mySites".
             Main main = this.FindForm() as Main;
+            // The click may wait for the sites process; the pointer capture of this click is let go first.
+            pbImg.Capture = false;
 
             if (IsAddButton)
             {

@@ -760,6 +760,8 @@ namespace DravoNex.renveTra.CustomControl
         /// <param name="e"></param>
         private void pic_find_Click(object sender, EventArgs e)
         {
+            // The click may wait for the sites process; the pointer capture of this click is let go first.
+            pic_find.Capture = false;
             var text = this.txt_sitename.Text;
             // Square brackets are removed because the outgoing message uses 【】 to frame each site
             // name. For example, keyword "abc" with sites A and B becomes "请帮我添加abc网站到网站【A】、【B".

@@ -27,6 +27,8 @@ namespace DravoNex.renveTra.CustomControl
         //添加网址点击
         void ExtNormalTextLabel_Click(object sender, EventArgs e)
         {
+            // The click may wait for the sites process; the pointer capture of this click is let go first.
+            ((Control)sender).Capture = false;
             this.OnClick(e);
             DravoNex.renveTra.AdoDataAccess.Factory.LogFactory.WriteClickLog(DravoNex.renveTra.Entities.DataPointTypeEnum.ADDNEWWEB, DravoNex.renveTra.AddinAccess.UserManager.CurrentUser.UserId);
         }
