@@ -87,6 +87,14 @@ namespace DravoNex.Tests
         }
 
         [Fact]
+        public void TalentPool_ResumeReadBack_HasTheAgeOfItsBirthDate()
+        {
+            var resume = new Resume { Name = Unique("龄"), Code = "C" + Guid.NewGuid().ToString("N"), DateofBirth = DateTime.Today.AddYears(-30) };
+            Container.Default.Resolve<ITalentRepository>().ImportTalentFromTempResume(new List<ResumeBase> { resume });
+            Assert.Equal(30, Container.Default.Resolve<IResumeRepository>().GetResumeById(resume.ResumeId).Age);
+        }
+
+        [Fact]
         public void TalentPool_EducationAndUpdateTimeFilters_HideTheRowsOutsideTheChosenEntries()
         {
             using (var form = new Form())
@@ -304,6 +312,7 @@ namespace DravoNex.Tests
                 if (saved == null) Thread.Sleep(1000);
             }
             Assert.NotNull(saved);
+            Assert.Contains("请查收", saved.MailText);
             ResumeMailAttach attachment = saved.MailAttachs.Single();
             Assert.Equal("resume.txt", attachment.AttachName);
             Assert.Contains(subject, Sta(() => ReceiveMailHandle.ReadAttachmentText(attachment)).Text);

@@ -59,6 +59,8 @@ namespace DravoNex.renveTra.AdoDataAccess
         {
             Resume resume = new Resume();
             Fill(dr, resume, "v_");
+            // no column holds the age: the list, the mark form and the exports read it from the birth date
+            resume.Age = DravoNex.renveTra.Utilities.StaticUtility.ComputeAgeByBirthDay(resume.DateofBirth);
             return resume;
         }
 

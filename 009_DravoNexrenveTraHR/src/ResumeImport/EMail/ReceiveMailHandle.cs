@@ -69,7 +69,8 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
             resumeMail.Receiver = address;
             resumeMail.ReceiveTime = message.Date == DateTime.MinValue ? DateTime.Now : message.Date;
             resumeMail.Body = message.BodyHtmlText ?? message.BodyText ?? string.Empty;
-            resumeMail.MailText = message.BodyText ?? string.Empty;
+            // a mail with only an HTML body gives its text, which the detail shows and the import parses
+            resumeMail.MailText = message.BodyText ?? DravoNex.renveTra.HR.API.HtmlTextExtractor.ToText(message.BodyHtmlText);
             resumeMail.MHTPath = path;
             resumeMail.Status = (int)StatusEnum.Undo;
             resumeMail.MailAttachs = new List<ResumeMailAttach>();

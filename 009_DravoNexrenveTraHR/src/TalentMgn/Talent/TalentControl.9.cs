@@ -171,10 +171,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             RefreshData();
         }
 
-        /// <summary>新建标签: the tag manager, where a tag is added</summary>
+        /// <summary>新建标签: the new-tag dialog (name and colour)</summary>
         private void CancelGridResumeTag(bool isSelected)
         {
-            mnuResumeTagFlags_Click(null, EventArgs.Empty);
+            RenderTagFlags(isSelected);
         }
 
         private void ManageTagFalg_Click(object sender, EventArgs e)

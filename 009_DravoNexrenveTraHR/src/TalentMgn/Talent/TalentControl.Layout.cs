@@ -106,6 +106,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             dataGridViewType1.AllowUserToAddRows = false;
             dataGridViewType1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dataGridViewType1.CellMouseDoubleClick += extDataGridViewTalentCandidate_CellMouseDoubleClick;
+            dataGridViewType1.CellValueChanged += (s, e) => UpdateSelectedLabe();
+            dataGridViewType1.SelectionChanged += (s, e) => UpdateSelectedLabe();
             dgvchkColumn1.Name = "dgvchkColumn1";
             dgvchkColumn1.Width = 30;
             SetColumn(dataGridViewName, "dataGridViewName", "Name", "姓名");
@@ -125,10 +127,11 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             SetColumn(dgvtxtReal, "dgvtxtReal", "SortFullPathList", "分类");
             dgvimgCol_TagFlag.Name = "dgvimgCol_TagFlag";
             dgvimgCol_TagFlag.HeaderText = "标签";
+            // The hidden filter columns go last: Mono's horizontal scroll stops short by the hidden columns before the last one.
             dataGridViewType1.Columns.AddRange(new DataGridViewColumn[] {
-                dgvchkColumn1, dataGridViewName, dataGridViewAge, Age, dataGridViewEducation, dataGridViewYrsofExperience,
-                YrsofExperience, HeadName, FunctionName, JobLevelName, Company, IndustryName, LastWorkTitle,
-                dataGridViewEditDate, dataGridViewResumeState, dgvtxtReal, dgvimgCol_TagFlag });
+                dgvchkColumn1, dataGridViewName, dataGridViewAge, dataGridViewEducation, dataGridViewYrsofExperience,
+                HeadName, FunctionName, JobLevelName, Company, IndustryName, LastWorkTitle,
+                dataGridViewEditDate, dataGridViewResumeState, dgvtxtReal, dgvimgCol_TagFlag, Age, YrsofExperience });
             Age.Visible = false;
             YrsofExperience.Visible = false;
 

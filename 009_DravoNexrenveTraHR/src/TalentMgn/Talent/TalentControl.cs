@@ -309,6 +309,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             this.dataGridViewType1.IsRowIndexVisible = true;
             ResumeDataGridViewUILogic<Resume> dataGridViewLogic = new ResumeDataGridViewUILogic<Resume>(this.dataGridViewType1);
             dataGridViewLogic.InitTagFlagColumn(this.dgvimgCol_TagFlag);
+            this.dataGridViewType1.IsAllowedPaintContentByUser = true;
+            this.dataGridViewType1.RealCellContentPainting += (s, column, row, e) => dataGridViewLogic.PaintTagFalgSimpleCellContent(null, column, row, e);
 
             this.dataGridViewType1.CellPainting += (s, e) =>
             {
