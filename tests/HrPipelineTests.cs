@@ -179,7 +179,7 @@ namespace DravoNex.Tests
                 string body = ((ExtHtmlEditor)Find(form, c => c.Name == "txtNotiContent")).BodyHtml;
                 Assert.Contains(candidate.Resume.Name, body);
                 Assert.Contains(candidate.InterviewJobPosition.Name, body);
-                Assert.DoesNotContain(".png", body);
+                Assert.DoesNotContain("<img", body);
             }
         }
 

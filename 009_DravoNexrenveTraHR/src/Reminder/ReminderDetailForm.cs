@@ -126,7 +126,7 @@ namespace DravoNex.renveTra.HR.Reminder
             this.ContentPanel.Controls.Add(this.detailList);
             this.ContentPanel.Controls.Add(this.btnDelete);
             this.ContentPanel.Controls.Add(this.btnClose);
-            this.ClientSize = new Size(534, 300);
+            this.ClientSize = new Size(534, 320);
             this.Name = GetType().Name;
             this.Text = title;
             this.ResumeLayout(false);

@@ -113,18 +113,19 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             btnMoreOperatints.Click += btnMoreOperatints_Click;
 
             // With no custom stages the more button is hidden, and the re-invite button moves
-            // right by the button's 26 pixel width to close the gap. At a width of 800 it lands at
-            // x = 378 instead of 352.
+            // right by the button's 26 pixel width to close the gap: it ends 32 px left of the view
+            // button (a hidden button is not moved by its anchor under Mono), else 6 px left of the
+            // more button.
             if (MoreStatusMenuStrip.Items.Count == 0)
             {
                 btnMoreOperatints.Visible = false;
-                btnEliminateSet.Location = new Point(this.Width - 800 + 352 + 26, ((Control)btnEliminateSet).Location.Y);
+                btnEliminateSet.Location = new Point(btnView.Left - 32 - btnEliminateSet.Width, ((Control)btnEliminateSet).Location.Y);
                 return;
             }
             else
             {
                 btnMoreOperatints.Visible = true;
-                btnEliminateSet.Location = new Point(this.Width - 800 + 352, 9);
+                btnEliminateSet.Location = new Point(btnMoreOperatints.Left - 6 - btnEliminateSet.Width, 9);
             }
         }
 
@@ -201,6 +202,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         public EliminateControl()
         {
             InitializeComponent();
+            candidatesGridView.AutoGenerateColumns = false;
             resumeBaseManager = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
 
             SetRefreshControlVisible();

@@ -81,6 +81,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             this.result = new List<Candidate>();
             this.lastMouse = new Point(0, 0);
             InitializeComponent();//初始化组件
+            dataGridView1.AutoGenerateColumns = false;
             LessenControl();
             SetGridviewImageStyle();
             AddImageToListBox();
@@ -326,20 +327,19 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 }
             };
             // With no custom statuses, moreush is hidden and btnEliminate moves 26 px right, which
-            // is the width of moreush, to close the gap. The offset is measured from the 800 px
-            // design width. For example, at Width 1000 the button sits at 1000 - 800 + 391 + 26 =
-            // 617.
+            // is the width of moreush, to close the gap: it ends 24 px left of 查看 (a hidden icon
+            // is not moved by its anchor under Mono).
             if (MoreStatusMenuStrip.Items.Count == 0)
             {
                 moreush.Visible = false;
-                this.btnEliminate.Location = new Point(this.Width - 800 + 391 + 26, this.btnEliminate.Location.Y);
+                this.btnEliminate.Location = new Point(btnView.Left - 24 - btnEliminate.Width, this.btnEliminate.Location.Y);
             }
             else
             {
                 moreush.Visible = true;
-                // With the menu shown, the button goes back to its designed spot relative to the
-                // right edge. At Width 1000 that is x = 591, y = 9.
-                this.btnEliminate.Location = new Point(this.Width - 800 + 391, 9);
+                // With the menu shown, the button goes back to its designed spot, 4 px left of
+                // moreush.
+                this.btnEliminate.Location = new Point(moreush.Left - 4 - btnEliminate.Width, 9);
             }
             // InviteMoreMenuStrip runs on every load. Removing the handler before adding it keeps
             // exactly one click subscription on moreush, so one click never opens the menu twice.

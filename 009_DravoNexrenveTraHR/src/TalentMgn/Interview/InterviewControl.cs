@@ -43,6 +43,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // The guide image is re-centred whenever the no-record panel resizes.
             EventHandler ep = new EventHandler(delegate { SetDetailViewNotifyPoisition(); });
             InitializeComponent();
+            dataGridViewCandidates.AutoGenerateColumns = false;
             CheckRerashPanelVisable();
             SetDataGridViewCellValueChanged();
             InitializeCombobox();
@@ -1181,9 +1182,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             if (MoreStatusMenuStrip.Items.Count == 0)
             {
                 moreStatusPic.Visible = false;
-                // The buttons follow each other leftwards from the icon's place (its right edge when
-                // hidden) with the designer's gaps, so they keep the designer's scaled layout.
-                sendNoticeBtn.Location = new Point(moreStatusPic.Right - 1 - sendNoticeBtn.Width, sendNoticeBtn.Location.Y);
+                // The buttons follow each other leftwards from the icon's place with the designer's
+                // gaps, so they keep the designer's scaled layout. A hidden icon is not moved by its
+                // anchor under Mono, so its right edge is taken from 详细 (22 px left of it).
+                sendNoticeBtn.Location = new Point(viewBtn.Left - 22 - sendNoticeBtn.Width, sendNoticeBtn.Location.Y);
                 txNopass.Location = new Point(sendNoticeBtn.Left - 6 - txNopass.Width, txNopass.Location.Y);
                 txtPass.Location = new Point(txNopass.Left - 6 - txtPass.Width, txtPass.Location.Y);
             }

@@ -133,13 +133,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             {
                 this.lblMoreStatus.Visible = false;
                 // With no custom statuses the more-status icon is hidden, and the send-notice
-                // button shifts right by the icon's 26 px width. The offset is measured from the
-                // right edge of the 800 px design width.
-                this.btnAbandonTo.Location = new Point(this.Width - 800 + 359+26, 9);
+                // button shifts right by the icon's 26 px width: it ends 22 px left of 查看 (a hidden
+                // icon is not moved by its anchor under Mono), else 2 px left of the icon.
+                this.btnAbandonTo.Location = new Point(btnViewResume.Left - 22 - btnAbandonTo.Width, 9);
             }else
             {
                 this.lblMoreStatus.Visible = true;
-                this.btnAbandonTo.Location = new Point(this.Width - 800 + 359, 9);
+                this.btnAbandonTo.Location = new Point(lblMoreStatus.Left - 2 - btnAbandonTo.Width, 9);
             }
 
         }
@@ -174,6 +174,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         {
             
             InitializeComponent();
+            dgwResume.AutoGenerateColumns = false;
             resumeRep = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
             InitializeControlsVisible();
             InitializeCellImage();

@@ -38,9 +38,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
         public static Regex GetReplaceImgKeyWordRegex(string imgName)
         {
             // imgName is inserted without escaping, so regex metacharacters in it take effect.
-            // Group 1 is greedy and spans from after "src=" to the last "_imgName.png" in the
-            // input, because Singleline lets '.' cross newlines.
-            string retrunStr = "src\\s*=\\s*(.+_" + imgName + "\\.png)";
+            // The whole img tag of the keyword's picture is matched, so the value's span replaces it.
+            string retrunStr = "<img[^>]*?src\\s*=\\s*\"?[^\">]*_" + imgName + "\\.png\"?[^>]*>";
             return new Regex(retrunStr, RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
 

@@ -948,16 +948,18 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage
             if (num == 0)
             {
                 img_more.Visible = false;
-                reBackBtn.Location = new Point(this.Width - 800 + 292 + 26, reBackBtn.Location.Y);
-                viewBtn.Location = new Point(this.Width - 800 + 222 + 26, viewBtn.Location.Y);
-                visitBtn.Location = new Point(this.Width - 800 + 362 + 26, visitBtn.Location.Y);
+                // The buttons follow each other leftwards with the designer's gaps, from 22 px left of
+                // 批量到场 (a hidden icon is not moved by its anchor under Mono), else from the icon.
+                visitBtn.Location = new Point(sendEmailInviteBtn.Left - 22 - visitBtn.Width, visitBtn.Location.Y);
+                reBackBtn.Location = new Point(visitBtn.Left - 6 - reBackBtn.Width, reBackBtn.Location.Y);
+                viewBtn.Location = new Point(reBackBtn.Left - 6 - viewBtn.Width, viewBtn.Location.Y);
             }
             else
             {
                 img_more.Visible = true;
-                viewBtn.Location = new Point(this.Width - 800 + 222, 9);
-                reBackBtn.Location = new Point(this.Width - 800 + 292, 9);
-                visitBtn.Location = new Point(this.Width - 800 + 362, 9);
+                visitBtn.Location = new Point(img_more.Left - 1 - visitBtn.Width, 9);
+                reBackBtn.Location = new Point(visitBtn.Left - 6 - reBackBtn.Width, 9);
+                viewBtn.Location = new Point(reBackBtn.Left - 6 - viewBtn.Width, 9);
             }
         }
         private void img_more_Click(object sender, EventArgs e)

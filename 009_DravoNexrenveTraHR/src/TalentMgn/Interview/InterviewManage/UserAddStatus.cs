@@ -46,6 +46,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage
         public UserAddStatus()
         {
             InitializeComponent();
+            dgUser.AutoGenerateColumns = false;
             InitializeRefreshControlVisible();
             InitializeCellImagePainting();
             InitializeStatusComboBox();
