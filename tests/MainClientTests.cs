@@ -261,14 +261,14 @@ namespace DravoNex.Tests
 
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
                 "\\Logs\\" + Path.GetFileNameWithoutExtension(AppDomain.CurrentDomain.FriendlyName) + "\\");
-            string file = Path.Combine(folder, DateTime.Now.ToString("yyyy-MM-dd") + "_0.log");
+            // today's file: "_0.log" when the day's first run made it, ".log" (counter 0) when a later run resumed it
             string text = "";
             for (int i = 0; i < 50 && !text.Contains(message); i++)
             {
                 Thread.Sleep(100);
-                if (File.Exists(file))
+                foreach (string file in Directory.GetFiles(folder, DateTime.Now.ToString("yyyy-MM-dd") + "*.log"))
                     using (var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                        text = reader.ReadToEnd();
+                        text += reader.ReadToEnd();
             }
             Assert.Contains(message, text);
         }
