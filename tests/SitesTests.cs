@@ -128,6 +128,25 @@ namespace DravoNex.Tests
             Assert.Empty(collected);
         }
 
+        [Fact]
+        public void Favourites_ATagSetIsReadBackWithTheList()
+        {
+            var favourites = Container.Default.Resolve<ITempResumeFavoriteRepository>();
+            var tagFalgs = Container.Default.Resolve<ITempResumeTagFalgsRepository>();
+            TempResume resume = NewTempResume("B" + Guid.NewGuid().ToString("N"));
+            var tag = new TagFalgs { TagFalgName = "收藏标签", TagFalgColor = "#FF8000" };
+            Container.Default.Resolve<IResumeTagRepository>().AddResumeTag(new List<TagFalgs> { tag });
+            string refused;
+            IList<TempResume> collected;
+            int count;
+            favourites.CollectTempResumes(new List<TempResume> { resume }, Guid.NewGuid(), out refused, out collected);
+            tagFalgs.UpdateResumeTags(new List<Guid> { resume.ResumeId }, tag.TagFalgId);
+            Func<TempResume> listed = () => favourites.SearchPageResult(new Dictionary<string, object>(), 1, int.MaxValue, false, out count).Single(r => r.ResumeId == resume.ResumeId);
+            Assert.Contains(listed().ResumeTagFalgList, t => t.TagFalgId == tag.TagFalgId);
+            tagFalgs.DeleteResumeFlage(tag.TagFalgId, new List<Guid> { resume.ResumeId });
+            Assert.DoesNotContain(listed().ResumeTagFalgList ?? new List<TagFalgs>(), t => t.TagFalgId == tag.TagFalgId);
+        }
+
         // 33 ---------------------------------------------------------------------------------------------------
 
         /// <summary>Runs body with SiteManager on a site package of one site "A" (as SiteAddinBase initializes it).</summary>

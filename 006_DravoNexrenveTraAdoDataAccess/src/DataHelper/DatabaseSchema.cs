@@ -51,7 +51,6 @@ CREATE TABLE TBL_TempMailRecord (RecordId GUID PRIMARY KEY, ResumeId GUID, Inter
 CREATE TABLE TBL_TempResumeCourse (course_id INT, ResumeId GUID);
 CREATE TABLE TBL_TempResumeFavorite (ResumeId GUID, FavoriteTime DATETIME, UserId GUID, FavoriteUserID GUID GENERATED ALWAYS AS (UserId) VIRTUAL);
 CREATE TABLE TBL_TempResumeTagFalgs (ResumeId GUID, TagFalgId INT);
-CREATE TABLE TEMPORARY_RESUME_TAGFALGS (ResumeId GUID, TagFalgId INT);
 CREATE TABLE T_BaseSequence (SequenceName TEXT PRIMARY KEY, SequenceValue INT);
 CREATE TABLE T_renveTra_CommonMemo (ID GUID PRIMARY KEY, MemoContent TEXT, TypeID INT, UserID GUID);
 CREATE TABLE EmailConfig (EmailType TEXT PRIMARY KEY, IsSmtpSSL INT, IsSmtpTLS INT, IsSmtpAuth INT, IsPopSSL INT, POPAddr TEXT, POPPort INT, SMTPAddr TEXT, SMTPPort INT, IsUserNameEqualAddress INT);
@@ -83,6 +82,9 @@ CREATE VIEW vv_ResumeBySort AS SELECT ResumeId, SortFullPathList FROM TBL_Resume
 CREATE VIEW Resume AS SELECT r.ResumeId, s.ResumeSortId, s.FullPath FROM TBL_Resume r LEFT JOIN ResumeSort s ON s.FullPath || '/' = r.SortFullPathList OR (s.ResumeSortId = s.ParentSortId AND s.SortIndex = 0 AND NOT EXISTS (SELECT 1 FROM ResumeSort x WHERE x.FullPath || '/' = r.SortFullPathList));
 CREATE TRIGGER Resume_Delete INSTEAD OF DELETE ON Resume BEGIN UPDATE TBL_Resume SET SortFullPathList = '未分类' WHERE ResumeId = OLD.ResumeId; END;
 CREATE VIEW TAGFALGS AS SELECT * FROM Tbl_TagFalgs;
+CREATE VIEW TEMPORARY_RESUME_TAGFALGS AS SELECT * FROM TBL_TempResumeTagFalgs;
+CREATE TRIGGER TEMPORARY_RESUME_TAGFALGS_Insert INSTEAD OF INSERT ON TEMPORARY_RESUME_TAGFALGS BEGIN INSERT INTO TBL_TempResumeTagFalgs (ResumeId, TagFalgId) VALUES (NEW.ResumeId, NEW.TagFalgId); END;
+CREATE TRIGGER TEMPORARY_RESUME_TAGFALGS_Delete INSTEAD OF DELETE ON TEMPORARY_RESUME_TAGFALGS BEGIN DELETE FROM TBL_TempResumeTagFalgs WHERE ResumeId = OLD.ResumeId AND TagFalgId = OLD.TagFalgId; END;
 CREATE VIEW Interview AS SELECT * FROM TBL_Interview;
 CREATE VIEW Interviewer AS SELECT InterviewId, InterviewerId FROM TBL_InterviewInterviewer;
 CREATE VIEW Staff AS SELECT InterviewerId AS StaffId, DisplayName AS StaffName FROM TBL_Interviewer;

@@ -342,7 +342,11 @@ namespace DravoNex.renveTra.ResumeManagement
             this.LoadPage(false);
         }
 
-        /// <summary>A tag chosen as condition starts a new search; a tag set on résumés reloads the page.</summary>
+        /// <summary>
+        /// A tag chosen as condition starts a new search. On the chosen résumés a fixed item (null tag, told
+        /// apart by its text) clears their tags or opens the new-tag or manage dialog; a tag is added to those
+        /// that lack it, or removed when all have it. Then the page reloads.
+        /// </summary>
         private void TagFalgMenuItem_Click(object sender, TagFalgMenuClickEventArgs e)
         {
             if (e.MenuType == TagFalgMenuType.ConditionSetting)
@@ -350,11 +354,35 @@ namespace DravoNex.renveTra.ResumeManagement
                 ExtCombobox combobox = this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu ? this.cmbTagFlag : this.cmbTagFlagOther;
                 combobox.Tag = e.TagFalgs;
                 this.btnSearch_Click(null, EventArgs.Empty);
+                return;
             }
-            else
+            List<TempResume> resumes = this.GetChoseResumeList(e.MenuType);
+            if (e.TagFalgs == null)
             {
-                this.RefreshGirdCurrentPage();
+                switch (((TagToolStripMenuItem)sender).Text)
+                {
+                    case TagFalgSettingLogic<TempResume>.ClearTagText:
+                        if (resumes != null)
+                            this.XWiXNmmfHl.DeleteResumeFlageByResumeId(resumes.Select(r => r.ResumeId).ToList());
+                        break;
+                    case TagFalgSettingLogic<TempResume>.AddTagText:
+                        new TagFalgsDialog().ShowDialog(this);
+                        break;
+                    case TagFalgSettingLogic<TempResume>.ManagerTagText:
+                        new DravoNex.renveTra.HR.TalentMgn.Talent.TagFalgsManage().ShowDialog(this);
+                        break;
+                }
             }
+            else if (resumes != null)
+            {
+                int tagFalgId = e.TagFalgs.TagFalgId;
+                List<Guid> untagged = resumes.Where(r => r.ResumeTagFalgList == null || !r.ResumeTagFalgList.Any(t => t.TagFalgId == tagFalgId)).Select(r => r.ResumeId).ToList();
+                if (untagged.Count > 0)
+                    this.XWiXNmmfHl.UpdateResumeTags(untagged, tagFalgId);
+                else
+                    this.XWiXNmmfHl.DeleteResumeFlage(tagFalgId, resumes.Select(r => r.ResumeId).ToList());
+            }
+            this.RefreshGirdCurrentPage();
         }
 
         private List<TempResume> GetChoseResumeList(TagFalgMenuType menuType)

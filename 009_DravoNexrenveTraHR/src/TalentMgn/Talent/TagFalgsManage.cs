@@ -65,7 +65,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 return;
             }
             int id = tags.Count == 0 ? 1 : tags.Max(t => t.TagFalgId) + 1;
-            tagRepository.AddResumeTag(new List<TagFalgs> { new TagFalgs { TagFalgId = id, TagFalgName = name } });
+            tagRepository.AddResumeTag(new List<TagFalgs> { new TagFalgs { TagFalgId = id, TagFalgName = name, TagFalgColor = ColorTranslator.ToHtml(Color.FromArgb(255, 128, 0)) } });
             LoadTags();
         }
 
