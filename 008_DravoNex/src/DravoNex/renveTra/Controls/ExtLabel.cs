@@ -78,6 +78,11 @@ namespace DravoNex.renveTra.Controls
                 if (height > 0 && height != Height)
                     Height = height;
             }
+            else if (!fixedSize && !AutoSize && !string.IsNullOrEmpty(Text) && Height < PreferredHeight)
+            {
+                // lower than one line of its text, Label draws none of it
+                Height = PreferredHeight;
+            }
             Invalidate();
         }
 
