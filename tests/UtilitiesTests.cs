@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DravoNex.Tests
 {
-    /// <summary>Issue 4: ProcessUtil's message passing and MessageChannel, to a window of this process (Mono).</summary>
+    /// <summary>ProcessUtil's message passing and MessageChannel, to a window of this process (Mono).</summary>
     public class UtilitiesTests
     {
         /// <summary>A window that takes WM_COPYDATA as the programs' windows do: a channel's replies go to the
