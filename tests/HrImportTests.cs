@@ -159,6 +159,32 @@ namespace DravoNex.Tests
             Assert.All(resumes, r => Assert.Empty(flags.GetResumeFlagsByResumeId(r.ResumeId)));
         }
 
+        [Fact]
+        public void TalentPool_Export_TakesTheTickedResume()
+        {
+            string name = Unique("导");
+            Resume[] resumes = { Talent(name + "甲"), Talent(name + "乙") };
+            using (var form = new Form())
+            using (var closeDialogs = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                var talent = new TalentControl { Dock = DockStyle.Fill };
+                form.Controls.Add(talent);
+                form.Show();
+                Func<object, string, object> field = (o, n) => o.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+                ((Control)field(talent, "tbxKeyword")).Text = name;
+                ((Button)field(talent, "extButtonEx1")).PerformClick();
+                var grid = (DataGridView)field(talent, "dataGridViewType1");
+                resumes = grid.Rows.Cast<DataGridViewRow>().Select(r => (Resume)r.DataBoundItem).ToArray();
+                grid.Rows[1].Cells[((DataGridViewColumn)field(talent, "dgvchkColumn1")).Index].Value = true;
+                closeDialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                closeDialogs.Start();
+                ((Button)field(talent, "extButtonEx4")).PerformClick();
+            }
+            Func<Resume, bool> viewed = r => File.Exists(AppDomain.CurrentDomain.BaseDirectory + "CommonTemplate\\Resume\\" + r.BoleCode + ".html");
+            Assert.True(viewed(resumes[1]));
+            Assert.False(viewed(resumes[0]));
+        }
+
         // job 10
         [Fact]
         public void ViewResume_WritesThePageWithTheResumesName()

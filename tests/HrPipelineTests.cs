@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.Controls;
@@ -171,15 +172,19 @@ namespace DravoNex.Tests
 
         // jobs 21 and 23
         [Fact]
-        public void RejectionMail_TheBuiltInTemplatesKeywordsAreFilledIn()
+        public void RejectionMail_TheBuiltInTemplatesKeywordsAreFilledIn_EachMailForItsOwnCandidate()
         {
-            Candidate candidate = Invite(Unique("淘"));
-            using (var form = new Eliminate(new List<Candidate> { candidate }))
+            Candidate first = Invite(Unique("淘")), second = Invite(Unique("汰"));
+            using (var form = new Eliminate(new List<Candidate> { first, second }))
             {
                 string body = ((ExtHtmlEditor)Find(form, c => c.Name == "txtNotiContent")).BodyHtml;
-                Assert.Contains(candidate.Resume.Name, body);
-                Assert.Contains(candidate.InterviewJobPosition.Name, body);
+                Assert.Contains(first.Resume.Name, body);
                 Assert.DoesNotContain("<img", body);
+                MethodInfo create = typeof(Eliminate).GetMethod("CreateSendMailInfo", BindingFlags.NonPublic | BindingFlags.Instance);
+                string mail = ((SendMailInfo)create.Invoke(form, new object[] { second })).Content;
+                Assert.Contains(second.Resume.Name, mail);
+                Assert.Contains(second.InterviewJobPosition.Name, mail);
+                Assert.DoesNotContain(first.Resume.Name, mail);
             }
         }
 

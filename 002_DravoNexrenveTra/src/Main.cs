@@ -146,19 +146,28 @@ namespace DravoNex.renveTra
         /// </summary>
         private void ShowSkinMenu()
         {
-            ContextMenuStrip menu = new ContextMenuStrip(this.components);
-            foreach (SkinMapping skin in SkinManager.Instance.Skins)
+            if (skinMenu == null)
             {
-                ToolStripMenuItem menuItem = new ToolStripMenuItem(skin.Title) { Tag = skin.Name, Checked = skin == SkinManager.Instance.CurrentSKinMapping };
-                menuItem.Click += (sender, e) =>
+                skinMenu = new ContextMenuStrip(this.components);
+                foreach (SkinMapping skin in SkinManager.Instance.Skins)
                 {
-                    SkinManager.Instance.LoadSkin((string)((ToolStripItem)sender).Tag, UserManager.CurrentUser);
-                    this.Invalidate(true);
-                };
-                menu.Items.Add(menuItem);
+                    ToolStripMenuItem menuItem = new ToolStripMenuItem(skin.Title) { Tag = skin };
+                    menuItem.Click += (sender, e) =>
+                    {
+                        SkinManager.Instance.LoadSkin(((SkinMapping)((ToolStripItem)sender).Tag).Name, UserManager.CurrentUser);
+                        this.Refresh();
+                    };
+                    skinMenu.Items.Add(menuItem);
+                }
             }
-            menu.Show(Cursor.Position);
+            foreach (ToolStripMenuItem menuItem in skinMenu.Items)
+            {
+                menuItem.Checked = menuItem.Tag == SkinManager.Instance.CurrentSKinMapping;
+            }
+            skinMenu.Show(Cursor.Position);
         }
+
+        private ContextMenuStrip skinMenu;
 
         /// <summary>
         /// 菜单类按钮的界面放在主窗体的内容区

@@ -30,13 +30,13 @@ namespace DravoNex.renveTra.Entities
         /// </summary>
         Eliminate,
         /// <summary>
-        /// 淘汰单独回复信息邮件模板
+        /// 淘汰单独回复信息邮件模板 (模板设置中的婉拒信模板, 同 Retir)
         /// </summary>
-        淘汰单独回复信息邮件模板,
+        淘汰单独回复信息邮件模板 = Retir,
         /// <summary>
         /// 邀请中
         /// </summary>
-        Inviting,
+        Inviting = 7,
         /// <summary>
         /// 意向 (1-5: the sent-mail records' categories, valued as the RecordType, EnumSendEmailType, of
         /// the mails they list: invitation, interview notice, hire, rejection, to interviewers)

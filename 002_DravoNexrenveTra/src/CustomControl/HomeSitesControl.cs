@@ -281,9 +281,7 @@ namespace DravoNex.renveTra.CustomControl
 
         private void Txt_sitename_GotFocus(object sender, EventArgs e)
         {
-            // Only this second hint is cleared on focus. The first hint stays until the user
-            // overwrites it.
-            if (this.txt_sitename.Text == "输入要添加的网站关键词")
+            if (this.txt_sitename.Text == "输入要添加的网站关键词" || this.txt_sitename.Text == "请输入关键词")
             {
                 this.txt_sitename.Text = "";
             }

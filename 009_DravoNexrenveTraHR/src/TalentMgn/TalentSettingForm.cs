@@ -12,7 +12,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
 {
     /// <summary>
     /// 智能人才库的设置窗口。构造参数是打开时显示的设置页：
-    /// 0 邮箱设置，1 面试设置，2 公司信息，4 邮件模板，5 提醒设置
+    /// 0 邮箱设置，1 面试设置，4 邮件模板，5 提醒设置
     /// </summary>
     public class TalentSettingForm : Form
     {
@@ -35,7 +35,6 @@ namespace DravoNex.renveTra.HR.TalentMgn
             tabControl.Dock = DockStyle.Fill;
             AddPage(0, "邮箱设置", () => new EmailSettingListControl());
             AddPage(1, "面试设置", () => new InterviewSettingControl());
-            AddPage(2, "公司信息", () => new CompanyInfoManageControl());
             AddPage(4, "邮件模板", () => new EmailTemplateSettingControl(emailTemplateType));
             AddPage(5, "提醒设置", () => new ReminderSettingControl());
             tabControl.SelectedIndexChanged += (s, e) => CreatePageContent(tabControl.SelectedTab);

@@ -147,7 +147,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 						return;
 					// The text saved as the user's template has the placeholder images already
 					// replaced by real values.
-					m_RepositoryNoPass.SaveRefuseUserTemplate(NoPassContent(txtNotiContent.BodyHtml));
+					m_RepositoryNoPass.SaveRefuseUserTemplate(NoPassContent(txtNotiContent.BodyHtml, _eliminateCandidate[0]));
 				}
 				// Status changes go only to candidates whose receiver control is still on the
 				// panel, so anyone removed from the receiver list is left untouched.
@@ -384,9 +384,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 		/// <returns></returns>
 		private SendMailInfo CreateSendMailInfo(Candidate candidate) {
 			string mailSubject = this.txt_subject.Text.Trim();
-			// Placeholders are filled from the first candidate, so every mail carries the same
-			// name and position values.
-			string mailBody = this.NoPassContent(txtNotiContent.BodyHtml);
+			string mailBody = this.NoPassContent(txtNotiContent.BodyHtml, candidate);
 
 			CacheAttachManage manage = new CacheAttachManage();
 			// Attachments are converted again on every call, once for each candidate's mail.
@@ -889,7 +887,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 		private void LoadPageShow()
 		{
 			EmailTemplate templateObject = new EmailTemplate();
-			templateObject.EmailTemplateType = ((int)EmailTemplateType.Retir).ToString();
+			templateObject.EmailTemplateType = ((int)EmailTemplateType.淘汰单独回复信息邮件模板).ToString();
 			// At load time the template is written through DocumentText. Templates chosen later go
 			// through BodyHtml instead.
 			if (m_emailTemplateRepository.HasDefaultTemplate(templateObject))
@@ -992,20 +990,28 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 		/// </summary>
 		/// <param name="content"></param>
 		/// <returns></returns>
-		private string NoPassContent(string content) {
+		private string NoPassContent(string content, Candidate candidate) {
 			string htmlContent = string.Empty;
 			string replaceString = content;
 			//处理姓名关键词
-			htmlContent = _eliminateCandidate[0].Resume.Name;
+			htmlContent = candidate.Resume.Name;
 			// The first replacement reads from content and each later one reads from
 			// replaceString, so all three replacements build on each other.
 			replaceString = GetReplaceImgKeyWordRegex("姓名").Replace(content, htmlContent);
+			replaceString = GetKeyWordValueRegex("姓名").Replace(replaceString, htmlContent);
 			//处理时间关键词
 			htmlContent = DateTime.Now.ToString("d");
 			replaceString = GetReplaceImgKeyWordRegex("时间").Replace(replaceString, htmlContent);
-			htmlContent = _eliminateCandidate[0].InterviewJobPosition.Name;
+			htmlContent = candidate.InterviewJobPosition.Name;
 			replaceString = GetReplaceImgKeyWordRegex("职位名称").Replace(replaceString, htmlContent);
+			replaceString = GetKeyWordValueRegex("职位名称").Replace(replaceString, htmlContent);
 			return replaceString;
+		}
+		/// <summary>
+		/// 模板显示时关键词已换成首位候选人的值(ReplaceKeyWord 的 span)，发送时换成收件人的值
+		/// </summary>
+		private static Regex GetKeyWordValueRegex(string keyWord) {
+			return new Regex("<span[^>]*?" + EmailTemplateUtility.KEYWORD_KEY + "\\s*=\\s*\"?" + keyWord + "\"?[^>]*>.*?</span>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 		}
 		/// <summary>
 		/// 将模板中的关键词替换为显示用的html
@@ -1125,10 +1131,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 		private void InitTemplateChooseControl()
 		{
 			EmailTemplate templateObject = new EmailTemplate();
-			templateObject.EmailTemplateType = ((int)EmailTemplateType.Retir).ToString();
+			templateObject.EmailTemplateType = ((int)EmailTemplateType.淘汰单独回复信息邮件模板).ToString();
 			// The system template is added before the list is read, so it always appears among the
 			// choices.
-			EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.Retir);
+			EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.淘汰单独回复信息邮件模板);
 			this.emailTemplateChooseControl.EmailTemplateList = m_emailTemplateRepository.GetList(templateObject);
 			this.emailTemplateChooseControl.InitialData();
 		}
@@ -1143,7 +1149,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 			//隐藏模板选择器
 			HideChooseModel();
 			TalentSettingForm frm = new TalentSettingForm(4);
-			frm.emailTemplateType = EmailTemplateType.Retir;
+			frm.emailTemplateType = EmailTemplateType.淘汰单独回复信息邮件模板;
 			frm.ShowDialog();
 		}
 		#endregion

@@ -244,30 +244,26 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             return GetResumeList(message, caption, isSelected, showMessage);
         }
 
-        private List<Resume> GetselectedResumeCollection(string message, string caption, bool isSelected, bool showMessage)
+        /// <summary>
+        /// 勾选或选中的简历（批量与否都取选中的行）；没有时按需提示，返回 null
+        /// </summary>
+        private List<Resume> GetselectedResumeCollection(string message, string caption, bool isBatchProcess, bool showMessage)
         {
-            return GetResumeList(message, caption, isSelected, showMessage);
+            return GetResumeList(message, caption, true, showMessage);
         }
 
         /// <summary>
-        /// 表格中的简历：勾选列选中的行，或全部行
+        /// 表格中的简历：勾选的行（没有勾选时取高亮的行），或全部行
         /// </summary>
         private List<Resume> GetGridResumes(bool onlySelected)
         {
-            var resumes = new List<Resume>();
-            foreach (DataGridViewRow row in dgvBinding.Rows)
+            List<DataGridViewRow> rows = dgvBinding.Rows.Cast<DataGridViewRow>().Where(row => row.DataBoundItem is Resume).ToList();
+            if (onlySelected)
             {
-                Resume resume = row.DataBoundItem as Resume;
-                if (resume == null)
-                {
-                    continue;
-                }
-                if (!onlySelected || IsRowChecked(row) || row.Selected)
-                {
-                    resumes.Add(resume);
-                }
+                List<DataGridViewRow> ticked = rows.Where(IsRowChecked).ToList();
+                rows = ticked.Count > 0 ? ticked : rows.Where(row => row.Selected).ToList();
             }
-            return resumes;
+            return rows.Select(row => (Resume)row.DataBoundItem).ToList();
         }
 
         private void extChkAll_Click(object sender, EventArgs e)
@@ -317,6 +313,11 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         /// <summary>打开简历查看窗口（.4）</summary>
         private void OpenResumeList(IList<Resume> resumes, ResumeGridDataSource dataSource)
         {
+            foreach (Resume resume in resumes)
+            {
+                resume.ResumeEduExperienceList = _resumeRepository.GetResumeEduExperience(resume);
+                resume.ResumeWorkExperienceList = _resumeRepository.GetResumeWorkExperience(resume);
+            }
             HRUIHelper.ViewResume(resumes, dataSource);
         }
 
