@@ -155,7 +155,8 @@ namespace DravoNex.renveTra
                     menuItem.Click += (sender, e) =>
                     {
                         SkinManager.Instance.LoadSkin(((SkinMapping)((ToolStripItem)sender).Tag).Name, UserManager.CurrentUser);
-                        this.Refresh();
+                        InvalidateAll(this);
+                        this.Update();
                     };
                     skinMenu.Items.Add(menuItem);
                 }
@@ -168,6 +169,18 @@ namespace DravoNex.renveTra
         }
 
         private ContextMenuStrip skinMenu;
+
+        /// <summary>
+        /// 控件及其所有子控件重绘(Mono 的 Invalidate(true) 只及于直接子控件)
+        /// </summary>
+        private static void InvalidateAll(Control control)
+        {
+            control.Invalidate();
+            foreach (Control child in control.Controls)
+            {
+                InvalidateAll(child);
+            }
+        }
 
         /// <summary>
         /// 菜单类按钮的界面放在主窗体的内容区

@@ -371,9 +371,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             return string.IsNullOrEmpty(sortFullPathList) ? string.Empty : RefreshSortFullPath(sortFullPathList.TrimEnd('/'));
         }
 
+        /// <summary>查看双击的简历</summary>
         private void extDataGridViewTalentCandidate_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            EERANTphUhx();
+            Resume resume = e.RowIndex < 0 ? null : ((DataGridView)sender).Rows[e.RowIndex].DataBoundItem as Resume;
+            if (resume != null)
+            {
+                OpenResumeList(new List<Resume> { resume }, ResumeGridDataSource.Talent);
+            }
         }
         #endregion
 
