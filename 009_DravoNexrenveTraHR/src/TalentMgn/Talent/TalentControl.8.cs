@@ -268,7 +268,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
         private void extChkAll_Click(object sender, EventArgs e)
         {
-            bool check = GetGridResumes(true).Count < dgvBinding.Rows.Count;
+            bool check = dgvBinding.Rows.Cast<DataGridViewRow>().Count(IsRowChecked) < dgvBinding.Rows.Count;
             if (dgvchkColumn1 != null && dgvchkColumn1.DataGridView == dgvBinding)
             {
                 foreach (DataGridViewRow row in dgvBinding.Rows)
