@@ -788,6 +788,7 @@ namespace DravoNex.renveTra.Assistant
                         if (setting == null || setting.IsDisposed)
                         {
                             InitSettingForm();
+                            setting.SetDockInfo(this.Dock);
                             setting.Show(this);
                         }
                         else
