@@ -67,7 +67,7 @@ public partial class EmployForm : DialogBase
         void LoadIntervalTimes()
         {
             ExtCombobox_type.Items.Clear();
-            ExtCombobox_type.Items.Add(new ListItem<string> ("00:00", "当天短信"));
+            ExtCombobox_type.Items.Add(new ListItem<string> ("当天短信", "0"));
             ExtCombobox_type.Items.Add(new ListItem<string>("2天后短信", 2880.ToString()));
             ExtCombobox_type.Items.Add(new ListItem<string>("3天后短信", 4320.ToString()));
             ExtCombobox_type.Items.Add(new ListItem<string>("4天后短信", 5760.ToString()));

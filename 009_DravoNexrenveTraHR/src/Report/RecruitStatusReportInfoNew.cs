@@ -75,9 +75,9 @@ namespace DravoNex.renveTra.HR.Report
                             info.InterviewCount = info.InterviewCount + item.NumberStatus;
                             if (item.StatusId == 3)
                             {
-                                // Assigns rather than adds, so a later status-3 row for the same
-                                // position replaces the earlier count.
-                                info.EmployCount = item.NumberStatus;
+                                // Adds, so the live and the deleted status-3 rows of a position
+                                // both count, as they do in InterviewCount.
+                                info.EmployCount = info.EmployCount + item.NumberStatus;
                             }
                         }
                     }

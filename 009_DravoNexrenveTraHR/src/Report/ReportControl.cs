@@ -46,15 +46,15 @@ namespace DravoNex.renveTra.HR.Report
         /// <summary>
         /// 简历状态
         /// </summary>
-        private static RecruitStatusControlNew RecruitStatusControl;
+        private RecruitStatusControlNew RecruitStatusControl;
         /// <summary>
         /// 简历来源方式
         /// </summary>
-        private static RecruitSourceFromControl RecruitSourceFromControl;
+        private RecruitSourceFromControl RecruitSourceFromControl;
         /// <summary>
         /// 简历渠道
         /// </summary>
-        private static RecruitSourceChannelControl RecruitSourceChannelControl;
+        private RecruitSourceChannelControl RecruitSourceChannelControl;
 
         #endregion
 
@@ -65,19 +65,17 @@ namespace DravoNex.renveTra.HR.Report
         /// </summary>
         private void InitRecruitStatus()
         {
-            // The chart view is held in a static field, so every ReportControl shares one
-            // instance; a new one is built only when none exists yet or the last one was disposed
+            // Each ReportControl (the report page in the main window, the report window) has its
+            // own views; a new one is built only when none exists yet or the last one was disposed
             // along with its owning tab page.
             if (RecruitStatusControl == null || RecruitStatusControl.IsDisposed)
             {
                 RecruitStatusControl = new RecruitStatusControlNew();
-                // Only the status view is given a back-reference to this panel; that reference
-                // keeps pointing at the first owner while the shared view lives.
+                // Only the status view is given a back-reference to this panel, where it opens
+                // its report tabs.
                 RecruitStatusControl.ParentControl = this;
                 RecruitStatusControl.BackColor = Color.Transparent;
                 RecruitStatusControl.Dock = DockStyle.Fill;
-                // Adding a control to a new parent removes it from its old one, so only one
-                // ReportControl can show this chart at a time.
                 recruitStatusTabPage.Controls.Add(RecruitStatusControl);
             }
         }
@@ -117,7 +115,7 @@ namespace DravoNex.renveTra.HR.Report
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // Only the designer container is disposed here; the shared views go away with the tab
+            // Only the designer container is disposed here; the views go away with the tab
             // pages that contain them.
             if (disposing && (components != null))
             {

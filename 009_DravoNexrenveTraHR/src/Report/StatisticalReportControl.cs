@@ -35,12 +35,15 @@ namespace DravoNex.renveTra.HR.Report
             List<InterviewResultInfo> results = new List<InterviewResultInfo>();
             foreach (RecruitStatus status in reportInfo.RecuritStatusList ?? new List<RecruitStatus>())
             {
-                decimal rate = reportInfo.GetStatusRate(status.StatusId);
+                // The live rows of the status, as in the recruit status grid (GetStatusSumCount(0)
+                // sums the deleted rows, not the 待录入 ones).
+                int count = reportInfo.RecruitStatusReportInfoNews.FindAll(x => x.StatusId == status.StatusId && !x.DeleteFlag).Sum(x => x.NumberStatus);
+                decimal rate = reportInfo.InterviewSumCount == 0 ? 0 : Math.Round((decimal)count / reportInfo.InterviewSumCount, reportInfo.Decimals);
                 results.Add(new InterviewResultInfo
                 {
                     Name = status.StatusName,
-                    Count = reportInfo.GetStatusSumCount(status.StatusId),
-                    StatusRate = rate < 0 ? 0 : rate
+                    Count = count,
+                    StatusRate = rate
                 });
             }
             return results;
