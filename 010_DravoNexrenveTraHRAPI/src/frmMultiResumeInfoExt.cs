@@ -586,13 +586,13 @@ namespace DravoNex.renveTra.HR.API
         /// <param name="e"></param>
         private void FrmMultiResumeInfo_Load(object sender, EventArgs e)
         {
+            //移动（先于绑定：它关掉自动生成列）
+            ExtDataGridViewHelper.AddDataGridViewExtend(this.dgvResume, ckResume, true);
             //设置数据源
             SetDataSource();
 
             //显示当前简历
             UpdateResumeDetail();
-            //移动
-            ExtDataGridViewHelper.AddDataGridViewExtend(this.dgvResume, ckResume, true);
 
             // Previous and Next are shown when the parent supplies navigation callbacks or the
             // form holds several resumes.

@@ -16,6 +16,7 @@ using System.Drawing.Drawing2D;
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.AdoDataAccess.Factory;
 using DravoNex.renveTra.Resources;
+using DravoNex.renveTra.SkinLoader;
 namespace DravoNex.renveTra.HR.Controls
 {
   public class UCTreeView : System.Windows.Forms.UserControl
@@ -1113,6 +1114,7 @@ namespace DravoNex.renveTra.HR.Controls
         {
           resumeSortRepository.AddResumeSort(resumeSort);
           node.Tag = resumeSort;
+          node.Name = I18nHelper.GetText("Including") + 0 + I18nHelper.GetText("Result");
 
           ResumeSortArgs resumeSortArgs = new ResumeSortArgs();
           resumeSortArgs.OperateType = ResumeSortOperate.Create;
@@ -1148,6 +1150,7 @@ namespace DravoNex.renveTra.HR.Controls
           // ParentSortId then holds the parent's FullPath rather than its id.
           resumeSort.ParentSortId = parentSort.FullPath;
           node.Tag = resumeSort;
+          node.Name = I18nHelper.GetText("Including") + 0 + I18nHelper.GetText("Result");
 
           ResumeSortArgs resumeSortArgs = new ResumeSortArgs();
           resumeSortArgs.OperateType = ResumeSortOperate.Create;

@@ -76,6 +76,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
                 if (import)
                 {
                     string message;
+                    model.Resume.SocureFilePath = bll.SaveToSourceFile(model.FileName);
                     bool ok = bll.Insert(model.Resume, out message);
                     model.Message = message;
                     model.StatusEnum = ok ? ImportStatusEnum.ImportSuccess : ImportStatusEnum.ImportFail;

@@ -580,7 +580,7 @@ System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.SelectedResumeSort.FullPath.Trim() == e.AfterRenamedResumeSort.FullPath &&
                 this.SelectedResumeSort.ResumeSortId == e.AfterRenamedResumeSort.ResumeSortId)
             {
-                this.CatalogueTextBox.Text = e.AfterRenamedResumeSort.SortName;
+                SetComboboxSortText(e.AfterRenamedResumeSort);
 
             }
         }

@@ -106,6 +106,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             dataGridViewType1.AllowUserToAddRows = false;
             dataGridViewType1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dataGridViewType1.CellMouseDoubleClick += extDataGridViewTalentCandidate_CellMouseDoubleClick;
+            dataGridViewType1.KeyDown += extDataGridViewTalentCandidate_KeyDown;
             dataGridViewType1.CellValueChanged += (s, e) => UpdateSelectedLabe();
             dataGridViewType1.SelectionChanged += (s, e) => UpdateSelectedLabe();
             dgvchkColumn1.Name = "dgvchkColumn1";

@@ -617,7 +617,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 // changes what is read here. An empty name, or one containing the marker text, is
                 // replaced by the e-mail address.
                 string email = dvAll.Rows[e.RowIndex].Cells[2].Value.ToString();
-                e.Value = string.Format("(email:{0})", string.IsNullOrEmpty(e.Value.ToString()) || e.Value.ToString().Contains("匿名") ? email : e.Value.ToString());
+                e.Value = string.IsNullOrEmpty(e.Value.ToString()) || e.Value.ToString().Contains("匿名") ? string.Format("(email:{0})", email) : e.Value.ToString();
             }
         }
         #endregion
