@@ -417,8 +417,8 @@ namespace DravoNex.renveTra.HR.TalentMgn
                 #endregion
 
                 // The splash form receives either the single message or the list, never both. This
-                // record type uses the single message, and every other type uses the list.
-                if (sendEmailType == EnumSendEmailType.滁州二院邮件)
+                // record type and the interviewer mail use the single message, and every other type uses the list.
+                if (sendEmailType == EnumSendEmailType.滁州二院邮件 || sendEmailType == EnumSendEmailType.SendInterviewer)
                 {
                     mailMessages = null;
                 }

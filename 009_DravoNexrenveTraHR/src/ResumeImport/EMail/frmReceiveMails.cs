@@ -501,9 +501,9 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
                 int receiveDays = bll.GetIncludeDaysAndKeyWords(UserManager.CurrentUser, out keyWords);
                 if (keyWords != null)
                 {
-                    // Keywords are split on single spaces. Two spaces in a row produce an empty
-                    // entry in the list.
-                    receiveCondition.FilterWords = keyWords.Split(' ').ToList();
+                    // Keywords are split on commas, as the settings form asks. Two commas in a row
+                    // produce an empty entry in the list.
+                    receiveCondition.FilterWords = keyWords.Split(',').ToList();
                 }
                 //现有邮件ID
                 receiveCondition.ReceivedUids = LoadMailIds(currentEmailSetting.EmailAddress);

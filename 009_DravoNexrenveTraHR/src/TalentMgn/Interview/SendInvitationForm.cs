@@ -94,13 +94,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             GetDefaultEmailSetting();
             InitializeReceiver();
             InitailzeAddressee();
+            //绑定系统消息
+            this.companySetting = companySettingBLL.Get(UserManager.CurrentUser);
             WinLeave();
             // The drop-down arrow image is set in code because the designer leaves
             // pbChooseEmailSetting without one.
             pbChooseEmailSetting.Image = DravoNex.renveTra.Resources.ResV2.人才库_本地人才库_简历对比左侧展开图标_7x4;
             BindCandaidate();
-            //绑定系统消息
-            this.companySetting = companySettingBLL.Get(UserManager.CurrentUser);
             //加载默认模板
             LoadThePageTemplate();
             InitailzeAttach();
