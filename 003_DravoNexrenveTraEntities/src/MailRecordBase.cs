@@ -39,5 +39,17 @@ namespace DravoNex.renveTra.Entities
         /// 面试官
         /// </summary>
         public Interviewer Interviewer { get; set; }
+        /// <summary>
+        /// 发送账号 (记录窗口的列)
+        /// </summary>
+        public string SendAccount { get { return RecordFrom; } }
+        /// <summary>
+        /// 发送时间 (记录窗口的列)
+        /// </summary>
+        public string SendTimeString { get { return RecordTime.HasValue ? RecordTime.Value.ToString("yyyy-MM-dd HH:mm") : string.Empty; } }
+        /// <summary>
+        /// 失败原因 (记录窗口的列): 备注
+        /// </summary>
+        public string Fail_Reason { get { return Remark; } }
     }
 }

@@ -136,7 +136,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                         new SQLiteParameter("@RecordId", DbType.Guid) { Value = Guid.NewGuid() },
                         new SQLiteParameter("@ResumeId", DbType.Guid) { Value = resume.Key },
                         new SQLiteParameter("@InterviewerId", DbType.Guid) { Value = interviewer == null ? (object)DBNull.Value : interviewer.InterviewerId },
-                        new SQLiteParameter("@RecordType", DbType.Int32) { Value = DBNull.Value },
+                        new SQLiteParameter("@RecordType", DbType.Int32) { Value = (int)EmailRecordType.Send },
                         new SQLiteParameter("@RecordContent", DbType.String) { Value = emailContent },
                         new SQLiteParameter("@RecordFrom", DbType.String) { Value = setting == null ? null : setting.SendEmailAddress },
                         new SQLiteParameter("@RecordTo", DbType.String) { Value = interviewer == null ? resume.Value : interviewer.Email },

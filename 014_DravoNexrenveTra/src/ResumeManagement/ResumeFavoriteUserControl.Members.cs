@@ -589,6 +589,9 @@ namespace DravoNex.renveTra.ResumeManagement
             string key = keyBox.Text.Trim();
             if (!string.IsNullOrEmpty(key))
                 conditions.Add("Keyword_Like", key);
+            var tag = (this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu ? this.cmbTagFlag : this.cmbTagFlagOther).Tag as TagFalgs;
+            if (tag != null)
+                conditions.Add("flag.TagFalgId_Equal", tag.TagFalgId);
             return conditions;
         }
 
