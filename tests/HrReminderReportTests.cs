@@ -160,6 +160,16 @@ namespace DravoNex.Tests
             Assert.Equal(1, report.Single(r => r.PositionId == job.ID && r.StatusId == 3).NumberStatus);
         }
 
+        [Fact]
+        public void StatusReport_APositionsHiresAddUpOverItsLiveAndDeletedRows()
+        {
+            Guid position = Guid.NewGuid();
+            var report = new RecruitStatusReportInfoNew { RecruitStatusReportInfoNews = new List<PositionRecruitStatusInfo> {
+                new PositionRecruitStatusInfo { PositionId = position, StatusId = 3, NumberStatus = 2 },
+                new PositionRecruitStatusInfo { PositionId = position, StatusId = 3, NumberStatus = 1, DeleteFlag = true } } };
+            Assert.Equal(3, report.RecruitStatusReportInfos.Single().EmployCount);
+        }
+
         // job 27
         [Fact]
         public void LocalPosition_SavesFromTheEditor()
