@@ -285,6 +285,7 @@ namespace DravoNex.renveTra.ResumeManagement
             this.cmbPositionName.Text = string.Empty;
             this.extCombobox1.SelectedIndex = 0;
             this.cmbTagFlag.Tag = null;
+            this.cmbTagFlag.SelectedIndex = -1;
             this.btnSearch_Click(sender, e);
         }
 
@@ -294,6 +295,7 @@ namespace DravoNex.renveTra.ResumeManagement
             this.cmbJobPositionName.Text = string.Empty;
             this.extCombobox2.SelectedIndex = 0;
             this.cmbTagFlagOther.Tag = null;
+            this.cmbTagFlagOther.SelectedIndex = -1;
             this.btnSearch_Click(sender, e);
         }
 

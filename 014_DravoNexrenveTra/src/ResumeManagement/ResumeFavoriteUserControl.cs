@@ -232,6 +232,10 @@ namespace DravoNex.renveTra.ResumeManagement
             ResumeDataGridViewUILogic<TempResume> resumeFavoriteDataGridViewUILogicOther = new ResumeDataGridViewUILogic<TempResume>(this.dgvFavoritesOther);
 
             resumeFavoriteDataGridViewUILogicOther.InitTagFlagColumn(this.columnTagFlagOther);
+            // The tag column is painted by the UI logic, which draws only on the simple layout.
+            this.dgvFavoritesOther.DataGridViewType = ExtDataGridViewType.Simple;
+            this.dgvFavoritesOther.IsAllowedPaintContentByUser = true;
+            this.dgvFavoritesOther.RealCellContentPainting += (s, column, row, e) => resumeFavoriteDataGridViewUILogicOther.PaintTagFalgSimpleCellContent(null, column, row, e);
             this.dgvFavoritesOther.CellPainting += delegate (object sender, DataGridViewCellPaintingEventArgs e)
              {
                  // The default painting of TagFalgs values is suppressed. When the value has no
