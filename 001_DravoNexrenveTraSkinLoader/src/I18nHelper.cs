@@ -12,7 +12,7 @@ namespace DravoNex.renveTra.SkinLoader
         private static readonly Dictionary<string, string> texts = new Dictionary<string, string>
         {
             { "ALL", "全部" },
-            { "ALLResumeSort:", "全部分类：" },
+            { "ALLResumeSort:", "分类：" },
             { "Including", "共" },
             { "Result", "份" },
             { "UnKnown", "未知" },

@@ -139,6 +139,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             if (deletedSort != null && selectedResumeSort != null && selectedResumeSort.ResumeSortId == deletedSort.ResumeSortId)
             {
                 SelectedResumeSort = null;
+                btnSearch_Click(null, null);
             }
         }
 
