@@ -99,6 +99,16 @@ namespace DravoNex.Tests
         }
 
         [Fact]
+        public void EliminatedList_AllHoldsAnOldCandidate_YesterdayNot()
+        {
+            Candidate old = Invite(Unique("旧"));
+            Candidates.ChangeCandidateStatus(new List<RecruitmentSelectedCandidate> { new RecruitmentSelectedCandidate { Id = old.CandidateID, EliminateTime = DateTime.Now } }, 4);
+            SQLLiteHelper.ExecuteSql("UPDATE TBL_Candidate SET CreateTime=@t WHERE CandidateID=@id", new SQLiteParameter("@t", DbType.DateTime) { Value = DateTime.Now.AddDays(-10) }, new SQLiteParameter("@id", DbType.Guid) { Value = old.CandidateID });
+            Assert.Contains(Candidates.GetCandidateInterviewStatus(4, old.Resume.Name, 1), c => c.CandidateID == old.CandidateID);
+            Assert.Empty(Candidates.GetCandidateInterviewStatus(4, old.Resume.Name, 2));
+        }
+
+        [Fact]
         public void Pipeline_OnlyAnEndedCandidacyIsAResumesHistory()
         {
             Candidate candidate = Invite(Unique("史"));

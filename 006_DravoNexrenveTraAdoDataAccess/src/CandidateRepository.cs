@@ -133,7 +133,8 @@ namespace DravoNex.renveTra.AdoDataAccess
         }
 
         /// <summary>
-        /// 按状态查询候选人：searchKey 匹配姓名、编号或职位；timeRange 大于 0 时只取最近 timeRange 天内建立的
+        /// 按状态查询候选人。第三个参数是各列表下拉框的值：邀请(1)、面试(2)列表是搜索的字段，录用(3)列表是筛选
+        /// (4 全部，51 已入职)，淘汰(4)列表是时段(1 全部，2 昨天起，3 本周，4 本月)，自定义状态是时段(0 全部，1 今天，2 本周，3 本月)
         /// </summary>
         public IList<Candidate> GetCandidateInterviewStatus(int interViewStates, string searchKey, int timeRange)
         {
@@ -143,13 +144,31 @@ namespace DravoNex.renveTra.AdoDataAccess
             parameters.Add(new SQLiteParameter("@Status", DbType.Int32) { Value = interViewStates });
             if (!string.IsNullOrWhiteSpace(searchKey))
             {
-                sql.Append(" AND (r.Name LIKE @Key OR r.BoleCode LIKE @Key OR j.Name LIKE @Key)");
+                string[] fields = interViewStates == 1 ? new[] { "r.Name", "r.WorkExperience", "r.EduExperience", "r.Residency" }
+                    : interViewStates == 2 ? new[] { "r.Name", "r.MobilePhone", "r.Email", "j.Name" } : null;
+                sql.Append(fields != null && timeRange >= 0 && timeRange < fields.Length ? " AND " + fields[timeRange] + " LIKE @Key" : " AND (r.Name LIKE @Key OR r.BoleCode LIKE @Key OR j.Name LIKE @Key)");
                 parameters.Add(new SQLiteParameter("@Key", DbType.String) { Value = "%" + searchKey.Trim() + "%" });
             }
-            if (timeRange > 0)
+            DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+            DateTime monthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            DateTime? from = null;
+            if (interViewStates == 4)
+            {
+                from = timeRange == 2 ? DateTime.Today.AddDays(-1) : timeRange == 3 ? monday : timeRange == 4 ? monthStart : (DateTime?)null;
+            }
+            else if (interViewStates > 4)
+            {
+                from = timeRange == 1 ? DateTime.Today : timeRange == 2 ? monday : timeRange == 3 ? monthStart : (DateTime?)null;
+            }
+            else if (interViewStates == 3 && timeRange == 51)
+            {
+                sql.Append(" AND c.EmploymentTime<=@Now");
+                parameters.Add(new SQLiteParameter("@Now", DbType.DateTime) { Value = DateTime.Now });
+            }
+            if (from.HasValue)
             {
                 sql.Append(" AND c.CreateTime>=@FromTime");
-                parameters.Add(new SQLiteParameter("@FromTime", DbType.DateTime) { Value = DateTime.Today.AddDays(-timeRange) });
+                parameters.Add(new SQLiteParameter("@FromTime", DbType.DateTime) { Value = from.Value });
             }
             sql.Append(" ORDER BY c.CreateTime DESC");
             return ReadCandidates(sql.ToString(), parameters.ToArray());

@@ -269,7 +269,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             extbtSave.Text = "确定";
             extbtSave.UnEnabledForeColor = Color.FromArgb(194, 194, 194);
             extbtSave.UseVisualStyleBackColor = true;
-            extbtSave.Click += extExit_Click;
+            extbtSave.Click += extbtSave_Click;
             extExit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             extExit.CustomButtomImageContainer = null;
             extExit.ForeColor = Color.FromArgb(29, 111, 168);
@@ -290,7 +290,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             extExit.Text = "取消";
             extExit.UnEnabledForeColor = Color.FromArgb(194, 194, 194);
             extExit.UseVisualStyleBackColor = true;
-            extExit.Click += extbtSave_Click;
+            extExit.Click += extExit_Click;
             elblStopTime.FixedSize = false;
             elblStopTime.Font = new Font("Microsoft YaHei", 9F, FontStyle.Bold);
             elblStopTime.IsPaintingByControl = false;
