@@ -427,6 +427,9 @@ namespace DravoNex.renveTra
             label.AutoSize = false;
             label.Location = new Point(28, 3);
             label.Size = new Size(222, 24);
+            // A long caption widens the tile, so the count drawn after it is not cut off.
+            tile.Width = Math.Max(tile.Width, label.Left + TextRenderer.MeasureText(item.info + "(0000)", label.Font).Width);
+            label.Width = tile.Width - label.Left;
             label.MouseDown += (sender, e) => item.NeedOperatorMainControl = this.lastContainer;
             label.Click += (sender, e) => StatisticsTileClicked(item, sender, e);
 

@@ -225,6 +225,8 @@ namespace DravoNex.renveTra.Register
             this.Controls.Add(this.btnNext);
             this.Controls.Add(this.txtAgreement);
             this.BackColor = Color.Transparent;
+            // Its own text colour, as the other steps set theirs: the form's caption-text colour is white under Mono.
+            this.ForeColor = Color.FromArgb(102, 102, 102);
             this.Name = "UserInfoControl";
             this.Size = new Size(536, 578);
             this.ResumeLayout(false);

@@ -196,7 +196,7 @@ namespace DravoNex.renveTra.HR.Reminder
             this.ContentPanel.Controls.Add(this.delayTime);
             this.ContentPanel.Controls.Add(this.btnDelay);
             this.ContentPanel.Controls.Add(this.btnClose);
-            this.ClientSize = new Size(434, 250);
+            this.ClientSize = new Size(434, 262);
             this.Name = "MemoForm";
             this.Text = "备忘提醒";
             this.ResumeLayout(false);
