@@ -1113,9 +1113,9 @@ namespace DravoNex.renveTra.HR.Report
             switch (i)
             {
                 case 0:
-                    return ControlHelper.ReportRecruitSource.RecruitProcessReport.TextRecruitNetwork;
-                case 1:
                     return ControlHelper.ReportRecruitSource.RecruitProcessReport.TextUser;
+                case 1:
+                    return ControlHelper.ReportRecruitSource.RecruitProcessReport.TextRecruitNetwork;
                 case 2:
                     return ControlHelper.ReportRecruitSource.RecruitProcessReport.TextThird;
                 case 3:
