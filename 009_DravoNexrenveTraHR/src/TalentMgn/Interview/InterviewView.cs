@@ -57,6 +57,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             pnlBasic.Height = 150;
 
             titleComment.Dock = DockStyle.Top;
+            titleComment.Height = 28;
             titleComment.Title = "面试评价";
             titleComment.LinkContent = "添加评价";
             titleComment.LinkPost = (s, e) => AddOrUpdateInterviewOverall();
