@@ -57,6 +57,22 @@ namespace DravoNex.Tests
             return Container.Default.Resolve<IResumeRepository>().GetResumeById(resume.ResumeId);
         }
 
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>The talent pool shown in <paramref name="form"/>, searched for <paramref name="keyword"/>.</summary>
+        static TalentControl SearchTalentPool(Form form, string keyword)
+        {
+            var talent = new TalentControl { Dock = DockStyle.Fill };
+            form.Controls.Add(talent);
+            form.Show();
+            ((Control)Field(talent, "tbxKeyword")).Text = keyword;
+            ((Button)Field(talent, "extButtonEx1")).PerformClick();
+            return talent;
+        }
+
         // job 9
         [Fact]
         public void TalentPool_KeywordSearchAndASortChosenInTheTree_FindTheResume()
@@ -144,15 +160,10 @@ namespace DravoNex.Tests
             foreach (Resume r in resumes) flags.Add(r.ResumeId, tagId);
             using (var form = new Form())
             {
-                var talent = new TalentControl { Dock = DockStyle.Fill };
-                form.Controls.Add(talent);
-                form.Show();
-                Func<object, string, object> field = (o, n) => o.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-                ((Control)field(talent, "tbxKeyword")).Text = name;
-                ((Button)field(talent, "extButtonEx1")).PerformClick();
-                ((DataGridView)field(talent, "dataGridViewType1")).SelectAll();
-                ((Button)field(talent, "AddToTagTool")).PerformClick();
-                object logic = field(talent, "tagFalgSettingLogic");
+                TalentControl talent = SearchTalentPool(form, name);
+                ((DataGridView)Field(talent, "dataGridViewType1")).SelectAll();
+                ((Button)Field(talent, "AddToTagTool")).PerformClick();
+                object logic = Field(talent, "tagFalgSettingLogic");
                 var menu = (ToolStrip)logic.GetType().GetProperty("TagFalgMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(logic);
                 menu.Items.Cast<ToolStripItem>().Single(i => i.Text == TagFalgSettingLogic<Resume>.ClearTagText).PerformClick();
             }
@@ -167,18 +178,13 @@ namespace DravoNex.Tests
             using (var form = new Form())
             using (var closeDialogs = new System.Windows.Forms.Timer { Interval = 300 })
             {
-                var talent = new TalentControl { Dock = DockStyle.Fill };
-                form.Controls.Add(talent);
-                form.Show();
-                Func<object, string, object> field = (o, n) => o.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-                ((Control)field(talent, "tbxKeyword")).Text = name;
-                ((Button)field(talent, "extButtonEx1")).PerformClick();
-                var grid = (DataGridView)field(talent, "dataGridViewType1");
+                TalentControl talent = SearchTalentPool(form, name);
+                var grid = (DataGridView)Field(talent, "dataGridViewType1");
                 resumes = grid.Rows.Cast<DataGridViewRow>().Select(r => (Resume)r.DataBoundItem).ToArray();
-                grid.Rows[1].Cells[((DataGridViewColumn)field(talent, "dgvchkColumn1")).Index].Value = true;
+                grid.Rows[1].Cells[((DataGridViewColumn)Field(talent, "dgvchkColumn1")).Index].Value = true;
                 closeDialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
                 closeDialogs.Start();
-                ((Button)field(talent, "extButtonEx4")).PerformClick();
+                ((Button)Field(talent, "extButtonEx4")).PerformClick();
             }
             Func<Resume, bool> viewed = r => File.Exists(AppDomain.CurrentDomain.BaseDirectory + "CommonTemplate\\Resume\\" + r.BoleCode + ".html");
             Assert.True(viewed(resumes[1]));
