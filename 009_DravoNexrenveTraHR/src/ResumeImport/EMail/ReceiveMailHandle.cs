@@ -95,7 +95,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
         }
 
         /// <summary>
-        /// 邮件是否被过滤词命中（标题或正文含任一过滤词）
+        /// 邮件是否被过滤（设了包含关键字，标题和正文却不含任一关键字）
         /// </summary>
         public bool IsSkip(IList<string> filterWords)
         {
@@ -103,7 +103,8 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
             if (filterWords != null && resumeMail != null)
             {
                 string text = resumeMail.Subject + " " + resumeMail.MailText;
-                matched = filterWords.Any(word => !string.IsNullOrEmpty(word) && text.Contains(word));
+                var words = filterWords.Where(word => !string.IsNullOrEmpty(word)).ToList();
+                matched = words.Count > 0 && !words.Any(word => text.Contains(word));
             }
             if (resumeMail != null)
             {
