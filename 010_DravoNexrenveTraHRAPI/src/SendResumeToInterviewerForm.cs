@@ -16,7 +16,8 @@ namespace DravoNex.renveTra.HR.API
     /// <summary>
     /// Sends the chosen resumes by mail to interviewers: the user ticks interviewers and a sending
     /// account; the mail (one table row of the main fields per resume) goes out through
-    /// SendEmailSplashForm as an interviewer mail. OK when it was sent to at least one interviewer.
+    /// SendEmailSplashForm as an interviewer mail. OK when it was sent to at least one interviewer;
+    /// each sent resume then holds a record of it.
     /// </summary>
     public class SendResumeToInterviewerForm : DialogBase
     {
@@ -132,10 +133,22 @@ namespace DravoNex.renveTra.HR.API
                 splash.ShowDialog(this);
                 if (splash.SendInterviewerSuccessAddrList.Count > 0)
                 {
+                    SaveRecords(message.Content, splash.SendInterviewerSuccessAddrList);
                     DialogResult = DialogResult.OK;
                     Close();
                 }
             }
+        }
+
+        /// <summary>Each sent resume gets a record of the mail for each interviewer it reached.</summary>
+        private void SaveRecords(string content, IList<MailResult> sent)
+        {
+            var interviewers = lstInterviewers.CheckedItems.Cast<InterviewerItem>().Select(i => i.Interviewer)
+                .Where(i => sent.Any(r => string.Equals(r.MailAddress, i.Email, StringComparison.OrdinalIgnoreCase))).ToList();
+            var setting = new SendMailSetting { SendEmailAddress = senders[cboSender.SelectedIndex].EmailAddress };
+            var repository = DravoNex.renveTra.Utilities.Container.Default.Resolve<IInterviewerRepository>();
+            repository.SaveTempEmailRecord(setting, resumes.OfType<TempResume>().ToList(), interviewers, content);
+            repository.SaveEmailRecord(setting, resumes.OfType<Resume>().ToList(), interviewers, content);
         }
 
         private class InterviewerItem
