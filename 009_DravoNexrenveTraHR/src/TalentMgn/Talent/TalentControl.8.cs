@@ -269,6 +269,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         private void extChkAll_Click(object sender, EventArgs e)
         {
             bool check = dgvBinding.Rows.Cast<DataGridViewRow>().Count(IsRowChecked) < dgvBinding.Rows.Count;
+            extChkAll.Checked = check;
             if (dgvchkColumn1 != null && dgvchkColumn1.DataGridView == dgvBinding)
             {
                 foreach (DataGridViewRow row in dgvBinding.Rows)

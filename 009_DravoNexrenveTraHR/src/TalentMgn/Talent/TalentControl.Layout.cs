@@ -135,6 +135,17 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 dataGridViewEditDate, dataGridViewResumeState, dgvtxtReal, dgvimgCol_TagFlag, Age, YrsofExperience });
             Age.Visible = false;
             YrsofExperience.Visible = false;
+            // 全选框放在勾选列的表头上，表格横向滚动后隐藏
+            dgvchkColumn1.HeaderText = string.Empty;
+            dataGridViewType1.Controls.Add(extChkAll);
+            EventHandler placeChkAll = (s, e) =>
+            {
+                Rectangle header = dataGridViewType1.GetCellDisplayRectangle(dgvchkColumn1.Index, -1, false);
+                extChkAll.Location = new Point(header.X + (header.Width - extChkAll.Width) / 2, header.Y + (header.Height - extChkAll.Height) / 2);
+            };
+            dataGridViewType1.SizeChanged += placeChkAll;
+            dataGridViewType1.RowHeadersWidthChanged += placeChkAll;
+            dataGridViewType1.Scroll += (s, e) => extChkAll.Visible = dataGridViewType1.HorizontalScrollingOffset == 0;
 
             // 上方：关键字、时间、分类、查询、刷新
             QueryPanel.Dock = DockStyle.Top;
