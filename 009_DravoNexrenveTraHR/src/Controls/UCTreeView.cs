@@ -1146,9 +1146,6 @@ namespace DravoNex.renveTra.HR.Controls
         try
         {
           resumeSortRepository.AddResumeSort(resumeSort);
-          // This assignment runs only after AddResumeSort has stored the record. In memory,
-          // ParentSortId then holds the parent's FullPath rather than its id.
-          resumeSort.ParentSortId = parentSort.FullPath;
           node.Tag = resumeSort;
           node.Name = I18nHelper.GetText("Including") + 0 + I18nHelper.GetText("Result");
 
