@@ -11,6 +11,7 @@ using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.API.Email;
 using DravoNex.renveTra.HR.API.Email.POP3;
 using DravoNex.renveTra.HR.API.Email.SMTP;
+using DravoNex.renveTra.HR.Controls;
 using DravoNex.renveTra.HR.ResumeImport.EMail;
 using DravoNex.renveTra.HR.ResumeImport.LocalFile;
 using DravoNex.renveTra.HR.TalentMgn.Talent;
@@ -100,6 +101,32 @@ namespace DravoNex.Tests
             var condition = new Dictionary<string, object> { { "KeyWords", name }, { DravoNex.renveTra.Entities.Resumes.ResumeFiledValue.Sort, sort }, { "ResumeSort", sort }, { "SortId", id }, { "isAllChildrensSort", true } };
             var found = resumes.SearchByCoditions(condition, string.Empty, true, 20, 1, out total, out pages);
             Assert.Equal(id, found.Single(r => r.ResumeId == resume.ResumeId).ResumeSortId);
+        }
+
+        [Fact]
+        public void SortTree_ASortRenamedAfterItIsAdded_IsStillInTheTree()
+        {
+            string added = Unique("A").Substring(0, 9), renamed = Unique("R").Substring(0, 9);
+            using (var form = new Form())
+            {
+                var sortTree = new UCTreeView();
+                form.Controls.Add(sortTree);
+                form.Show();
+                var view = (TreeView)Field(sortTree, "treeView");
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(UCTreeView).GetMethod("toolStripMenuItemAddSort_Click", flags).Invoke(sortTree, new object[] { null, EventArgs.Empty });
+                TreeNode node = view.Nodes[0].Nodes.Cast<TreeNode>().Last();
+                foreach (string label in new[] { added, renamed })
+                {
+                    typeof(UCTreeView).GetMethod("treeView_AfterLabelEdit", flags).Invoke(sortTree, new object[] { view, new NodeLabelEditEventArgs(node, label) });
+                }
+            }
+            using (var tree = new TreeView())
+            {
+                tree.CreateControl();
+                new ResumeSortHelper().GetRootNodes(tree, true, true, true);
+                Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == renamed);
+            }
         }
 
         [Fact]
@@ -332,8 +359,9 @@ namespace DravoNex.Tests
                         handle.Initialize(account.MailAddress, mail);
                         if (handle.ResumeMail.Subject == subject)
                         {
-                            Assert.False(handle.IsSkip(new List<string> { "无关" }));
-                            Assert.True(handle.IsSkip(new List<string> { "", "Resume" }));
+                            // the receive keywords list a mail that holds one and hide one that holds none
+                            Assert.True(handle.IsSkip(new List<string> { "无关" }));
+                            Assert.False(handle.IsSkip(new List<string> { "", "Resume" }));
                             handle.SaveMail();
                             saved = handle.ResumeMail;
                         }
@@ -348,7 +376,7 @@ namespace DravoNex.Tests
             ResumeMailAttach attachment = saved.MailAttachs.Single();
             Assert.Equal("resume.txt", attachment.AttachName);
             Assert.Contains(subject, Sta(() => ReceiveMailHandle.ReadAttachmentText(attachment)).Text);
-            var stored = Container.Default.Resolve<IResumeMailRepository>().Gets("hrtest@localhost", null, UserManager.CurrentUser.UserId, null, null);
+            var stored = Container.Default.Resolve<IResumeMailRepository>().SearchByKeyWords(null, UserManager.CurrentUser.UserId, false);
             Assert.Contains(stored, m => m.Subject == subject);
         }
 
