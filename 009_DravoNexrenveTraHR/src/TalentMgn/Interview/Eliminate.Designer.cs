@@ -728,6 +728,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 			this.lbl_change.Size = new System.Drawing.Size(53, 12);
 			this.lbl_change.TabIndex = 2;
 			this.lbl_change.TabStop = true;
+			this.lbl_change.Text = "选择模板";
 			this.lbl_change.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.BtnChooseModelClick);
 			// 
 			// lbl_split1
