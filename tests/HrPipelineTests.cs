@@ -99,11 +99,13 @@ namespace DravoNex.Tests
         }
 
         [Fact]
-        public void EliminatedList_AllHoldsAnOldCandidate_YesterdayNot()
+        public void EliminatedList_PeriodsReadTheRejectionTime_AllHoldsAnOldOne()
         {
             Candidate old = Invite(Unique("旧"));
             Candidates.ChangeCandidateStatus(new List<RecruitmentSelectedCandidate> { new RecruitmentSelectedCandidate { Id = old.CandidateID, EliminateTime = DateTime.Now } }, 4);
             SQLLiteHelper.ExecuteSql("UPDATE TBL_Candidate SET CreateTime=@t WHERE CandidateID=@id", new SQLiteParameter("@t", DbType.DateTime) { Value = DateTime.Now.AddDays(-10) }, new SQLiteParameter("@id", DbType.Guid) { Value = old.CandidateID });
+            Assert.Contains(Candidates.GetCandidateInterviewStatus(4, old.Resume.Name, 2), c => c.CandidateID == old.CandidateID);
+            SQLLiteHelper.ExecuteSql("UPDATE TBL_Candidate SET EliminateTime=@t WHERE CandidateID=@id", new SQLiteParameter("@t", DbType.DateTime) { Value = DateTime.Now.AddDays(-10) }, new SQLiteParameter("@id", DbType.Guid) { Value = old.CandidateID });
             Assert.Contains(Candidates.GetCandidateInterviewStatus(4, old.Resume.Name, 1), c => c.CandidateID == old.CandidateID);
             Assert.Empty(Candidates.GetCandidateInterviewStatus(4, old.Resume.Name, 2));
         }

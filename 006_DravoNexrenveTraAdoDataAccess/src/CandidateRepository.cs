@@ -167,7 +167,7 @@ namespace DravoNex.renveTra.AdoDataAccess
             }
             if (from.HasValue)
             {
-                sql.Append(" AND c.CreateTime>=@FromTime");
+                sql.Append((interViewStates == 4 ? " AND c.EliminateTime" : " AND c.CreateTime") + ">=@FromTime");
                 parameters.Add(new SQLiteParameter("@FromTime", DbType.DateTime) { Value = from.Value });
             }
             sql.Append(" ORDER BY c.CreateTime DESC");
