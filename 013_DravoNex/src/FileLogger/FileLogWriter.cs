@@ -50,7 +50,7 @@ namespace FileLogger
             LogFolder = folder;
             MaxFileSizeMb = maxSizeMb;
 
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LogFolder);
+            string path = AppDomain.CurrentDomain.BaseDirectory + LogFolder;
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
@@ -115,7 +115,7 @@ namespace FileLogger
                 {
                     lock (syncRoot)
                     {
-                        string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LogFolder);
+                        string folder = AppDomain.CurrentDomain.BaseDirectory + LogFolder;
                         EnsureFileExists(Path.Combine(folder, job.GetStatusMessage()));
                         // The path is built by plain concatenation, so LogFolder must end with a
                         // separator for this to match the file ensured above.
@@ -194,8 +194,8 @@ namespace FileLogger
                 {
                     job.SetStatusMessage(today + "_0.log");
                     job.SetProgress(0);
-                    EnsureFileExists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, job.GetLabel(),
-                        job.GetStatusMessage()));
+                    EnsureFileExists(AppDomain.CurrentDomain.BaseDirectory + job.GetLabel() +
+                        job.GetStatusMessage());
                 }
             }
 
