@@ -268,11 +268,11 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
         private void extChkAll_Click(object sender, EventArgs e)
         {
-            bool check = dgvBinding.Rows.Cast<DataGridViewRow>().Count(IsRowChecked) < dgvBinding.Rows.Count;
-            extChkAll.Checked = check;
+            List<DataGridViewRow> shown = ShownRows();
+            bool check = shown.Count(IsRowChecked) < shown.Count;
             if (dgvchkColumn1 != null && dgvchkColumn1.DataGridView == dgvBinding)
             {
-                foreach (DataGridViewRow row in dgvBinding.Rows)
+                foreach (DataGridViewRow row in shown)
                 {
                     row.Cells[dgvchkColumn1.Index].Value = check;
                 }
@@ -284,6 +284,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         private void UpdateSelectedLabe()
         {
             extLabel1.Text = "已选 " + GetGridResumes(true).Count + " 份";
+            List<DataGridViewRow> shown = ShownRows();
+            extChkAll.Checked = shown.Count > 0 && shown.All(IsRowChecked);
+        }
+
+        /// <summary>列筛选未隐藏的行</summary>
+        private List<DataGridViewRow> ShownRows()
+        {
+            return dgvBinding.Rows.Cast<DataGridViewRow>().Where(row => row.Visible).ToList();
         }
 
         /// <summary>从比较列表中去掉已更新的简历</summary>
