@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Linq;
 using System.Text;
 using DravoNex.renveTra.DataHelper;
 using DravoNex.renveTra.Entities;
@@ -72,13 +73,14 @@ namespace DravoNex.renveTra.AdoDataAccess
                 sql.Append(" AND ReceiveTime>=@ReceiveTime");
                 parameters.Add(new SQLiteParameter("@ReceiveTime", DbType.DateTime) { Value = sendDateBegin.Value });
             }
-            if (keyWords != null && keyWords.Count > 0)
+            List<string> words = keyWords == null ? new List<string>() : keyWords.Where(word => !string.IsNullOrEmpty(word)).ToList();
+            if (words.Count > 0)
             {
                 List<string> likes = new List<string>();
-                for (int i = 0; i < keyWords.Count; i++)
+                for (int i = 0; i < words.Count; i++)
                 {
                     likes.Add("Content LIKE @Key" + i);
-                    parameters.Add(new SQLiteParameter("@Key" + i, DbType.String) { Value = "%" + keyWords[i] + "%" });
+                    parameters.Add(new SQLiteParameter("@Key" + i, DbType.String) { Value = "%" + words[i] + "%" });
                 }
                 sql.Append(" AND (").Append(string.Join(" OR ", likes)).Append(")");
             }
