@@ -259,8 +259,8 @@ namespace DravoNex.Tests
             }
             Assert.True(shown);
 
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                "\\Logs\\" + Path.GetFileNameWithoutExtension(AppDomain.CurrentDomain.FriendlyName) + "\\");
+            string folder = AppDomain.CurrentDomain.BaseDirectory +
+                "\\Logs\\" + Path.GetFileNameWithoutExtension(AppDomain.CurrentDomain.FriendlyName) + "\\";
             // today's file: "_0.log" when the day's first run made it, ".log" (counter 0) when a later run resumed it
             string text = "";
             for (int i = 0; i < 50 && !text.Contains(message); i++)
