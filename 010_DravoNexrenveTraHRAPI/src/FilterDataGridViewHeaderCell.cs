@@ -180,26 +180,58 @@ namespace DravoNex.renveTra.HR.API
 
         private DataGridView hookedGrid;
 
+        /// <summary>Set while a click on the glyph keeps the automatic column from sorting.</summary>
+        private bool glyphClickHeld;
+
         /// <summary>
         /// A header cell's own mouse methods are not called under Mono: the grid's header click opens the menu
-        /// when it lands on the glyph.
+        /// when it lands on the glyph. A sort rebuilds the rows, so the chosen filter is applied again after it.
         /// </summary>
         protected override void OnDataGridViewChanged()
         {
             base.OnDataGridViewChanged();
             if (hookedGrid != null)
             {
+                hookedGrid.MouseClick -= Grid_MouseClick;
                 hookedGrid.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
+                hookedGrid.Sorted -= Grid_Sorted;
             }
             hookedGrid = DataGridView;
             if (hookedGrid != null)
             {
+                hookedGrid.MouseClick += Grid_MouseClick;
                 hookedGrid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
+                hookedGrid.Sorted += Grid_Sorted;
+            }
+        }
+
+        /// <summary>The grid sorts an automatic column before it raises the header click: a click on the glyph doesn't sort.</summary>
+        private void Grid_MouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = DataGridView.HitTest(e.X, e.Y);
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex == ColumnIndex && OwningColumn.SortMode == DataGridViewColumnSortMode.Automatic
+                && e.X >= DataGridView.GetCellDisplayRectangle(ColumnIndex, -1, false).Right - GlyphWidth)
+            {
+                glyphClickHeld = true;
+                OwningColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
+            }
+        }
+
+        private void Grid_Sorted(object sender, EventArgs e)
+        {
+            if (!string.IsNullOrEmpty(SelectedFilterValue) && SelectedFilterValue != AllFilterValue)
+            {
+                ApplyFilter();
             }
         }
 
         private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (glyphClickHeld)
+            {
+                glyphClickHeld = false;
+                OwningColumn.SortMode = DataGridViewColumnSortMode.Automatic;
+            }
             if (e.ColumnIndex == ColumnIndex && e.Button == MouseButtons.Left && e.X >= Size.Width - GlyphWidth)
             {
                 ShowFilterMenu(new Point(DataGridView.GetCellDisplayRectangle(ColumnIndex, -1, false).Left, Size.Height));

@@ -613,7 +613,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
             this.Invoke((Action)delegate()
             {
-                this.AddResumeListTag(bindingSource);
+                new GridResetBinder { source = bindingSource, owner = this }.BindAndResetPager();
             });
         }
     }
