@@ -26,9 +26,9 @@ namespace DravoNex.renveTra.SkinLoader
                 return Point.Empty;
 
             var converter = new PointConverter();
-            // ConvertFrom without a culture uses the current culture, whose list separator splits
-            // the numbers.
-            return (Point) converter.ConvertFrom(_PointString);
+            // The invariant culture is used, so its list separator splits the numbers on any
+            // machine.
+            return (Point) converter.ConvertFromInvariantString(_PointString);
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace DravoNex.renveTra.SkinLoader
                 return Rectangle.Empty;
 
             var converter = new RectangleConverter();
-            return (Rectangle) converter.ConvertFrom(_RectangleString);
+            return (Rectangle) converter.ConvertFromInvariantString(_RectangleString);
         }
 
         /// <summary>
