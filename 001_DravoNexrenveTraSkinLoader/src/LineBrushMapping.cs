@@ -97,7 +97,7 @@ namespace DravoNex.renveTra.SkinLoader
             // A fixed first segment is used only for pure vertical (90) or horizontal (0) angles,
             // and only when FixedWidth is shorter than that extent, so the middle position stays
             // below 1.
-            if ((_angle == 0 || _angle == 90) && IsHasFixedWidth && FixedWidth > 0 &&
+            if ((_angle == 0 || _angle == 90) && IsHasFixedWidth && FixedWidth > 0 && ColorMappings.Count > 2 &&
                 ((_angle == 90 && FixedWidth < rect.Height) || (_angle == 0 && FixedWidth < rect.Width)))
             {
                 //如果有宽度固定标志，如果是垂直三节渐变色，则3个点为：顶部、中间、底部，分别使用渐变色起点、中点、终点
