@@ -58,6 +58,7 @@ namespace DravoNex.renveTra.SkinLoader
         /// 背景图片
         /// 动态获取
         /// </summary>
+        [XmlIgnore]
         public Bitmap Source
         {
             get
