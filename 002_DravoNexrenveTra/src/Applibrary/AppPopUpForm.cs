@@ -109,6 +109,11 @@ namespace DravoNex.renveTra.Applibrary
             {
                 components.Dispose();
             }
+            AppPopUpForm current;
+            if (disposing && Target != null && _insts.TryGetValue(Target, out current) && current == this)
+            {
+                _insts.Remove(Target);
+            }
             base.Dispose(disposing);
         }
 
