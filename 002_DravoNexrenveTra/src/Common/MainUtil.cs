@@ -32,13 +32,14 @@ namespace DravoNex.renveTra.Common
             // The key sits under HKEY_LOCAL_MACHINE, so writing to it normally needs administrator
             // rights. A failed write lands in the catch below.
             RegistryKey HKLM = Registry.LocalMachine;
-            RegistryKey Run = HKLM.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
+            RegistryKey Run = null;
             if (Started == true)
             {
                 try
                 {
                     // Setting an existing name again replaces its path, so calling this twice with
                     // the same name leaves one entry.
+                    Run = HKLM.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
                     Run.SetValue(name, path);
                     HKLM.Close();
                 }
@@ -55,6 +56,7 @@ namespace DravoNex.renveTra.Common
                 {
                     // DeleteValue throws when name is absent, and that catch is empty, so removing
                     // an unregistered entry is silent.
+                    Run = HKLM.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
                     Run.DeleteValue(name);
                     HKLM.Close();
                 }
@@ -87,7 +89,7 @@ namespace DravoNex.renveTra.Common
             foreach (char item in s)
             {
                 // Each char is turned into a byte before the range checks.
-                byte tempbyte = Convert.ToByte(item);
+                byte tempbyte = item > byte.MaxValue ? byte.MaxValue : Convert.ToByte(item);
                 if (Numstart <= tempbyte && tempbyte <= Numend)
                 {
                     arr[0] = true;
