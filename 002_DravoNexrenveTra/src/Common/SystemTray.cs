@@ -78,7 +78,7 @@ namespace DravoNex.renveTra.Common
             _Form = form;
             _Form.ShowInTaskbar = true;
 
-            _NotifyIcon = new NotifyIcon(container);
+            _NotifyIcon = container == null ? new NotifyIcon() : new NotifyIcon(container);
             _NotifyIcon.Icon = form.Icon;
             _NotifyIcon.Text = null;
             // The icon stays visible unless hiding after restore is requested. It is also shown
