@@ -761,6 +761,10 @@ namespace DravoNex.renveTra.CustomControl
             // The click may wait for the sites process; the pointer capture of this click is let go first.
             pic_find.Capture = false;
             var text = this.txt_sitename.Text;
+            if (text == "请输入关键词" || text == "输入要添加的网站关键词")
+            {
+                text = "";
+            }
             // Square brackets are removed because the outgoing message uses 【】 to frame each site
             // name. For example, keyword "abc" with sites A and B becomes "请帮我添加abc网站到网站【A】、【B".
             text = text.Replace("【", "")
