@@ -46,6 +46,12 @@ namespace DravoNex.renveTra.CustomControl
                     grank = lvl;
                 }
 
+                if (this.IsDisposed || !this.IsHandleCreated)
+                {
+                    return;
+                }
+                try
+                {
                 this.Invoke(new Action(()=> {
                     this.Controls.Clear();
                     if (remoteLvl == null)
@@ -68,6 +74,15 @@ namespace DravoNex.renveTra.CustomControl
                     if (action != null)
                         action(remoteLvl.group);
                 }));
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                    if (!this.IsDisposed && this.IsHandleCreated)
+                        throw;
+                }
             });
             t.IsBackground = true;
             t.Start();
