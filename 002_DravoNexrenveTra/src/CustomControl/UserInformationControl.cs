@@ -362,7 +362,7 @@ namespace DravoNex.renveTra.CustomControl
 
             bool isHaveNew = false;
             var count = 5;
-            var readedId = _settingRepository.Load(DravoNex.renveTra.AddinAccess.UserManager.CurrentUser, TodayNewsHistry);
+            var readedId = _settingRepository.Load(DravoNex.renveTra.AddinAccess.UserManager.CurrentUser, TodayNewsHistry) ?? new Dictionary<string, string>();
             for (int i = 0; i < 5 && i < topNews.Length; i++)
             {
                 if (!readedId.Any(v => v.Key == topNews[i].id.ToString()))
@@ -384,7 +384,7 @@ namespace DravoNex.renveTra.CustomControl
             _isUnReadedLogReset = true;
 
             IDictionary<string, string> readedId = new Dictionary<string, string>();
-            var oldReadedId = _settingRepository.Load(DravoNex.renveTra.AddinAccess.UserManager.CurrentUser, TodayNewsHistry + "Time");
+            var oldReadedId = _settingRepository.Load(DravoNex.renveTra.AddinAccess.UserManager.CurrentUser, TodayNewsHistry + "Time") ?? new Dictionary<string, string>();
             for (int i = 0; i < 5 && i < topNews.Length; i++)
             {
                 const string old = "0";
@@ -426,12 +426,17 @@ namespace DravoNex.renveTra.CustomControl
         /// </summary>
         private void UpdateHeadIcon()
         {
+            var levelResult = DravoNex.renveTra.WebService.UserOnLine.GetUserLevel();
+            string url = string.Format(UserHeadIconUrl, _User.uid);
+            Image image = HttpRequestUtility.GetImage(new Uri(url));
+            try
+            {
             this.Invoke(new Action(
             delegate
             {
-                _LevelResult = DravoNex.renveTra.WebService.UserOnLine.GetUserLevel();
-                if (_LevelResult != null)
+                if (levelResult != null)
                 {
+                    _LevelResult = levelResult;
                     string showText = string.Format("[等级{0}]", _LevelResult.level);
                     int left = 110;
                     left = ShowLevelNumber(DravoNex.renveTra.Resources.ResV2.太阳, _LevelResult.sun, left, showText);
@@ -447,13 +452,20 @@ namespace DravoNex.renveTra.CustomControl
                     lb_Credit.Text = _LevelResult.credits2.ToString();
                 }
 
-                string url = string.Format(UserHeadIconUrl, _User.uid);
-                Image image = HttpRequestUtility.GetImage(new Uri(url));
                 if (image != null)
                     UserHeadImage = image;
                 Invalidate();
             })
             );
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+                if (!this.IsDisposed && this.IsHandleCreated)
+                    throw;
+            }
         }
 
         private static void pb_Avator_Click(object sender, EventArgs e)
