@@ -20,7 +20,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         public Hashtable GetCommonMemo(Guid userid)
         {
             Hashtable memotable = new Hashtable();
-            string strSql = @"SELECT MemoContent, TypeID FROM T_renveTra_CommonMemo WHERE UserID=@UserID;";
+            string strSql = @"SELECT MemoContent, TypeID, UserID FROM T_renveTra_CommonMemo WHERE UserID=@UserID;";
             SQLiteParameter userIDParameter =
                 new SQLiteParameter("@UserID", DbType.Guid);
             userIDParameter.Value = userid;
