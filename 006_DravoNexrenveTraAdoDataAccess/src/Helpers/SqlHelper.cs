@@ -80,17 +80,19 @@ namespace DravoNex.renveTra.AdoDataAccess.Helpers
             var entityType = entity.GetType();
             var properties = entityType.GetProperties();
 
+            bool isFirstSet = true;
             for (int i = 0; i < vList.Count; i++)
             {
                 // The id column is kept out of the SET list and is bound only once, in the WHERE
                 // clause below.
                 if (vList[i].ToLower() != idfildName.ToLower())
                 {
-                    sqlStr.Append(vList[i]).Append(@"=@").Append(vList[i]).Append(@"");
-                    if (i != vList.Count - 1)
+                    if (!isFirstSet)
                     {
                         sqlStr.Append(@",");
                     }
+                    isFirstSet = false;
+                    sqlStr.Append(vList[i]).Append(@"=@").Append(vList[i]).Append(@"");
                     parames.Add(new SQLiteParameter(@"@" + vList[i],
                         properties.Where(x => x.Name.ToLower() == vList[i].ToLower()).First().GetValue(entity, null)));
                 }
