@@ -169,7 +169,7 @@ namespace DravoNex.renveTra.AdoDataAccess
             SQLiteParameterHelper helper = new SQLiteParameterHelper();
             helper.Add("@Name", DbType.String, positionName);
             helper.Add("@Site", DbType.String, site);
-            return SingleExecute(SelectByPositionNameAndSiteSql,
+            return SingleExecute(SelectSql + "WHERE p.Name=@Name AND m.Site=@Site",
                 true, helper.ParameterArray);
         }
 
@@ -400,8 +400,18 @@ namespace DravoNex.renveTra.AdoDataAccess
                                                   ExpireTime = reader["ExpireTime"] as DateTime?,
                                                   Status = reader["Status"] as string
                                               };
+            mapping.Action = ReadEnum(mapping.Action, reader["Action"]);
 
             return mapping;
+        }
+
+        private static T ReadEnum<T>(T current, object value)
+        {
+            if (value == null || value == DBNull.Value)
+            {
+                return current;
+            }
+            return (T) Enum.ToObject(typeof(T), Convert.ToInt64(value));
         }
 
         /// <summary>
