@@ -175,14 +175,16 @@ namespace DravoNex.renveTra.AdoDataAccess
             SQLLiteHelper.ExecuteSql(strSqlSentence, parms);
 
             strSqlSentence = @"select * from ResumeSort where ParentSortId=@ParentSortId";
-            // For each direct child, the paths below it are rebuilt from that child's stored
-            // FullPath. The child's own row is not rewritten here.
+            // Each direct child's FullPath is rewritten under the new path, and the paths below
+            // it are rebuilt from that new path.
             using (DataTable dt = SQLLiteHelper.Query(strSqlSentence, new SQLiteParameter[] { new SQLiteParameter("@ParentSortId", DbType.String) { Value = resumeSort.ResumeSortId } }).Tables[0])
             {
                 //循环更改简历的类别
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    this.ChangeResumeSortFullPath(dt.Rows[i]["ResumeSortId"].ToString(), dt.Rows[i]["FullPath"].ToString());
+                    string childPath = parentResumeSort.FullPath + "." + resumeSort.ResumeSortId + "." + dt.Rows[i]["ResumeSortId"].ToString();
+                    SQLLiteHelper.ExecuteSql(@"update ResumeSort set FullPath = @FullPath where ResumeSortId= @ResumeSortId", new SQLiteParameter[] { new SQLiteParameter("@FullPath", DbType.String) { Value = childPath }, new SQLiteParameter("@ResumeSortId", DbType.String) { Value = dt.Rows[i]["ResumeSortId"].ToString() } });
+                    this.ChangeResumeSortFullPath(dt.Rows[i]["ResumeSortId"].ToString(), childPath);
                 }
             }
             List<ResumeSort> list = new List<ResumeSort>();
@@ -218,7 +220,8 @@ namespace DravoNex.renveTra.AdoDataAccess
         /// </summary>
         private void ChangeResumeSortFullPath(string resumeSortId, string FullPath)
         {
-            string strSqlSentence = @"select * from ResumeSort where ParentSortId=@ParentSortId";
+            // A top-level category is its own parent, so its own row is not taken as a child.
+            string strSqlSentence = @"select * from ResumeSort where ParentSortId=@ParentSortId and ResumeSortId<>ParentSortId";
             //检查该分类下是否有简历分类
             using (DataTable dt = SQLLiteHelper.Query(strSqlSentence, new SQLiteParameter[] { new SQLiteParameter("@ParentSortId", DbType.String) { Value = resumeSortId } }).Tables[0])
             {
@@ -246,8 +249,10 @@ namespace DravoNex.renveTra.AdoDataAccess
         private void RecursionDelResumeSort(string resumeSortId)
         {
             // Children are handled before this category's résumés are deleted, so the subtree is
-            // walked deepest first. Only Resume rows are deleted here, not ResumeSort rows.
-            string strSqlSentence = @"select * from ResumeSort where ParentSortId=@ParentSortId";
+            // walked deepest first. Résumés and child category rows are deleted here, but not the
+            // row for resumeSortId itself. A top-level category is its own parent, so its own row
+            // is not taken as a child.
+            string strSqlSentence = @"select * from ResumeSort where ParentSortId=@ParentSortId and ResumeSortId<>ParentSortId";
             //检查该分类下是否有简历分类
            using (DataTable dt =  SQLLiteHelper.Query(strSqlSentence, new SQLiteParameter[] { new SQLiteParameter("@ParentSortId", DbType.String) { Value = resumeSortId } }).Tables[0])
            {
@@ -255,6 +260,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                {
                    //循环更改简历的类别
                    this.RecursionDelResumeSort(dt.Rows[i]["ResumeSortId"].ToString());
+                   SQLLiteHelper.ExecuteSql(@"Delete from ResumeSort where ResumeSortId = @ResumeSortId", new SQLiteParameter[] { new SQLiteParameter("@ResumeSortId", DbType.String) { Value = dt.Rows[i]["ResumeSortId"].ToString() } });
                }
            }
             //当此分类下的子分类删除完了，才删除分类下的简历
@@ -456,8 +462,8 @@ namespace DravoNex.renveTra.AdoDataAccess
                         sort.ResumeSortId = Convert.IsDBNull(dr["ResumeSortId"]) ? "" : dr["ResumeSortId"].ToString();
                         sort.SortIndex = Convert.IsDBNull(dr["SortIndex"]) ? 0 : int.Parse(dr["SortIndex"].ToString());
                         sort.SortName = Convert.IsDBNull(dr["SortName"]) ? "" : dr["SortName"].ToString();
-                        // A count is found only when FullPath equals a key, which is a single
-                        // segment or the empty string. Otherwise ResumeTotal stays as the new
+                        // A count is found only when FullPath equals a key, which is a whole
+                        // résumé FullPath or the empty string. Otherwise ResumeTotal stays as the new
                         // ResumeSort left it.
                         if (resultDicResumeCount.ContainsKey(sort.FullPath))
                         {
@@ -481,8 +487,8 @@ namespace DravoNex.renveTra.AdoDataAccess
         /// </returns>
         private Dictionary<string, int> GetAllResumeSortByUserResume()
         {
-            // Keys are single path segments, not whole paths. Every résumé counts 1 towards each
-            // id in its FullPath, so "001.004" adds 1 to "001" and 1 to "004". Résumés with a null
+            // Keys are whole paths. Every résumé counts 1 towards its own FullPath, so
+            // "001.004" adds 1 to "001.004" only. Résumés with a null
             // or empty FullPath are counted under the empty key.
             Dictionary<string, int> result = new Dictionary<string, int>();
             string strSqlSentence = @" SELECT Resume.FullPath,1 as ResumeCount FROM Resume";
@@ -494,16 +500,14 @@ namespace DravoNex.renveTra.AdoDataAccess
                 {
                     fullpath = Convert.IsDBNull(dr["FullPath"]) ? "" : dr["FullPath"].ToString();
                     resumeCount = int.Parse(dr["ResumeCount"].ToString());
-                    // RemoveEmptyEntries drops the gaps left by doubled or trailing dots, so
-                    // "001..004." still yields just "001" and "004".
-                    string[] paths = fullpath.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                    // A non-empty path is counted once under its whole value.
+                    string[] paths = string.IsNullOrEmpty(fullpath) ? new string[0] : new string[] { fullpath };
                     foreach (string path in paths)
                     {
                         InitDicResult(result, path, resumeCount);
                     }
 
-                    // Only a truly empty path lands here. A path made only of dots splits to
-                    // nothing and is counted nowhere.
+                    // Only a truly empty path lands here.
                     if (string.IsNullOrEmpty(fullpath))
                     {
                         //分类全路径为空的简历放在根节点
