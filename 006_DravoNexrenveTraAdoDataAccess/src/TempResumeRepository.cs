@@ -253,6 +253,21 @@ values(@ResumeDetailId, @ResumeId, @DateFrom, @DateTo, @Position, @Company, @Sar
                             //更新现有简历
                             UpdateTempResume(tmp, vUpdate);
                             vUpdate.BoleCode = tmp.BoleCode;
+                            CommandExecuteHelper.ExecuteNonQuery(DELETE_TBL_TempResumeWorkExperience + "ResumeId=@ResumeId", tran, new SQLiteParameter("ResumeId", tmp.ResumeId));
+                            CommandExecuteHelper.ExecuteNonQuery(DELETE_TBL_TempResumeEduExperience + "ResumeId=@ResumeId", tran, new SQLiteParameter("ResumeId", tmp.ResumeId));
+                            foreach (TempResumeWorkExperience w in tmp.TempResumeWorkExperienceList)
+                            {
+                                w.ResumeId = tmp.ResumeId;
+                                InsertResumeWorkExperience(w, tran);
+                            }
+                            foreach (TempResumeEduExperience e in tmp.TempResumeEduExperienceList)
+                            {
+                                e.ResumeId = tmp.ResumeId;
+                                InsertTempResumeEduExperience(e, tran);
+                            }
+                            List<SQLiteParameter> updateParams = new List<SQLiteParameter>();
+                            string updateSql = SqlHelper.CreateUpdateSql(tmp, updateParams, "TBL_TempResume", TEMP_RESUME_COLUMNS, "ResumeId");
+                            CommandExecuteHelper.ExecuteNonQuery(updateSql, tran, updateParams.ToArray());
                         }
                     }
                     if (isPositionResume == false)
@@ -650,6 +665,7 @@ values(@ResumeDetailId, @ResumeId, @DateFrom, @DateTo, @Position, @Company, @Sar
                         {
                             //把原来的子对象清空
                             CommandExecuteHelper.ExecuteNonQuery(DELETE_TEMP_MAIL_RECORD + "ResumeId=@ResumeId", tran, new SQLiteParameter("ResumeId", tmp.ResumeId));
+                            CommandExecuteHelper.ExecuteNonQuery(DELETE_TBL_TempResumeEduExperience + "ResumeId=@ResumeId", tran, new SQLiteParameter("ResumeId", tmp.ResumeId));
                             CommandExecuteHelper.ExecuteNonQuery(DELETE_TBL_TempResumeWorkExperience + "ResumeId=@ResumeId", tran, new SQLiteParameter("ResumeId", tmp.ResumeId));
                             // The stored lists are emptied because UpdateTempResume appends to
                             // them, which leaves only the incoming child entries.
@@ -702,8 +718,10 @@ values(@ResumeDetailId, @ResumeId, @DateFrom, @DateTo, @Position, @Company, @Sar
                 // keeps what is already stored. Value-type properties box to non-null objects and
                 // are therefore always copied, so a 0 or false in the incoming resume replaces the
                 // stored value. The name tests use Contains, so any property whose name merely
-                // includes lastupdatetime, createtype or ishascontact is skipped too.
+                // includes lastupdatetime, createtype or ishascontact is skipped too. The two
+                // experience lists are copied item by item below.
                 if (pi.Name.ToLower() != "resumeid" &&
+                    !pi.Name.ToLower().Contains("experiencelist") &&
                     pi.Name.ToLower() != "createtime" &&
                     !pi.Name.ToLower().Contains("lastupdatetime") &&
                     !pi.Name.ToLower().Contains("createtype") &&
@@ -798,7 +816,7 @@ values(@ResumeDetailId, @ResumeId, @DateFrom, @DateTo, @Position, @Company, @Sar
                 mailRecord.RecordId = (Guid)row["RecordId"];
                 mailRecord.RecordTime = row["RecordTime"] as DateTime?;
                 mailRecord.RecordTo = row["RecordTo"] as string;
-                mailRecord.RecordType = row["RecordType"] as EmailRecordType?;
+                mailRecord.RecordType = Convert.IsDBNull(row["RecordType"]) ? (EmailRecordType?)null : (EmailRecordType)Convert.ToInt32(row["RecordType"]);
                 mailRecord.Remark = row["Remark"] as string;
                 mailRecord.TempResume = null;
                 list.Add(mailRecord);
@@ -852,7 +870,7 @@ values(@ResumeDetailId, @ResumeId, @DateFrom, @DateTo, @Position, @Company, @Sar
         public string GetOtherFavBoleCode(string siteName, string siteCode)
         {
             SQLiteParameter[] sqlParams = new SQLiteParameter[]{
-                new SQLiteParameter("SITECODE",DbType.String,50),
+                new SQLiteParameter("CODE",DbType.String,50),
                 new SQLiteParameter("SITENAME",DbType.String,20)
             };
 
