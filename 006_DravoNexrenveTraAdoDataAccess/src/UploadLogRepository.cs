@@ -73,13 +73,10 @@ namespace DravoNex.renveTra.AdoDataAccess
         {
             string selectLogDetail = "Select * From TBL_Resume_Import_Log_Detail Where IdImportLog=@id";
             SQLiteParameter param = new SQLiteParameter("@id", DbType.Guid) { Value = id };
-            // The DELETE runs only when this first statement returns a positive value. The same
-            // parameter object is reused for both statements.
-            if (SQLLiteHelper.ExecuteSql(selectLogDetail, new SQLiteParameter[] { param }) > 0)
-            {
-                selectLogDetail = "Delete From TBL_Resume_Import_Log_Detail Where IdImportLog=@id";
-                SQLLiteHelper.ExecuteSql(selectLogDetail, new SQLiteParameter[] { param });
-            }
+            // The DELETE always runs; it removes nothing when no detail rows match. The
+            // parameter object is bound to it.
+            selectLogDetail = "Delete From TBL_Resume_Import_Log_Detail Where IdImportLog=@id";
+            SQLLiteHelper.ExecuteSql(selectLogDetail, new SQLiteParameter[] { param });
         }
 
         /// <summary>
@@ -89,7 +86,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         public Guid Get(out ResumeImportLog log)
         {
             log = null;
-            string sql = @"Select * From TBL_Resume_Import_Log Where Id = (Select max(ROWID) From TBL_Resume_Import_Log)";
+            string sql = @"Select * From TBL_Resume_Import_Log Where ROWID = (Select max(ROWID) From TBL_Resume_Import_Log)";
             DataSet dataSet = SQLLiteHelper.Query(sql);
             if (dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
             {
