@@ -97,9 +97,9 @@ namespace DravoNex.renveTra.Assistant
             // The new bitmap must be selected into the memory context before BitBlt can draw into
             // it.
             IntPtr holdbitmap = SelectObject(hmemorydc, hbitmap);
-            // Source and destination use the same x and y, so the region lands at that offset
-            // inside the bitmap; with x or y above zero the bitmap must be big enough to hold it.
-            BitBlt(hmemorydc, x, y, Width, Height, hscreendc, x, y, 13369376u);
+            // The region starting at x and y on the screen is copied to the top-left corner of
+            // the bitmap.
+            BitBlt(hmemorydc, 0, 0, Width, Height, hscreendc, x, y, 13369376u);
             // Selecting the old bitmap back detaches the drawn bitmap, whose handle is returned
             // here and converted below.
             IntPtr hbitmap2 = SelectObject(hmemorydc, holdbitmap);
@@ -165,8 +165,12 @@ namespace DravoNex.renveTra.Assistant
                 // Missing modules are appended in the order of NeedMonitorModules.
                 if (!removeItems.Contains(item))
                 {
-                    isChange = true;
-                    AssistantItems.Add(Helper.GetAssistantItem(item));
+                    AssistantTooBarItem newItem = Helper.GetAssistantItem(item);
+                    if (newItem != null)
+                    {
+                        isChange = true;
+                        AssistantItems.Add(newItem);
+                    }
                 }
             }
 
