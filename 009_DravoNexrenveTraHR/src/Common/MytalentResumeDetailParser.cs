@@ -299,7 +299,7 @@ namespace DravoNex.renveTra.HR.Common
             Findelement = document.GetElementById("EduSection");
             if(Findelement!=null && Findelement.Parent.Parent.GetAttribute("className")!= "spacer")
             {
-                resume.PrefessionalSkill = StaticUtility.RemoveHtmlTitle(Findelement.InnerHtml);
+                resume.EduExperience = StaticUtility.RemoveHtmlTitle(Findelement.InnerHtml);
             }
             Findelement = document.GetElementById("TrainingSection");
             if(Findelement!=null && Findelement.Parent.Parent.GetAttribute("className") != "spacer")
@@ -436,7 +436,7 @@ namespace DravoNex.renveTra.HR.Common
 
             try
             {
-                Findelement = document.GetElementsByTagName("td").Cast<HtmlElement>().ToList().Find(e => e.InnerText.IndexOf("BOLE") > -1);
+                Findelement = document.GetElementsByTagName("td").Cast<HtmlElement>().ToList().Find(e => e.InnerText != null && e.InnerText.IndexOf("BOLE") > -1);
                 if (Findelement != null)
                 {
                     // Takes the first td whose text contains BOLE. If an outer td wraps it, that
@@ -451,7 +451,7 @@ namespace DravoNex.renveTra.HR.Common
 
             try
             {
-                Findelement = document.GetElementsByTagName("td").Cast<HtmlElement>().ToList().Find(e => e.InnerText.IndexOf("猎流") > -1);
+                Findelement = document.GetElementsByTagName("td").Cast<HtmlElement>().ToList().Find(e => e.InnerText != null && e.InnerText.IndexOf("猎流") > -1);
                 if (Findelement != null)
                 {
                     resume.Code = StaticUtility.RemoveSpace(Findelement.InnerText.Replace("猎流", "").Trim());
@@ -464,7 +464,7 @@ namespace DravoNex.renveTra.HR.Common
 
             try
             {
-                Findelement = document.GetElementsByTagName("td").Cast<HtmlElement>().ToList().Find(e => e.InnerText.IndexOf("更新") > -1);
+                Findelement = document.GetElementsByTagName("td").Cast<HtmlElement>().ToList().Find(e => e.InnerText != null && e.InnerText.IndexOf("更新") > -1);
                 if (Findelement != null)
                 {
                     resume.UpdateTime = ConvertUtl.ToDateTime(StaticUtility.RemoveSpace(Findelement.InnerText.Replace("更新", "").Trim()));
@@ -670,13 +670,13 @@ namespace DravoNex.renveTra.HR.Common
                                 if (handle.Length > 0)
                                 {
                                     // "yyyy.mm-yyyy.mm" style: both dates are set only when there
-                                    // is exactly one "-". A value that cannot be parsed throws,
-                                    // and every work row is lost.
+                                    // is exactly one "-". A value that cannot be parsed leaves
+                                    // that date unset.
                                     string[] date = handle[0].Trim().Split(new[] { "-" }, StringSplitOptions.None);
                                     if (date.Length == 2)
                                     {
-                                        tw.DateFrom = Convert.ToDateTime(date[0].Trim());
-                                        tw.DateTo = Convert.ToDateTime(date[1].Trim());
+                                        tw.DateFrom = ConvertUtl.ToDateTime(date[0].Trim());
+                                        tw.DateTo = ConvertUtl.ToDateTime(date[1].Trim());
                                     }
                                 }
                                 if (handle.Length > 1)
@@ -728,8 +728,8 @@ namespace DravoNex.renveTra.HR.Common
                                     string[] date = handle[0].Trim().Split(new[] { "-" }, StringSplitOptions.None);
                                     if (date.Length == 2)
                                     {
-                                        te.BeginTime = Convert.ToDateTime(date[0].Trim());
-                                        te.EndTime = Convert.ToDateTime(date[1].Trim());
+                                        te.BeginTime = ConvertUtl.ToDateTime(date[0].Trim());
+                                        te.EndTime = ConvertUtl.ToDateTime(date[1].Trim());
                                     }
                                 }
                                 if (handle.Length > 1)
