@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
@@ -29,10 +30,16 @@ namespace DravoNex.renveTra.HR.Common.TalentManagement
                 // For example, FilePath "C:\c" and FileName "a.doc" give "C:\c\a.doc".
                 fullFile = FilePath + "\\" + item.FileName;
                 // File.Copy without overwrite would throw if the file exists. An existing file
-                // with the same name is kept as is, even if it came from another source.
-                if (!File.Exists(FilePath + "\\" + item.FileName))
+                // with the same name that is not this source gets the copy a numbered name instead.
+                if (File.Exists(fullFile) && !string.Equals(Path.GetFullPath(fullFile), Path.GetFullPath(item.FileFullName), StringComparison.OrdinalIgnoreCase))
                 {
-                    File.Copy(item.FileFullName, FilePath + "\\" + item.FileName);
+                    int n = 1;
+                    while (File.Exists(fullFile))
+                        fullFile = FilePath + "\\" + Path.GetFileNameWithoutExtension(item.FileName) + "(" + n++ + ")" + Path.GetExtension(item.FileName);
+                }
+                if (!File.Exists(fullFile))
+                {
+                    File.Copy(item.FileFullName, fullFile);
                     // The temp folder copy overwrites any file of the same name there.
                     File.Copy(item.FileFullName, Path.Combine(Path.GetTempPath(), item.FileName), true);
                 }
