@@ -325,17 +325,17 @@ namespace DravoNex.renveTra.HR.Controls
                 // The index is moved first and then used, so _idx and Date change together before
                 // Redirect runs.
                 this.Date = this.DateArray[_idx = _idx - 1];
-                this.Redirect();
+                if (this.Redirect != null) this.Redirect();
             }
         }
 
         private void imageRightArrow_Click(object sender, EventArgs e)
         {
-            if (_idx < this.DateArray.Length - 1)
+            if (this.DateArray != null && _idx < this.DateArray.Length - 1)
             {
                 // Same order as the Last arrow: step the index, set Date, then raise Redirect.
                 this.Date = this.DateArray[_idx = _idx + 1];
-                this.Redirect();
+                if (this.Redirect != null) this.Redirect();
             }
         }
 
