@@ -62,7 +62,7 @@ namespace DravoNex.renveTra.HR.Controls
             for (i = 0; i < s.Length; )
             {
                 tempAscii = char.ConvertToUtf32(s, i);//把字段转化成ascii码
-                i++;
+                i += tempAscii > 0xFFFF ? 2 : 1;
                 if (tempAscii >= firstChar && tempAscii <= lastChar)
                 {//如果在汉字ascii码范围内则占用俩个字符
                     len += 2;
