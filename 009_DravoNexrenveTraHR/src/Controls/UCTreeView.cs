@@ -469,7 +469,7 @@ namespace DravoNex.renveTra.HR.Controls
           #endregion
           // While a node is being edited no text is drawn, so the painted label does not show
           // under the edit box.
-          e.Graphics.DrawString(e.Node.IsEditing ? string.Empty : e.Node.Text + e.Node.Name, font, new SolidBrush(this.treeView.ForeColor), e.Node.Bounds.X + 3, e.Bounds.Y + 5);
+          e.Graphics.DrawString(e.Node.IsEditing ? string.Empty : e.Node.Text, font, new SolidBrush(this.treeView.ForeColor), e.Node.Bounds.X + 3, e.Bounds.Y + 5);
         }
       }
       catch
@@ -1502,7 +1502,7 @@ namespace DravoNex.renveTra.HR.Controls
       {
         return true;
       }
-      if (node.Parent.Text == ("他的" + "人才库") || node.Text == "renmeno")
+      if (node.Parent.Text == "本地人才库" || node.Text == "renmeno")
       {
         return true;
       }
@@ -2100,7 +2100,7 @@ namespace DravoNex.renveTra.HR.Controls
                   parentNode = parentNode.Parent;
                 }
                 RecordPath(myNode, false);
-                newPath = newPath.Insert(newPath.Length, "0");
+                newPath = newPath.Insert(newPath.Length, "|0");
                 if (JudgeStr())
                 {
                   return;
@@ -2186,7 +2186,7 @@ namespace DravoNex.renveTra.HR.Controls
                     parentNode = parentNode.Parent;
                   }
                   RecordPath(myNode, false);
-                  newPath = newPath.Insert(newPath.Length, "0");
+                  newPath = newPath.Insert(newPath.Length, "|0");
                   if (JudgeStr())
                   {
                     return;
