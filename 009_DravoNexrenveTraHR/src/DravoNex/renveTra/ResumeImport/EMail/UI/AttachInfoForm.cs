@@ -78,8 +78,16 @@ public class AttachInfoForm : ExtForm
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				string destFileName = saveFileDialog.FileName;
-				// Overwrites an existing file of the same name without asking again.
-				System.IO.File.Copy(tempFilePath, destFileName, overwrite: true);
+				try
+				{
+					// Overwrites an existing file of the same name without asking again.
+					System.IO.File.Copy(tempFilePath, destFileName, overwrite: true);
+				}
+				catch (Exception ex)
+				{
+					MessBoxHelper.MessBoxWarning(ex.Message, Text, MessageBoxButtons.OK, MessBoxIcons.Warning);
+					return;
+				}
 			}
 			else
 			{
