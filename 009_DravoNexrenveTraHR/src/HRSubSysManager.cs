@@ -328,11 +328,24 @@ namespace DravoNex.renveTra.HR
                 int count = int.Parse(e.obj.ToString());
                 var addNew = e.AddNew;
 
-                // Only ChangeNewWantedCount is acted on here, and it updates the invitation
-                // counter rather than NewWantedNumber. Every other HrArgs value is dropped.
-                if (e.CommanArgs == HrArgs.ChangeNewWantedCount)
+                // Each count command updates its matching statistic. ChangeNewWantedCount is what
+                // the talent pool sends after its invitations go out, so it updates the invitation
+                // counter too. HrArgs.None is dropped.
+                if (e.CommanArgs == HrArgs.ChangeTalentCount)
+                {
+                    HRAppInstance.ResetTalentStatistic(count, addNew);
+                }
+                else if (e.CommanArgs == HrArgs.ChangeInviteCount || e.CommanArgs == HrArgs.ChangeNewWantedCount)
                 {
                     HRAppInstance.ResetInviteStatistic(count, addNew);
+                }
+                else if (e.CommanArgs == HrArgs.ChangeEmployCount)
+                {
+                    HRAppInstance.ResetEmployStatistic(count, addNew);
+                }
+                else if (e.CommanArgs == HrArgs.ChangeInterviewCount)
+                {
+                    HRAppInstance.ResetInterviewStatistic(count, addNew);
                 }
 
             }
