@@ -182,6 +182,8 @@ namespace DravoNex.renveTra.HR.Reminder {
                     dataGridList.Add(dc);
                 }
                 catch (Exception ex) {
+                    cachingInfoNotificationList.Remove(e[i]);
+                    notificationlList.Add(e[i]);
                     DravoNex.renveTra.HR.API.LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.系统管理, string.Empty, ExceptionLevelEnum.严重错误);
                 }
             }
