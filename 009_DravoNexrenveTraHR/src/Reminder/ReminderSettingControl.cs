@@ -165,7 +165,7 @@ namespace DravoNex.renveTra.HR.Reminder
 			ExtCombobox2.Items.Add(new ListItem<string>("入职提醒选项1", "0"));
 			ExtCombobox2.Items.Add(new ListItem<string>("入职提醒选项2", "0"));
 			ExtCombobox2.Items.Add(new ListItem<string>("1周前", 168.ToString()));
-			ExtCombobox2.Items.Add(new ListItem<string>("2周前", 360.ToString()));
+			ExtCombobox2.Items.Add(new ListItem<string>("2周前", 336.ToString()));
 			ExtCombobox2.SelectedIndex = 0;
 		}
 		public ReminderSettingControl()
