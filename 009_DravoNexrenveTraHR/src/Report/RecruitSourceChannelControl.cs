@@ -345,13 +345,14 @@ namespace DravoNex.renveTra.HR.Report
         private void SetChartVisible(bool visible = true)
         {
             chart1.Visible = visible;
+            bool isPie = _reportTitle == ChartName.SourceRate || _reportTitle == ChartName.SiteSourceRate;
             if (_chart2 != null)
             {
-                _chart2.Visible = visible;
+                _chart2.Visible = visible && isPie;
             }
             if (_chart3 != null)
             {
-                _chart3.Visible = visible;
+                _chart3.Visible = visible && isPie;
             }
             // Only the title bar for the current mode is shown or hidden; the other one keeps its
             // state.
