@@ -396,13 +396,15 @@ namespace DravoNex.renveTra.HR.Report
         private void ShowChart(bool visible = true)
         {
             chart4.Visible = visible;
+            // Helper charts are shown again only for the pie views that use them.
+            bool showHelpers = visible && (RenderChartType == ChartName.SourceRate || RenderChartType == ChartName.SiteSourceRate);
             if (chart2 != null)
             {
-                chart2.Visible = visible;
+                chart2.Visible = showHelpers;
             }
             if (chart3 != null)
             {
-                chart3.Visible = visible;
+                chart3.Visible = showHelpers;
             }
             if (isByChannel)
             {
