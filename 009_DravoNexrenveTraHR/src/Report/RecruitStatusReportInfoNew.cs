@@ -45,13 +45,12 @@ namespace DravoNex.renveTra.HR.Report
             get { return _recuritStatus; }
             set
             {
-                _recuritStatus = value;
-                // A null or empty list leaves the previous per-position summary unchanged.
+                _recuritStatus = value ?? new List<PositionRecruitStatusInfo>();
+                // The summary is rebuilt from scratch on each set, so assigning the same rows
+                // twice does not double the counts. A null or empty list leaves it empty.
+                _recruitPositionReport.Clear();
                 if (value != null && value.Count > 0)
                 {
-                    // The summary is rebuilt from scratch on each set, so assigning the same rows
-                    // twice does not double the counts.
-                    _recruitPositionReport.Clear();
                     foreach (PositionRecruitStatusInfo item in value)
                     {
                         RecruitPositionReportInfo info = null;
@@ -123,9 +122,9 @@ namespace DravoNex.renveTra.HR.Report
         {
             if (statusId == 0)
             {
-                // With statusId 0, only rows whose DeleteFlag is true are summed. Any other id
-                // sums only rows with DeleteFlag false.
-                return RecruitStatusReportInfoNews.FindAll(e => e.DeleteFlag).Sum(e => e.NumberStatus);
+                // With statusId 0, all rows whose DeleteFlag is false are summed. Any other id
+                // sums only rows with that id and DeleteFlag false.
+                return RecruitStatusReportInfoNews.FindAll(e => e.DeleteFlag == false).Sum(e => e.NumberStatus);
             }
             return RecruitStatusReportInfoNews.FindAll(x => x.StatusId == statusId && x.DeleteFlag == false).Sum(e => e.NumberStatus);
         }

@@ -36,7 +36,7 @@ namespace DravoNex.renveTra.HR.Report
             foreach (RecruitStatus status in reportInfo.RecuritStatusList ?? new List<RecruitStatus>())
             {
                 // The live rows of the status, as in the recruit status grid (GetStatusSumCount(0)
-                // sums the deleted rows, not the 待录入 ones).
+                // sums every live row, not the 待录入 ones).
                 int count = reportInfo.RecruitStatusReportInfoNews.FindAll(x => x.StatusId == status.StatusId && !x.DeleteFlag).Sum(x => x.NumberStatus);
                 decimal rate = reportInfo.InterviewSumCount == 0 ? 0 : Math.Round((decimal)count / reportInfo.InterviewSumCount, reportInfo.Decimals);
                 results.Add(new InterviewResultInfo
