@@ -1245,6 +1245,8 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
                             // path throws here and is only logged, so one bad mail does not stop
                             // the others.
                             var pathSegments = mhtPath.Split(new string[] { "\\", @"/" }, StringSplitOptions.RemoveEmptyEntries);
+                            if (pathSegments.Length < 2)
+                                continue;
                             string direPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Join("\\", pathSegments.Take(pathSegments.Count() - 1)));
                             DirectoryInfo direInfo = new DirectoryInfo(direPath);
 
