@@ -1141,7 +1141,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
             // Polls once a second until the user cancels or the import thread has finished. The
             // loop does not wait on the thread itself, so a cancel is noticed within about a
             // second even while one résumé is still being parsed.
-            while (!_isUserStopImport && _importThread.ThreadState != ThreadState.Stopped)
+            while (!_isUserStopImport && (_importThread.ThreadState & ThreadState.Stopped) == 0)
             {
                 Thread.Sleep(1000);
                 Application.DoEvents();
@@ -1149,7 +1149,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
             // This point is reached with the thread still running only after a cancel. The import
             // loop checks the stop flag only between résumés, so the current file is given ten
             // seconds to finish before the thread is aborted.
-            if (_importThread.ThreadState != ThreadState.Stopped)
+            if ((_importThread.ThreadState & ThreadState.Stopped) == 0)
             {
                 string temp = txt_LabelMessage.Text;
                 this.Invoke(new Action(() => txt_LabelMessage.Text = "正在停止导入，请稍候..."));
