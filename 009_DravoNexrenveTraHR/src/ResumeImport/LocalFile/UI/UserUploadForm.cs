@@ -200,9 +200,9 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile.UI
         #region 获取简历名称
         private string GetFileShowName()
         {
-            // Keeps the part of FName before its last backslash; a FName with no backslash makes
-            // LastIndexOf return -1 and Substring throw.
-            string name = model.FName.Substring(0, model.FName.LastIndexOf(@"\"));
+            // FName is the file name with its extension (no folder); the shown name is its stem
+            // followed by ExtendName.
+            string name = Path.GetFileNameWithoutExtension(model.FName);
             string expendName = model.ExtendName;
 
             // Caps the shown name at 40 characters: with a ".doc" extension and a 45-character
