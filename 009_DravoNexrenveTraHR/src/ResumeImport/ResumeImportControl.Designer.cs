@@ -172,7 +172,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
         /// </summary>
         private void AddControlHandler()
         {
-            if (fileImportControl == null)
+            if (fileImportControl == null || fileImportControl.IsDisposed || fileImportControl.Parent != this.extTabPage0)
             {
                 fileImportControl = new FileImportControl();
                 fileImportControl.BackColor = System.Drawing.Color.Transparent;
@@ -186,7 +186,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
         /// </summary>
         private void AddControlHandler2()
         {
-            if (emailImportControl == null)
+            if (emailImportControl == null || emailImportControl.IsDisposed || emailImportControl.Parent != this.extTabPage1)
             {
                 emailImportControl = new EmailImportControl();
                 emailImportControl.BackColor = System.Drawing.Color.Transparent;
@@ -200,7 +200,7 @@ namespace DravoNex.renveTra.HR.ResumeImport
         /// </summary>
         private void AddControlHandler3()
         {
-            if (resumeAssignControl == null)
+            if (resumeAssignControl == null || resumeAssignControl.IsDisposed || resumeAssignControl.Parent != this.extTabPage2)
             {
                 resumeAssignControl = new ManualCreateControl();
                 resumeAssignControl.BackColor = System.Drawing.Color.Transparent;
