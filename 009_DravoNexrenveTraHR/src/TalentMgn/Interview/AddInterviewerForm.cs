@@ -16,7 +16,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         public Guid ID;
         public bool IsModify = false;
 
-        public static string strEmail = @"^[a-zA-Z](([a-zA-Z0-9])*([\._\-]+[a-zA-Z0-9]+)*)*@([a-zA-Z0-9]+[\.\-])+[a-zA-Z]{2,4}$";
+        public static string strEmail = @"^[a-zA-Z][a-zA-Z0-9]*([\._\-]+[a-zA-Z0-9]+)*@([a-zA-Z0-9]+[\.\-])+[a-zA-Z]{2,4}$";
 
         public string currentName;
         public string currentEmail;
