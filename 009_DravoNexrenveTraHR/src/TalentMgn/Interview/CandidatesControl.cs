@@ -617,6 +617,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             this.Controls.Add(this.tabMain);
             this.Name = "CandidatesControl";
             this.Size = new Size(1000, 495);
+            this.Load += new EventHandler(this.CandidatesControl_Load);
             this.pnlRight.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pbxAdd)).EndInit();
             this.tabMain.ResumeLayout(false);
