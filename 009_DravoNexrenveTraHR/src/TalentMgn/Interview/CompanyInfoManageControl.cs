@@ -176,9 +176,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             }
             catch (Exception ex)
             {
-                // Exceptions from Save are only logged; no message is shown and the success box is
+                // Exceptions from Save are logged and reported to the user; the success box is
                 // skipped.
                 LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.CompanyInfo);
+                MessBoxHelper.MessBoxInfo("保存失败。", "错误");
             }
         }
 
