@@ -269,7 +269,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
                 // non-null element always yields a non-null result.
                 HtmlElement resultHtmlElement = GetMinBodyHtmlElement(element);
                 if (resultHtmlElement != null)
-                    resultHtmlElement.InnerText = Regex.Replace(value, @"(<img.*/>)", "新增图片");
+                    resultHtmlElement.InnerText = Regex.Replace(value, @"(<img[^>]*/>)", "新增图片");
                 else
                     element.InnerHtml = value;
             }
