@@ -577,7 +577,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 resumes.Add(resume);
                 // The position check runs after the resume details are loaded, so a mismatch
                 // returns only after the earlier candidates have been fetched.
-                if (!jobPosition.ID.Equals(can.InterviewJobPosition.ID))
+                if (!(jobPosition == null ? Guid.Empty : jobPosition.ID).Equals(can.InterviewJobPosition == null ? Guid.Empty : can.InterviewJobPosition.ID))
                 {
                     InterviewBasics.SendNoticeIsPositions();
                     return;
@@ -1000,7 +1000,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void dataGridViewCandidates_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == ' ')
+            if (e.KeyChar == ' ' && dataGridViewCandidates.CurrentRow != null)
             {
                 // The space bar toggles the current row's check box in the same way as a mouse
                 // click, including the sync of the header box.
