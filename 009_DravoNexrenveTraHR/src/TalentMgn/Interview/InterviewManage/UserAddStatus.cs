@@ -458,7 +458,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.InterviewManage
                 resume.ResumeEduExperienceList = resumeRepository.GetResumeEduExperience(resume);
                 resume.ResumeWorkExperienceList = resumeRepository.GetResumeWorkExperience(resume);
                 resumes.Add(resume);
-                if (!position.ID.Equals(candidate.InterviewJobPosition.ID))
+                if (!(position == null ? Guid.Empty : position.ID).Equals(candidate.InterviewJobPosition == null ? Guid.Empty : candidate.InterviewJobPosition.ID))
                 {
                     InterviewBasics.SendNoticeIsPositions();
                     return;
