@@ -277,8 +277,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged. The user sees no message and the dialog stays open.
+                // Exceptions are logged and their message is shown. The dialog stays open.
                 LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.TalentManagement, "更改预约面试状态异常", ExceptionLevelEnum.Error);
+                MessBoxHelper.MessBoxWarning(ex.Message);
             }
         }
 
@@ -506,9 +507,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             }
             template = template.Replace("#面试时间", InterviewTime.ToString(ResV2.YYYY年_MM月_dd日_下午_hh点_mm分_到_下午_hh点_mm分));
             string resumeName = string.Empty;
-            // The names come from every entry in resume, not only the selected ones. They are
+            // The names come from the resumes passed in, which are the selected ones. They are
             // joined with a full-width comma, so ["A","B"] gives "A，B".
-            foreach (var item in resume)
+            foreach (var item in SucceedResumeList)
             {
                 resumeName += (string.IsNullOrEmpty(resumeName) ? "" : "，") + item.Name;
             }
