@@ -733,7 +733,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 re.ResumeEduExperienceList = resumeRep.GetResumeEduExperience(re);
                 re.ResumeWorkExperienceList = resumeRep.GetResumeWorkExperience(re);
                 list.Add(re);
-                if (!position.ID.Equals(candidate.InterviewJobPosition.ID))
+                if (position == null || candidate.InterviewJobPosition == null
+                    ? position != candidate.InterviewJobPosition
+                    : !position.ID.Equals(candidate.InterviewJobPosition.ID))
                 {
                     InterviewBasics.SendNoticeIsPositions();
                     return;
@@ -972,7 +974,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void dgwResume_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == ' ')
+            if (e.KeyChar == ' ' && this.dgwResume.CurrentRow != null)
             {
                 // The space key toggles the current row's tick, the same way a click on the check
                 // column does.
