@@ -239,8 +239,10 @@ Color.FromArgb(0xaf, 0x83, 0x42), 1, ButtonBorderStyle.Solid);
             {
                 LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.StatisticsManage,
                 "添加面试点评出错", ExceptionLevelEnum.ErrorLevel);
+                MessBoxHelper.MessBoxError(this, "添加面试点评出错", Text);
+                return;
             }
-            // The add panel closes whether or not saving succeeded. Failures are only logged.
+            // The add panel closes only after saving succeeded. On failure it stays open with the entry.
             plAdd.Hide();
             CommentArea.Focus();
         }
