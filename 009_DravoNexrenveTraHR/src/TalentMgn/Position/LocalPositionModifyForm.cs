@@ -83,7 +83,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Position
         /// <summary>
         /// A null InterviewJobPosition means add mode: a new record gets a fresh Guid and
         /// CreateTime. Otherwise the passed object is edited in place and updated by its ID.
-        /// Repository failures are only logged, so the caller still receives DialogResult.OK.
+        /// Repository failures are logged and rethrown; add mode resets InterviewJobPosition to null first.
         /// </summary>
         private void SavePositionProfile()
         {
@@ -102,6 +102,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Position
                 catch (Exception ex)
                 {
                     LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.BusinessDomains, "保存职位异常");
+                    InterviewJobPosition = null;
+                    throw;
                 }
             }
             else
@@ -117,6 +119,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Position
                 catch (Exception ex)
                 {
                     LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.BusinessDomains, "更新职位异常");
+                    throw;
                 }
             }
         }
@@ -161,7 +164,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Position
 
             // DialogResult is set only after validation passes, so any early return keeps the
             // dialog open.
-            SavePositionProfile();
+            try
+            {
+                SavePositionProfile();
+            }
+            catch (Exception ex)
+            {
+                MessBoxHelper.MessBoxWarning(ex.Message, this.Text);
+                return;
+            }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
