@@ -563,10 +563,10 @@ namespace DravoNex.renveTra.HR.TalentMgn
             bool isPage = true;
 
             // If the page size did not change, this is a page move and the pager's zero-based
-            // index becomes a one-based page number. A size change sets page 0 and lets
+            // index becomes a one-based page number. A size change sets page 1 and lets
             // LoadDataGridView recompute the page count.
             isPage = this.pageRecord == e.PageSize;
-            this.curPageIndex = isPage ? e.PageIndex + 1 : 0;
+            this.curPageIndex = isPage ? e.PageIndex + 1 : 1;
             this.pageRecord = e.PageSize;
 
             this.LoadData(this.IsSerarch, this.curPageIndex, this.pageRecord, isPage);
