@@ -153,7 +153,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             else if (this.o5rAWrZSGdh == jIdA9Sg8D3N.Columns[columnIndex])
             {
                 // An empty notification ID means no reminder task is set.
-                if (resume.ResumeNotificationID == Guid.Empty)
+                if (resume == null || resume.ResumeNotificationID == Guid.Empty)
                 {
                     jIdA9Sg8D3N.Rows[rowIndex].Cells[columnIndex].ToolTipText = "没有提醒任务";
                     return new KeyValuePair<Image, string>(DravoNex.renveTra.Resources.ResV2.提醒_关闭16x16, "");
@@ -169,7 +169,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             else if (this.kvxAWBjwfk9 == jIdA9Sg8D3N.Columns[columnIndex])
             {
                 // An empty remark shows the disabled icon and writes no tooltip.
-                if (string.IsNullOrEmpty(resume.Remark))
+                if (resume == null || string.IsNullOrEmpty(resume.Remark))
                 {
                     return new KeyValuePair<Image, string>(DravoNex.renveTra.Resources.ResV3.备注_禁用16x16, "");
                 }
