@@ -431,7 +431,11 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 MatchCollection sortMatchCollection = r.Matches(sortString[1]);
                 foreach (var item in sortMatchCollection)
                 {
-                    DateTime temp = DateTime.Parse(item.ToString().Replace("[", ""));
+                    DateTime temp;
+                    if (!DateTime.TryParse(item.ToString().Replace("[", "").Replace("]", ""), out temp))
+                    {
+                        continue;
+                    }
                     sortString[1] = sortString[1].ReplaceEx(item.ToString(), "[" + temp.ToString("MM") + "月" + "]");
                 }
             }
