@@ -340,7 +340,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 foreach (var item in candidateList)
                 {
                     var wc = item;
-                    if (candidateLists.FindAll(o => o.CandidateID == wc.CandidateID).Count < 0)
+                    if (candidateLists.FindAll(o => o.CandidateID == wc.CandidateID).Count == 0)
                     {
                         candidateLists.Add(wc);
                     }
@@ -350,7 +350,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                     itemx.CandidateInterviews = candidateMgr.GetCandidateInterviewHistory(itemx.CandidateID).ToList();
                 }
                 #endregion
-                ucResumeInfo.SetContorlValue(resume, candidateList);
+                ucResumeInfo.SetContorlValue(resume, candidateLists);
             }
             catch (Exception ex)
             {
@@ -616,7 +616,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 // Cell 2 is colEmail in the designer's column order, so reordering the columns
                 // changes what is read here. An empty name, or one containing the marker text, is
                 // replaced by the e-mail address.
-                string email = dvAll.Rows[e.RowIndex].Cells[2].Value.ToString();
+                string email = Convert.ToString(dvAll.Rows[e.RowIndex].Cells[2].Value);
                 e.Value = string.IsNullOrEmpty(e.Value.ToString()) || e.Value.ToString().Contains("匿名") ? string.Format("(email:{0})", email) : e.Value.ToString();
             }
         }
