@@ -38,10 +38,10 @@ namespace DravoNex.renveTra.HR.API
                 var text = match.Value.Replace("个", "").Replace("年", "");
                 return float.Parse(text);
             }
-            match = Regex.Match(first, @"[0-9]+月");
+            match = Regex.Match(first, @"[0-9]+个?月");
             if (match.Success)
             {
-                var temp = match.Value.Replace("个月", "");
+                var temp = match.Value.Replace("个", "").Replace("月", "");
                 return float.Parse("0." + temp);
             }
             else
