@@ -77,7 +77,7 @@ namespace DravoNex.renveTra.HR.API
             if (!dLevels.ContainsKey("职高"))
                 dLevels.Add("职高", 6);
             if (!dLevels.ContainsKey("初中"))
-                dLevels.Add("初中", 0.1f);
+                dLevels.Add("初中", 7);
             col.AddToSort();
         }
 
