@@ -153,7 +153,7 @@ namespace DravoNex.renveTra.Controls
                     {
                         controlState = value;
 
-                        // A press followed by a move back to hover is the only path that flips
+                        // A press followed by a return to hover is the only path that flips
                         // IsChecked; that setter then invalidates, so no second Invalidate is
                         // needed here.
                         IsChecked = !IsChecked;
@@ -182,17 +182,20 @@ namespace DravoNex.renveTra.Controls
                     case MouseOperate.MouseMove:
 
                         // While the button is held, movement keeps the state at Press; once
-                        // released, movement moves it to Hover and that transition toggles the
-                        // check.
+                        // released, movement keeps it at Hover.
                         ControlState = isMouseDown ? ControlState.Press : ControlState.Hover;
 
                         break;
                     case MouseOperate.MouseDown:
+
+                        ControlState = ControlState.Press;
+
+                        break;
                     case MouseOperate.MouseUp:
 
-                        // Mouse up inside the item sets Press rather than Hover, so the toggle
-                        // happens only on the next move over the item after release.
-                        ControlState = ControlState.Press;
+                        // Mouse up inside the item moves Press to Hover, so the toggle
+                        // happens on the click itself.
+                        ControlState = ControlState.Hover;
                         
                         break;
 
