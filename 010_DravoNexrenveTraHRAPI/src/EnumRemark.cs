@@ -34,9 +34,9 @@ namespace DravoNex.renveTra.HR.API
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetEnumText()
         {
-            // Reads RemarkAttribute from the enum's assembly, not from the type. It throws if the
-            // assembly lacks one.
-            var remark = (RemarkAttribute)Attribute.GetCustomAttribute(typeof(T).Assembly, typeof(RemarkAttribute));
+            // Reads RemarkAttribute from the enum type. It throws if the
+            // type lacks one.
+            var remark = (RemarkAttribute)Attribute.GetCustomAttribute(typeof(T), typeof(RemarkAttribute));
             return remark.Text;
         }
 
