@@ -40,8 +40,8 @@ namespace DravoNex.renveTra.HR.API
         /// <param name="file">带路径的文件名</param>
         public static string ReadFile(string file, Encoding encoding)
         {
-            // Opens for write access only to read, so a read-only or locked file fails here.
-            FileStream fs = new FileStream(file, FileMode.Open, FileAccess.ReadWrite);
+            // Opens for read access only, so read-only files and files others are reading can be read.
+            FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
             string str = "";
 
             // 创建一个读取器
@@ -276,9 +276,9 @@ namespace DravoNex.renveTra.HR.API
 
             if (File.Exists(file))
             {
-                // Because of the leading separator the first item is always an empty string; an
-                // empty file gives one empty item.
-                return FileHelper.ReadFile(file).Split(attachmentSeparator).ToList();
+                // Because of the leading separator the first item is always an empty string, so it
+                // is skipped; an empty file gives an empty list.
+                return FileHelper.ReadFile(file).Split(attachmentSeparator).Skip(1).ToList();
             }
 
             return new List<string>();
@@ -302,9 +302,9 @@ namespace DravoNex.renveTra.HR.API
 
             Image result = null;
 
-            // Image.FromStream needs its stream open for the image's whole life, but this stream
-            // is disposed right after, so later use of the image may fail.
-            using (MemoryStream ms = new MemoryStream())
+            // Image.FromStream needs its stream open for the image's whole life, so this stream
+            // is left open for the image to use.
+            MemoryStream ms = new MemoryStream();
             {
                 try
                 {
