@@ -375,9 +375,12 @@ namespace DravoNex.renveTra.HR.API
                     }
                 }
 
-                using (Pen pen = new Pen((menuData.CurrentSkin.BorderColor ?? menuData.CurrentSkin.BorderColor).Value))
+                if (menuData.CurrentSkin.BorderColor != null)
                 {
-                    graphics.DrawLine(pen, new Point(rect.X, rect.Bottom), new Point(rect.Right, rect.Bottom));
+                    using (Pen pen = new Pen(menuData.CurrentSkin.BorderColor.Value))
+                    {
+                        graphics.DrawLine(pen, new Point(rect.X, rect.Bottom), new Point(rect.Right, rect.Bottom));
+                    }
                 }
 
                 if (menuData.DefaultTitleImage != null)
