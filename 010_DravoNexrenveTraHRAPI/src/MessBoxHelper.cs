@@ -776,9 +776,9 @@ namespace DravoNex.renveTra.HR.API
                 }
                 catch
                 {
-                    // Failure maps to OK, so a caller that proceeds on OK will go ahead even
-                    // though nothing was shown.
-                    return DialogResult.OK;
+                    // Failure maps to Cancel, so a caller that proceeds on OK does not go ahead
+                    // when nothing was shown.
+                    return DialogResult.Cancel;
                 }
             }
         }
