@@ -47,9 +47,9 @@ namespace DravoNex.renveTra.HR.API
                             // unless every checked candidate passes.
                             foreach (var c in frm.CheckedTalentResumeList)
                             {
-                                // Email is trimmed before the check, so a null Email throws here
-                                // rather than being reported as not set.
-                                if (string.IsNullOrWhiteSpace(c.Email.Trim()))
+                                // A null or blank Email is reported as not set before the
+                                // address is trimmed and validated.
+                                if (string.IsNullOrWhiteSpace(c.Email))
                                 {
                                     MessBoxHelper.MessBoxInfo(string.Format(MessageTxt.NotSetEmail, c.BoleCode, c.Name), MessageTxt.OperateFailed);
                                     validationSuccess = false;
@@ -135,7 +135,7 @@ namespace DravoNex.renveTra.HR.API
                             bool validationSuccess = true;
                             foreach (var c in frm.CheckedTalentResumeList)
                             {
-                                if (string.IsNullOrWhiteSpace(c.Email.Trim()))
+                                if (string.IsNullOrWhiteSpace(c.Email))
                                 {
                                     MessBoxHelper.MessBoxInfo(string.Format(MessageTxt.NotSetEmail, c.BoleCode, c.Name), MessageTxt.OperateFailed);
                                     validationSuccess = false;
