@@ -331,7 +331,14 @@ namespace DravoNex.renveTra.HR.API
 		{
 			// The old column panels are dropped so that a rebind does not stack new headers on top
 			// of them.
+			var previousSelection = SelectedResume;
+			var restoreSelection = previousSelection.Any(r => CompareResumes.Contains(r));
+			var oldColumns = topPanel.Controls.Cast<Control>().Where(c => c != leftPanel).ToList();
 			topPanel.Controls.Clear();
+			foreach (var oldColumn in oldColumns)
+			{
+				oldColumn.Dispose();
+			}
 			checkBoxes.Clear();
 			checkBoxes.Clear();
 			radioButtons.Clear();
@@ -368,6 +375,7 @@ namespace DravoNex.renveTra.HR.API
 					checkbox.BackColor = Color.Transparent;
 					checkbox.ForeColor = selectAllCheckBox.ForeColor;
 					checkbox.Tag = item;
+					checkbox.Checked = previousSelection.Contains(item);
 					checkbox.Click += CheckBox_Click;
 					if (MenuStrip != null)
 					{
@@ -419,10 +427,10 @@ namespace DravoNex.renveTra.HR.API
 				}
 				else
 				{
-					if (i == 1)
+					if (restoreSelection ? previousSelection.Contains(item) : i == 1)
 					{
-						// The second résumé starts checked, so in single mode exactly one
-						// candidate is selected after binding.
+						// The second résumé starts checked unless an earlier choice is kept, so in
+						// single mode exactly one candidate is selected after binding.
 						radio.Checked = true;
 					}
 					panel.Controls.Add(radio);
