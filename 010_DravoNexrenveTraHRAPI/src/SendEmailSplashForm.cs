@@ -328,9 +328,9 @@ namespace DravoNex.renveTra.HR.API
                     default:
                         break;
                 }
-                // Any failed path, including an unknown send type, opens the prompt offering to
-                // correct the account and resend.
-                if (!flag)
+                // Any failed path that was not cancelled, including an unknown send type, opens the
+                // prompt offering to correct the account and resend.
+                if (!flag && !_isStop)
                 {
                     ShowAlertDialog(_setId, Languages.GetKeyString(45164));
                 }
@@ -348,9 +348,8 @@ namespace DravoNex.renveTra.HR.API
         private bool SendStartInterviewNoticeEmail()
         {
             bool result = false;
-            // An empty, non-null list still goes through SendEmailMessage. No message is sent
-            // there, sendResult stays false, and the run is reported as a failure.
-            if (_sendMailMsgEmployeeList != null)
+            // A null or empty candidate list skips SendEmailMessage and counts as success.
+            if (_sendMailMsgEmployeeList != null && _sendMailMsgEmployeeList.Count > 0)
             {
                 bool flag = SendEmailMessage();
                 if (flag)
@@ -366,8 +365,8 @@ namespace DravoNex.renveTra.HR.API
             }
 
             // Interviewer mail goes out only after candidate mail fully succeeds, so a candidate
-            // failure means interviewers are not notified. When the candidate list is null,
-            // interviewer mail is sent directly.
+            // failure means interviewers are not notified. When the candidate list is null or
+            // empty, interviewer mail is sent directly.
             if (result && _sendMailMsgInterviewer != null)
             {
                 bool flagInterview = SendMailMsgInterviewerMessage();
