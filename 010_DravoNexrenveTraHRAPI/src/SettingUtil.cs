@@ -41,9 +41,9 @@ namespace DravoNex.renveTra.HR.API
             // both the Run value name and the prefix of every per-user setting key.
             var asm = typeof(SettingUtil).Assembly;
             keyName = asm.GetName().Name;
-            // The Run entry stores this assembly's file path, so the check below matches only when
-            // the registered path equals this location.
-            exePath = asm.Location;
+            // The Run entry stores the running executable's file path, so the check below matches
+            // only when the registered path equals this location.
+            exePath = Application.ExecutablePath;
         }
 
         #region "开机启动 和 开机预加载"
