@@ -441,7 +441,7 @@ namespace DravoNex.renveTra.HR.API
             {
                 irepository = Utilities.Container.Default.Resolve<ISettingRepository>();
             }
-            IDictionary<string, string> dic = irepository.Load(SystemInfo.CurrentUser, "toolBarRemindType");
+            IDictionary<string, string> dic = irepository.Load(SystemInfo.CurrentUser, EnterTitleControl);
             if (dic == null)
                 dic = new Dictionary<string, string>();
             // The value stored is the local time of dismissal, formatted as "yyyy-MM-dd HH:mm:ss".
