@@ -206,7 +206,7 @@ namespace DravoNex.renveTra.HR.API
             StringBuilder objStrTagFalgs = new StringBuilder();
             if (_curResume.ResumeTagFalgList != null && _curResume.ResumeTagFalgList.Count > 0)
             {
-                string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TagFalgs", _curResume.ResumeId.ToString());
+                string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonTemplate", "Resume", "TagFalgs", _curResume.ResumeId.ToString());
                 if (!Directory.Exists(folder))
                 {
                     Directory.CreateDirectory(folder);
