@@ -35,11 +35,8 @@ namespace DravoNex.renveTra.HR.API
             try
             {
                 WordDoc = WordApp.Documents.Open(ref path, ref missing, ref readOnly, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
-                WordDoc.Content.Copy();
-                // Text passes through the system clipboard, so this needs an STA thread and
-                // overwrites and then clears whatever the user had copied.
-                strDoc = System.Windows.Forms.Clipboard.GetText();
-                System.Windows.Forms.Clipboard.Clear();
+                // Text is read directly from the document range.
+                strDoc = WordDoc.Content.Text;
                 return strDoc;
             }
             catch (Exception ex)
