@@ -622,6 +622,7 @@ namespace DravoNex.renveTra.HR.API
         {
             // BackgroundWorker throws InvalidOperationException if RunWorkerAsync is called while
             // a previous run is still busy.
+            if (backGroundWorker.IsBusy) return;
             backGroundWorker.RunWorkerAsync(MessageType.Favourate);
         }
 
@@ -746,7 +747,8 @@ namespace DravoNex.renveTra.HR.API
                 if (parentResume is TempResume)
                 {
                     // The list is replaced in place, keeping it at one entry. A TempResume
-                    // replaces ResumeList; anything else replaces TalentResumeList.
+                    // replaces ResumeList; anything else replaces TalentResumeList, and its copy
+                    // replaces ResumeList.
                     this.ResumeList.Clear();
                     this.ResumeList.Add(parentResume as TempResume);
                 }
@@ -754,6 +756,8 @@ namespace DravoNex.renveTra.HR.API
                 {
                     this.TalentResumeList.Clear();
                     this.TalentResumeList.Add(parentResume as Resume);
+                    this.ResumeList.Clear();
+                    this.ResumeList.Add(CanvertToTempResume(parentResume as Resume));
                 }
                 // Candidate rows for the BoleCode are loaded, and each one is given its interview
                 // history before display.
@@ -799,6 +803,8 @@ namespace DravoNex.renveTra.HR.API
                 {
                     this.TalentResumeList.Clear();
                     this.TalentResumeList.Add(parentResume as Resume);
+                    this.ResumeList.Clear();
+                    this.ResumeList.Add(CanvertToTempResume(parentResume as Resume));
                 }
                 var candidateList = candidateDao.GetCandidateListByBoleCode(parentResume.BoleCode).ToList();
                 foreach (var candidate in candidateList)
@@ -1016,8 +1022,9 @@ namespace DravoNex.renveTra.HR.API
             {
                 // Cell 2 is the hidden tbBoleCode column. The code is shown instead of the name
                 // when the name is empty or contains the replacement marker.
-                string code = this.dgvResume.Rows[e.RowIndex].Cells[2].Value.ToString();
-                e.Value = string.Format("{0}", string.IsNullOrEmpty(e.Value.ToString()) || e.Value.ToString().Contains(Constant.Instances.BoleConstInstance.邦永姓名简历替换) ? code : e.Value.ToString());
+                string code = Convert.ToString(this.dgvResume.Rows[e.RowIndex].Cells[2].Value);
+                string name = Convert.ToString(e.Value);
+                e.Value = string.Format("{0}", string.IsNullOrEmpty(name) || name.Contains(Constant.Instances.BoleConstInstance.邦永姓名简历替换) ? code : name);
             }
         }
 
