@@ -25,7 +25,7 @@ namespace DravoNex.renveTra.IDataAccess
         /// </summary>
         /// <param name="name">职位名称</param>
         /// <returns>职位信息</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetByName")]
         Position Get(string name);
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace DravoNex.renveTra.IDataAccess
         /// </summary>
         /// <param name="name">职位名称</param>
         /// <returns>职位信息集合</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetsByName")]
         IList<Position> Gets(string name);
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace DravoNex.renveTra.IDataAccess
         /// <param name="dtPublishStart">职位发布起始时间</param>
         /// <param name="dtPubishEnd">职位发布截至时间</param>
         /// <returns>职位信息集合</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetsBySearch")]
         IList<Position> Gets(PositionState? state,
                      Branch branch,
                      string name,
