@@ -28,7 +28,7 @@ namespace DravoNex.renveTra.IDataAccess
         /// <param name="filterFlag">过滤标志 按照简历编号进行过滤,为Null的时候不做为过滤条件</param>
         /// <param name="userid">用户ID</param>
         /// <param name="sendDateBegin">筛选开始发送日期</param>
-        [OperationContract]
+        [OperationContract(Name = "SearchByKeyWordsWithSendDate")]
         IList<ResumeMail> SearchByKeyWords(IList<string> keyWords, Guid userid, bool? filterFlag, DateTime? sendDateBegin);
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace DravoNex.renveTra.IDataAccess
         /// 新增简历邮件信息
         /// </summary>
         /// <param name="resumeEmails">简历邮件列表</param>
-        [OperationContract]
+        [OperationContract(Name = "InsertList")]
         void Insert(IList<ResumeMail> resumeEmails);
 
         /// <summary>
