@@ -140,7 +140,7 @@ namespace DravoNex.renveTra.IDataAccess
         /// <param name="parentResumeSort">菜单父层</param>
         /// <param name="resumeSort">简历分类数据信息</param>
         /// <param name="InsertIndex">要插入的顺序</param>
-        [OperationContract]
+        [OperationContract(Name = "UpdateResumeSortWithParent")]
         void UpdateResumeSort(IList<ResumeSort> resumeSorts, ResumeSort parentResumeSort, ResumeSort resumeSort, int InsertIndex);
 
         /// <summary>
