@@ -88,7 +88,7 @@ namespace DravoNex.renveTra.ParseCore
                 element = FindByText("placeholder", tagNameList, webBrowser);
                 if (element == null)
                 {
-                    // This is the last resort for the password field. It takes the first span
+                    // This is the last resort for the password field. It takes the first input
                     // whose type attribute is "password" and ignores any failure of the query.
                     try
                     {
@@ -97,7 +97,7 @@ namespace DravoNex.renveTra.ParseCore
                         {
                             foreach (HtmlElement el in elements)
                             {
-                                if (el.TagName.ToLower() == "span")
+                                if (el.TagName.ToLower() == "input")
                                 {
                                     element = el;
                                     break;
@@ -454,6 +454,10 @@ namespace DravoNex.renveTra.ParseCore
                                     }
                                 }
                             }
+                        }
+                        else
+                        {
+                            return htmlElement;
                         }
                         htmlElement = FindByTagName(htmlElement);
                         if (htmlElement != null)
