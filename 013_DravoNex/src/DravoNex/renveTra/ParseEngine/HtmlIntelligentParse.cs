@@ -104,8 +104,9 @@ namespace DravoNex.renveTra.ParseEngine
         private void ParseAllBody()
         {
             #region
-            // ResultTable is never cleared, so reusing one instance for a second page keeps fields
-            // from the first page and skips them.
+            // Each page starts with an empty ResultTable, so fields of an earlier page are neither
+            // kept nor skipped.
+            ResultTable = new Dictionary<string, ResultMapping>();
             allBody.Clear();
 
             // Keeps only elements whose own markup holds no input or span tags and whose visible
@@ -209,7 +210,7 @@ namespace DravoNex.renveTra.ParseEngine
 
                         if (!result)
                         {
-                            foreach (var item1 in _allBodyFilterResult)
+                            foreach (var item1 in _allBodyFilterResult.FindAll(c => c.PropertiesMapping.Name == filter.PropertiesMapping.Name))
                             {
                                  // A percent of 100 is treated as a settled best match: the
                                  // counter is reset and this candidate is skipped instead of being
@@ -617,7 +618,7 @@ namespace DravoNex.renveTra.ParseEngine
                     {
                         ResultTable["maxsalary"] = new ResultMapping()
                         {
-                            ContentText = Regex.Match(StaticUtility.RemoveHtmlTitle(_xpathNavigator.Value), @"&gt;\d{4,5}-(\d{4,5})&lt;").Value
+                            ContentText = Regex.Match(StaticUtility.RemoveHtmlTitle(_xpathNavigator.Value), @"&gt;\d{4,5}-(\d{4,5})&lt;").Groups[1].Value
                         };
                     }
                 }
@@ -700,7 +701,7 @@ namespace DravoNex.renveTra.ParseEngine
             // HTML entities are replaced by "|" so the text splits into separate fields; plain and
             // full-width spaces are removed first. For "A：1&nbsp;B：2" the pieces become "A：1" and
             // "B：2".
-            string _tmpText = Regex.Replace(ParentText, @"&(.*); |&(.*);", "|", RegexOptions.IgnoreCase).Replace("&nbsp;", "").Replace("　", "");
+            string _tmpText = Regex.Replace(ParentText, @"&(.*?); |&(.*?);", "|", RegexOptions.IgnoreCase).Replace("&nbsp;", "").Replace("　", "");
             _tmpText = StaticUtility.RemoveHtmlTitle(_tmpText);
 
             string[] thrTxts = _tmpText.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
@@ -762,17 +763,15 @@ namespace DravoNex.renveTra.ParseEngine
                             string _tmpregex1 = Regex.Match(txt, @"((20((0[0-9]{1})|(1[0-9]{1}))年(((1[03578])|(0[13578])|(12))月((0[1-9])|([12]([0-9]?))|(3[01])))|(((0[469])|(11))月((0[1-9])|([12]([0-9]?))|(30)))|(20((0[0-9]{1})|(1[0-9]{1}))年(0?2)月((0[1-9])|(1([0-9]?))|(2[0-8]))))|(20([02468][048]|[13579][26])(0?2)月((0?[1-9])|([12][0-9])))").Value;
                             if (!string.IsNullOrEmpty(_tmpregex1))
                             {
-                                ResultTable["createtime"] = new ResultMapping() { ContentText = Regex.Match(_tmpregex1, @"((20((0[0-9]{1})|(1[0-9]{1}))-?((((0?[13578]|1[02])-?((0?[1-9])|([12]([0-9]?))|(3[01])))|((0?[469]|11)-?((0?[1-9])|([12]([0-9]?))|(30)))|(0?2-?((0?[1-9])|(1([0-9]?))|(2[0-8]))))))|(20([02468][048]|[13579][26])-?(0?2)-?((0?[1-9])|([12][0-9])))").Value };
+                                ResultTable["createtime"] = new ResultMapping() { ContentText = Regex.Match(_tmpregex1.Replace("年", "-").Replace("月", "-"), @"((20((0[0-9]{1})|(1[0-9]{1}))-?((((0?[13578]|1[02])-?((0?[1-9])|([12]([0-9]?))|(3[01])))|((0?[469]|11)-?((0?[1-9])|([12]([0-9]?))|(30)))|(0?2-?((0?[1-9])|(1([0-9]?))|(2[0-8]))))))|(20([02468][048]|[13579][26])-?(0?2)-?((0?[1-9])|([12][0-9])))").Value };
                                 _result = true;
                             }
                         }
 
                         if (!_result && !ResultTable.Keys.Contains("maxsalary") && txt.IndexOf("薪资待遇") > -1)
                         {
-                            // The salary is taken as the text from three characters past the first
-                            // ASCII colon; if there is no ASCII colon IndexOf gives -1 and the cut
-                            // starts at index 2.
-                            ResultTable["maxsalary"] = new ResultMapping() { ContentText = txt.Substring(txt.IndexOf(":") + 3) };
+                            // The salary is taken as the text that follows the caption.
+                            ResultTable["maxsalary"] = new ResultMapping() { ContentText = txt.Substring(txt.IndexOf("薪资待遇") + 4) };
                             _result = true;
                         }
 
@@ -786,9 +785,12 @@ namespace DravoNex.renveTra.ParseEngine
                         {
                             // As a last resort a whole piece counts as the company name when it
                             // ends in an organisation suffix and contains none of the excluded
-                            // place or filler words; an empty match is still stored as an empty
-                            // name.
-                            ResultTable["companyName"] = new ResultMapping() { ContentText = Regex.Match(txt, @"^(?!.*?(市|路|区|省|库）|尚|等|奖)).*?(司|厂|所|队|(研究院)|(分公司)|(大队)|(服务处)|(研究室)|(办事处))$").Value };
+                            // place or filler words; an empty match stores nothing.
+                            string _companyName = Regex.Match(txt, @"^(?!.*?(市|路|区|省|库）|尚|等|奖)).*?(司|厂|所|队|(研究院)|(分公司)|(大队)|(服务处)|(研究室)|(办事处))$").Value;
+                            if (!string.IsNullOrEmpty(_companyName))
+                            {
+                                ResultTable["companyName"] = new ResultMapping() { ContentText = _companyName };
+                            }
                         }
                     }
                 }
