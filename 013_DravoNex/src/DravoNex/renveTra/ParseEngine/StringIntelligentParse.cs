@@ -56,6 +56,8 @@ namespace DravoNex.renveTra.ParseEngine
 
             //字符串预处理
             string sourceText = Source.ToString().Replace("&nbsp;", "").Replace("&ltlt;", "").Replace("&ltgt;", "").Replace("&gtlt;", "").Replace("&gtgt;", "");
+            info = new List<KeyInfo>();
+            Result = new Dictionary<string, ResultMapping>();
             // Every call starts from the manager's HtmlDocument parsers and then keeps only those
             // with a non-empty mapping name.
             List<IPropertiesParse> iParseList = ParseEngineManager.Instance.GetPropertiesParse(ParseEngineType.HtmlDocument);
@@ -179,8 +181,8 @@ namespace DravoNex.renveTra.ParseEngine
                     key.CurrentKeyName = currentKeyName;
                     key.Start = i.IndexOf(currentKeyName);
                     key.End = key.Start + currentKeyName.Length;
-                    // This repeats the match above, so KeyValue equals CurrentKeyName.
-                    key.KeyValue = System.Text.RegularExpressions.Regex.Match(i, currentKeyName).Value;
+                    // KeyValue equals CurrentKeyName.
+                    key.KeyValue = currentKeyName;
                     key.IsList = parse.PropertiesMapping.IsList;
                     //判断解析出来的值是否合理
                     //先看有没有对应相同Key解析的结果Key的结果KeyValue为空 
