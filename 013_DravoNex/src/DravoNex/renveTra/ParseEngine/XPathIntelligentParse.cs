@@ -76,11 +76,13 @@ namespace DravoNex.renveTra.ParseEngine
             var source = Source as XPathDocument;
             this._xPathDocument = source;
             this._xPathNavigator = this._xPathDocument.CreateNavigator();
+            this._tempDicMapping = new Dictionary<string, ResultMapping>();
             // Order sets priority: site rules run first, and each later fallback only fills keys
             // the earlier steps left empty.
             this.ParseAttribute();
             this.PreEnclosedParseAttribute();
             this.IntelligentAttribute();
+            this.ParseResult = this._tempDicMapping;
             // Throws KeyNotFoundException if PropertiesName has no entry in ParseResult.
             return this.ParseResult[PropertiesName];
         }
@@ -90,9 +92,11 @@ namespace DravoNex.renveTra.ParseEngine
             var source = Source as XPathDocument;
             this._xPathDocument = source;
             this._xPathNavigator = this._xPathDocument.CreateNavigator();
+            this._tempDicMapping = new Dictionary<string, ResultMapping>();
             this.ParseAttribute();
             this.PreEnclosedParseAttribute();
             this.IntelligentAttribute();
+            this.ParseResult = this._tempDicMapping;
             return this.ParseResult;
         }
 
@@ -252,7 +256,7 @@ namespace DravoNex.renveTra.ParseEngine
                     {
                         this._tempDicMapping["JobContent"] = new ResultMapping
                         {
-                            ContentText = Regex.Match(StaticUtility.RemoveHtmlTitle(xPathNavigator2.Value), "[A-Za-z0-9\\u4E00-\\u9FA5]+").Value
+                            ContentText = Regex.Match(StaticUtility.RemoveHtmlTitle(xPathNavigator2.Value), "[A-Za-z0-9\\u4E00-\\u9FA5][\\s\\S]*").Value.Trim()
                         };
                     }
                 }
@@ -342,9 +346,9 @@ namespace DravoNex.renveTra.ParseEngine
                 {
                     if (!this._tempDicMapping.Keys.Contains("UpdateDate"))
                     {
-                        // Month and day must be one digit, optionally zero-padded, so a two-digit
-                        // month like 12 does not match.
-                        var ypxcUpdateDate = Regex.Match(item, "[0-9]{4}/(0)?[1-9]/(0)?[1-9]").Value;
+                        // The month must be one digit, optionally zero-padded, so a two-digit
+                        // month like 12 does not match; the day may have two digits.
+                        var ypxcUpdateDate = Regex.Match(item, "[0-9]{4}/(0)?[1-9]/([12][0-9]|3[01]|(0)?[1-9])").Value;
                         if (!string.IsNullOrEmpty(ypxcUpdateDate))
                         {
                             this._tempDicMapping["UpdateDate"] = new ResultMapping
@@ -373,13 +377,13 @@ namespace DravoNex.renveTra.ParseEngine
                     {
                         this._tempDicMapping["JobArea"] = new ResultMapping
                         {
-                            ContentText = item.Substring(item.IndexOf("：") + 3)
+                            ContentText = item.Substring(item.IndexOf("工作地點") + "工作地點".Length)
                         };
                         flag = true;
                     }
-                    if (!flag && !this._tempDicMapping.Keys.Contains("JobArea") && item.IndexOf("工作內容") > -1)
+                    if (!flag && !this._tempDicMapping.Keys.Contains("JobContent") && item.IndexOf("工作內容") > -1)
                     {
-                        this._tempDicMapping["JobArea"] = new ResultMapping
+                        this._tempDicMapping["JobContent"] = new ResultMapping
                         {
                             ContentText = item.Replace("工作內容", "")
                         };
@@ -391,7 +395,7 @@ namespace DravoNex.renveTra.ParseEngine
                         // first remaining item is ever tried for CompanyName.
                         this._tempDicMapping["CompanyName"] = new ResultMapping
                         {
-                            ContentText = Regex.Match(item, "股份有限公司").Value
+                            ContentText = Regex.Match(item, "[A-Za-z0-9\\u4E00-\\u9FA5]+股份有限公司").Value
                         };
                     }
                 }
@@ -404,10 +408,10 @@ namespace DravoNex.renveTra.ParseEngine
             var propertiesMapping = this.IPropertiesParseList.Find(ip=>ip.PropertiesMapping.Name == "DepartmentName");
             if (propertiesMapping != null)
             {
-                if (!this._tempDicMapping.Keys.Contains("Type"))
+                if (!this._tempDicMapping.Keys.Contains("DepartmentName"))
                 {
                     // Takes the text between a full-width semicolon "；" and a "【" bracket.
-                    var match = Regex.Match(this._xPathNavigator.Value, "(?<=；)[\\+|A-Za-z0-9\\u4E00-\\u9FA5|_|\\(|\\)|\\s|-()]+(?=【)");
+                    var match = Regex.Match(this._xPathNavigator.Value, "(?<=；)[\\+|A-Za-z0-9\\u4E00-\\u9FA5|_|\\(|\\)|\\s|\\-()]+(?=【)");
                     var value = match.Value;
                     this._tempDicMapping["DepartmentName"] = new ResultMapping
                     {
@@ -418,7 +422,7 @@ namespace DravoNex.renveTra.ParseEngine
             propertiesMapping = this.IPropertiesParseList.Find(ip => ip.PropertiesMapping.Name == "StaffDepartment");
             if (propertiesMapping != null)
             {
-                if (!this._tempDicMapping.Keys.Contains("Coordinate"))
+                if (!this._tempDicMapping.Keys.Contains("StaffDepartment"))
                 {
                     var pattern = "[在於關鍵字詞之間的內容][\\u0061-\\u007a,\\u4e00-\\u9fa5|，|+|/|((])+";
                     var regex = new Regex(pattern);
@@ -439,8 +443,7 @@ namespace DravoNex.renveTra.ParseEngine
         public XPathIntelligentParse()
         {
 
-            // Parsed fields persist across calls on the same instance, and fallbacks skip any key
-            // already present.
+            // Each parse starts with empty fields, and fallbacks skip any key already present.
             this._tempDicMapping = new Dictionary<string, ResultMapping>();
             this.parseResult = this._tempDicMapping;
             this._IPropertiesParseList = ParseEngineManager.Instance.GetPropertiesParse(ParseEngineType.Xml);
