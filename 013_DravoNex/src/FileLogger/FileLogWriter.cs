@@ -36,8 +36,16 @@ namespace FileLogger
 
         public bool IsEnabled()
         {
-            return TryLog(LogLevel.Debug,
-                "\\Log\\", 2);
+            lock (syncRoot)
+            {
+                if (running)
+                {
+                    return true;
+                }
+
+                return TryLog(LogLevel.Debug,
+                    "\\Log\\", 2);
+            }
         }
 
         /// <summary>
