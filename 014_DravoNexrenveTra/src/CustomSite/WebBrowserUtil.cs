@@ -27,6 +27,9 @@ namespace DravoNex.renveTra.CustomSite
         [DllImport("user32.dll")]
         private static extern bool PrintWindow(IntPtr hWnd, IntPtr hdcBlt, UInt32 nFlags);
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         [DllImport("user32.dll", SetLastError = true)]
         private static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow); 
 
@@ -235,7 +238,9 @@ namespace DravoNex.renveTra.CustomSite
 
                         tempgraphics.ReleaseHdc(hdc);
                         tempgraphics.Flush();
-                        image = Image.FromHbitmap(tempbitmap.GetHbitmap()); // convert temp image to image
+                        IntPtr hTempBitmap = tempbitmap.GetHbitmap();
+                        image = Image.FromHbitmap(hTempBitmap); // convert temp image to image
+                        DeleteObject(hTempBitmap);
 
                         // The tile is drawn shifted up and left by clipX/clipY, dropping 3 px of
                         // frame from its top and left edges.
@@ -243,6 +248,7 @@ namespace DravoNex.renveTra.CustomSite
                         tempgraphicsClipped = Graphics.FromImage(tempbitmapClipped);
 
                         tempgraphicsClipped.DrawImage(image, -clipX, -clipY); // clip and cut the image
+                        image.Dispose();
                         int desX = k + clipX;
                         // The last column may be partial, so it is aligned to the right edge of
                         // the canvas instead of past it.
