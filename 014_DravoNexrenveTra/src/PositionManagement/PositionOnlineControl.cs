@@ -110,6 +110,9 @@ namespace DravoNex.renveTra.PositionManagement
             // Start can run again after the settings dialog, so the browsers, check boxes and tab
             // pages are cleared first; Dictionary.Add would throw on a site title that is already
             // present.
+            DisposeNavigationQueues();
+            _NavigationQueueSites.Clear();
+            _TabPageCollection.Clear();
             webBrowserCollection.Clear();//清空原有数据，用于刷新
 
             flowLayoutPanelSites.Controls.Clear();//清空原有数据，用于刷新
@@ -386,8 +389,8 @@ namespace DravoNex.renveTra.PositionManagement
                 #endregion
 
                 #region 绑定工具栏事件
-                webBrowser.CanGoBackChanged += (sender, e) => picNext.Enabled = webBrowser.CanGoForward;
-                webBrowser.CanGoForwardChanged += (sender, e) => picGoBack.Enabled = webBrowser.CanGoBack;
+                webBrowser.CanGoBackChanged += (sender, e) => picGoBack.Enabled = webBrowser.CanGoBack;
+                webBrowser.CanGoForwardChanged += (sender, e) => picNext.Enabled = webBrowser.CanGoForward;
                 picGoBack.Click += (sender, e) =>
                 {
                     if (webBrowser.CanGoBack)
