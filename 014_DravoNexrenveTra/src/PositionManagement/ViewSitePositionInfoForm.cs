@@ -78,6 +78,13 @@ namespace DravoNex.renveTra.PositionManagement
             // Closing the last remaining tab closes the whole form.
             extTabControl1.TabPageClosed += (a, c) =>
             {
+                var siteHandler = c.ClosedTabPage.Tag as DravoNex.renveTra.Site.Core.Handlers.SiteHandler;
+                if (siteHandler != null)
+                {
+                    DravoNex.renveTra.Site.Core.WebBrowserManager.Deallocate(siteHandler.WebBrowser);
+                    siteHandler.Dispose();
+                    c.ClosedTabPage.Tag = null;
+                }
                 if (this.extTabControl1.TabPages.Count == 0)
                     this.Close();
             };
@@ -122,22 +129,28 @@ namespace DravoNex.renveTra.PositionManagement
         }
 
         /// <summary>
-        /// Browsers taken from WebBrowserManager.Allocate are handed back here, one per tab.
+        /// Browsers taken from WebBrowserManager.Allocate are handed back when the form is disposed, one per tab.
         /// </summary>
         public void Dispose()
         {
             base.Dispose();
-            foreach (TabPage item in this.extTabControl1.TabPages)
-            {
-                var siteHandler = item.Tag as DravoNex.renveTra.Site.Core.Handlers.SiteHandler;
-                DravoNex.renveTra.Site.Core.WebBrowserManager.Deallocate(siteHandler.WebBrowser);
-                if (siteHandler != null)
-                    siteHandler.Dispose();
-            }
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                foreach (TabPage item in this.extTabControl1.TabPages)
+                {
+                    var siteHandler = item.Tag as DravoNex.renveTra.Site.Core.Handlers.SiteHandler;
+                    if (siteHandler != null)
+                    {
+                        DravoNex.renveTra.Site.Core.WebBrowserManager.Deallocate(siteHandler.WebBrowser);
+                        siteHandler.Dispose();
+                        item.Tag = null;
+                    }
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
