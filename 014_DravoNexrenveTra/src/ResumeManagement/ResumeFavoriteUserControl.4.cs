@@ -53,6 +53,10 @@ namespace DravoNex.renveTra.ResumeManagement
                 // runs after that call succeeds.
                 XWiXNmmfHl.DeleteResumeFlageByResumeId(delList.Select(c => c.ResumeId).ToList());
                 MessBoxHelper.MessBoxSuccess("删除收藏", Strings.ResumeFavoriteUserControl_Toolbar_Delete_DeleteSuccess, MessageBoxButtons.OK, MessBoxIcons.Success);
+                foreach (DataGridViewRow dgRow in GetResumeGrid().Rows)
+                {
+                    dgRow.Cells[this.wSo9YhqhR5.Index].Value = null;
+                }
                 RefreshGirdCurrentPage();
             }
             catch (Exception ex)
@@ -106,8 +110,8 @@ namespace DravoNex.renveTra.ResumeManagement
                     // surrounding catch absorbs that.
                     GetResumeGrid().Rows[selectIndex].Selected = true;
                     GetResumeGrid().FirstDisplayedScrollingRowIndex = firstIndex;
-                    // Ticks are restored by old row index. After a delete, the rows shift up and a
-                    // tick can land on a different resume.
+                    // Ticks are restored by old row index. A delete clears the ticks before the
+                    // refresh, so none carry over to shifted rows.
                     if (oldSelectIndexs.Count > 0)
                     {
                         for (var i = 0; i < GetResumeGrid().Rows.Count; i++)
@@ -169,16 +173,15 @@ namespace DravoNex.renveTra.ResumeManagement
         private void Toolbar_ExportResume(object sender, EventArgs e)
         {
             TempResume resume = new TempResume();
-            // ToList() is called before the null check, so the check below only catches an empty
-            // list. Only the first selected resume is exported, even when several are selected.
-            var resumeList = GetSelectTempResumeList("导出简历", Strings.ResumeFavoriteUserControl_Toolbar_ExportResume_SelectOneToExport, false, true).ToList();
+            // Only the first selected resume is exported, even when several are selected.
+            var resumeList = GetSelectTempResumeList("导出简历", Strings.ResumeFavoriteUserControl_Toolbar_ExportResume_SelectOneToExport, false, true);
             if (resumeList == null || resumeList.Count() == 0)
             {
                 return;
             }
             else
             {
-                resume = resumeList[0];
+                resume = resumeList.First();
             }
             ResumeExporter.ExportResumeToMht(resume);
         }
@@ -401,9 +404,15 @@ namespace DravoNex.renveTra.ResumeManagement
                     resumeTagFalgsMaxKeyValuePair = tagFalgsKeyValuePair;
                 }
             }
-            // The entry with the fewest matches is returned, not an intersection across all
-            // entries.
-            return resumeTagFalgsMaxKeyValuePair.Value;
+            // The reference tags present in every entry are returned.
+            foreach (var tag in dbCommonTagFalgs)
+            {
+                if (resumeTagFalgs.Values.All(v => v.Any(t => t.TagId == tag.TagId)))
+                {
+                    commonList.Add(tag);
+                }
+            }
+            return commonList.Count == 0 ? null : commonList;
         }
         #endregion
     }
