@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Reflection;
 using DravoNex.renveTra.Site.Core;
 using System.Drawing;
 using DravoNex.renveTra.ResumeManagement.ResumeRetrieval.UserControls;
@@ -329,20 +330,28 @@ namespace DravoNex.renveTra.ResumeManagement
                     //作用：下载简历
                     ToolStripItem toolStripUpDataLoad = cmsResume.Items[7] as ToolStripItem;
                     toolStripCheck.Text = RM.GetString("ListRetriveCheck");
+                    toolStripCheck.Click -= new EventHandler(toolStripCheck_Click);
                     toolStripCheck.Click += new EventHandler(toolStripCheck_Click);
                     toolStripEdit.Text = RM.GetString("ListRetriveEdit");
+                    toolStripEdit.Click -= new EventHandler(toolStripEdit_Click);
                     toolStripEdit.Click += new EventHandler(toolStripEdit_Click);
                     toolStripChangeUser.Text = RM.GetString("ChangeUser");
+                    toolStripChangeUser.Click -= new EventHandler(toolStripChangeUser_Click);
                     toolStripChangeUser.Click += new EventHandler(toolStripChangeUser_Click);
                     toolStripDeleteView.Text = RM.GetString("PreviewDeleteState");
+                    toolStripDeleteView.Click -= new EventHandler(toolStripDeleteView_Click);
                     toolStripDeleteView.Click += new EventHandler(toolStripDeleteView_Click);
                     toolStripRecovery.Text = RM.GetString("RecoveryState");
+                    toolStripRecovery.Click -= new EventHandler(toolStripRecovery_Click);
                     toolStripRecovery.Click += new EventHandler(toolStripRecovery_Click);
                     toolStripCompleteDel.Text = RM.GetString("CompleteDelete");
+                    toolStripCompleteDel.Click -= new EventHandler(toolStripCompleteDel_Click);
                     toolStripCompleteDel.Click += new EventHandler(toolStripCompleteDel_Click);
                     toolStripUpData.Text = RM.GetString("UpData");
+                    toolStripUpData.Click -= new EventHandler(toolStripUpData_Click);
                     toolStripUpData.Click += new EventHandler(toolStripUpData_Click);
                     toolStripUpDataLoad.Text = RM.GetString("UpDataLoad");
+                    toolStripUpDataLoad.Click -= new EventHandler(toolStripUpDataLoad_Click);
                     toolStripUpDataLoad.Click += new EventHandler(toolStripUpDataLoad_Click);
                 }
             }
@@ -1068,7 +1077,7 @@ namespace DravoNex.renveTra.ResumeManagement
             for (int i = 0; i < this.dgvResume.Rows.Count; i++)
             {
                 Color color = Color.White;
-                switch (Convert.ToInt32(this.dgvResume.Rows[i].Cells["colState"].Value))
+                switch (ToStateValue(this.dgvResume.Rows[i].Cells["colState"].Value))
                 {
                     case 1:
                         color = Color.FromArgb(255, 253, 198);
@@ -1087,7 +1096,7 @@ namespace DravoNex.renveTra.ResumeManagement
                 //判断当输入为0
                 if (index == 0)
                 {
-                    switch (Convert.ToInt32(this.dgvResume.Rows[i].Cells["colState"].Value))
+                    switch (ToStateValue(this.dgvResume.Rows[i].Cells["colState"].Value))
                     {
                         case 1:
                             this.dgvResume.Rows[i].ReadOnly = false;
@@ -1100,7 +1109,7 @@ namespace DravoNex.renveTra.ResumeManagement
                             break;
                     }
                 }
-                else if (Convert.ToInt32(this.dgvResume.Rows[i].Cells["colState"].Value) != index)
+                else if (ToStateValue(this.dgvResume.Rows[i].Cells["colState"].Value) != index)
                 {
                     this.dgvResume.Rows[i].ReadOnly = true;
                 }
@@ -1120,6 +1129,16 @@ namespace DravoNex.renveTra.ResumeManagement
             // The handler is attached again on every exit from the loop; any early return added
             // above this point would leave the state box without its handler.
             this.cboState.SelectedIndexChanged += cboState_SelectedIndexChanged;
+        }
+
+        /// <summary>
+        /// 状态列的值转换为整数，非数字时为0
+        /// </summary>
+        private static int ToStateValue(object value)
+        {
+            int state;
+            int.TryParse(Convert.ToString(value), out state);
+            return state;
         }
         #endregion
 
@@ -1149,9 +1168,9 @@ namespace DravoNex.renveTra.ResumeManagement
         private void cbxSelectAll_CheckedChanged(object sender, EventArgs e)
         {
             this.dgvResume.EndEdit();
-            // When isCanChanged is true, the box is unticked again and the user is told that batch
+            // When isCanChanged is false, the box is unticked again and the user is told that batch
             // handling is not allowed.
-            if (!isCanChanged)
+            if (isCanChanged)
             {
                 for (int i = 0; i < this.dgvResume.Rows.Count; i++)
                 {
@@ -1300,10 +1319,10 @@ namespace DravoNex.renveTra.ResumeManagement
                     break;
 
                 default:
-                    // The fallback reads the entity property that has the same name as the column,
-                    // so each column name must match a property of ResumeBaseEntity. A null value
-                    // here throws on ToString.
-                    e.Value = resumeList[e.RowIndex].GetType().GetProperty(this.dgvResume.Columns[e.ColumnIndex].Name).GetValue(resumeList[e.RowIndex], null).ToString();
+                    // The fallback reads the entity property named like the column without its
+                    // "col" prefix, ignoring case, so each such name must match a property of
+                    // ResumeBaseEntity. A null value here throws on ToString.
+                    e.Value = resumeList[e.RowIndex].GetType().GetProperty(this.dgvResume.Columns[e.ColumnIndex].Name.Substring(3), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase).GetValue(resumeList[e.RowIndex], null).ToString();
                     break;
             }
         }
