@@ -363,16 +363,14 @@ namespace DravoNex.renveTra.ResumeManagement
             {
                 if (!string.IsNullOrEmpty(pair.Value))
                 {
-                    str2 = str2 + " OR " + pair.Value.Replace(@"＆＆", @"$月生").Replace(@"＋＋", @"$％").Replace(@"|", "") + @"）＊＊";
+                    str2 = str2 + pair.Value.Replace(@"＆＆", @"$月生").Replace(@"＋＋", @"$％").Replace(@"|", "") + " OR ";
                 }
             }
             if (!string.IsNullOrEmpty(str2))
             {
-                // Every appended piece starts with " OR " and ends with the three characters
-                // "）＊＊". Trim drops the leading space and Substring cuts the last three
-                // characters, so only the final terminator is removed. With one value "a": " OR
-                // a）＊＊" becomes "OR a）＊＊" and then "OR a". The leading "OR" stays, and the inner
-                // terminators stay.
+                // Every appended piece ends with " OR ". Trim drops the trailing space and
+                // Substring cuts the last three characters, so only the final " OR" is removed.
+                // With values "a" and "b": "a OR b OR " becomes "a OR b OR" and then "a OR b".
                 str2 = str2.Trim().Substring(0, str2.Trim().Length - 3);
                 dictionary.Add(@"descriptionKeyWord", str2);
             }
