@@ -465,16 +465,16 @@ namespace DravoNex.renveTra.ResumeManagement
         }
 
         /// <summary>
-        /// Only direct children of this control are checked. retryButton is always skipped so that
-        /// its visibility is decided only by the search status.
+        /// Only direct children of the top panel are checked. retryButton is always skipped so that
+        /// its visibility is decided only by the search status, and the status icon stays shown.
         /// </summary>
         private void ControlsVisable(bool b)
         {
-            foreach (Control item in this.Controls)
+            foreach (Control item in this.extPanel1.Controls)
             {
                 if (item is ExtButtonEx || item is PictureBox)
                 {
-                    if (item != retryButton)
+                    if (item != retryButton && item != PicPicture)
                     {
                         item.Visible = b;
                     }
