@@ -306,10 +306,11 @@ namespace DravoNex.renveTra.ResumeManagement
                     {
                         // A page whose list is the same object, or whose first resume has the same
                         // Code as a page already queued, counts as a repeat. The handler then
-                        // returns at once: nothing is queued, no status is sent and no page is
-                        // handed out. Only isSearchBusy has been cleared by then.
+                        // sends a Completed status and returns: nothing is queued and no page is
+                        // handed out, but a later NextAsync call can fetch again.
                         if (item.TempResumeList == e.QueryResultInfoList || item.TempResumeList[0].Code == e.QueryResultInfoList[0].Code)
                         {
+                            this.DispatchStatus(new SiteSearchResumeStatusArgs(source, Site.Core.ResumeCatch.SearchStatusEnum.Completed, "下一页搜索完成！", this.SumPageCount, -1));
                             return;
                         }
                     }
