@@ -439,9 +439,8 @@ namespace DravoNex.renveTra.ResumeManagement.Utility
                     }
                     else
                     {
-                        // Importing nothing with no earlier messages still shows the plain success
-                        // box.
-                        MessBoxHelper.MessBoxSuccess(showForm, ParentFormText.CommonSuccess,
+                        // Importing nothing with no earlier messages shows the none-imported text.
+                        MessBoxHelper.MessBoxSuccess(showForm, ResumeManagementText.TalentImportNone,
                             ParentPageText.TalentResume);
                     }
                 }
