@@ -70,8 +70,8 @@ namespace DravoNex.renveTra.Utilities
         }
 
         /// <summary>
-        /// Holds the last process started here. While it runs, its main window is used whatever
-        /// ProcessName is passed.
+        /// Holds the last process started here. While it runs, its main window is used when
+        /// ProcessName names that process.
         /// </summary>
         private static Process _curProcess;
         /// <summary>
@@ -117,7 +117,7 @@ namespace DravoNex.renveTra.Utilities
                 // process, then a search by name, then a window title (for Sites only).
                 if (hwnd == IntPtr.Zero)
                 {
-                    if (_curProcess == null || _curProcess.HasExited)
+                    if (_curProcess == null || _curProcess.HasExited || !string.Equals(_curProcess.ProcessName, Path.GetFileNameWithoutExtension(ProcessName), StringComparison.OrdinalIgnoreCase))
                     {
                         hwnd = ProcessUtil.FindWindowHandID(ProcessName.Replace(".exe", ""));
                     }
