@@ -71,7 +71,9 @@ namespace DravoNex.renveTra.Utilities
 				{
 					using(Stream s =  response.GetResponseStream())
 					{
-						image = Image.FromStream(s);
+						var ms = new MemoryStream();
+						s.CopyTo(ms);
+						image = Image.FromStream(ms);
 						s.Close();
 					}
 				}
@@ -97,7 +99,7 @@ namespace DravoNex.renveTra.Utilities
 				HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 				using (Stream s = response.GetResponseStream())
 				{
-					bytes = new byte[response.ContentLength];
+					bytes = response.ContentLength >= 0 ? new byte[response.ContentLength] : ReadToEnd(s);
 					int offset = 0;
 					while (offset < bytes.Length)
 					{
@@ -113,6 +115,15 @@ namespace DravoNex.renveTra.Utilities
 			{
 			}
 			return bytes;
+		}
+
+		private static byte[] ReadToEnd(Stream s)
+		{
+			using (var ms = new MemoryStream())
+			{
+				s.CopyTo(ms);
+				return ms.ToArray();
+			}
 		}
 
 		public static string Get(Uri url)
@@ -307,7 +318,7 @@ namespace DravoNex.renveTra.Utilities
 				jsonString = Convert.ToBase64String(Encoding.UTF8.GetBytes(jsonString));
 			}
 
-			jsonString = "data=" + (jsonString.Length < 32 * 1024 - 2 ? Uri.EscapeUriString(jsonString) : jsonString);
+			jsonString = "data=" + WebUtility.UrlEncode(jsonString);
 
 
 			string jsonResult = type == RequestType.Post ? Post(new Uri(PostUrl), jsonString, Timeout)
