@@ -125,9 +125,8 @@ namespace DravoNex.renveTra.Utilities
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(T));
-                // The reader uses the system ANSI code page, while the file writer uses UTF-8 by
-                // default.
-                using (StreamReader sr = new StreamReader(filePath, Encoding.Default))
+                // The reader uses UTF-8, matching the default encoding of the file writer.
+                using (StreamReader sr = new StreamReader(filePath, Encoding.UTF8))
                 {
                     result = (T)serializer.Deserialize(sr);
                 }
