@@ -46,7 +46,7 @@ namespace DravoNex.Site._58
         private void OnProvinceChanged(object sender, EventArgs e)
         {
             string province = _provinceCombo.SelectedItem as string;
-            string xpath = string.Format("//c[@class='region']/c[@value='{0}']/c[@class='city']/c[@value]",
+            string xpath = string.Format("//c[@class='region']/c[@value='{0}']/c[@class='city']/c[@value]/@value",
                 province);
             XmlNodeList nodeList = _document.SelectNodes(xpath);
             string[] cities = new string[nodeList.Count];
@@ -62,7 +62,7 @@ namespace DravoNex.Site._58
         {
             // Each province is a child carrying a value attribute under the region node. Its order
             // in the file is the order in the combo.
-            string xpath = "//c[@class='region']/c[@value]";
+            string xpath = "//c[@class='region']/c[@value]/@value";
             XmlNodeList nodeList = _document.SelectNodes(xpath);
             string[] provinces = new string[nodeList.Count];
             for (int i = 0; i < nodeList.Count; i++)
@@ -83,7 +83,7 @@ namespace DravoNex.Site._58
             // A city not found in the file leaves both combos unchanged.
             set
             {
-                string xpath = string.Format("//c[@class='city'][@value='{0}']/.", value);
+                string xpath = string.Format("//c[@class='city'][@value='{0}']/../@value", value);
                 XmlNode node = _document.SelectSingleNode(xpath);
                 if (node != null)
                 {
