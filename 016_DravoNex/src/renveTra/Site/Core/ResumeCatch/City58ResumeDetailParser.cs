@@ -64,9 +64,9 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             HtmlElement and = null;
 
-            // The atomic group takes the first run of hex characters anywhere in the URL, host
-            // included, and the code from the header is only a fallback for it.
-            string pattern = @"(?>[0-9a-fA-F]+)";
+            // The code is a path segment made only of hex characters; the host is never matched,
+            // and the code from the header is only a fallback for it.
+            string pattern = @"(?<=[^/]/)(?>[0-9a-fA-F]+)(?=[/.?#]|$)";
             if (string.IsNullOrEmpty(resume.URL)) resume.URL = document.Url.ToString();
             Match match = Regex.Match(resume.URL, pattern);
             if (match.Success)
@@ -110,8 +110,8 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // unset.
             if (and == null) return resume;
 
-            // The name line is split only when it holds a run of 32 word characters.
-            match = Regex.Match(and.Children[0].InnerText, @"\w{32}");
+            // The name line is split only when it holds word characters.
+            match = Regex.Match(and.Children[0].InnerText, @"\w+");
             if (match.Success)
             {
                 // The split must give exactly three parts: name, gender and age text.
@@ -201,10 +201,10 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             if (ele != null)
             {
                 var othercontacts = DomUtl.FindEls(ele).TagEq("dd").Query.ToList();
-                // At least two dd elements are required: the first is read as the phone and the
-                // second as the email.
-                resume.MobilePhone = othercontacts[0].InnerText;
-                resume.Email = othercontacts[1].InnerText;
+                // The first dd element, when present, is read as the phone and the second as the
+                // email.
+                if (othercontacts.Count > 0) resume.MobilePhone = othercontacts[0].InnerText;
+                if (othercontacts.Count > 1) resume.Email = othercontacts[1].InnerText;
             }
 
             // Stored as the flag 1 or 0.
@@ -233,9 +233,10 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             {
                 Dictionary<string, string> dicAttr = new Dictionary<string, string>();
 
-                // The empty condition dictionary makes this return every DIV under the section,
-                // nested ones included.
-                var workExpEleList = City58ResumeDetailParser.FindElementsByTagAndAttributes(and, "DIV", dicAttr);
+                // The empty condition dictionary makes this return every DIV under the section;
+                // DIVs nested inside another DIV of the section are then left out.
+                var workExpEleList = City58ResumeDetailParser.FindElementsByTagAndAttributes(and, "DIV", dicAttr)
+                    .Where(o => !HasDivAncestorBelow(o, and)).ToList();
                 string[] dataArray;
                 DateTime date;
                 foreach (HtmlElement element in workExpEleList)
@@ -271,6 +272,15 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             // An exception stops the loop, and the entries collected so far are still returned.
             return workExpList;
+        }
+
+        private static bool HasDivAncestorBelow(HtmlElement ele, HtmlElement root)
+        {
+            for (HtmlElement p = ele.Parent; p != null && p != root; p = p.Parent)
+            {
+                if (p.TagName.ToUpper() == "DIV") return true;
+            }
+            return false;
         }
 
         private void ExtractEduExp(TempResume resume, HtmlElement edu)
