@@ -77,7 +77,7 @@ namespace DravoNex.renveTra.Site.ChinaHR
 
 				// Parsing uses the current culture and throws on text it cannot read.
 				var dt = DateTime.Parse(tr.Children[5].InnerText);
-				if (object.Equals(dateValue, selfUpdateTime) && object.Equals(date, dt))
+				if (object.Equals(subValue, selfUpdateTime) && object.Equals(date, dt))
 				{
 					var htmlText = tr.Children[2].InnerHtml;
 
@@ -86,8 +86,8 @@ namespace DravoNex.renveTra.Site.ChinaHR
 					                                                       RegexOptions.IgnoreCase | RegexOptions.Multiline);
 					if (match.Success)
 					{
-						// The whole matched URL is stored, not the captured number.
-						s = match.Value;
+						// The captured number is stored, not the whole matched URL.
+						s = match.Groups[1].Value;
 					}
 
 					// The search stops at the first matching row even without a URL, which then
