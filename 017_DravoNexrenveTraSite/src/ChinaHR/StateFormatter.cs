@@ -24,9 +24,9 @@ namespace DravoNex.renveTra.Site.ChinaHR
             string finishText;
 
             // Finished covers a successful sync of a finished position, and a delete whose sync
-            // did not succeed.
+            // succeeded.
             if ((entity.SyncState == SyncState.Success && entity.Position.State == PositionState.Finish) ||
-                (entity.SyncState != SyncState.Success && entity.Action == PositionSyncAction.Delete))
+                (entity.SyncState == SyncState.Success && entity.Action == PositionSyncAction.Delete))
             {
                 finishIconClass = "Finished";
                 finishText = "已完成";
