@@ -23,7 +23,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         {
             var n = new TempResume();
             HtmlDocument doc = proxy.Browser.Document;
-            Parse(doc, n);
+            TempResume parsed = Parse(doc, n);
+            if (parsed is ErrorResume)
+            {
+                return parsed;
+            }
 
             //截屏，或保存为MHT
             SiteMapping site
