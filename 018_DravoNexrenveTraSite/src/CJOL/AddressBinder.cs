@@ -104,6 +104,10 @@ namespace DravoNex.renveTra.Site.CJOL
             {
                 if (text.EndsWith("市"))
                 {
+                    if (!string.IsNullOrEmpty(address.City) && string.IsNullOrEmpty(address.District))
+                    {
+                        address.District = address.City;
+                    }
                     address.City = text;
                 }
                 else
