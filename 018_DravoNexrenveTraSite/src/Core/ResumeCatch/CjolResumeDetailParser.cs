@@ -88,9 +88,9 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             result.MobilePhone = GetByText(body, "手机号码");
             result.WorkTel = GetByText(body, "公司电话");
             result.HomeTel = GetByText(body, "家庭电话");
-            result.HuKou = GetByText(body, "当前状况");
+            result.CurSituation = GetByText(body, "当前状况");
             result.Major = GetByText(body, "专业名称");
-            result.CurSituation = "";
+            result.HuKou = "";
             str2 = GetByText(body, "婚姻状况");
             // GetByText returns empty rather than null, so this guard matters only if that
             // changes.
