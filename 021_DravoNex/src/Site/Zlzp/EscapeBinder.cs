@@ -18,12 +18,12 @@ namespace DravoNex.Site.Zlzp
              
             // Climbs from the element to its enclosing table; the row count is taken over that
             // whole table.
-            while(matcher.TagName.ToLower()!="table")
+            while(matcher != null && matcher.TagName.ToLower()!="table")
             {
                 matcher = matcher.Parent;
             }
 
-            if (element != null && element.HtmlElement != null)
+            if (element != null && element.HtmlElement != null && matcher != null)
             {
                  int escape = 0;
                  // Counting stops at the first row whose markup contains "input". With no such
