@@ -68,12 +68,12 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             string wz;
             string lxwm = null;
-            // Zero or one such script element is expected; more than one throws out of Parse.
+            // The first such script element is taken; none gives null.
             HtmlElement tempTel = DomUtl.FindEls(body)
                 .TagEq("script")
                 .AtrEq("type", "text/javascript")
                 .Query
-                .SingleOrDefault();
+                .FirstOrDefault();
             if (tempTel != null)
             {
                 lxwm = tempTel.InnerHtml;
@@ -236,7 +236,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             string wzqw = string.Empty;
             wzqw = DomUtl.GetNextTextByText(body, "期望从事职业", "dt");
-            r.DesiredPosition = DomUtl.GetNextTextByText(body, "期望从事行业", "dt");
+            r.DesiredPosition = wzqw;
             if (string.IsNullOrEmpty(r.DesiredPosition))
             {
                 r.DesiredPosition = DomUtl.GetNextTextByText(body, "期望职位", "dt");
@@ -311,11 +311,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                     }
                     else if (o.InnerText.StartsWith("培训经历"))
                     {
-                        r.Training = o.NextSibling.InnerText;
+                        r.Training += (string.IsNullOrEmpty(r.Training) ? "" : Environment.NewLine) + o.NextSibling.InnerText;
                     }
                     else if (o.InnerText.StartsWith("其他信息"))
                     {
-                        r.Training = o.NextSibling.InnerText;
+                        r.Training += (string.IsNullOrEmpty(r.Training) ? "" : Environment.NewLine) + o.NextSibling.InnerText;
                     }
                 }
             }
