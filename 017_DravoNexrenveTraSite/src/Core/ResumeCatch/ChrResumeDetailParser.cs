@@ -35,7 +35,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             HtmlDocument o = proxy.Browser.Document;
 
             // 获取信息的操作逻辑
-            FillResume(n, o);
+            DravoNex.renveTra.Entities.TempResume filled = FillResume(n, o);
+            if (filled is DravoNex.renveTra.Entities.ErrorResume)
+            {
+                return filled;
+            }
             // SingleOrDefault throws if two selected mappings share this title, and that call is
             // not guarded.
             var y = DravoNex.renveTra.Site.Core.SiteManager.GetSelectedSiteMappings().SingleOrDefault(m => m.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.ChinaHR));
@@ -52,8 +56,6 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 n.SocureFilePath = Picture.TakeSnapshot(proxy.Browser, n.Code);
             }
 
-            // The value returned by FillResume is not used here, so this is always the record
-            // created above.
             return n;
         }
 
