@@ -263,9 +263,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // resume is reported, and the method returns false.
             foreach (var item in resume)
             {
-                // Email must not be null, because Trim is called before the blank check. A null
-                // address throws instead of producing the message.
-                if (string.IsNullOrWhiteSpace(item.Email.Trim()))
+                // A null or blank address is reported as not set.
+                if (string.IsNullOrWhiteSpace(item.Email))
                 {
                     // Both messages carry the resume's BoleCode and name, so the user can find
                     // which resume to fix.
