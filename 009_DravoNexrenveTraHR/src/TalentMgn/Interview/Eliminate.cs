@@ -206,7 +206,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 			// the receiver panel.
 			foreach (Candidate candidate in _eliminateCandidate)
 			{
-				if (!Validation.EmailValidate(candidate.Resume.Email.Trim()))
+				if (!Validation.EmailValidate(Convert.ToString(candidate.Resume.Email).Trim()))
 				{
 					MessBoxHelper.MessBoxWarning(String.Format(@"简历""{0}""的邮箱地址不正确。", candidate.Resume.Name), DravoNex.renveTra.Resources.ResV2.提示_调研);
 					return false;
