@@ -682,7 +682,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 resume.ResumeEduExperienceList = resumeBaseManager.GetResumeEduExperience(resume);
                 resume.ResumeWorkExperienceList = resumeBaseManager.GetResumeWorkExperience(resume);
                 resumes.Add(resume);
-                if (!position.ID.Equals(candidate.InterviewJobPosition.ID))
+                if (position == null || candidate.InterviewJobPosition == null
+                    ? position != candidate.InterviewJobPosition
+                    : !position.ID.Equals(candidate.InterviewJobPosition.ID))
                 {
                     InterviewBasics.SendNoticeIsPositions();
                     return;
@@ -1056,7 +1058,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         }
         private void candidatesGridView_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == ' ')
+            if (e.KeyChar == ' ' && candidatesGridView.CurrentRow != null)
             {
                 // Space toggles the current row's tick in the same way as a click and then syncs
                 // the header box with the same rule.
