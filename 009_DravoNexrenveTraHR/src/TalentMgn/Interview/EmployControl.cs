@@ -1042,7 +1042,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// <param name="e"></param>
         private void dataGridView1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == ' ')
+            if (e.KeyChar == ' ' && this.dataGridView1.CurrentRow != null)
             {
                 // Space toggles the focused row the same way a click on the check cell does, then
                 // keeps select-all in step.
