@@ -53,7 +53,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             // A new thread is created only when none exists or the last one has finished; a Thread
             // object cannot be restarted once stopped, so a stopped one is replaced rather than
             // reused.
-            if (threadPopu == null || threadPopu.ThreadState == System.Threading.ThreadState.Stopped)
+            if (threadPopu == null || (threadPopu.ThreadState & System.Threading.ThreadState.Stopped) != 0)
             {
                 threadPopu = new Thread(new ThreadStart(ThreadPopuMethod));
                 threadPopu.IsBackground = true;
