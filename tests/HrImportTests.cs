@@ -163,6 +163,14 @@ namespace DravoNex.Tests
         }
 
         [Fact]
+        public void TalentPool_ExperienceInMonths_RanksAsAPartOfAYear()
+        {
+            Assert.Equal(0.3f, DataConvertHelper.ToYearFloat("3个月"));
+            Assert.Equal(0.3f, DataConvertHelper.ToYearFloat("3月"));
+            Assert.Equal(2f, DataConvertHelper.ToYearFloat("2年"));
+        }
+
+        [Fact]
         public void TalentPool_TagSetOnAResume_ReadsBack()
         {
             Resume resume = Talent(Unique("标"));

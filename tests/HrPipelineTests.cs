@@ -13,6 +13,7 @@ using DravoNex.renveTra.Entities;
 using DravoNex.renveTra.HR.API;
 using DravoNex.renveTra.HR.API.Email;
 using DravoNex.renveTra.HR.API.Email.SMTP;
+using DravoNex.renveTra.HR.Common.TalentManagement;
 using DravoNex.renveTra.HR.TalentMgn;
 using DravoNex.renveTra.HR.TalentMgn.Interview;
 using DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage;
@@ -142,6 +143,21 @@ namespace DravoNex.Tests
             Assert.False(added.IsFixed);
         }
 
+        [Fact]
+        public void RecruitMenu_CountsTheInvitedCandidatesOnceShown()
+        {
+            Invite(Unique("数"));
+            int invited = Candidates.GetInterviewStatusRecording()[1];
+            using (var form = new Form())
+            {
+                var control = new CandidatesControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                var menu = (MenuControl)typeof(CandidatesControl).GetField("menuControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                Assert.Equal(invited, menu.ContentMenuItems.Single(m => m.Status.StatusId == 1).TitleCount);
+            }
+        }
+
         // jobs 16 and 23
         [Fact]
         public void InvitationMail_GoesOutOverSmtpWithTheTemplate_AndIsRecorded()
@@ -160,6 +176,21 @@ namespace DravoNex.Tests
             SendEmailRecord record = Container.Default.Resolve<ISendEmailRecordRepository>().GetAll(UserManager.CurrentUser.UserId).Single(r => r.Subject == subject);
             Assert.Contains(candidate.Resume.Name, record.Content);
             Assert.Equal((int)EnumSendEmailType.SendInviteNotice, record.RecordType);
+        }
+
+        [Fact]
+        public void InvitationMail_TwoAttachmentsOfTheSameNameFromTwoFolders_AreBothSent()
+        {
+            string first = Path.Combine(Path.GetTempPath(), Unique("a")), second = Path.Combine(Path.GetTempPath(), Unique("b"));
+            Directory.CreateDirectory(first);
+            Directory.CreateDirectory(second);
+            File.WriteAllText(Path.Combine(first, "cv.txt"), "one");
+            File.WriteAllText(Path.Combine(second, "cv.txt"), "two");
+            var attachs = new List<AttachInfo> {
+                new AttachInfo { FileFullName = Path.Combine(first, "cv.txt"), FileName = "cv.txt" },
+                new AttachInfo { FileFullName = Path.Combine(second, "cv.txt"), FileName = "cv.txt" } };
+            IList<string> files = new CacheAttachManage().ChangeToSendMailFile(attachs, Path.Combine(Path.GetTempPath(), Unique("att")));
+            Assert.Equal(new[] { "one", "two" }, files.Select(f => File.ReadAllText(f)));
         }
 
         [Fact]
@@ -239,6 +270,37 @@ namespace DravoNex.Tests
             using (var form = new InterviewNoticeForm(new List<Resume> { candidate.Resume }, candidate.InterviewJobPosition))
                 typeof(InterviewNoticeForm).GetMethod("SaveSettingGuilds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { new List<Resume> { candidate.Resume } });
             Assert.Equal(1, Candidates.Get(candidate.CandidateID).InterviewNumber);
+        }
+
+        [Fact]
+        public void InterviewNotice_WithNoCandidateMail_SendsTheInterviewersMail()
+        {
+            var message = new SendMailMessage { Subject = Unique("面试官 "), Content = "<p>x</p>", Tos = new List<Mailbox> { new Mailbox("面试官", "hrtest@localhost") } };
+            using (var closeDialogs = new System.Windows.Forms.Timer { Interval = 300 })
+            using (var splash = new SendEmailSplashForm(EnumSendEmailType.SendInterviewNotice, SaveAccount(), new List<SendMailMessage>(), message))
+            {
+                closeDialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                closeDialogs.Start();
+                Assert.True(splash.SendEmail());
+                Assert.Single(splash.SendInterviewerSuccessAddrList);
+            }
+        }
+
+        [Fact]
+        public void InviteList_NoticeForACandidateWithoutAPosition_OpensTheNoticeForm()
+        {
+            Candidate candidate = Invite(Unique("无"));
+            candidate.InterviewJobPosition = null;
+            candidate.Resume.Email = "hrtest@hr.test";
+            bool opened = false;
+            using (var control = new InviteControl())
+            using (var closeDialogs = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                closeDialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { opened |= f is InterviewNoticeForm; f.Close(); });
+                closeDialogs.Start();
+                typeof(InviteControl).GetMethod("SendNotice", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new List<Candidate> { candidate } });
+            }
+            Assert.True(opened);
         }
 
         // job 18

@@ -198,6 +198,20 @@ namespace DravoNex.Tests
         }
 
         [Fact]
+        public void AppLibrary_PopUpTargetOpensAgainAfterItsTabIsClosed()
+        {
+            bool isNew;
+            string target = NewName();
+            var first = DravoNex.renveTra.Applibrary.AppPopUpForm.GetInstance(target, out isNew);
+            Assert.True(isNew);
+            first.Dispose(); // what closing its tab does (ExtTabControlGarvilia disposes the page's control)
+            var again = DravoNex.renveTra.Applibrary.AppPopUpForm.GetInstance(target, out isNew);
+            Assert.True(isNew);
+            Assert.False(again.IsDisposed);
+            again.Dispose();
+        }
+
+        [Fact]
         public void CaptionClose_ClosesTheForm_AndRunsNoMouseHandlerOnItOnceDisposed()
         {
             var form = new DravoNex.renveTra.Controls.ExtForm { Size = new System.Drawing.Size(600, 400) };
@@ -235,6 +249,25 @@ namespace DravoNex.Tests
             finally
             {
                 skins.LoadSkin(before);
+            }
+        }
+
+        [Fact]
+        public void Skin_LoadsWhereTheListSeparatorIsASemicolon()
+        {
+            System.Globalization.CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            var culture = new System.Globalization.CultureInfo("de-DE");
+            culture.TextInfo.ListSeparator = ";";
+            Thread.CurrentThread.CurrentCulture = culture;
+            try
+            {
+                SkinGroupMapping group = SkinSystemGroup.Create();
+                Assert.Equal(System.Drawing.Point.Empty, group.SkinList[0].FormSkin.RelativePoint);
+                Assert.Equal(10, group.SkinList[0].FormSkin.RepeatVerticalRectangle.Height);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
             }
         }
 

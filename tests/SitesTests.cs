@@ -94,6 +94,30 @@ namespace DravoNex.Tests
             Assert.Equal("http://127.0.0.1/58/resume/search?keyword=java&page=2", next);
         }
 
+        [Fact]
+        public void CityControl_ListsTheProvincesOfTheRegionFileAndTheCitiesOfTheChosenOne()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "region-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<c><c class='region'><c value='广东'><c class='city'><c value='广州' /><c value='深圳' /></c></c>" +
+                "<c value='湖南'><c class='city'><c value='长沙' /></c></c></c></c>");
+            try
+            {
+                using (var control = new DravoNex.Site._58.CityControl(file))
+                {
+                    var provinces = (ComboBox)control.Controls["_provinceCombo"];
+                    var cities = (ComboBox)control.Controls["_cityCombo"];
+                    Assert.Equal(new[] { "广东", "湖南" }, (string[])provinces.DataSource);
+                    Assert.Equal(new[] { "广州", "深圳" }, (string[])cities.DataSource);
+                    provinces.SelectedItem = "湖南";
+                    Assert.Equal(new[] { "长沙" }, (string[])cities.DataSource);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // 31 ---------------------------------------------------------------------------------------------------
 
         static TempResume NewTempResume(string boleCode)
@@ -219,6 +243,16 @@ namespace DravoNex.Tests
             Assert.Equal("会计", page.SelectSingleNode("//input[@name='jobname']/@value").Value);
             Assert.Equal("<p>职责</p>", page.SelectSingleNode("//textarea[@name='jobdesc']/@value").Value);
             Assert.Equal("我本人", page.SelectSingleNode("//input[@id='linkman']/@value").Value); // 51Job's EmailBinder: the page's own address
+        }
+
+        [Fact]
+        public void ChinaHRState_ADeleteIsFinishedOnlyWhenItsSyncSucceeded()
+        {
+            var formatter = new DravoNex.renveTra.Site.ChinaHR.StateFormatter();
+            var mapping = new PositionSyncMapping { Position = new Position { Name = "会计" }, Action = PositionSyncAction.Delete, SyncState = SyncState.Failure };
+            Assert.Contains("未完成", formatter.Format(mapping));
+            mapping.SyncState = SyncState.Success;
+            Assert.Contains("已完成", formatter.Format(mapping));
         }
 
         // 34 ---------------------------------------------------------------------------------------------------

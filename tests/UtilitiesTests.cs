@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.Utilities;
@@ -7,7 +9,7 @@ using Xunit;
 
 namespace DravoNex.Tests
 {
-    /// <summary>ProcessUtil's message passing and MessageChannel, to a window of this process (Mono).</summary>
+    /// <summary>ProcessUtil's message passing and MessageChannel, to a window of this process (Mono); HttpRequestUtility's reads.</summary>
     public class UtilitiesTests
     {
         /// <summary>A window that takes WM_COPYDATA as the programs' windows do: a channel's replies go to the
@@ -81,6 +83,24 @@ namespace DravoNex.Tests
                     WindowsAPI.SendMessage(window.Handle.ToInt32(), WindowsAPI.WM_COPYDATA, 0, ref cds);
                 }
                 Assert.Empty(window.Received);
+            }
+        }
+
+        [Fact]
+        public void GetBytes_ReadsAChunkedReplyWithoutContentLength()
+        {
+            byte[] payload = Encoding.UTF8.GetBytes("chunked body");
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:18931/");
+                listener.Start();
+                listener.GetContextAsync().ContinueWith(t =>
+                {
+                    t.Result.Response.SendChunked = true;
+                    t.Result.Response.OutputStream.Write(payload, 0, payload.Length);
+                    t.Result.Response.Close();
+                });
+                Assert.Equal(payload, HttpRequestUtility.GetBytes(new Uri("http://127.0.0.1:18931/")));
             }
         }
     }
