@@ -1,5 +1,5 @@
 namespace DravoNex.MailLib
 {
-    // The namespace 009's TalentControl.2 imports; the mail classes the project calls live in
+    // The namespace 009's TalentControl.Init imports; the mail classes the project calls live in
     // DravoNex.renveTra.HR.API.Email. It holds no type.
 }

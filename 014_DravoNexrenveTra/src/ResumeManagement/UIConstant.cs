@@ -1,4 +1,4 @@
-// The texts of the favourites screen (ResumeFavoriteUserControl.3) read as UIConstant.X. No resource was
+// The texts of the favourites screen (ResumeFavoriteUserControl.Actions) read as UIConstant.X. No resource was
 // shipped: each text is written from its name and use; {0} is a number of résumés.
 namespace DravoNex.renveTra.ResumeManagement
 {

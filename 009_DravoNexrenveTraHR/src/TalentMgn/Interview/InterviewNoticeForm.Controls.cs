@@ -84,7 +84,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         #region 其他部分使用的名称
 
-        // InterviewNoticeForm.2.cs
+        // InterviewNoticeForm.Send.cs
         private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox Hc9Aq0oQ64T => firstNotifyCheckBox;
         private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox m3OAta5JSZA => secondNotifyCheckBox;
         private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox NYoAt8tAuJK => bottomCheckBox;
@@ -100,7 +100,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private string ElkAqUU7f9K => attachDir;
         private List<Resume> skFAtoNC093;
 
-        // InterviewNoticeForm.3.cs
+        // InterviewNoticeForm.Template.cs
         private ExtHtmlEditor htmlEditor_content => htmlEditor;
         private InterViewKeyWordControl keyWordChoiceControl => interviewKeyWordControl;
         private ExtLinkLabel linkLabel_Position => firstChoiceLink;
