@@ -1,6 +1,6 @@
 // The parts of TalentControl come from different decompiles and name the same members differently.
-// This part joins those names to the members TalentControl.cs declares, and declares the members
-// the other parts create themselves (the popup sort tree of .2, the query state of .3).
+// This part joins those names to the members TalentControl.cs declares, and declares the members the other
+// parts create themselves (the popup sort tree of TalentControl.Init, the query state of TalentControl.Query).
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DravoNex.renveTra.Controls;
@@ -13,42 +13,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 {
     public partial class TalentControl
     {
-        #region names of the resume grid
-        private ExtDataGridView TalentObjectDataGridView
-        {
-            get { return dataGridViewType1; }
-        }
-
-        private ExtDataGridView jIdA9Sg8D3N
-        {
-            get { return dataGridViewType1; }
-        }
-
-        private ExtDataGridView dgvBinding
-        {
-            get { return dataGridViewType1; }
-        }
-        #endregion
-
-        #region names of the pager
-        private PagerControl pagination
-        {
-            get { return pager1; }
-        }
-
-        private PagerControl vvJA9l1RDN3
-        {
-            get { return pager1; }
-        }
-        #endregion
-
         #region names of the repositories
-        private IResumeRepository pointer
-        {
-            get { return resumeOperate; }
-            set { resumeOperate = value; }
-        }
-
         private IResumeRepository _resumeRepository
         {
             get { return resumeOperate ?? (resumeOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>()); }
@@ -66,11 +31,6 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             get { return candidateOperate ?? (candidateOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<ICandidateRepository>()); }
         }
 
-        private IRecruitStatusRepository ResumeDataAccess
-        {
-            get { return recruitStatusOperate; }
-        }
-
         private IResumeSortRepository _resumeSortRepository
         {
             get { return DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeSortRepository>(); }
@@ -80,27 +40,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             get { return _resumeSortRepository; }
         }
-
-        private IResumeTagFalgsRepository _resumeTagFalgsRepository
-        {
-            get { return resumeTagFalgsOperate; }
-        }
         #endregion
 
         #region names of the query state
-        /// <summary>表头筛选条件</summary>
-        private Dictionary<FilterDataGridViewHeaderCell, string> dicCurrentEmbedCondition
-        {
-            get { return headerFilterDic; }
-            set { headerFilterDic = value; }
-        }
-
-        private Dictionary<FilterDataGridViewHeaderCell, string> LQ6A9x7iGdG
-        {
-            get { return headerFilterDic; }
-            set { headerFilterDic = value; }
-        }
-
         /// <summary>当前的查询条件</summary>
         private Dictionary<string, object> queryCondition
         {
@@ -153,10 +95,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             get { return imageList; }
         }
 
-        /// <summary>分类下拉中的树（.2 在代码里创建）</summary>
+        /// <summary>分类下拉中的树（TalentControl.Init 在代码里创建）</summary>
         private TreeView treeView;
 
-        /// <summary>装分类下拉树的面板（.2 在代码里创建）</summary>
+        /// <summary>装分类下拉树的面板（TalentControl.Init 在代码里创建）</summary>
         private ExtPanel panel;
 
         /// <summary>分类树上当前的分类列表</summary>
@@ -167,7 +109,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         }
         #endregion
 
-        #region controls the .2/.3/.4/.5 parts use and no designer creates
+        #region controls the Init, Query, InviteInterview and GridEvents parts use and no designer creates
         // They are created here so those parts find them; they are not placed on the screen that
         // TalentControl.Designer.cs builds.
         private DravoNex.renveTra.Controls.ExtCombobox.ExtCombobox comboBoxTime = new DravoNex.renveTra.Controls.ExtCombobox.ExtCombobox();
@@ -189,14 +131,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         private DravoNex.renveTra.Controls.ExtContextMenuStrip.ExtContextMenuStrip cmsCommandOperate = new DravoNex.renveTra.Controls.ExtContextMenuStrip.ExtContextMenuStrip();
         private ExtPanel ResumeSortPanel = new ExtPanel();
         private ExtPanel QueryPanel = new ExtPanel();
-        /// <summary>载入中的图片和它所在的面板（.5）</summary>
-        private ExtPanel ULmAWNodTtN = new ExtPanel();
-        private ExtPictureBox w7MAWCYupXK = new ExtPictureBox();
-        /// <summary>分类树节点的缓存（.3 由它重建 tv_Sort）</summary>
+        /// <summary>载入中的图片和它所在的面板（TalentControl.GridEvents）</summary>
+        private ExtPanel loadingPanel = new ExtPanel();
+        private ExtPictureBox loadingPictureBox = new ExtPictureBox();
+        /// <summary>分类树节点的缓存（TalentControl.Query 由它重建 tv_Sort）</summary>
         private UCTreeView nodeCache = new UCTreeView();
         #endregion
 
-        #region filter columns of the .2 part
+        #region filter columns of the Init part
         private DataGridViewTextBoxColumn dataGridViewName = new DataGridViewTextBoxColumn();
         private DataGridViewTextBoxColumn dataGridViewAge = new DataGridViewTextBoxColumn();
         private DataGridViewTextBoxColumn dataGridViewEducation = new DataGridViewTextBoxColumn();
@@ -213,33 +155,17 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         private DataGridViewTextBoxColumn Age = new DataGridViewTextBoxColumn();
         #endregion
 
-        #region names of the .5/.6 part
-        /// <summary>选择列</summary>
-        private DataGridViewColumn HrHAWxmoRpK
-        {
-            get { return dgvchkColumn1; }
-        }
-
-        /// <summary>来源、提醒、分类路径列：.5 按列格式化；不在表格中时不匹配任何列</summary>
-        private DataGridViewColumn PVHAWFfdUx2;
-        private DataGridViewColumn o5rAWrZSGdh;
-        private DataGridViewColumn kvxAWBjwfk9;
-
-        private IResumeTagFalgsRepository AN3A9PvL4Qd
-        {
-            get { return resumeTagFalgsOperate; }
-        }
-
-        private UCTreeView nXHA9Z3L1mo
-        {
-            get { return ucSortTreeView; }
-        }
+        #region names of the GridEvents and NestedTypes parts
+        /// <summary>来源、提醒、备注列：TalentControl.GridEvents 按列格式化；不在表格中时不匹配任何列</summary>
+        private DataGridViewColumn sourceColumn;
+        private DataGridViewColumn reminderColumn;
+        private DataGridViewColumn remarkColumn;
 
         /// <summary>表格的显示逻辑</summary>
         private ResumeDataGridViewUILogic<Resume> adapter;
 
-        /// <summary>.6 的闭包类：捕获 TalentControl.cs 中的 dataGridViewLogic 局部变量</summary>
-        private sealed partial class cb
+        /// <summary>TalentControl.NestedTypes 的闭包类：捕获 TalentControl.cs 中的 dataGridViewLogic 局部变量</summary>
+        private sealed partial class GridLogicClosure
         {
             public ResumeDataGridViewUILogic<Resume> dataGridViewLogic;
         }

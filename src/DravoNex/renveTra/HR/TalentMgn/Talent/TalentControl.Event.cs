@@ -179,7 +179,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 List<Guid> resumeIds = ResumeCollection.Select(item => item.ResumeId).ToList<Guid>();
                 // Every tag flag on the chosen résumés is deleted, then the list is reloaded to
                 // show it.
-                _resumeTagFalgsRepository.DeleteResumeFlageByResumeId(resumeIds);
+                resumeTagFalgsOperate.DeleteResumeFlageByResumeId(resumeIds);
                 tbArea_OnButtonClick(null, null);
             }
         }

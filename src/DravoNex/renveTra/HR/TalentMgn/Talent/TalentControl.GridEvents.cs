@@ -38,7 +38,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             // This centres the loading picture inside its container and has to run again whenever
             // the container is resized.
-            this.w7MAWCYupXK.Location = new System.Drawing.Point((this.ULmAWNodTtN.Width - this.w7MAWCYupXK.Width) / 2, (this.ULmAWNodTtN.Height - this.w7MAWCYupXK.Height) / 2);
+            this.loadingPictureBox.Location = new System.Drawing.Point((this.loadingPanel.Width - this.loadingPictureBox.Width) / 2, (this.loadingPanel.Height - this.loadingPictureBox.Height) / 2);
         }
         /// <summary>
         /// 格式化title
@@ -49,7 +49,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             // empty title is returned.
             if (member.MemberTitleString == "标签")
             {
-                var item = this.jIdA9Sg8D3N.GetItemInstance<DravoNex.renveTra.Entities.Resume>(args.RowIndex);
+                var item = this.dataGridViewType1.GetItemInstance<DravoNex.renveTra.Entities.Resume>(args.RowIndex);
                 if (item != null && item.ResumeTagFalgList != null && item.ResumeTagFalgList.Count > 0)
                 {
                     return "单击查看标签";
@@ -62,13 +62,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             // paint.
             try
             {
-                row = jIdA9Sg8D3N.Rows[args.RowIndex].DataBoundItem;
+                row = dataGridViewType1.Rows[args.RowIndex].DataBoundItem;
             }
             catch
             {
                 try
                 {
-                    row = this.jIdA9Sg8D3N.Rows[args.RowIndex].DataBoundItem;
+                    row = this.dataGridViewType1.Rows[args.RowIndex].DataBoundItem;
                 }
                 catch
                 {
@@ -78,15 +78,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             }
             // The value is looked up from the description member against the bound item, which may
             // be null here.
-            return jIdA9Sg8D3N.GetPropertyValue(member, row);
+            return dataGridViewType1.GetPropertyValue(member, row);
         }
 
         private bool UpdateRowHeight(System.Windows.Forms.DataGridViewRow row)
         {
             //如果是简历模式，变更记录行高
-            if (this.jIdA9Sg8D3N.DataGridViewType == ExtDataGridViewType.简历模式)
+            if (this.dataGridViewType1.DataGridViewType == ExtDataGridViewType.简历模式)
             {
-                var resume = this.jIdA9Sg8D3N.GetItemInstance<Resume>(this.jIdA9Sg8D3N.Rows.IndexOf(row));
+                var resume = this.dataGridViewType1.GetItemInstance<Resume>(this.dataGridViewType1.Rows.IndexOf(row));
                 // Résumé view sizes rows from the record: 84 without a remark, 104 with one, since
                 // the remark takes an extra line.
                 int height = resume == null || string.IsNullOrEmpty(resume.Remark) ? 84 : 104;
@@ -114,9 +114,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             // Heights are only recalculated in résumé view, after every rebind, because new rows
             // arrive at the default height.
-            if ((this.jIdA9Sg8D3N).DataGridViewType == DravoNex.renveTra.Controls.ExtDataGridViewType.简历模式)
+            if (this.dataGridViewType1.DataGridViewType == DravoNex.renveTra.Controls.ExtDataGridViewType.简历模式)
             {
-                (this.jIdA9Sg8D3N).UpdateRowsHeight();
+                this.dataGridViewType1.UpdateRowsHeight();
             }
         }
 
@@ -125,14 +125,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         /// </summary>
         private void OnLayoutTypeChanged(DravoNex.renveTra.Controls.ExtDataGridViewType oldLayoutType, DravoNex.renveTra.Controls.ExtDataGridViewType newLayoutType)
         {
-            N2sADl65nxU(newLayoutType, true);
+            ChangeExtDataGridViewType(newLayoutType, true);
         }
 
         private KeyValuePair<Image, string> GetCellImage(object value, int columnIndex, int rowIndex)
         {
-            var resume = this.jIdA9Sg8D3N.GetItemInstance<Resume>(rowIndex);
+            var resume = this.dataGridViewType1.GetItemInstance<Resume>(rowIndex);
             //简历来源列
-            if (this.PVHAWFfdUx2 == jIdA9Sg8D3N.Columns[columnIndex])
+            if (this.sourceColumn == dataGridViewType1.Columns[columnIndex])
             {
                 string rt = "简历列表没有邮件信息！";
                 // The mail count goes into the tooltip string returned with the image, not into
@@ -147,15 +147,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 {
                     return new KeyValuePair<Image, string>(ResumeSourceFactory.GetSiteImage(null), rt);
                 }
-                jIdA9Sg8D3N.Rows[rowIndex].Cells[columnIndex].ToolTipText = ResumeSourceFactory.ResumeSourceSiteHelper.GetText(resume.Source.Value);
+                dataGridViewType1.Rows[rowIndex].Cells[columnIndex].ToolTipText = ResumeSourceFactory.ResumeSourceSiteHelper.GetText(resume.Source.Value);
                 return new KeyValuePair<Image, string>(ResumeSourceFactory.GetSiteImage(resume.Source), rt);
             }
-            else if (this.o5rAWrZSGdh == jIdA9Sg8D3N.Columns[columnIndex])
+            else if (this.reminderColumn == dataGridViewType1.Columns[columnIndex])
             {
                 // An empty notification ID means no reminder task is set.
                 if (resume == null || resume.ResumeNotificationID == Guid.Empty)
                 {
-                    jIdA9Sg8D3N.Rows[rowIndex].Cells[columnIndex].ToolTipText = "没有提醒任务";
+                    dataGridViewType1.Rows[rowIndex].Cells[columnIndex].ToolTipText = "没有提醒任务";
                     return new KeyValuePair<Image, string>(DravoNex.renveTra.Resources.ResV2.提醒_关闭16x16, "");
                 }
                 else
@@ -166,14 +166,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 }
             }
             //备注
-            else if (this.kvxAWBjwfk9 == jIdA9Sg8D3N.Columns[columnIndex])
+            else if (this.remarkColumn == dataGridViewType1.Columns[columnIndex])
             {
                 // An empty remark shows the disabled icon and writes no tooltip.
                 if (resume == null || string.IsNullOrEmpty(resume.Remark))
                 {
                     return new KeyValuePair<Image, string>(DravoNex.renveTra.Resources.ResV3.备注_禁用16x16, "");
                 }
-                jIdA9Sg8D3N.Rows[rowIndex].Cells[columnIndex].ToolTipText = "备注信息：" + resume.Remark;
+                dataGridViewType1.Rows[rowIndex].Cells[columnIndex].ToolTipText = "备注信息：" + resume.Remark;
 
                 return new KeyValuePair<Image, string>(DravoNex.renveTra.Resources.ResV3.备注16x16, "");
             }
@@ -182,10 +182,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 if (resume != null && !string.IsNullOrEmpty(resume.SortFullPathList))
                 {
                     // The full sort path list is formatted for the tooltip before it is shown.
-                    jIdA9Sg8D3N.Rows[rowIndex].Cells[columnIndex].ToolTipText = tqqADKMHydV(resume.SortFullPathList);
+                    dataGridViewType1.Rows[rowIndex].Cells[columnIndex].ToolTipText = GetSortPathToolTip(resume.SortFullPathList);
                     return new KeyValuePair<Image, string>(DravoNex.renveTra.Resources.ResV2.发送成功16x16, "");
                 }
-                jIdA9Sg8D3N.Rows[rowIndex].Cells[columnIndex].ToolTipText = "未分配给人事";
+                dataGridViewType1.Rows[rowIndex].Cells[columnIndex].ToolTipText = "未分配给人事";
                 return new KeyValuePair<Image, string>(DravoNex.renveTra.Resources.ResV2.警告信息16x16, "");
             }
         }
@@ -213,19 +213,19 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         }
         private DravoNex.renveTra.Entities.Resume GetRowResume(System.Windows.Forms.DataGridViewRow row)
         {
-            return this.jIdA9Sg8D3N.GetItemInstance<DravoNex.renveTra.Entities.Resume>(row.Index);
+            return this.dataGridViewType1.GetItemInstance<DravoNex.renveTra.Entities.Resume>(row.Index);
         }
         private bool IsRowChecked(System.Windows.Forms.DataGridViewRow row)
         {
             // A null checkbox value counts as unchecked; any non-null value must be a bool or the
             // cast throws.
-            return row.Cells[((System.Windows.Forms.DataGridViewColumn)(this.HrHAWxmoRpK)).Name].Value != null && ((bool)(row.Cells[((System.Windows.Forms.DataGridViewColumn)(this.HrHAWxmoRpK)).Name].Value));
+            return row.Cells[this.dgvchkColumn1.Name].Value != null && ((bool)(row.Cells[this.dgvchkColumn1.Name].Value));
         }
         private void ShowResumes(System.Collections.Generic.List<DravoNex.renveTra.Entities.Resume> list)
         {
             // The résumé view opens before the second step runs, and the opening is logged to the
             // talent module.
-            this.EERANTphUhx(); this.VKmAChMAxHi();
+            this.ViewSelectedResumes(); this.UpdateSelectedLabe();
             DravoNex.renveTra.HR.Common.ResumeOperate.LogOperateForTalentModule("打开展示简历页面", null, "");
         }
         private void HandleRefreshCommand(string command)
@@ -235,12 +235,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             {
 
                 // Refreshing reloads the tree view, not the grid itself.
-                this.nXHA9Z3L1mo.RefreshTreeView();
+                this.ucSortTreeView.RefreshTreeView();
             }
         }
         private bool IsRowSelected(System.Windows.Forms.DataGridViewRow row)
         {
-            return row.Cells[((System.Windows.Forms.DataGridViewColumn)(this.HrHAWxmoRpK)).Name].Value != null && (bool)(row.Cells[((System.Windows.Forms.DataGridViewColumn)(this.HrHAWxmoRpK)).Name].Value);
+            return row.Cells[this.dgvchkColumn1.Name].Value != null && (bool)(row.Cells[this.dgvchkColumn1.Name].Value);
         }
         private static bool HasBoleCode(DravoNex.renveTra.Entities.Resume resume)
         {
@@ -267,15 +267,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 case "详细信息":
                 // "详细信息" and "查看简历" both open the same résumé view.
                 case "查看简历":
-                    this.EERANTphUhx();
+                    this.ViewSelectedResumes();
                     break;
                 case "打印":
-                    this.zlaAN80wPlE();
+                    this.PrintSelectedResumes();
                     break;
                 // Only application history uses the passed list; view and print act on the current
                 // selection.
                 case "投递记录":
-                    this.j90AC4g4FRx(list);
+                    this.ShowDeliveryRecords(list);
                     break;
                 default:
                     break;

@@ -1,4 +1,4 @@
-// Event handlers of TalentControl: those its .2 part wires to the resume grid and the sort drop-down,
+// Event handlers of TalentControl: those TalentControl.Init wires to the resume grid and the sort drop-down,
 // and those TalentControl.Designer.cs wires to the controls it creates. Each hands on to the
 // talent-pool action its name stands for.
 using System;
@@ -21,7 +21,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
         #region loading
         /// <summary>
-        /// 载入：初始化 .2/.3 的查询条件、表格、分类树，然后查询第一页
+        /// 载入：初始化 TalentControl.Init/TalentControl.Query 的查询条件、表格、分类树，然后查询第一页
         /// </summary>
         private void TalentControl_Load(object sender, EventArgs e)
         {
@@ -31,7 +31,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             InitTalentObjectDataGridView();
             InitTreeView();
             InitSortSearch();
-            // After .2 has stored the chosen sort, the list shows that sort's resumes.
+            // After TalentControl.Init has stored the chosen sort, the list shows that sort's resumes.
             defaltResumeSortTree.SearchResumeBySort += (s, a) => btnSearch_Click(s, a);
             InitSortTreeUC();
             InitSortOperate();
@@ -74,7 +74,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         }
         #endregion
 
-        #region sort drop-down (.2)
+        #region sort drop-down (TalentControl.Init)
         private void CatalogueTextBox_LostFocus(object sender, EventArgs e)
         {
             HideSortPanel();
@@ -184,7 +184,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         }
         #endregion
 
-        #region resume grid (.2)
+        #region resume grid (TalentControl.Init)
         private KeyValuePair<Image, string> TalentObjectDataGridView_CellImagePainting(object sender, int columnIndex, int rowIndex)
         {
             // No image and no text of its own: the grid draws the cell's value as usual.
@@ -207,12 +207,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
         private string TalentObjectDataGridView_EventDescriptionMemberGetValue(ExtDataGridView.DescriptionMember member, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= dgvBinding.Rows.Count)
+            if (e.RowIndex < 0 || e.RowIndex >= dataGridViewType1.Rows.Count)
             {
                 return string.Empty;
             }
-            object row = dgvBinding.Rows[e.RowIndex].DataBoundItem;
-            object value = dgvBinding.GetPropertyValue(member, row);
+            object row = dataGridViewType1.Rows[e.RowIndex].DataBoundItem;
+            object value = dataGridViewType1.GetPropertyValue(member, row);
             return value == null ? string.Empty : value.ToString();
         }
 
@@ -236,7 +236,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             if (e.KeyCode == Keys.Return)
             {
-                EERANTphUhx();
+                ViewSelectedResumes();
             }
         }
 
@@ -292,12 +292,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
         private void HRRecruitmentManager_OnCandidatePoolGridContextMenuItem_Click(object sender, EventArgs e)
         {
-            EERANTphUhx();
+            ViewSelectedResumes();
         }
 
         private void Open6000_Click(object sender, EventArgs e)
         {
-            EERANTphUhx();
+            ViewSelectedResumes();
         }
 
         private void Open6010_Click(object sender, EventArgs e)
@@ -315,7 +315,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             GetResumeOutOfService(!outOfServiceOnly);
         }
 
-        /// <summary>发送面试通知（.4）</summary>
+        /// <summary>发送面试通知（TalentControl.InviteInterview）</summary>
         private void InitInterviewCall(bool interview)
         {
             InitInvite(interview);

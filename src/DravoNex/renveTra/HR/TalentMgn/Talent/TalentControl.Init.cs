@@ -181,8 +181,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         private void InitDataGridView()
         {
 
-            TalentObjectDataGridView.AutoGenerateColumns = false;
-            this.TalentObjectDataGridView.TopDetachRowHeight = 25;
+            dataGridViewType1.AutoGenerateColumns = false;
+            this.dataGridViewType1.TopDetachRowHeight = 25;
             ExtDataGridView.DescriptionMember desMemeber = new ExtDataGridView.DescriptionMember();
 
             desMemeber.Height = 15;
@@ -203,7 +203,7 @@ System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             // here email and phone.
             desMemeber.IsMulit = true;
 
-            this.TalentObjectDataGridView.DescriptionMembers.Add(desMemeber);
+            this.dataGridViewType1.DescriptionMembers.Add(desMemeber);
 
             ExtDataGridView.DescriptionMember desMemeber0 = new ExtDataGridView.DescriptionMember();
 
@@ -224,7 +224,7 @@ System.Drawing.FontStyle.Bold,
 System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             desMemeber0.IsMulit = true;
 
-            this.TalentObjectDataGridView.DescriptionMembers.Add(desMemeber0);
+            this.dataGridViewType1.DescriptionMembers.Add(desMemeber0);
 
 
             ExtDataGridView.DescriptionMember desMemeber2 = new ExtDataGridView.DescriptionMember();
@@ -242,7 +242,7 @@ System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 System.Drawing.FontStyle.Bold,
 System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             desMemeber2.MemberValue = "JobObjectiveDescription.Objective";
-            this.TalentObjectDataGridView.DescriptionMembers.Add(desMemeber2);
+            this.dataGridViewType1.DescriptionMembers.Add(desMemeber2);
 
 
             ExtDataGridView.DescriptionMember desMemeber3 = new ExtDataGridView.DescriptionMember();
@@ -266,7 +266,7 @@ System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             // This sets the flag on desMemeber, the contact member, not on desMemeber3, which uses
             // the single MemberValue.
             desMemeber.IsMulit = true;
-            this.TalentObjectDataGridView.DescriptionMembers.Add(desMemeber3);
+            this.dataGridViewType1.DescriptionMembers.Add(desMemeber3);
 
             ExtDataGridView.DescriptionMember desMemeber4 = new ExtDataGridView.DescriptionMember();
 
@@ -283,10 +283,10 @@ System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 System.Drawing.FontStyle.Bold,
 System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             desMemeber4.MemberValue = "ExtendDescription.Description";
-            this.TalentObjectDataGridView.DescriptionMembers.Add(desMemeber4);
+            this.dataGridViewType1.DescriptionMembers.Add(desMemeber4);
 
 
-            this.TalentObjectDataGridView.IsRowHeaderCellDetachBackground = true;
+            this.dataGridViewType1.IsRowHeaderCellDetachBackground = true;
 
             // Each column filter calls SearchButton_Click when changed, so changing a header
             // filter reruns the search at once.
@@ -305,19 +305,19 @@ System.Drawing.GraphicsUnit.Point, ((byte)(134)));
         /// </summary>
         public void LoadResumeState()
         {
-            statusInfo = ResumeDataAccess.QueryRecruitStatus();
+            statusInfo = recruitStatusOperate.QueryRecruitStatus();
             FilterDataGridViewHeaderCellHelper.CreateResumeStateFilter(this.dataGridViewResumeState, statusInfo, null);
 
         }
         private void InitTalentObjectDataGridView()
         {
-            adapter = new ResumeDataGridViewUILogic<Resume>(this.TalentObjectDataGridView);
-            this.TalentObjectDataGridView.EventDescriptionMemberGetValue += new ExtDataGridView.DescriptionMemberGetValueEventHandler(TalentObjectDataGridView_EventDescriptionMemberGetValue);
-            this.TalentObjectDataGridView.EventButtomItemContentPainting += new ExtDataGridView.ButtomItemContentPaintingEventHandler(TalentObjectDataGridView_EventButtomItemContentPainting);
-            this.TalentObjectDataGridView.EventDataRowHeightChanging += new ExtDataGridView.DataRowHeightChangingEventHandler(TalentObjectDataGridView_EventDataRowHeightChanging);
-            this.TalentObjectDataGridView.DataSourceChanged += new EventHandler(TalentObjectDataGridView_DataSourceChanged);
-            this.TalentObjectDataGridView.ExtDataGridViewTypeChanging += new ExtDataGridView.ExtDataGridViewTypeChangingEventHandler(TalentObjectDataGridView_ExtDataGridViewTypeChanging);
-            this.TalentObjectDataGridView.CellImagePainting += new ExtDataGridView.CellImageEventHandler(TalentObjectDataGridView_CellImagePainting);
+            adapter = new ResumeDataGridViewUILogic<Resume>(this.dataGridViewType1);
+            this.dataGridViewType1.EventDescriptionMemberGetValue += new ExtDataGridView.DescriptionMemberGetValueEventHandler(TalentObjectDataGridView_EventDescriptionMemberGetValue);
+            this.dataGridViewType1.EventButtomItemContentPainting += new ExtDataGridView.ButtomItemContentPaintingEventHandler(TalentObjectDataGridView_EventButtomItemContentPainting);
+            this.dataGridViewType1.EventDataRowHeightChanging += new ExtDataGridView.DataRowHeightChangingEventHandler(TalentObjectDataGridView_EventDataRowHeightChanging);
+            this.dataGridViewType1.DataSourceChanged += new EventHandler(TalentObjectDataGridView_DataSourceChanged);
+            this.dataGridViewType1.ExtDataGridViewTypeChanging += new ExtDataGridView.ExtDataGridViewTypeChangingEventHandler(TalentObjectDataGridView_ExtDataGridViewTypeChanging);
+            this.dataGridViewType1.CellImagePainting += new ExtDataGridView.CellImageEventHandler(TalentObjectDataGridView_CellImagePainting);
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             // same setting back.
             if (isSaveGridViewCategoryConfiguration)
             {
-                GridViewUISetter.Save(UserManager.CurrentUser, GridViewCategory.搜索结果, config);
+                gridViewSettingRepository.Save(UserManager.CurrentUser, GridViewCategory.搜索结果, config);
 
             }
 

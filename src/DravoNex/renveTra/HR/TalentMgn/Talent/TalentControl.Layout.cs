@@ -1,4 +1,4 @@
-// TalentControl.cs and its .2 to .6 parts work on a resume list screen (grid, pager, keyword box,
+// TalentControl.cs and its Init, Query, InviteInterview, GridEvents and NestedTypes parts work on a resume list screen (grid, pager, keyword box,
 // sort tree) whose designer file did not come with them; TalentControl.Designer.cs builds another
 // screen. This part creates the controls TalentControl.cs declares and lays out the list screen.
 using System;

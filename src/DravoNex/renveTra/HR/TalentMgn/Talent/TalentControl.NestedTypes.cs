@@ -12,7 +12,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 {
   public partial class TalentControl : UserControl
   {
-    private sealed partial class cb
+    private sealed partial class GridLogicClosure
     {
       public bool PaintBottomItem(DataGridViewCellPaintingEventArgs e, ExtDataGridView.DescriptionMember descriptionMember, RectangleF rect)
       {
@@ -51,8 +51,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
       /// </summary>
       public void ResetPager()
       {
-        pageState.owner.vvJA9l1RDN3.PageCount = pageTotal;
-        pageState.owner.vvJA9l1RDN3.PageIndex = 0;
+        pageState.owner.pager1.PageCount = pageTotal;
+        pageState.owner.pager1.PageIndex = 0;
       }
 
       /// <summary>
@@ -60,8 +60,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
       /// </summary>
       public void RestorePager()
       {
-        pageState.owner.vvJA9l1RDN3.PageCount = pageTotal;
-        pageState.owner.vvJA9l1RDN3.PageIndex = pageState.pageIndex;
+        pageState.owner.pager1.PageCount = pageTotal;
+        pageState.owner.pager1.PageIndex = pageState.pageIndex;
       }
     }
 
@@ -102,16 +102,16 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
       {
         // Binding happens between BeginDisplayed and the filter restore, so the saved filter
         // values are reapplied to the columns of the new source.
-        StaticUtility.BeginDisplayed(owner.jIdA9Sg8D3N);
-        owner.jIdA9Sg8D3N.DataSource = source;
-        foreach (FilterDataGridViewHeaderCell item in owner.LQ6A9x7iGdG.Keys)
+        StaticUtility.BeginDisplayed(owner.dataGridViewType1);
+        owner.dataGridViewType1.DataSource = source;
+        foreach (FilterDataGridViewHeaderCell item in owner.headerFilterDic.Keys)
         {
           // The value is discarded; the property is only read before SetSelectedFilterValue runs.
           _ = item.CustomFilters;
           // Columns with no saved filter text are skipped and keep their default state.
-          if (!string.IsNullOrEmpty(owner.LQ6A9x7iGdG[item]))
+          if (!string.IsNullOrEmpty(owner.headerFilterDic[item]))
           {
-            item.SetSelectedFilterValue(owner.LQ6A9x7iGdG[item]);
+            item.SetSelectedFilterValue(owner.headerFilterDic[item]);
           }
         }
       }
@@ -125,16 +125,16 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
       public void BindAndResetPager()
       {
-        owner.jIdA9Sg8D3N.DataSource = source;
+        owner.dataGridViewType1.DataSource = source;
         // Index -1 with count 0 leaves the pager with no current page until a later count is set.
-        owner.vvJA9l1RDN3.PageIndex = -1;
-        owner.vvJA9l1RDN3.PageCount = 0;
-        foreach (FilterDataGridViewHeaderCell item in owner.LQ6A9x7iGdG.Keys)
+        owner.pager1.PageIndex = -1;
+        owner.pager1.PageCount = 0;
+        foreach (FilterDataGridViewHeaderCell item in owner.headerFilterDic.Keys)
         {
           _ = item.CustomFilters;
-          if (!string.IsNullOrEmpty(owner.LQ6A9x7iGdG[item]))
+          if (!string.IsNullOrEmpty(owner.headerFilterDic[item]))
           {
-            item.SetSelectedFilterValue(owner.LQ6A9x7iGdG[item]);
+            item.SetSelectedFilterValue(owner.headerFilterDic[item]);
           }
         }
       }
@@ -249,16 +249,16 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             }
             if (tagList.Any(predicate))
             {
-              owner.AN3A9PvL4Qd.DeleteResumeFlage(match.tagFalgId, item.ResumeId);
+              owner.resumeTagFalgsOperate.DeleteResumeFlage(match.tagFalgId, item.ResumeId);
             }
             else
             {
-              owner.AN3A9PvL4Qd.Add(item.ResumeId, match.tagFalgId);
+              owner.resumeTagFalgsOperate.Add(item.ResumeId, match.tagFalgId);
             }
           }
           // Runs once after every add or delete so the grid reloads a single time for the whole
           // selection.
-          owner.Rd9ANu0IrAK(null, null);
+          owner.RefreshData();
         }
       }
 

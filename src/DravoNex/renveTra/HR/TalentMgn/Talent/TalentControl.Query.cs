@@ -58,18 +58,18 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             // Only the Simple and Detail styles set up the grid. For any other stored value the
             // grid keeps its current layout, but the view-switch events are still attached.
-            GridViewDisplayStyle viewType = GridViewOptionValue.Load(UserManager.CurrentUser, GridViewCategory.TalentMgn);
+            GridViewDisplayStyle viewType = gridViewSettingRepository.Load(UserManager.CurrentUser, GridViewCategory.TalentMgn);
             if (viewType == GridViewDisplayStyle.Simple)
             {
                 InitDataGridView(ExtDataGridViewType.Simple, false);
-                dgvBinding.DataGridViewType = ExtDataGridViewType.Simple;
+                dataGridViewType1.DataGridViewType = ExtDataGridViewType.Simple;
             }
             else if (viewType == GridViewDisplayStyle.Detail)
             {
                 InitDataGridView(ExtDataGridViewType.Detail, false);
-                dgvBinding.DataGridViewType = ExtDataGridViewType.Detail;
+                dataGridViewType1.DataGridViewType = ExtDataGridViewType.Detail;
             }
-            ExtDataGridViewHelper.AddDataGridViewTypeEvents(dgvBinding, pbxSimpleView, pbxDetailView);
+            ExtDataGridViewHelper.AddDataGridViewTypeEvents(dataGridViewType1, pbxSimpleView, pbxDetailView);
             // The page index is reset after the view type is applied, so a view change starts
             // again from the first page.
             ResetPageIndex();
@@ -85,8 +85,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             // The server page number is one-based, so the zero-based pagination index is shifted
             // by one. resumeTotal is filled here and is read later by SplitResumes when it trims
             // the page.
-            m_Resumes = pointer.SearchByCoditions(condition, string.Empty, true, pagination.PageSize, pagination.PageIndex + 1, out resumeTotal, out totalPage);
-            BindResumesToGridView(m_Resumes, pagination.PageIndex, pagination.PageSize);
+            m_Resumes = resumeOperate.SearchByCoditions(condition, string.Empty, true, pager1.PageSize, pager1.PageIndex + 1, out resumeTotal, out totalPage);
+            BindResumesToGridView(m_Resumes, pager1.PageIndex, pager1.PageSize);
         }
 
 
@@ -166,11 +166,11 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             // The repository is resolved lazily. This method, Query and IsProgressBarWork each do
             // so, because any of them may run first.
-            if (this.pointer == null)
+            if (this.resumeOperate == null)
             {
-                this.pointer = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
+                this.resumeOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
             }
-            this.pointer.UpdateSortFullPathListWhenDeleteSort(sort);
+            this.resumeOperate.UpdateSortFullPathListWhenDeleteSort(sort);
         }
 
         private void BackUpTreeNodes()
@@ -243,13 +243,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             // The row context menu is attached only when the grid has rows, so it never opens on
             // an empty list.
-            if (this.dgvBinding.Rows.Count > 0)
+            if (this.dataGridViewType1.Rows.Count > 0)
             {
-                this.dgvBinding.ContextMenuStrip = this.cmsCommandOperate;
+                this.dataGridViewType1.ContextMenuStrip = this.cmsCommandOperate;
             }
             else
             {
-                this.dgvBinding.ContextMenuStrip = null;
+                this.dataGridViewType1.ContextMenuStrip = null;
             }
         }
 
@@ -364,7 +364,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                 return;
             }
             this.pbrTalent.Visible = isShow;
-            this.dgvBinding.Enabled = !isShow;
+            this.dataGridViewType1.Enabled = !isShow;
         }
 
         #endregion
@@ -377,15 +377,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
                 try
                 {
-                    if (this.pointer == null)
+                    if (this.resumeOperate == null)
                     {
-                        this.pointer = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
+                        this.resumeOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
                     }
                     this.queryCondition = CombineCondition();
                     int totalPage = 0;
                     // The server page number is one-based, so the zero-based pageIndex is shifted
                     // by one. This call updates resumeTotal before the page checks below use it.
-                    this.m_Resumes = pointer.SearchByCoditions(queryCondition, string.Empty, true, pagination.PageSize, pageIndex + 1, out resumeTotal, out totalPage);
+                    this.m_Resumes = resumeOperate.SearchByCoditions(queryCondition, string.Empty, true, pager1.PageSize, pageIndex + 1, out resumeTotal, out totalPage);
                     if (totalPage <= 0)
                     {
                         IsProgressBarWork();
@@ -420,7 +420,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                             // simple-result page handler runs instead of the page-size handler.
                             // Both handlers run on the UI thread through Invoke because Query
                             // itself may run off it.
-                            if (resumeTotal <= pageIndex * pagination.PageSize)
+                            if (resumeTotal <= pageIndex * pager1.PageSize)
                             {
                                 this.Invoke((Action)delegate
                                 {
@@ -437,7 +437,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                             // The list is narrowed to the chosen category before binding.
                             // SplitResumes still pages it against the server total, so a narrowed
                             // list can come out shorter than a full page.
-                            BindResumesToGridView(sortedResumes, pageIndex, pagination.PageSize);
+                            BindResumesToGridView(sortedResumes, pageIndex, pager1.PageSize);
 						}
 						else
 						{
@@ -451,7 +451,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
                     //Refresh Talent module Sum
 
-                    HRSubSysManager.HRAppInstance.ResetTalentStatistic(pointer.GetResumeTotalCount(), false);
+                    HRSubSysManager.HRAppInstance.ResetTalentStatistic(resumeOperate.GetResumeTotalCount(), false);
 
                     //Post View Theme Library operation log
 					ResumeOperate.LogOperateForTalentModule(DravoNex.renveTra.Resources.HumanLanguage.HR.Query, null, "");
@@ -473,16 +473,16 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         /// </summary>
         private void IsProgressBarWork()
         {
-            if (this.pointer == null)
+            if (this.resumeOperate == null)
             {
-                this.pointer = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
+                this.resumeOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<IResumeRepository>();
             }
 
             #region "Treatment of non-data"
 
             // The bar is shown only when the store holds no resume at all. Query calls this when
             // the search returns no pages.
-            int resumeCount = this.pointer.GetResumeTotalCount(); //amount of resume
+            int resumeCount = this.resumeOperate.GetResumeTotalCount(); //amount of resume
 
             if (resumeCount == 0)
             {
@@ -520,21 +520,21 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             }
             bindingSource.DataSource = bindingView;
             //Called screening component filter header filter Cheng Chart
-            this.dicCurrentEmbedCondition = new Dictionary<FilterDataGridViewHeaderCell, string>();
+            this.headerFilterDic = new Dictionary<FilterDataGridViewHeaderCell, string>();
             // Records the current value of every filter header cell before rebinding, so the
             // embedded column filters can be applied to the new data.
-            foreach (DataGridViewCell cell in this.dgvBinding.Columns.Cast<DataGridViewColumn>().Select(d => d.HeaderCell))
+            foreach (DataGridViewCell cell in this.dataGridViewType1.Columns.Cast<DataGridViewColumn>().Select(d => d.HeaderCell))
             {
                 if (cell is FilterDataGridViewHeaderCell)
                 {
                     FilterDataGridViewHeaderCell filterHeaderCell = cell as FilterDataGridViewHeaderCell;
-                    if (this.dicCurrentEmbedCondition.Keys.Contains(filterHeaderCell))
+                    if (this.headerFilterDic.Keys.Contains(filterHeaderCell))
                     {
-                        this.dicCurrentEmbedCondition[filterHeaderCell] = filterHeaderCell.SelectedFilterValue;
+                        this.headerFilterDic[filterHeaderCell] = filterHeaderCell.SelectedFilterValue;
                     }
                     else
                     {
-                        this.dicCurrentEmbedCondition.Add(filterHeaderCell, filterHeaderCell.SelectedFilterValue);
+                        this.headerFilterDic.Add(filterHeaderCell, filterHeaderCell.SelectedFilterValue);
                     }
                 }
             }
@@ -594,19 +594,19 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             bindingSource.DataSource = bindingView;
 
             //Called screening component filter header filter Cheng Chart
-            this.dicCurrentEmbedCondition = new Dictionary<FilterDataGridViewHeaderCell, string>();
-            foreach (DataGridViewCell cell in this.dgvBinding.Columns.Cast<DataGridViewColumn>().Select(d => d.HeaderCell))
+            this.headerFilterDic = new Dictionary<FilterDataGridViewHeaderCell, string>();
+            foreach (DataGridViewCell cell in this.dataGridViewType1.Columns.Cast<DataGridViewColumn>().Select(d => d.HeaderCell))
             {
                 if (cell is FilterDataGridViewHeaderCell)
                 {
                     FilterDataGridViewHeaderCell filterHeaderCell = cell as FilterDataGridViewHeaderCell;
-                    if (this.dicCurrentEmbedCondition.Keys.Contains(filterHeaderCell))
+                    if (this.headerFilterDic.Keys.Contains(filterHeaderCell))
                     {
-                        this.dicCurrentEmbedCondition[filterHeaderCell] = filterHeaderCell.SelectedFilterValue;
+                        this.headerFilterDic[filterHeaderCell] = filterHeaderCell.SelectedFilterValue;
                     }
                     else
                     {
-                        this.dicCurrentEmbedCondition.Add(filterHeaderCell, filterHeaderCell.SelectedFilterValue);
+                        this.headerFilterDic.Add(filterHeaderCell, filterHeaderCell.SelectedFilterValue);
                     }
                 }
             }

@@ -30,23 +30,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         #endregion
 
         #region grid settings
-        private IGridViewSettingRepository GridViewOptionValue
+        private IGridViewSettingRepository gridViewSettingRepository
         {
             get { return gridViewSettingOperate ?? (gridViewSettingOperate = DravoNex.renveTra.Utilities.Container.Default.Resolve<IGridViewSettingRepository>()); }
         }
 
-        private IGridViewSettingRepository GridViewUISetter
-        {
-            get { return GridViewOptionValue; }
-        }
-
-        /// <summary>切换表格的显示方式（.2 的 ChangeExtDataGridViewType）</summary>
+        /// <summary>切换表格的显示方式（TalentControl.Init 的 ChangeExtDataGridViewType）</summary>
         private void InitDataGridView(ExtDataGridViewType type, bool isSaveConfiguration)
-        {
-            ChangeExtDataGridViewType(type, isSaveConfiguration);
-        }
-
-        private void N2sADl65nxU(ExtDataGridViewType type, bool isSaveConfiguration)
         {
             ChangeExtDataGridViewType(type, isSaveConfiguration);
         }
@@ -155,11 +145,6 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             RefreshData();
         }
 
-        private void Rd9ANu0IrAK(object sender, EventArgs e)
-        {
-            RefreshData();
-        }
-
         /// <summary>
         /// Query calls this (on the UI thread) when the page asked for starts past the result's end:
         /// like SplitResumes, the pager steps back one page
@@ -200,12 +185,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         /// </summary>
         private void AddResumeListTag(BindingSource source)
         {
-            dgvBinding.DataSource = source;
-            if (dicCurrentEmbedCondition == null)
+            dataGridViewType1.DataSource = source;
+            if (headerFilterDic == null)
             {
                 return;
             }
-            foreach (KeyValuePair<FilterDataGridViewHeaderCell, string> item in dicCurrentEmbedCondition)
+            foreach (KeyValuePair<FilterDataGridViewHeaderCell, string> item in headerFilterDic)
             {
                 if (!string.IsNullOrEmpty(item.Value))
                 {
@@ -257,7 +242,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         /// </summary>
         private List<Resume> GetGridResumes(bool onlySelected)
         {
-            List<DataGridViewRow> rows = dgvBinding.Rows.Cast<DataGridViewRow>().Where(row => row.DataBoundItem is Resume).ToList();
+            List<DataGridViewRow> rows = dataGridViewType1.Rows.Cast<DataGridViewRow>().Where(row => row.DataBoundItem is Resume).ToList();
             if (onlySelected)
             {
                 List<DataGridViewRow> ticked = rows.Where(IsRowChecked).ToList();
@@ -270,7 +255,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         {
             List<DataGridViewRow> shown = ShownRows();
             bool check = shown.Count(IsRowChecked) < shown.Count;
-            if (dgvchkColumn1 != null && dgvchkColumn1.DataGridView == dgvBinding)
+            if (dgvchkColumn1 != null && dgvchkColumn1.DataGridView == dataGridViewType1)
             {
                 foreach (DataGridViewRow row in shown)
                 {
@@ -291,7 +276,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         /// <summary>列筛选未隐藏的行</summary>
         private List<DataGridViewRow> ShownRows()
         {
-            return dgvBinding.Rows.Cast<DataGridViewRow>().Where(row => row.Visible).ToList();
+            return dataGridViewType1.Rows.Cast<DataGridViewRow>().Where(row => row.Visible).ToList();
         }
 
         /// <summary>从比较列表中去掉已更新的简历</summary>
@@ -311,7 +296,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             RefreshData();
         }
 
-        /// <summary>选中的简历是否可以进入招聘流程（.4 的 CheckSendResumeList）</summary>
+        /// <summary>选中的简历是否可以进入招聘流程（TalentControl.InviteInterview 的 CheckSendResumeList）</summary>
         private bool CheckCandidateStatuValid(List<Resume> resumes)
         {
             return CheckSendResumeList(resumes, string.Empty);
@@ -319,7 +304,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         #endregion
 
         #region resume actions
-        /// <summary>打开简历查看窗口（.4）</summary>
+        /// <summary>打开简历查看窗口（TalentControl.InviteInterview）</summary>
         private void OpenResumeList(IList<Resume> resumes, ResumeGridDataSource dataSource)
         {
             foreach (Resume resume in resumes)
@@ -330,8 +315,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             HRUIHelper.ViewResume(resumes, dataSource);
         }
 
-        /// <summary>查看选中的简历（.5 的详细信息、查看简历）</summary>
-        private void EERANTphUhx()
+        /// <summary>查看选中的简历（TalentControl.GridEvents 的详细信息、查看简历）</summary>
+        private void ViewSelectedResumes()
         {
             List<Resume> resumes = GetResumeList("请选择要查看的简历", "查看简历", true, true);
             if (resumes != null)
@@ -354,19 +339,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         }
 
         /// <summary>打印选中的简历：在查看窗口中打印</summary>
-        private void zlaAN80wPlE()
+        private void PrintSelectedResumes()
         {
-            EERANTphUhx();
-        }
-
-        /// <summary>更新选中行的提醒标记</summary>
-        private void VKmAChMAxHi()
-        {
-            UpdateSelectedLabe();
+            ViewSelectedResumes();
         }
 
         /// <summary>投递记录</summary>
-        private void j90AC4g4FRx(List<Resume> list)
+        private void ShowDeliveryRecords(List<Resume> list)
         {
             if (list != null && list.Count > 0)
             {
@@ -375,7 +354,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         }
 
         /// <summary>分类路径的提示文字</summary>
-        private string tqqADKMHydV(string sortFullPathList)
+        private string GetSortPathToolTip(string sortFullPathList)
         {
             return string.IsNullOrEmpty(sortFullPathList) ? string.Empty : RefreshSortFullPath(sortFullPathList.TrimEnd('/'));
         }
