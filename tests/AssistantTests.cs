@@ -15,7 +15,7 @@ using SettingUtil = DravoNex.renveTra.HR.API.SettingUtil;
 
 namespace DravoNex.Tests
 {
-    /// <summary>The desktop assistant (jobs 43-46): the docked bar, its settings, following the client's log-in.</summary>
+    /// <summary>The desktop assistant: the docked bar, its settings, following the client's log-in.</summary>
     public class AssistantTests : IDisposable
     {
         /// <summary>

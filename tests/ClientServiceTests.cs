@@ -17,7 +17,7 @@ using Container = DravoNex.renveTra.Utilities.Container;
 
 namespace DravoNex.Tests
 {
-    /// <summary>The client service (jobs 38-42): backup, restore, the background check, the database upgrade.</summary>
+    /// <summary>The client service: backup, restore, the background check, the database upgrade.</summary>
     public class ClientServiceTests
     {
         private static ISettingRepository Settings

@@ -23,7 +23,7 @@ using Container = DravoNex.renveTra.Utilities.Container;
 
 namespace DravoNex.Tests
 {
-    /// <summary>HR jobs 9-14: talent pool, resume views, import from files and mail, hand-made resumes, mail accounts.</summary>
+    /// <summary>The HR module: talent pool, resume views, import from files and mail, hand-made resumes, mail accounts.</summary>
     public class HrImportTests
     {
         const string ResumeText = "个人简历\n姓名：{0}\n性别：男\n手机：13812345678\n电子邮件：{1}\n学历：本科\n";
@@ -74,7 +74,7 @@ namespace DravoNex.Tests
             return talent;
         }
 
-        // job 9
+        // talent pool search
         [Fact]
         public void TalentPool_KeywordSearchAndASortChosenInTheTree_FindTheResume()
         {
@@ -226,7 +226,7 @@ namespace DravoNex.Tests
             Assert.False(viewed(resumes[0]));
         }
 
-        // job 10
+        // resume view
         [Fact]
         public void ViewResume_WritesThePageWithTheResumesName()
         {
@@ -263,7 +263,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // job 11
+        // import from files
         [Fact]
         public void FileReader_ReadsHtmlTxtWordAndExcel()
         {
@@ -335,7 +335,7 @@ namespace DravoNex.Tests
             Assert.Equal(new[] { other }, notSupported.Select(m => m.FileName));
         }
 
-        // job 12
+        // import from mail
         [Fact]
         public void MailImport_AResumeSentOverSmtp_IsReceivedOverPop3AndSaved()
         {
@@ -399,7 +399,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // job 14
+        // mail accounts
         [Fact]
         public void MailAccount_SavesAndReloadsInTheEditor()
         {

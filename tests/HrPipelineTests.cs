@@ -24,7 +24,7 @@ using Container = DravoNex.renveTra.Utilities.Container;
 
 namespace DravoNex.Tests
 {
-    /// <summary>HR jobs 15-23: the recruitment pipeline, its mails, interview settings, comments and templates.</summary>
+    /// <summary>The HR module: the recruitment pipeline, its mails, interview settings, comments and templates.</summary>
     public class HrPipelineTests
     {
         public HrPipelineTests()
@@ -79,7 +79,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // job 15
+        // recruitment pipeline
         [Fact]
         public void Pipeline_InviteInterviewEmployAndEliminate_MoveTheCandidateBetweenLists()
         {
@@ -158,7 +158,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // jobs 16 and 23
+        // invitation mail from a template
         [Fact]
         public void InvitationMail_GoesOutOverSmtpWithTheTemplate_AndIsRecorded()
         {
@@ -213,7 +213,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // jobs 21 and 23
+        // rejection mail from the built-in template
         [Fact]
         public void RejectionMail_TheBuiltInTemplatesKeywordsAreFilledIn_EachMailForItsOwnCandidate()
         {
@@ -247,7 +247,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // job 17
+        // interview notice
         [Fact]
         public void InterviewNotice_AttachesEachResumesSourceFileUnderTheCandidatesName()
         {
@@ -303,7 +303,7 @@ namespace DravoNex.Tests
             Assert.True(opened);
         }
 
-        // job 18
+        // interview settings
         [Fact]
         public void InterviewSettings_InterviewerLocationAndCompanySave()
         {
@@ -325,7 +325,7 @@ namespace DravoNex.Tests
             Assert.Equal(company, companies.Get(UserManager.CurrentUser).Name);
         }
 
-        // job 19
+        // interview comments
         [Fact]
         public void InterviewComment_IsKeptInTheCandidatesHistory()
         {
@@ -338,7 +338,7 @@ namespace DravoNex.Tests
             Assert.Contains(Candidates.GetCandidateInterviewHistory(candidate.CandidateID), c => c.Comment == comment);
         }
 
-        // job 20
+        // employ
         [Fact]
         public void Employ_SetsTheStatusAndTheHireDate()
         {
@@ -356,7 +356,7 @@ namespace DravoNex.Tests
             Assert.NotNull(back.EmploymentTime);
         }
 
-        // job 22
+        // mail templates
         [Fact]
         public void EmailTemplate_EditAndDefault_ReadBack()
         {

@@ -18,7 +18,7 @@ using Container = DravoNex.renveTra.Utilities.Container;
 
 namespace DravoNex.Tests
 {
-    /// <summary>HR jobs 24-28: reminders, work arrangement, reports, local positions, guides.</summary>
+    /// <summary>The HR module: reminders, work arrangement, reports, local positions, guides.</summary>
     public class HrReminderReportTests
     {
         public HrReminderReportTests()
@@ -58,7 +58,7 @@ namespace DravoNex.Tests
             return null;
         }
 
-        // job 24
+        // reminders
         [Fact]
         public void Reminders_AnInterviewAndAHireWithinTheLeadTimeComeDue_ALaterOneNot()
         {
@@ -108,7 +108,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // job 25
+        // work arrangement
         [Fact]
         public void WorkArrangement_ListsTodaysInterview()
         {
@@ -131,7 +131,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // job 26
+        // reports
         [Fact]
         public void SourceReport_CountsTheResumesAndInterviewsOfThePeriod()
         {
@@ -170,7 +170,7 @@ namespace DravoNex.Tests
             Assert.Equal(3, report.RecruitStatusReportInfos.Single().EmployCount);
         }
 
-        // job 27
+        // local positions
         [Fact]
         public void LocalPosition_SavesFromTheEditor()
         {
@@ -203,7 +203,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // job 28
+        // guides
         [Fact]
         public void Guides_ADismissedGuideStaysHidden()
         {

@@ -21,7 +21,7 @@ using Container = DravoNex.renveTra.Utilities.Container;
 
 namespace DravoNex.Tests
 {
-    /// <summary>The main client (jobs 1-8): log-in, registration, the addin host, skins, crash dialog, usage statistics.</summary>
+    /// <summary>The main client: log-in, registration, the addin host, skins, crash dialog, usage statistics.</summary>
     public class MainClientTests
     {
         private static T Find<T>(Control parent, string name) where T : Control

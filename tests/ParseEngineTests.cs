@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DravoNex.Tests
 {
-    /// <summary>Job 36: the engines of 013 on input made here.</summary>
+    /// <summary>The engines of DravoNex.renveTra.ParseEngine on input made here.</summary>
     public class ParseEngineTests
     {
         const string Page = "<html><body><h2>Other</h2><h1> Engineer </h1><div><span id=\"jobDate\">更新 2020/1/2</span></div></body></html>";

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DravoNex.Tests
 {
-    /// <summary>Job 36: a resume text through the parse core and the string engine of 013 (ParseEngine.config).</summary>
+    /// <summary>A resume text through the parse core and the string engine of DravoNex.renveTra.ParseEngine (config/ParseEngine.config).</summary>
     public class ResumeParseTests
     {
         const string Text = "个人简历\n姓名：张三\n性别：男\n出生日期：1988年5月12日\n手机：13812345678\n电子邮件：zhangsan@example.com\n" +

@@ -20,10 +20,10 @@ using Xunit;
 
 namespace DravoNex.Tests
 {
-    /// <summary>Jobs 29-35 and 37: the sites process (part 014) through its own classes and the repositories they resolve.</summary>
+    /// <summary>The sites process (DravoNex.renveTra.Sites.exe) through its own classes and the repositories they resolve.</summary>
     public class SitesTests
     {
-        // 29 ---------------------------------------------------------------------------------------------------
+        // messages ---------------------------------------------------------------------------------------------
 
         /// <summary>The sites process's connection window, as ProcessUtil looks it up by its title.</summary>
         class ConnectionWindow : Form
@@ -63,7 +63,7 @@ namespace DravoNex.Tests
             Assert.Equal(2, handled.Count);
         }
 
-        // 30 ---------------------------------------------------------------------------------------------------
+        // search -----------------------------------------------------------------------------------------------
 
         static PageMapping Page(string site, string operation, string code)
         {
@@ -118,7 +118,7 @@ namespace DravoNex.Tests
             }
         }
 
-        // 31 ---------------------------------------------------------------------------------------------------
+        // favourites -------------------------------------------------------------------------------------------
 
         static TempResume NewTempResume(string boleCode)
         {
@@ -171,7 +171,7 @@ namespace DravoNex.Tests
             Assert.DoesNotContain(listed().ResumeTagFalgList ?? new List<TagFalgs>(), t => t.TagFalgId == tag.TagFalgId);
         }
 
-        // 33 ---------------------------------------------------------------------------------------------------
+        // positions and publication ----------------------------------------------------------------------------
 
         /// <summary>Runs body with SiteManager on a site package of one site "A" (as SiteAddinBase initializes it).</summary>
         static void WithSitePackage(bool selected, Action<string> body)
@@ -255,7 +255,7 @@ namespace DravoNex.Tests
             Assert.Contains("已完成", formatter.Format(mapping));
         }
 
-        // 34 ---------------------------------------------------------------------------------------------------
+        // custom sites -----------------------------------------------------------------------------------------
 
         [Fact]
         public void CustomSite_AddOpenAndDelete()
@@ -273,7 +273,7 @@ namespace DravoNex.Tests
             Assert.Empty(repository.GetCustomSiteUser(user));
         }
 
-        // 35 ---------------------------------------------------------------------------------------------------
+        // site settings ----------------------------------------------------------------------------------------
 
         [Fact]
         public void SiteSettings_SelectionIsSavedInThePackage()
@@ -288,7 +288,7 @@ namespace DravoNex.Tests
             });
         }
 
-        // 37 ---------------------------------------------------------------------------------------------------
+        // verification -----------------------------------------------------------------------------------------
 
         static string AnswerVerification(bool ok)
         {
