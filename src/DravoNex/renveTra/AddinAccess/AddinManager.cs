@@ -10,7 +10,7 @@ using DravoNex.renveTra.AddinInstanceProvider;
 namespace DravoNex.renveTra.AddinAccess
 {
     /// <summary>
-    /// 插件管理：创建 HR 模块(009)和招聘网站(014)的插件，把它们的插件项交给主程序
+    /// 插件管理：创建 HR 模块(DravoNex.renveTra.HR.Addins)和招聘网站(DravoNex.renveTra.Sites.AddIns)的插件，把它们的插件项交给主程序
     /// </summary>
     public static class AddinManager
     {

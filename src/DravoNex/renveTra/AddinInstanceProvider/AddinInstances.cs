@@ -18,7 +18,7 @@ namespace DravoNex.renveTra.AddinInstanceProvider
 
         private static readonly string[] AddinTypeNames = new string[]
         {
-            // 009 顶部按钮
+            // HR 模块顶部按钮
             "DravoNex.renveTra.HR.Addins.TalentMenu",
             "DravoNex.renveTra.HR.Addins.ResumeImportMenu",
             "DravoNex.renveTra.HR.Addins.ReportMenu",
@@ -26,7 +26,7 @@ namespace DravoNex.renveTra.AddinInstanceProvider
             "DravoNex.renveTra.HR.Addins.TalentGuideMenu",
             "DravoNex.renveTra.HR.Addins.ResumeImportGuideMenu",
             "DravoNex.renveTra.HR.Addins.ReportGuideMenu",
-            // 014 招聘网站顶部按钮
+            // 招聘网站顶部按钮
             "DravoNex.renveTra.Sites.AddIns.OnlineResumeAddin",
             "DravoNex.renveTra.Sites.AddIns.OnlineFavoriteAddin",
             "DravoNex.renveTra.Sites.AddIns.OnlineDeliveryAddin",

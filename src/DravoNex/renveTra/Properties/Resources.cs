@@ -1,5 +1,5 @@
 // Stand-in for the members of DravoNex.renveTra.Properties.Resources that callers use and the
-// shipped 014 Properties/Resources.Designer.cs lacks: no .resx shipped, so the images are blank
+// shipped src/DravoNex/renveTra/Properties/Resources.Designer.cs lacks: no .resx shipped, so the images are blank
 // placeholders.
 namespace DravoNex.renveTra.Properties
 {

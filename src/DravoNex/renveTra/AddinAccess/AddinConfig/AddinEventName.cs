@@ -5,19 +5,19 @@ namespace DravoNex.renveTra.AddinAccess.AddinConfig
     /// </summary>
     public static class AddinEventName
     {
-        /// <summary>人才库(009 TalentMenu)</summary>
+        /// <summary>人才库(DravoNex.renveTra.HR.Addins.TalentMenu)</summary>
         public const string App_App_考生信息进入系统 = "TalentMgn";
 
-        /// <summary>报表统计(009 ReportMenu)</summary>
+        /// <summary>报表统计(DravoNex.renveTra.HR.Addins.ReportMenu)</summary>
         public const string App_App_统计报表进入系统 = "ReportMgn";
 
-        /// <summary>职位管理(014 JobPublicationAddin)</summary>
+        /// <summary>职位管理(DravoNex.renveTra.Sites.AddIns.JobPublicationAddin)</summary>
         public const string App_App_考生职位管理进入系统 = "职位管理";
 
-        /// <summary>在线搜索(014 OnlineResumeAddin)</summary>
+        /// <summary>在线搜索(DravoNex.renveTra.Sites.AddIns.OnlineResumeAddin)</summary>
         public const string App_App_互联网搜索进入系统 = "在线搜索";
 
-        /// <summary>简历导入(009 ResumeImportMenu)</summary>
+        /// <summary>简历导入(DravoNex.renveTra.HR.Addins.ResumeImportMenu)</summary>
         public const string App_App_我的简历进入系统 = "ResumeImport";
 
         /// <summary>首页</summary>
@@ -26,13 +26,13 @@ namespace DravoNex.renveTra.AddinAccess.AddinConfig
         /// <summary>应用宝库</summary>
         public const string App_App_应用宝库进入系统 = "AppBox";
 
-        /// <summary>收藏夹(014 OnlineFavoriteAddin)</summary>
+        /// <summary>收藏夹(DravoNex.renveTra.Sites.AddIns.OnlineFavoriteAddin)</summary>
         public const string App_App_收藏夹进入系统 = "收藏夹";
 
-        /// <summary>招聘管理(009 RecruitGuide)</summary>
+        /// <summary>招聘管理(DravoNex.renveTra.HR.Addins.RecruitGuide)</summary>
         public const string App_应聘者_简历库_进入搜索 = "RecruitFuncGuide";
 
-        /// <summary>应聘简历(014 OnlineDeliveryAddin)</summary>
+        /// <summary>应聘简历(DravoNex.renveTra.Sites.AddIns.OnlineDeliveryAddin)</summary>
         public const string App_应聘者_应聘者_简历浏览 = "应聘简历";
     }
 }

@@ -10,7 +10,7 @@ namespace DravoNex.renveTra.HR.API
         SendEmploy = 3,
         SendEliminate = 4,
         SendInterviewer = 5,
-        // the names 009's senders use for the same kinds
+        // the names the senders of DravoNex.renveTra.HR.TalentMgn.Interview use for the same kinds
         Invite = SendInviteNotice,
         InterviewSend = SendInterviewNotice,
         BackDisqualificationNotice = SendEliminate,

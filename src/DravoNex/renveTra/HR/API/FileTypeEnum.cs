@@ -15,7 +15,7 @@ namespace DravoNex.renveTra.HR.API
         TXT,
         RAR,
         OTHER,
-        // the names 009's importers use for the same kinds, and the kinds only they name
+        // the names the importers of DravoNex.renveTra.HR use for the same kinds, and the kinds only they name
         HTMLTYPE = HTML,
         Word = WORD,
         Excel = EXCEL,

@@ -27,7 +27,7 @@ namespace DravoNex.renveTra.HR.API
         Successful,
         Unsuccessful,
         Refresh,
-        // the names 009 and 014 use besides these
+        // the names DravoNex.renveTra.HR and DravoNex.renveTra.ResumeManagement use besides these
         NoneMessage = None,
         Favorite = Favourate,
         Error,

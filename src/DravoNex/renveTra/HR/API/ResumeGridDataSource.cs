@@ -11,7 +11,7 @@ namespace DravoNex.renveTra.HR.API
         FromSearchTalentResume,
         FromSearchTalentResumeFavorite,
         Other,
-        // the names 009 and 014 use besides these
+        // the names DravoNex.renveTra.HR and DravoNex.renveTra.ResumeManagement use besides these
         SearchResume = FromSearchResume,
         Favorite = FromSearchResumeFavorite,
         Talent = FromSearchTalentResume,

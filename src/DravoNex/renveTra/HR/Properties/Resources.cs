@@ -1,5 +1,5 @@
 // Stand-in for the HR Properties.Resources class: no .resx shipped, so the Excel template is written
-// here from how ExtDataGridViewExport (010) reads it.
+// here from how DravoNex.renveTra.HR.API.ExtDataGridViewExport reads it.
 namespace DravoNex.renveTra.HR.Properties
 {
     /// <summary>

@@ -10,7 +10,7 @@ namespace DravoNex.renveTra.HR.API.OnLineModule
         AddOtherSite,
         SearchOtherSite,
         ChangeFavoriteCount,
-        // the names the sites process (014) uses besides these
+        // the names the sites process (AppManager, FormConnect, Sites.AddIns) uses besides these
         OtherSiteSearch = SearchOtherSite,
         SetPageIndex,
         ForceSendData,

@@ -3,7 +3,7 @@ using DravoNex.renveTra.ParseEngine;
 namespace DravoNex.renveTra.Site.Core.Helpers
 {
     /// <summary>
-    /// Writes what a site parser met on a page to the program's log (013 WriteLogFile).
+    /// Writes what a site parser met on a page to the program's log (DravoNex.renveTra.ParseEngine.WriteLogFile).
     /// </summary>
     public static class LogContext
     {

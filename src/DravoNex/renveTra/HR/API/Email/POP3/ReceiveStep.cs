@@ -15,7 +15,7 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
         Receiving = 7,
         Finished = 8,
         Default = 0,
-        // the names the receive form (009 frmReceiveMails) uses for the same steps
+        // the names the receive form (DravoNex.renveTra.HR.ResumeImport.EMail.frmReceiveMails) uses for the same steps
         None = Default,
         Connection = Connect,
         Authentication = Login,
