@@ -52,11 +52,11 @@ namespace AssemblyLoading
                 try
                 {
                     RSACryptoServiceProvider.UseMachineKeyStore = true;
-                    MD5 md = new MD5CryptoServiceProvider();
+                    MD5 md5 = new MD5CryptoServiceProvider();
                     // The resource name is derived from the MD5 of the short name as UTF-16 bytes,
                     // Base64-encoded, after a fixed prefix.
                     byte[] bytes = Encoding.Unicode.GetBytes(this.GetShortName(args.Name.Trim()));
-                    string name = hF3motDmd26JY3kb7H.tBITUOjeC2(0xdec0) + Convert.ToBase64String(md.ComputeHash(bytes));
+                    string name = hF3motDmd26JY3kb7H.tBITUOjeC2(0xdec0) + Convert.ToBase64String(md5.ComputeHash(bytes));
                     Stream manifestResourceStream = typeof(EmbeddedAssemblyResolver).Assembly.GetManifestResourceStream(name);
                     // A missing resource leaves the table unchanged and the method returns null,
                     // letting the runtime report its usual load failure.
@@ -68,10 +68,10 @@ namespace AssemblyLoading
                             reader.BaseStream.Position = 0L;
                             // The buffer is sized from the stream length, so the stream must be
                             // seekable.
-                            byte[] buffer3 = new byte[manifestResourceStream.Length];
-                            reader.Read(buffer3, 0, buffer3.Length);
+                            byte[] buffer = new byte[manifestResourceStream.Length];
+                            reader.Read(buffer, 0, buffer.Length);
                             reader.Close();
-                            Assembly assembly = Assembly.Load(buffer3);
+                            Assembly assembly = Assembly.Load(buffer);
                             // Keyed by the loaded assembly's own name; if it differs from the
                             // requested short name, the request still resolves to null.
                             this.loadedAssemblies.Add(this.GetShortName(assembly.FullName.Trim()), assembly);
@@ -85,16 +85,16 @@ namespace AssemblyLoading
                 {
                 }
             }
-            string arg = "";
-            string str3 = "";
-            Assembly assembly2 = null;
+            string requestedName = "";
+            string shortName = "";
+            Assembly resolved = null;
             try
             {
-                arg = args.Name.Trim();
-                str3 = this.GetShortName(arg);
-                if (this.loadedAssemblies[str3] != null)
+                requestedName = args.Name.Trim();
+                shortName = this.GetShortName(requestedName);
+                if (this.loadedAssemblies[shortName] != null)
                 {
-                    assembly2 = (Assembly) this.loadedAssemblies[str3];
+                    resolved = (Assembly) this.loadedAssemblies[shortName];
                 }
             }
             catch
@@ -102,7 +102,7 @@ namespace AssemblyLoading
             }
             // Null when nothing matched, which tells the runtime this handler could not resolve
             // the name.
-            return assembly2;
+            return resolved;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

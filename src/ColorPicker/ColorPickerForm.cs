@@ -39,7 +39,7 @@ namespace ColorPicker
         ColorSwatchButton swatch = new ColorSwatchButton();
         swatch.SwatchColor = treatmentColor;
         swatch.Click += new EventHandler(this.OnSwatchClick);
-        this.layoutPanel.Controls.Add((Control) swatch);
+        this.layoutPanel.Controls.Add(swatch);
       }
     }
 
@@ -70,7 +70,7 @@ namespace ColorPicker
       // The border is drawn inside the client area at width-1 and height-1 so its right and bottom
       // edges stay visible; the panel sits at (1,1) and is 2 pixels smaller than the client,
       // leaving this 1-pixel frame uncovered.
-      using (Brush brush = (Brush) new SolidBrush(this.borderColor))
+      using (Brush brush = new SolidBrush(this.borderColor))
         e.Graphics.DrawRectangle(new Pen(brush), 0, 0, this.Width - 1, this.Height - 1);
     }
 
@@ -96,7 +96,7 @@ namespace ColorPicker
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = Color.White;
       this.ClientSize = new Size(150, 136);
-      this.Controls.Add((Control) this.layoutPanel);
+      this.Controls.Add(this.layoutPanel);
       this.FormBorderStyle = FormBorderStyle.None;
       this.Name = "EditPenColorForm";
       this.ShowIcon = false;

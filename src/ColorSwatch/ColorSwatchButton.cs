@@ -13,8 +13,8 @@ namespace ColorSwatch
 
     public ColorSwatchButton()
     {
-      this.Width = 26;
-      this.Height = 26;
+      this.Width = CellSize;
+      this.Height = CellSize;
       this.Cursor = Cursors.Hand;
       this.MouseEnter += new EventHandler(this.OnSwatchMouseEnter);
       this.MouseLeave += new EventHandler(this.OnSwatchMouseLeave);
@@ -36,7 +36,7 @@ namespace ColorSwatch
     {
       // The background is painted first so the hover image lies beneath the colour square.
       this.OnPaintBackground(e);
-      using (Brush brush = (Brush) new SolidBrush(this.SwatchColor))
+      using (Brush brush = new SolidBrush(this.SwatchColor))
         e.Graphics.FillRectangle(brush, 4, 4, 18, 18);
     }
 
@@ -46,7 +46,7 @@ namespace ColorSwatch
       // The highlight image shows only while the pointer is over the swatch.
       if (!this.hovered)
         return;
-      e.Graphics.DrawImage((Image) DravoNex.renveTra.Controls.Resource.人才库_标签选中26x26, 0, 0, 26, 26);
+      e.Graphics.DrawImage(DravoNex.renveTra.Controls.Resource.人才库_标签选中26x26, 0, 0, CellSize, CellSize);
     }
 
     private void OnSwatchMouseEnter(object sender, EventArgs e)

@@ -14,39 +14,39 @@ namespace MessageFiltering
     /// </summary>
     internal class WindowMessageFilter : System.Windows.Forms.IMessageFilter
     {
-        public WindowMessageFilter(IntPtr e)
+        public WindowMessageFilter(IntPtr hwnd)
         {
-            hwnd = e;
+            this.hwnd = hwnd;
             messageHandlers = new List<KeyValuePair<DravoNex.renveTra.Controls.NativeMethods.WindowMessages, MessageHandler>>();
         }
 
-        public void RegisterHandler(DravoNex.renveTra.Controls.NativeMethods.WindowMessages e,
-                        MessageHandler g)
+        public void RegisterHandler(DravoNex.renveTra.Controls.NativeMethods.WindowMessages messageKind,
+                        MessageHandler handler)
         {
-            if (g == null)
+            if (handler == null)
             {
                 throw new ArgumentNullException(StringLookup.P1LQMX93ob(7380), StringLookup.P1LQMX93ob(7398));
             }
 
-            KeyValuePair<DravoNex.renveTra.Controls.NativeMethods.WindowMessages, MessageHandler> i = new KeyValuePair<DravoNex.renveTra.Controls.NativeMethods.WindowMessages, MessageHandler>(e, g);
+            KeyValuePair<DravoNex.renveTra.Controls.NativeMethods.WindowMessages, MessageHandler> registration = new KeyValuePair<DravoNex.renveTra.Controls.NativeMethods.WindowMessages, MessageHandler>(messageKind, handler);
             // Duplicates are allowed; a handler registered twice for a kind runs twice.
-            messageHandlers.Add(i);
+            messageHandlers.Add(registration);
         }
 
-        public bool PreFilterMessage(ref Message e)
+        public bool PreFilterMessage(ref Message m)
         {
             // Messages for any other window, including child controls, are ignored.
-            if (e.HWnd == hwnd)
+            if (m.HWnd == hwnd)
             {
-                DravoNex.renveTra.Controls.NativeMethods.WindowMessages g = (DravoNex.renveTra.Controls.NativeMethods.WindowMessages)e.Msg;
-                foreach (KeyValuePair<DravoNex.renveTra.Controls.NativeMethods.WindowMessages, MessageHandler> i in messageHandlers)
+                DravoNex.renveTra.Controls.NativeMethods.WindowMessages messageKind = (DravoNex.renveTra.Controls.NativeMethods.WindowMessages)m.Msg;
+                foreach (KeyValuePair<DravoNex.renveTra.Controls.NativeMethods.WindowMessages, MessageHandler> registration in messageHandlers)
                 {
-                    if (g == i.Key)
+                    if (messageKind == registration.Key)
                     {
-                        MessageHandler k = i.Value;
+                        MessageHandler handler = registration.Value;
                         // Handlers share the same ref message, so a change made by one is seen by
                         // later handlers.
-                        k(ref e);
+                        handler(ref m);
                     }
                 }
             }

@@ -56,7 +56,7 @@ namespace DravoNex.renveTra.AdoDataAccess
 		public void Save(EmailSetting emailSettingInfo, Guid userid)
 		{
 			string sql = "insert into " + TalentBasics.EmailSetting + " (EmailSettingId,EmailType,EmailAddress,EmailPassWord,EmailUserName,DisplayName,SmtpUrl,SmtpPort,IsSmtpSSL,IsSmtpTLS,IsSmtpAuth,TotalSendCount,IsDefaultSendAccount,PopUrl,PopPort,IsPopSSL,TotalReceiveCount,IsDefaultReceiveAccount,[Status],UserId)values(@EmailSettingId,@EmailType,@EmailAddress,@EmailPassWord,@EmailUserName,@DisplayName,@SmtpUrl,@SmtpPort,@IsSmtpSSL,@IsSmtpTLS,@IsSmtpAuth,@TotalSendCount,@IsDefaultSendAccount,@PopUrl,@PopPort,@IsPopSSL,@TotalReceiveCount,@IsDefaultReceiveAccount,@Status,@UserId )";
-			SQLiteParameter[] array = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@EmailSettingId", DbType.Guid),
 				new SQLiteParameter("@EmailType", DbType.String),
@@ -81,30 +81,30 @@ namespace DravoNex.renveTra.AdoDataAccess
 			};
 			// Each index must match the parameter's position in the array above; reordering one
 			// without the other binds values to the wrong columns.
-			array[0].Value = emailSettingInfo.EmailSettingId;
-			array[1].Value = emailSettingInfo.EmailType;
-			array[2].Value = emailSettingInfo.EmailAddress;
+			parameters[0].Value = emailSettingInfo.EmailSettingId;
+			parameters[1].Value = emailSettingInfo.EmailType;
+			parameters[2].Value = emailSettingInfo.EmailAddress;
 			// Only the encrypted form is stored, so EmailPassWord must hold the plain password
 			// here.
-			array[3].Value = this._symmetricProvider.Encrypt(emailSettingInfo.EmailPassWord);
-			array[4].Value = emailSettingInfo.EmailUserName;
-			array[5].Value = emailSettingInfo.DisplayName;
-			array[6].Value = emailSettingInfo.SmtpUrl;
-			array[7].Value = emailSettingInfo.SmtpPort;
-			array[8].Value = emailSettingInfo.IsSmtpSSL;
-			array[9].Value = emailSettingInfo.IsSmtpTLS;
-			array[10].Value = emailSettingInfo.IsSmtpAuth;
-			array[11].Value = emailSettingInfo.TotalSendCount;
-			array[12].Value = emailSettingInfo.IsDefaultSendAccount;
-			array[13].Value = emailSettingInfo.PopUrl;
-			array[14].Value = emailSettingInfo.PopPort;
-			array[15].Value = emailSettingInfo.IsPopSSL;
-			array[16].Value = emailSettingInfo.TotalReceiveCount;
-			array[17].Value = emailSettingInfo.IsDefaultReceiveAccount;
+			parameters[3].Value = this._symmetricProvider.Encrypt(emailSettingInfo.EmailPassWord);
+			parameters[4].Value = emailSettingInfo.EmailUserName;
+			parameters[5].Value = emailSettingInfo.DisplayName;
+			parameters[6].Value = emailSettingInfo.SmtpUrl;
+			parameters[7].Value = emailSettingInfo.SmtpPort;
+			parameters[8].Value = emailSettingInfo.IsSmtpSSL;
+			parameters[9].Value = emailSettingInfo.IsSmtpTLS;
+			parameters[10].Value = emailSettingInfo.IsSmtpAuth;
+			parameters[11].Value = emailSettingInfo.TotalSendCount;
+			parameters[12].Value = emailSettingInfo.IsDefaultSendAccount;
+			parameters[13].Value = emailSettingInfo.PopUrl;
+			parameters[14].Value = emailSettingInfo.PopPort;
+			parameters[15].Value = emailSettingInfo.IsPopSSL;
+			parameters[16].Value = emailSettingInfo.TotalReceiveCount;
+			parameters[17].Value = emailSettingInfo.IsDefaultReceiveAccount;
 			// Status is always written as true, whatever the entity holds.
-			array[18].Value = true;
-			array[19].Value = userid;
-			SQLLiteHelper.ExecuteSql(sql, array);
+			parameters[18].Value = true;
+			parameters[19].Value = userid;
+			SQLLiteHelper.ExecuteSql(sql, parameters);
 		}
 
 		/// <summary>
@@ -113,7 +113,7 @@ namespace DravoNex.renveTra.AdoDataAccess
 		public void Update(EmailSetting emailSettingInfo)
 		{
 			string sql = "update " + TalentBasics.EmailSetting + " set EmailType=@EmailType,EmailAddress=@EmailAddress,EmailPassWord=@EmailPassWord,EmailUserName=@EmailUserName,DisplayName=@DisplayName,SmtpUrl=@SmtpUrl,SmtpPort=@SmtpPort,IsSmtpSSL=@IsSmtpSSL,IsSmtpTLS=@IsSmtpTLS,IsSmtpAuth=@IsSmtpAuth,TotalSendCount=@TotalSendCount,IsDefaultSendAccount=@IsDefaultSendAccount,PopUrl=@PopUrl,PopPort=@PopPort,IsPopSSL=@IsPopSSL,TotalReceiveCount=@TotalReceiveCount,IsDefaultReceiveAccount=@IsDefaultReceiveAccount,[Status]=@Status where EmailSettingId=@EmailSettingId";
-			SQLiteParameter[] array = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@EmailSettingId", DbType.Guid),
 				new SQLiteParameter("@EmailType", DbType.String),
@@ -135,29 +135,29 @@ namespace DravoNex.renveTra.AdoDataAccess
 				new SQLiteParameter("@IsDefaultReceiveAccount", DbType.Boolean),
 				new SQLiteParameter("@Status", DbType.Boolean)
 			};
-			array[0].Value = emailSettingInfo.EmailSettingId;
-			array[1].Value = emailSettingInfo.EmailType;
-			array[2].Value = emailSettingInfo.EmailAddress;
+			parameters[0].Value = emailSettingInfo.EmailSettingId;
+			parameters[1].Value = emailSettingInfo.EmailType;
+			parameters[2].Value = emailSettingInfo.EmailAddress;
 			// Encrypted again on every update, so the entity must carry the unencrypted password,
 			// not the stored value.
-			array[3].Value = this._symmetricProvider.Encrypt(emailSettingInfo.EmailPassWord);
-			array[4].Value = emailSettingInfo.EmailUserName;
-			array[5].Value = emailSettingInfo.DisplayName;
-			array[6].Value = emailSettingInfo.SmtpUrl;
-			array[7].Value = emailSettingInfo.SmtpPort;
-			array[8].Value = emailSettingInfo.IsSmtpSSL;
-			array[9].Value = emailSettingInfo.IsSmtpTLS;
-			array[10].Value = emailSettingInfo.IsSmtpAuth;
-			array[11].Value = emailSettingInfo.TotalSendCount;
-			array[12].Value = emailSettingInfo.IsDefaultSendAccount;
-			array[13].Value = emailSettingInfo.PopUrl;
-			array[14].Value = emailSettingInfo.PopPort;
-			array[15].Value = emailSettingInfo.IsPopSSL;
-			array[16].Value = emailSettingInfo.TotalReceiveCount;
-			array[17].Value = emailSettingInfo.IsDefaultReceiveAccount;
+			parameters[3].Value = this._symmetricProvider.Encrypt(emailSettingInfo.EmailPassWord);
+			parameters[4].Value = emailSettingInfo.EmailUserName;
+			parameters[5].Value = emailSettingInfo.DisplayName;
+			parameters[6].Value = emailSettingInfo.SmtpUrl;
+			parameters[7].Value = emailSettingInfo.SmtpPort;
+			parameters[8].Value = emailSettingInfo.IsSmtpSSL;
+			parameters[9].Value = emailSettingInfo.IsSmtpTLS;
+			parameters[10].Value = emailSettingInfo.IsSmtpAuth;
+			parameters[11].Value = emailSettingInfo.TotalSendCount;
+			parameters[12].Value = emailSettingInfo.IsDefaultSendAccount;
+			parameters[13].Value = emailSettingInfo.PopUrl;
+			parameters[14].Value = emailSettingInfo.PopPort;
+			parameters[15].Value = emailSettingInfo.IsPopSSL;
+			parameters[16].Value = emailSettingInfo.TotalReceiveCount;
+			parameters[17].Value = emailSettingInfo.IsDefaultReceiveAccount;
 			// Every update sets Status back to true.
-			array[18].Value = true;
-			SQLLiteHelper.ExecuteSql(sql, array);
+			parameters[18].Value = true;
+			SQLLiteHelper.ExecuteSql(sql, parameters);
 		}
 
 		/// <summary>
@@ -166,12 +166,12 @@ namespace DravoNex.renveTra.AdoDataAccess
 		public void Delete(EmailSetting emailSettingInfo)
 		{
 			string sql = "delete from " + TalentBasics.EmailSetting + " where EmailSettingId=@EmailSettingId";
-			SQLiteParameter[] array = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@EmailSettingId", DbType.Guid)
 			};
-			array[0].Value = emailSettingInfo.EmailSettingId;
-			SQLLiteHelper.ExecuteSql(sql, array);
+			parameters[0].Value = emailSettingInfo.EmailSettingId;
+			SQLLiteHelper.ExecuteSql(sql, parameters);
 		}
 
 		/// <summary>
@@ -182,14 +182,14 @@ namespace DravoNex.renveTra.AdoDataAccess
 		public IList<EmailSetting> GetEmailSettings(EmailSetting condition, Guid userid)
 		{
 			List<SQLiteParameter> list = new List<SQLiteParameter>();
-			string text = "select * from " + TalentBasics.EmailSetting + " where UserId=@UserId ";
+			string sql = "select * from " + TalentBasics.EmailSetting + " where UserId=@UserId ";
 			list.Add(new SQLiteParameter("@UserId", DbType.Guid)
 			{
 				Value = userid
 			});
 			if (condition.EmailSettingId != Guid.Empty)
 			{
-				text += " And EmailSettingId=@EmailSettingId";
+				sql += " And EmailSettingId=@EmailSettingId";
 				list.Add(new SQLiteParameter("@EmailSettingId", DbType.Guid)
 				{
 					Value = condition.EmailSettingId
@@ -197,7 +197,7 @@ namespace DravoNex.renveTra.AdoDataAccess
 			}
 			if (condition.IsDefaultReceiveAccount)
 			{
-				text += " And IsDefaultReceiveAccount=@IsDefaultReceiveAccount";
+				sql += " And IsDefaultReceiveAccount=@IsDefaultReceiveAccount";
 				list.Add(new SQLiteParameter("@IsDefaultReceiveAccount", DbType.Boolean)
 				{
 					Value = condition.IsDefaultReceiveAccount
@@ -205,7 +205,7 @@ namespace DravoNex.renveTra.AdoDataAccess
 			}
 			if (condition.IsDefaultSendAccount)
 			{
-				text += " And IsDefaultSendAccount=@IsDefaultSendAccount";
+				sql += " And IsDefaultSendAccount=@IsDefaultSendAccount";
 				list.Add(new SQLiteParameter("@IsDefaultSendAccount", DbType.Boolean)
 				{
 					Value = condition.IsDefaultSendAccount
@@ -214,13 +214,13 @@ namespace DravoNex.renveTra.AdoDataAccess
 			if (!string.IsNullOrEmpty(condition.EmailAddress))
 			{
 				// Exact, case-sensitive comparison under SQLite's default collation.
-				text += " And EmailAddress=@EmailAddress ";
+				sql += " And EmailAddress=@EmailAddress ";
 				list.Add(new SQLiteParameter("@EmailAddress", DbType.String)
 				{
 					Value = condition.EmailAddress
 				});
 			}
-			DataTable dataTable = SQLLiteHelper.Query(text, list.ToArray()).Tables[0];
+			DataTable dataTable = SQLLiteHelper.Query(sql, list.ToArray()).Tables[0];
 			IList<EmailSetting> result;
 			try
 			{
@@ -247,26 +247,26 @@ namespace DravoNex.renveTra.AdoDataAccess
 			// The order matters: the user's accounts are all cleared first, then the chosen one is
 			// set. The reverse order would clear the new default as well.
 			List<KeyValuePair<string, SQLiteParameter[]>> list = new List<KeyValuePair<string, SQLiteParameter[]>>();
-			string text = "update " + TalentBasics.EmailSetting + " set IsDefaultReceiveAccount=@IsDefaultReceiveAccount where UserId=@UserId ";
-			SQLiteParameter[] array = new SQLiteParameter[]
+			string clearDefaultSql = "update " + TalentBasics.EmailSetting + " set IsDefaultReceiveAccount=@IsDefaultReceiveAccount where UserId=@UserId ";
+			SQLiteParameter[] clearDefaultParameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@IsDefaultReceiveAccount", DbType.Boolean),
 				new SQLiteParameter("@UserId", DbType.Guid)
 			};
-			array[0].Value = false;
-			array[1].Value = userid;
-			list.Add(new KeyValuePair<string, SQLiteParameter[]>(text, array));
+			clearDefaultParameters[0].Value = false;
+			clearDefaultParameters[1].Value = userid;
+			list.Add(new KeyValuePair<string, SQLiteParameter[]>(clearDefaultSql, clearDefaultParameters));
 			string sql = "update " + TalentBasics.EmailSetting + " set IsDefaultReceiveAccount=@IsDefaultReceiveAccount where EmailSettingId=@EmailSettingId";
-			SQLiteParameter[] array2 = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@EmailSettingId", DbType.Guid),
 				new SQLiteParameter("@IsDefaultReceiveAccount", DbType.Boolean)
 			};
-			array2[0].Value = emailSettingInfo.EmailSettingId;
+			parameters[0].Value = emailSettingInfo.EmailSettingId;
 			// The flag is taken from the entity, so passing false leaves the user with no default
 			// receive account.
-			array2[1].Value = emailSettingInfo.IsDefaultReceiveAccount;
-			list.Add(new KeyValuePair<string, SQLiteParameter[]>(sql, array2));
+			parameters[1].Value = emailSettingInfo.IsDefaultReceiveAccount;
+			list.Add(new KeyValuePair<string, SQLiteParameter[]>(sql, parameters));
 			SQLLiteHelper.ExecuteSqlTran(list);
 		}
 
@@ -277,25 +277,25 @@ namespace DravoNex.renveTra.AdoDataAccess
 		public void SetDefaultSendEmail(EmailSetting emailSettingInfo, Guid userid)
 		{
 			List<KeyValuePair<string, SQLiteParameter[]>> list = new List<KeyValuePair<string, SQLiteParameter[]>>();
-			string text = "update " + TalentBasics.EmailSetting + " set IsDefaultSendAccount=@IsDefaultSendAccount where UserId=@UserId ";
-			SQLiteParameter[] array = new SQLiteParameter[]
+			string clearDefaultSql = "update " + TalentBasics.EmailSetting + " set IsDefaultSendAccount=@IsDefaultSendAccount where UserId=@UserId ";
+			SQLiteParameter[] clearDefaultParameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@IsDefaultSendAccount", DbType.Boolean),
 				new SQLiteParameter("@UserId", DbType.Guid)
 			};
-			array[0].Value = false;
-			array[1].Value = userid;
-			list.Add(new KeyValuePair<string, SQLiteParameter[]>(text, array));
+			clearDefaultParameters[0].Value = false;
+			clearDefaultParameters[1].Value = userid;
+			list.Add(new KeyValuePair<string, SQLiteParameter[]>(clearDefaultSql, clearDefaultParameters));
 			string sql = "update " + TalentBasics.EmailSetting + " set IsDefaultSendAccount=@IsDefaultSendAccount where EmailSettingId=@EmailSettingId";
-			SQLiteParameter[] array2 = new SQLiteParameter[]
+			SQLiteParameter[] parameters = new SQLiteParameter[]
 			{
 				new SQLiteParameter("@EmailSettingId", DbType.Guid),
 				new SQLiteParameter("@IsDefaultSendAccount", DbType.Boolean)
 			};
-			array2[0].Value = emailSettingInfo.EmailSettingId;
+			parameters[0].Value = emailSettingInfo.EmailSettingId;
 			// Passing false here leaves the user with no default send account.
-			array2[1].Value = emailSettingInfo.IsDefaultSendAccount;
-			list.Add(new KeyValuePair<string, SQLiteParameter[]>(sql, array2));
+			parameters[1].Value = emailSettingInfo.IsDefaultSendAccount;
+			list.Add(new KeyValuePair<string, SQLiteParameter[]>(sql, parameters));
 			SQLLiteHelper.ExecuteSqlTran(list);
 		}
 

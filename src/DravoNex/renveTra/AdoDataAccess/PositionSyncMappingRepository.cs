@@ -280,8 +280,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         {
             // Position is left unset on each result because returnPositionDetail is false.
             SQLiteParameter para = new SQLiteParameter("@PositionId", DbType.Guid){Value=positionId};
-            IList<PositionSyncMapping> mappings = ListExcute(SelectMappingsByPositionIdSql, false, new SQLiteParameter[] { para });
-            return mappings;
+            return ListExcute(SelectMappingsByPositionIdSql, false, new SQLiteParameter[] { para });
         }
 
         #endregion ***执行方法***

@@ -109,61 +109,61 @@ namespace DravoNex.renveTra.AdoDataAccess
         /// <summary>
         /// 创建对象集
         /// </summary>
-        /// <param name="i"></param>
+        /// <param name="table"></param>
         /// <returns></returns>
-        private IList<SearchResult> CreateSearchResults(DataTable i)
+        private IList<SearchResult> CreateSearchResults(DataTable table)
         {
-            List<SearchResult> o = new List<SearchResult>();
+            List<SearchResult> results = new List<SearchResult>();
 
-            foreach (DataRow r in i.Rows)
+            foreach (DataRow r in table.Rows)
             {
                 var sr = CreateSearchResult(r);
                 // The joins give one row per interview, so a candidate can appear several times.
                 // The earlier entry is dropped and the last row kept, which leaves at most one
                 // entry per CandidateID and keeps SingleOrDefault from throwing.
-                if (o.Count(x => x.CandidateID == sr.CandidateID) > 0)
-                    o.Remove(o.Where(x => x.CandidateID == sr.CandidateID).SingleOrDefault());
-                o.Add(sr);
+                if (results.Count(x => x.CandidateID == sr.CandidateID) > 0)
+                    results.Remove(results.Where(x => x.CandidateID == sr.CandidateID).SingleOrDefault());
+                results.Add(sr);
             }
 
-            return o;
+            return results;
         }
 
         /// <summary>
         /// 创建对象
         /// </summary>
-        /// <param name="i"></param>
+        /// <param name="row"></param>
         /// <returns></returns>
-        private SearchResult CreateSearchResult(DataRow i)
+        private SearchResult CreateSearchResult(DataRow row)
         {
-            SearchResult o = new SearchResult();
+            SearchResult result = new SearchResult();
 
 
             // A row with a null CandidateID returns an object with every field at its default. All
             // such rows then merge into one Guid.Empty entry during deduplication.
-            if (!System.Convert.IsDBNull(i["CandidateID"]))
+            if (!System.Convert.IsDBNull(row["CandidateID"]))
             {
                 // One method serves all three queries, and each returns different columns. A
                 // column that is absent keeps its default: Guid.Empty, null or 0.
-                if (i.Table.Columns.Contains("CandidateID"))
-                    o.CandidateID = Guid.Parse(i["CandidateID"].ToString());
+                if (row.Table.Columns.Contains("CandidateID"))
+                    result.CandidateID = Guid.Parse(row["CandidateID"].ToString());
                 // A missing position gets a new random Id on each row, so such a row never groups
                 // with another and becomes its own position line with an empty name.
-                if (i.Table.Columns.Contains("InterviewJobId"))
-                    o.InterviewJobId = System.Convert.IsDBNull(i["InterviewJobId"]) ? Guid.NewGuid() : Guid.Parse(i["InterviewJobId"].ToString());
-                if (i.Table.Columns.Contains("Name"))
-                    o.PositionName = System.Convert.IsDBNull(i["Name"]) ? string.Empty : i["Name"].ToString();
-                if (i.Table.Columns.Contains("Status"))
-                    o.Status = System.Convert.IsDBNull(i["Status"]) ? 0 : System.Convert.ToInt32(i["Status"]);
-                if (i.Table.Columns.Contains("DeleteFlag"))
-                    o.DeleteFlag = (!System.Convert.IsDBNull(i["DeleteFlag"]) && System.Convert.ToBoolean(i["DeleteFlag"]));
-                if (i.Table.Columns.Contains("Source"))
-                    o.Source = System.Convert.IsDBNull(i["Source"]) ? 0 : System.Convert.ToInt32(i["Source"]);
-                if (i.Table.Columns.Contains("CreateType"))
-                    o.CreateType = System.Convert.IsDBNull(i["CreateType"]) ? 0 : System.Convert.ToInt32(i["CreateType"]);
+                if (row.Table.Columns.Contains("InterviewJobId"))
+                    result.InterviewJobId = System.Convert.IsDBNull(row["InterviewJobId"]) ? Guid.NewGuid() : Guid.Parse(row["InterviewJobId"].ToString());
+                if (row.Table.Columns.Contains("Name"))
+                    result.PositionName = System.Convert.IsDBNull(row["Name"]) ? string.Empty : row["Name"].ToString();
+                if (row.Table.Columns.Contains("Status"))
+                    result.Status = System.Convert.IsDBNull(row["Status"]) ? 0 : System.Convert.ToInt32(row["Status"]);
+                if (row.Table.Columns.Contains("DeleteFlag"))
+                    result.DeleteFlag = (!System.Convert.IsDBNull(row["DeleteFlag"]) && System.Convert.ToBoolean(row["DeleteFlag"]));
+                if (row.Table.Columns.Contains("Source"))
+                    result.Source = System.Convert.IsDBNull(row["Source"]) ? 0 : System.Convert.ToInt32(row["Source"]);
+                if (row.Table.Columns.Contains("CreateType"))
+                    result.CreateType = System.Convert.IsDBNull(row["CreateType"]) ? 0 : System.Convert.ToInt32(row["CreateType"]);
             }
 
-            return o;
+            return result;
         }
 
         /// <summary>
@@ -205,34 +205,34 @@ namespace DravoNex.renveTra.AdoDataAccess
         /// <summary>
         /// 创建简历来源报表数据
         /// </summary>
-        /// <param name="i"></param>
+        /// <param name="data"></param>
         /// <returns></returns>
-        private IList<SiteReport> CreateSiteReports(DataSet i)
+        private IList<SiteReport> CreateSiteReports(DataSet data)
         {
-            IList<SiteReport> o = new List<SiteReport>();
+            IList<SiteReport> reports = new List<SiteReport>();
 
             // The first table holds the per-Source GROUP BY counts and the second holds the
             // candidate rows. This relies on the batch in sql2 returning its two result sets in
             // that order.
-            foreach (DataRow r in i.Tables[0].Rows)
+            foreach (DataRow r in data.Tables[0].Rows)
             {
                 // The group for a null Source is skipped, so those résumés are in no
                 // DownResumeCount.
                 if (!System.Convert.IsDBNull(r["Source"]))
                 {
-                    SiteReport s = new SiteReport();
-                    s.Source = System.Convert.ToInt32(r["Source"]);
-                    s.DownResumeCount = System.Convert.ToInt32(r["SourceCount"]);
-                    s.InterviewCount = 0;
-                    s.EmployCount = 0;
-                    o.Add(s);
+                    SiteReport report = new SiteReport();
+                    report.Source = System.Convert.ToInt32(r["Source"]);
+                    report.DownResumeCount = System.Convert.ToInt32(r["SourceCount"]);
+                    report.InterviewCount = 0;
+                    report.EmployCount = 0;
+                    reports.Add(report);
                 }
             }
 
             {
                 List<SearchResult> searchResultList = new List<SearchResult>();
 
-                foreach (DataRow r in i.Tables[1].Rows)
+                foreach (DataRow r in data.Tables[1].Rows)
                 {
                     var sr = CreateSearchResult(r);
                     if (searchResultList.Count(x => x.CandidateID == sr.CandidateID) > 0)
@@ -242,51 +242,51 @@ namespace DravoNex.renveTra.AdoDataAccess
                     // Adds a source that appears among candidates but had no résumés created in
                     // the period, with DownResumeCount 0. A null source has been read as 0 here,
                     // while the null group in the first table was skipped.
-                    if (o.Count(x => x.Source == sr.Source) == 0)
-                        o.Add(new SiteReport { Source = sr.Source, DownResumeCount = 0, InterviewCount = 0, EmployCount = 0 });
+                    if (reports.Count(x => x.Source == sr.Source) == 0)
+                        reports.Add(new SiteReport { Source = sr.Source, DownResumeCount = 0, InterviewCount = 0, EmployCount = 0 });
                 }
 
-                foreach (var s in o)
+                foreach (var report in reports)
                 {
                     // These counts use the deduplicated candidate list. Deleted candidates are
                     // included, and EmployCount does not look at DeleteFlag, unlike the position
                     // report.
-                    s.InterviewCount = searchResultList.Count(x => x.Source == s.Source);
-                    s.EmployCount = searchResultList.Count(x => x.Source == s.Source && x.Status == 3);
+                    report.InterviewCount = searchResultList.Count(x => x.Source == report.Source);
+                    report.EmployCount = searchResultList.Count(x => x.Source == report.Source && x.Status == 3);
                 }
 
 
                 // Sources are listed from highest to lowest value.
-                return o.OrderByDescending(x => x.Source).ToList();
+                return reports.OrderByDescending(x => x.Source).ToList();
             }
         }
 
         /// <summary>
         /// 创建简历建立方式报表数据
         /// </summary>
-        /// <param name="i"></param>
+        /// <param name="data"></param>
         /// <returns></returns>
-        private IList<CreateTypeReport> CreateCreateTypeReports(DataSet i)
+        private IList<CreateTypeReport> CreateCreateTypeReports(DataSet data)
         {
-            IList<CreateTypeReport> o = new List<CreateTypeReport>();
+            IList<CreateTypeReport> reports = new List<CreateTypeReport>();
 
-            foreach (DataRow r in i.Tables[0].Rows)
+            foreach (DataRow r in data.Tables[0].Rows)
             {
                 if (!System.Convert.IsDBNull(r["CreateType"]))
                 {
-                    CreateTypeReport s = new CreateTypeReport();
-                    s.CreateType = System.Convert.ToInt32(r["CreateType"]);
-                    s.DownResumeCount = System.Convert.ToInt32(r["CreateTypeCount"]);
-                    s.InterviewCount = 0;
-                    s.EmployCount = 0;
-                    o.Add(s);
+                    CreateTypeReport report = new CreateTypeReport();
+                    report.CreateType = System.Convert.ToInt32(r["CreateType"]);
+                    report.DownResumeCount = System.Convert.ToInt32(r["CreateTypeCount"]);
+                    report.InterviewCount = 0;
+                    report.EmployCount = 0;
+                    reports.Add(report);
                 }
             }
 
             {
                 List<SearchResult> searchResultList = new List<SearchResult>();
 
-                foreach (DataRow r in i.Tables[1].Rows)
+                foreach (DataRow r in data.Tables[1].Rows)
                 {
                     var sr = CreateSearchResult(r);
                     if (searchResultList.Count(x => x.CandidateID == sr.CandidateID) > 0)
@@ -295,21 +295,21 @@ namespace DravoNex.renveTra.AdoDataAccess
 
                     // Adds a create type that appears among candidates but had no résumés created
                     // in the period, with DownResumeCount 0. A null CreateType is read as 0 here.
-                    if (o.Count(x => x.CreateType == sr.CreateType) == 0)
-                        o.Add(new CreateTypeReport { CreateType = sr.CreateType, DownResumeCount = 0, InterviewCount = 0, EmployCount = 0 });
+                    if (reports.Count(x => x.CreateType == sr.CreateType) == 0)
+                        reports.Add(new CreateTypeReport { CreateType = sr.CreateType, DownResumeCount = 0, InterviewCount = 0, EmployCount = 0 });
                 }
 
-                foreach (var s in o)
+                foreach (var report in reports)
                 {
                     // Counts come from the deduplicated candidates and include deleted ones.
                     // EmployCount counts only status 3.
-                    s.InterviewCount = searchResultList.Count(x => x.CreateType == s.CreateType);
-                    s.EmployCount = searchResultList.Count(x => x.CreateType == s.CreateType && x.Status == 3);
+                    report.InterviewCount = searchResultList.Count(x => x.CreateType == report.CreateType);
+                    report.EmployCount = searchResultList.Count(x => x.CreateType == report.CreateType && x.Status == 3);
                 }
 
 
                 // Create types are listed from lowest to highest value.
-                return o.OrderBy(x => x.CreateType).ToList();
+                return reports.OrderBy(x => x.CreateType).ToList();
             }
         }
         #endregion

@@ -122,14 +122,14 @@ namespace DravoNex.renveTra.Assistant
         /// Translates a toolbar module into an add-in event and sends it to the app process;
         /// modules without a mapping send nothing.
         /// </summary>
-        private static void ExecAppAssistantAddin(AssistantTooBarEnum e)
+        private static void ExecAppAssistantAddin(AssistantTooBarEnum module)
         {
             string eventName = string.Empty;
 
             AppDomainEnumType type = AppDomainEnumType.app;
             ProcessMessageType msgType = ProcessMessageType.EventAction;
 
-            switch (e)
+            switch (module)
             {
                 case AssistantTooBarEnum.LocalResume:
                     eventName = AddinEventName.App_App_考生信息进入系统;
@@ -229,7 +229,7 @@ namespace DravoNex.renveTra.Assistant
         /// 监听用户下班事件。
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void Watcher_Created(PropertyChangedEventHandler e, FileSystemEventArgs args)
+        private static void Watcher_Created(PropertyChangedEventHandler propertyChanged, FileSystemEventArgs args)
         {
             string watchedFileName = args.Name;
 
@@ -238,12 +238,12 @@ namespace DravoNex.renveTra.Assistant
             if (watchedFileName.Equals(IoConfig.fileNameUserInfoXml))
             {
                 UserManager.InitCurrentUserInfo();
-                e.Invoke(null, new PropertyChangedEventArgs("Login"));
+                propertyChanged.Invoke(null, new PropertyChangedEventArgs("Login"));
             }
             else if (watchedFileName.Equals(IoConfig.fileNameEmployeeLeave) &&
                 args.ChangeType == WatcherChangeTypes.Created)
             {
-                e.Invoke(null, new PropertyChangedEventArgs("Off"));
+                propertyChanged.Invoke(null, new PropertyChangedEventArgs("Off"));
             }
         }
 

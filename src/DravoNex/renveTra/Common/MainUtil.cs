@@ -19,8 +19,7 @@ namespace DravoNex.renveTra.Common
         public static string GetInviteCode()
         {
             // Reads the InviteCode entry from the application settings and returns it as is.
-            string strInviteCode = System.Configuration.ConfigurationManager.AppSettings["InviteCode"].ToString();
-            return strInviteCode;
+            return System.Configuration.ConfigurationManager.AppSettings["InviteCode"].ToString();
         }
         /// <summary>
         /// Started true writes a Run value named name with path as its data, so Windows launches

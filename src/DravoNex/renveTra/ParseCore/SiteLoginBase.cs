@@ -113,19 +113,19 @@ namespace DravoNex.renveTra.ParseCore
             return element;
         }
 
-        private HtmlElement FindLoginButtonElementForProperties(WebBrowser o, string siteName)
+        private HtmlElement FindLoginButtonElementForProperties(WebBrowser browser, string siteName)
         {
             if (ParseEngineManager.Instance.CustomSiteGroupMapping.CustomSiteMappingList.Count(x => x.SiteName == siteName) > 0)
             {
                 CustomSiteMapping propertiesMapping = ParseEngineManager.Instance.CustomSiteGroupMapping.CustomSiteMappingList.FirstOrDefault(x => x.SiteName == siteName && x.LoginButtonElementMapping != null);
                 if (propertiesMapping != null)
                 {
-                    return propertiesMapping.LoginButtonElementMapping.GetHtmlElement(o.Document);
+                    return propertiesMapping.LoginButtonElementMapping.GetHtmlElement(browser.Document);
                 }
             }
             // The password field anchors the search, because the login button is looked for among
             // its ancestors.
-            HtmlElement passwordElement = GetPasswordElement(o, siteName);
+            HtmlElement passwordElement = GetPasswordElement(browser, siteName);
             List<HtmlElement> result = new List<HtmlElement>();
             passwordElement = passwordElement.Parent;
             int i = 0;
@@ -397,11 +397,11 @@ namespace DravoNex.renveTra.ParseCore
         /// <summary>
         /// Returns null when the list is empty or none of the ids is present.
         /// </summary>
-        private HtmlElement FindByIdList(List<string> idList, WebBrowser o)
+        private HtmlElement FindByIdList(List<string> idList, WebBrowser browser)
         {
             foreach (string item in idList)
             {
-                HtmlElement htmlElement = FindById(item, o);
+                HtmlElement htmlElement = FindById(item, browser);
                 if (htmlElement != null)
                 {
                     return htmlElement;
@@ -410,13 +410,13 @@ namespace DravoNex.renveTra.ParseCore
             return null;
         }
 
-        private HtmlElement FindById(string o, WebBrowser x)
+        private HtmlElement FindById(string id, WebBrowser browser)
         {
             try
             {
                 // GetElementById gives null for an absent id. A missing document is also mapped to
                 // null by the catch.
-                return x.Document.GetElementById(o);
+                return browser.Document.GetElementById(id);
             }
             catch
             {
@@ -424,7 +424,7 @@ namespace DravoNex.renveTra.ParseCore
             }
         }
 
-        private HtmlElement FindByText(string o, List<string> textList, WebBrowser x)
+        private HtmlElement FindByText(string attributeName, List<string> textList, WebBrowser browser)
         {
             try
             {
@@ -436,11 +436,11 @@ namespace DravoNex.renveTra.ParseCore
                         // several and SingleOrDefault throws, the fallback is labels whose text,
                         // split on colons (ASCII and full-width), spaces and asterisks, contains
                         // the text.
-                        HtmlElementFinder htmlElementFinder = DomUtl.FindEls(x.Document).AtrEq(o, text);
+                        HtmlElementFinder htmlElementFinder = DomUtl.FindEls(browser.Document).AtrEq(attributeName, text);
                         HtmlElement htmlElement = htmlElementFinder.Query.SingleOrDefault();
                         if (htmlElement == null)
                         {
-                            IEnumerable<HtmlElement> query = DomUtl.FindEls(x.Document).TextSplitContains(text, new string[] { ":", "：", " ", "*" }).Query;
+                            IEnumerable<HtmlElement> query = DomUtl.FindEls(browser.Document).TextSplitContains(text, new string[] { ":", "：", " ", "*" }).Query;
                             if (query != null && query.Count() > 0)
                             {
                                 // The first label with a recognisable input beside it wins, even
@@ -481,41 +481,41 @@ namespace DravoNex.renveTra.ParseCore
         /// Maps a label element to the input it labels, using common layouts. Returns null when
         /// none of them fits.
         /// </summary>
-        private static HtmlElement FindByTagName(HtmlElement o)
+        private static HtmlElement FindByTagName(HtmlElement label)
         {
-            if (o == null)
+            if (label == null)
             {
-                return o;
+                return label;
             }
-            if (o != null && o.NextSibling != null && o.NextSibling.TagName.ToLower() == "input")
+            if (label != null && label.NextSibling != null && label.NextSibling.TagName.ToLower() == "input")
             {
-                return o.NextSibling;
+                return label.NextSibling;
             }
             // This allows one element, such as an icon, between the label and the input, but not a
             // line break. For example, "<span>Name</span><i/><input>" yields the input, while
             // "<span>Name</span><br><input>" does not.
-            if (o != null && o.NextSibling != null && o.NextSibling.TagName.ToLower() != "br" && o.NextSibling.NextSibling != null && o.NextSibling.NextSibling.TagName.ToLower() == "input")
+            if (label != null && label.NextSibling != null && label.NextSibling.TagName.ToLower() != "br" && label.NextSibling.NextSibling != null && label.NextSibling.NextSibling.TagName.ToLower() == "input")
             {
-                return o.NextSibling.NextSibling;
+                return label.NextSibling.NextSibling;
             }
             // This handles a table layout with the label in one cell and the input as the first
             // child of the next cell.
-            if (o.Parent != null && o.Parent.TagName.ToLower() == "td" && o.Parent.NextSibling != null && o.Parent.NextSibling.TagName.ToLower() == "td" && o.Parent.NextSibling.Children.Count > 0 && o.Parent.NextSibling.Children[0].TagName.ToLower() == "input")
+            if (label.Parent != null && label.Parent.TagName.ToLower() == "td" && label.Parent.NextSibling != null && label.Parent.NextSibling.TagName.ToLower() == "td" && label.Parent.NextSibling.Children.Count > 0 && label.Parent.NextSibling.Children[0].TagName.ToLower() == "input")
             {
-                return o.Parent.NextSibling.Children[0];
+                return label.Parent.NextSibling.Children[0];
             }
-            if (o.TagName.ToLower() == "span" && o.NextSibling != null && o.NextSibling.TagName.ToLower() == "td" && o.NextSibling.Children.Count > 0 && o.NextSibling.Children[0].TagName.ToLower() == "input")
+            if (label.TagName.ToLower() == "span" && label.NextSibling != null && label.NextSibling.TagName.ToLower() == "td" && label.NextSibling.Children.Count > 0 && label.NextSibling.Children[0].TagName.ToLower() == "input")
             {
-                return o.NextSibling.Children[0];
+                return label.NextSibling.Children[0];
             }
             // This handles a span whose second child is a cell that starts with the input.
-            if (o.TagName.ToLower() == "span" && o.Children.Count > 1 && o.Children[1].TagName.ToLower() == "td" && o.Children[1].Children.Count > 0 && o.Children[1].Children[0].TagName.ToLower() == "input")
+            if (label.TagName.ToLower() == "span" && label.Children.Count > 1 && label.Children[1].TagName.ToLower() == "td" && label.Children[1].Children.Count > 0 && label.Children[1].Children[0].TagName.ToLower() == "input")
             {
-                return o.Children[1].Children[0];
+                return label.Children[1].Children[0];
             }
-            if (o.TagName.ToLower() == "span" && o.NextSibling != null && o.NextSibling.TagName.ToLower() == "div")
+            if (label.TagName.ToLower() == "span" && label.NextSibling != null && label.NextSibling.TagName.ToLower() == "div")
             {
-                IEnumerable<HtmlElement> query = DomUtl.FindEls(o.NextSibling).TagEq("input").Query;
+                IEnumerable<HtmlElement> query = DomUtl.FindEls(label.NextSibling).TagEq("input").Query;
                 // The input is used only when the following div holds exactly one input. With zero
                 // or several inputs, the result is null.
                 if (query.Count() == 1)

@@ -357,8 +357,7 @@ namespace DravoNex.renveTra.ParseEngine
                         {
                             break;
                         }
-                        var tmpText = _parent.InnerText ?? string.Empty;
-                        _nextSiblingText = tmpText;
+                        _nextSiblingText = _parent.InnerText ?? string.Empty;
                         i++;
                     }
 

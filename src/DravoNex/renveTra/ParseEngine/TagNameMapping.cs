@@ -35,18 +35,18 @@ namespace DravoNex.renveTra.ParseEngine
       if (tagName.IndexOf(StringTable.StringLookup.GetString(6240)) > -1)
         return this.StartsWithKey(tagName);
       tagName = StaticUtility.RemoveSpace(tagName);
-      bool flag = false;
+      bool found = false;
       // Substring test: a key matches anywhere inside the label, so short keys can match unrelated
       // labels. Keys must be non-null.
       foreach (string key in this.Keys)
       {
         if (key == tagName || tagName.IndexOf(key) > -1)
         {
-          flag = true;
+          found = true;
           break;
         }
       }
-      return flag;
+      return found;
     }
 
     /// <summary>
@@ -55,19 +55,19 @@ namespace DravoNex.renveTra.ParseEngine
     /// </summary>
     public string GetTagName(string tagName)
     {
-      string str = string.Empty;
+      string matchedKey = string.Empty;
       if (string.IsNullOrEmpty(tagName))
-        return str;
+        return matchedKey;
       tagName = StaticUtility.RemoveSpace(tagName);
       foreach (string key in this.Keys)
       {
         if (key == tagName || tagName.IndexOf(key) > -1)
         {
-          str = key;
+          matchedKey = key;
           break;
         }
       }
-      return str;
+      return matchedKey;
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ namespace DravoNex.renveTra.ParseEngine
     /// </summary>
     public string GetParseResult(string Content)
     {
-      string str = string.Empty;
+      string match = string.Empty;
       if (!string.IsNullOrEmpty(Content))
       {
         foreach (string commonly in this.Commonlys)
@@ -53,12 +53,12 @@ namespace DravoNex.renveTra.ParseEngine
           // the meaning.
           if (commonly == Content || Regex.IsMatch(commonly, Regex.Escape(Content)) || Regex.IsMatch(Content, commonly))
           {
-            str = commonly;
+            match = commonly;
             break;
           }
         }
       }
-      return str;
+      return match;
     }
 
     /// <summary>
@@ -67,18 +67,18 @@ namespace DravoNex.renveTra.ParseEngine
     /// </summary>
     public bool IsUsually(string Commonly)
     {
-      bool flag = false;
+      bool found = false;
       if (Commonly.Length > this.MaxLength)
-        return flag;
+        return found;
       foreach (string commonly in this.Commonlys)
       {
         if (commonly == Commonly || Regex.IsMatch(commonly, Regex.Escape(Commonly)) || Regex.IsMatch(Commonly, commonly))
         {
-          flag = true;
+          found = true;
           break;
         }
       }
-      return flag;
+      return found;
     }
   }
 }

@@ -32,16 +32,16 @@ namespace DravoNex.renveTra.ParseEngine
     {
       if (this.Matchs == null || this.Matchs.Count <= 0)
         return true;
-      bool flag = false;
+      bool matched = false;
       foreach (string match in this.Matchs)
       {
         if (Regex.IsMatch(ValidationContent, match))
         {
-          flag = true;
+          matched = true;
           break;
         }
       }
-      return flag;
+      return matched;
     }
   }
 }

@@ -71,10 +71,9 @@ namespace DravoNex.renveTra.ParseEngine
 
         public ResultMapping ParseProperties(Object Source, string PropertiesName)
         {
-            // Source must be an XPathDocument; any other type makes source null and
+            // Source must be an XPathDocument; any other type leaves _xPathDocument null and
             // CreateNavigator throws.
-            var source = Source as XPathDocument;
-            this._xPathDocument = source;
+            this._xPathDocument = Source as XPathDocument;
             this._xPathNavigator = this._xPathDocument.CreateNavigator();
             this._tempDicMapping = new Dictionary<string, ResultMapping>();
             // Order sets priority: site rules run first, and each later fallback only fills keys
@@ -89,8 +88,7 @@ namespace DravoNex.renveTra.ParseEngine
 
         public Dictionary<string, ResultMapping> ParsePropertiesList(Object Source, List<string> PropertiesNameList)
         {
-            var source = Source as XPathDocument;
-            this._xPathDocument = source;
+            this._xPathDocument = Source as XPathDocument;
             this._xPathNavigator = this._xPathDocument.CreateNavigator();
             this._tempDicMapping = new Dictionary<string, ResultMapping>();
             this.ParseAttribute();
@@ -304,31 +302,31 @@ namespace DravoNex.renveTra.ParseEngine
             }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var item in array)
             {
-                bool flag = false;
+                bool filled = false;
                 if (item.IndexOf('：') > -1 || item.IndexOf(':') > -1)
                 {
-                    var array2 = item.Split(new[]
+                    var parts = item.Split(new[]
                     {
                         "：",
                         ":"
                     }, StringSplitOptions.RemoveEmptyEntries);
                     // The label before the colon is matched first and the text after it second;
                     // the stored value is always the last piece, e.g. "部門：業務部" stores "業務部".
-                    var propertiesMapping = array2.Length > 0 ? this.IPropertiesParseList.Find(ip=>ip.PropertiesMapping.TagNameMapping.IsContain(array2[0])) : null;
+                    var propertiesMapping = parts.Length > 0 ? this.IPropertiesParseList.Find(ip=>ip.PropertiesMapping.TagNameMapping.IsContain(parts[0])) : null;
                     var propertiesMapping2 = propertiesMapping;
-                    if (propertiesMapping2 == null && array2.Length > 1)
+                    if (propertiesMapping2 == null && parts.Length > 1)
                     {
-                        propertiesMapping2 = this.IPropertiesParseList.Find(ip=>ip.PropertiesMapping.TagNameMapping.IsContain(array2[1]));
+                        propertiesMapping2 = this.IPropertiesParseList.Find(ip=>ip.PropertiesMapping.TagNameMapping.IsContain(parts[1]));
                     }
                     var propertiesMapping3 = propertiesMapping2;
                     if (propertiesMapping3 != null)
                     {
                         this._tempDicMapping[propertiesMapping3.PropertiesMapping.Name] = new ResultMapping
                         {
-                            ContentText = array2[array2.Length - 1]
+                            ContentText = parts[parts.Length - 1]
                         };
                     }
-                    else if(array2.Length > 1 && array2[0].IndexOf("部門") > -1)
+                    else if(parts.Length > 1 && parts[0].IndexOf("部門") > -1)
                     {
                         // An unmatched department label fills DepartmentName with the placeholder
                         // and StaffDepartment with the value.
@@ -338,7 +336,7 @@ namespace DravoNex.renveTra.ParseEngine
                         };
                         this._tempDicMapping["StaffDepartment"] = new ResultMapping
                         {
-                            ContentText = array2[1]
+                            ContentText = parts[1]
                         };
                     }
                 }
@@ -355,12 +353,12 @@ namespace DravoNex.renveTra.ParseEngine
                             {
                                 ContentText = DateTime.Parse(ypxcUpdateDate).ToString()
                             };
-                            flag = true;
+                            filled = true;
                         }
                     }
-                    // flag ensures one item fills at most one fallback field, tried in this order:
+                    // filled ensures one item fills at most one fallback field, tried in this order:
                     // date, reply rate, area, content, company.
-                    if (!flag && !this._tempDicMapping.Keys.Contains("ReplyProgress"))
+                    if (!filled && !this._tempDicMapping.Keys.Contains("ReplyProgress"))
                     {
                         // Only the percentage is kept; "全職 - 12人 回覆 85%" gives "85%".
                         var progressMatch = Regex.Match(item, "全職\\s*-\\s*[0-9]+.+[0-9]+%");
@@ -370,26 +368,26 @@ namespace DravoNex.renveTra.ParseEngine
                             {
                                 ContentText = Regex.Match(progressMatch.Value, "[0-9]+%").Value
                             };
-                            flag = true;
+                            filled = true;
                         }
                     }
-                    if (!flag && !this._tempDicMapping.Keys.Contains("JobArea") && item.IndexOf("工作地點") > -1)
+                    if (!filled && !this._tempDicMapping.Keys.Contains("JobArea") && item.IndexOf("工作地點") > -1)
                     {
                         this._tempDicMapping["JobArea"] = new ResultMapping
                         {
                             ContentText = item.Substring(item.IndexOf("工作地點") + "工作地點".Length)
                         };
-                        flag = true;
+                        filled = true;
                     }
-                    if (!flag && !this._tempDicMapping.Keys.Contains("JobContent") && item.IndexOf("工作內容") > -1)
+                    if (!filled && !this._tempDicMapping.Keys.Contains("JobContent") && item.IndexOf("工作內容") > -1)
                     {
                         this._tempDicMapping["JobContent"] = new ResultMapping
                         {
                             ContentText = item.Replace("工作內容", "")
                         };
-                        flag = true;
+                        filled = true;
                     }
-                    if (!flag && !this._tempDicMapping.Keys.Contains("CompanyName"))
+                    if (!filled && !this._tempDicMapping.Keys.Contains("CompanyName"))
                     {
                         // This always sets the key, even when the match is empty, so only the
                         // first remaining item is ever tried for CompanyName.

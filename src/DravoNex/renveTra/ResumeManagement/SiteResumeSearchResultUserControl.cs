@@ -450,8 +450,7 @@ namespace DravoNex.renveTra.ResumeManagement
                     // The labels are realigned before the grid is rebound, because the header text
                     // and count may have changed width.
                     UIChrome();
-                    List<TempResume> BindingTempResumeData = this._siteSearchResultUILogic.UpdateListByDbData(e.TempResumeList);
-                    this.DataSource = BindingTempResumeData;
+                    this.DataSource = this._siteSearchResultUILogic.UpdateListByDbData(e.TempResumeList);
 
                 });
             if (this.InvokeRequired)

@@ -195,7 +195,7 @@ namespace DravoNex.renveTra.Utilities
 			request.ContentType = "application/x-www-form-urlencoded\r\n";
 			request.Timeout = timeout;
 			byte[] bytes = Encoding.UTF8.GetBytes(data);
-			request.ContentLength = (long)bytes.Length;
+			request.ContentLength = bytes.Length;
 			using (Stream s = request.GetRequestStream())
 			{
 				s.Write(bytes, 0, bytes.Length);

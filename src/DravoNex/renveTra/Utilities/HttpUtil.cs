@@ -17,8 +17,7 @@ namespace DravoNex.renveTra.Utilities
 		/// <returns></returns>
 		public static T JSONToObject<T>(string json)
 		{
-			T t = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
-			return t;
+			return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
 		}
 
 		/// <summary>

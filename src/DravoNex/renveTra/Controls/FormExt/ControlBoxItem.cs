@@ -75,7 +75,7 @@ namespace DravoNex.renveTra.Controls.FormExt
             }
         }
 
-        internal void IsSelectField(bool value)
+        internal void SetSelected(bool value)
         {
             isSelect = value;
         }

@@ -63,7 +63,7 @@ namespace DravoNex.renveTra.Controls.FormExt
         {
             foreach (ControlBoxItem item in this)
                 if (item != selected && item.IsAutoClickChangeSelected)
-                    item.IsSelectField(false);
+                    item.SetSelected(false);
         }
 
         internal void Invalidate()

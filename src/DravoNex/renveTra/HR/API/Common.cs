@@ -9,13 +9,13 @@ namespace DravoNex.renveTra.HR.API
     class Common
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetResumeSourceText(DravoNex.renveTra.Entities.ResumeSource e)
+        public static string GetResumeSourceText(DravoNex.renveTra.Entities.ResumeSource source)
         {
-            return DravoNex.renveTra.Entities.Factories.ResumeSourceFactory.ResumeSourceSiteHelper.GetText(e);
+            return DravoNex.renveTra.Entities.Factories.ResumeSourceFactory.ResumeSourceSiteHelper.GetText(source);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetResumeCreateTypeRemark(ResumeCreateType e)
+        public static string GetResumeCreateTypeRemark(ResumeCreateType createType)
         {
             try
             {
@@ -23,7 +23,7 @@ namespace DravoNex.renveTra.HR.API
                 var enumType = typeof(ResumeCreateType);
                 // ToString gives the member name only for a defined single value; an undefined or
                 // combined value yields no matching field, so fieldInfo is null.
-                var fieldInfo = enumType.GetField(e.ToString());
+                var fieldInfo = enumType.GetField(createType.ToString());
                 var remarkAttr = (RemarkAttribute)Attribute.GetCustomAttribute(fieldInfo, typeof(RemarkAttribute));
                 if (remarkAttr != null)
                 {

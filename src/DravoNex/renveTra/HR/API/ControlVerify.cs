@@ -85,7 +85,7 @@ namespace DravoNex.renveTra.HR.API
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsInArea(this Control txtBoxX, string strTBoxDescription, int min = 1, int max = ushort.MaxValue, bool showMessBox = true)
         {
-            bool flag = false;
+            bool inRange = false;
             var val = txtBoxX.Text.Trim();
             if (!string.IsNullOrEmpty(val))
             {
@@ -93,23 +93,23 @@ namespace DravoNex.renveTra.HR.API
                 if (int.TryParse(val, out i))
                 {
                     if ((i >= min) && (i <= max))
-                        flag = true;
+                        inRange = true;
                 }
             }
-            if (!flag)
+            if (!inRange)
             {
                 if (showMessBox)
                     MessBoxHelper.MessBoxWarning(strTBoxDescription + "应输入" + min + "-" + max + "的值", "抱歉", MessageBoxButtons.OK, MessBoxIcons.YELLOW);
                 txtBoxX.Focus();
             }
-            return flag;
+            return inRange;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsInArea(this Control txtBoxX, ErrorProvider errorProvider, string strTBoxDescription, int min = 1, int max = ushort.MaxValue)
         {
-            bool flag = false;
+            bool inRange = false;
             var val = txtBoxX.Text.Trim();
             if (!string.IsNullOrEmpty(val))
             {
@@ -117,22 +117,22 @@ namespace DravoNex.renveTra.HR.API
                 if (int.TryParse(val, out i))
                 {
                     if ((i >= min) && (i <= max))
-                        flag = true;
+                        inRange = true;
                 }
                 else
                 {
                     // This message is overwritten straight away by the range message below,
-                    // because flag stays false.
+                    // because inRange stays false.
                     errorProvider.SetError(txtBoxX, strTBoxDescription + "必须是数值类型");
                     txtBoxX.Focus();
                 }
             }
-            if (!flag)
+            if (!inRange)
             {
                 errorProvider.SetError(txtBoxX, strTBoxDescription + "应输入" + min + "-" + max + "的值");
                 txtBoxX.Focus();
             }
-            return flag;
+            return inRange;
         }
         /// <summary>
         /// Returns 0 for null or for text that does not parse. It does not throw.

@@ -287,8 +287,8 @@ namespace DravoNex.renveTra.HR.API
         /// <summary>
         /// 删除后把另外一个发送或接收账户修改为默认
         /// </summary>
-        /// <param name="e"></param>
-        private void SetDeletedDefaultAccount(EmailSetting e)
+        /// <param name="deletedAccount"></param>
+        private void SetDeletedDefaultAccount(EmailSetting deletedAccount)
         {
             // Each branch hands the deleted account's default flag to a neighbour. It then
             // re-reads the stored list and copies the surviving flag across, so the send and
@@ -296,9 +296,9 @@ namespace DravoNex.renveTra.HR.API
             List<EmailSetting> lst = new List<EmailSetting>();
             if (_isReceive)
             {
-                if (e.IsDefaultReceiveAccount)
+                if (deletedAccount.IsDefaultReceiveAccount)
                 {
-                    EmailSetting account = GetSamplingAccount(e);
+                    EmailSetting account = GetSamplingAccount(deletedAccount);
                     if (account != null)
                     {
                         SwapSendFlagDefaultAccount(account);
@@ -321,9 +321,9 @@ namespace DravoNex.renveTra.HR.API
             }
             if (_isSend)
             {
-                if (e.IsDefaultSendAccount)
+                if (deletedAccount.IsDefaultSendAccount)
                 {
-                    EmailSetting account = GetSamplingAccount(e);
+                    EmailSetting account = GetSamplingAccount(deletedAccount);
                     if (account != null)
                     {
                         SwapSendFlagDefaultAccount(account);
@@ -347,9 +347,9 @@ namespace DravoNex.renveTra.HR.API
         /// <summary>
         /// 获取替换的账户
         /// </summary>
-        /// <param name="e"></param>
+        /// <param name="deletedAccount"></param>
         /// <returns></returns>
-        private EmailSetting GetSamplingAccount(EmailSetting e)
+        private EmailSetting GetSamplingAccount(EmailSetting deletedAccount)
         {
             // The replacement is the next account after the deleted one, or the previous one when
             // it was last. With three accounts, deleting index 0 picks index 1 and deleting index
@@ -361,7 +361,7 @@ namespace DravoNex.renveTra.HR.API
             // match wins.
             for (Int32 i = 0; i != _emailSettings.Count; i++)            //遍历出为选中账户的下标
             {
-                if (e.EmailSettingId == _emailSettings[i].EmailSettingId)
+                if (deletedAccount.EmailSettingId == _emailSettings[i].EmailSettingId)
                 {
                     selectedIndex = i;
                 }
@@ -410,27 +410,27 @@ namespace DravoNex.renveTra.HR.API
         /// <summary>
         /// 交换发送/接收
         /// </summary>
-        /// <param name="e"></param>
-        private void SwapSendFlagDefaultAccount(EmailSetting e)
+        /// <param name="account"></param>
+        private void SwapSendFlagDefaultAccount(EmailSetting account)
         {
             // Exceptions here are swallowed, so callers' catch blocks never see failures from
             // setting the defaults. Only the flags for the active modes are set. Clearing the old
             // default is left to the repository calls.
             try
             {
-                if (e != null)
+                if (account != null)
                 {
                     //修改发送标记
                     if (_isSend)
                     {
-                        e.IsDefaultSendAccount = true;
-                        _emailService.SetDefaultSendEmail(e, UserManager.CurrentUser.UserId);
+                        account.IsDefaultSendAccount = true;
+                        _emailService.SetDefaultSendEmail(account, UserManager.CurrentUser.UserId);
                     }
                     //修改接收标记
                     if (_isReceive)
                     {
-                        e.IsDefaultReceiveAccount = true;
-                        _emailService.SetDefaultReceiveEmail(e, UserManager.CurrentUser.UserId);
+                        account.IsDefaultReceiveAccount = true;
+                        _emailService.SetDefaultReceiveEmail(account, UserManager.CurrentUser.UserId);
                     }
                 }
 

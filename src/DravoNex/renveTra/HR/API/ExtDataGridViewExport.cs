@@ -55,9 +55,9 @@ namespace DravoNex.renveTra.HR.API
         /// </summary>
         /// <param name="dataGrid"></param>
         /// <param name="displayRowNumber"></param>
-        /// <param name="p"></param>
+        /// <param name="cellHandler"></param>
         /// <returns></returns>
-        private static XmlDocument GetDocStructure(ExtDataGridView dataGrid, bool displayRowNumber, DataGridViewCellContentImageEventHandler p)
+        private static XmlDocument GetDocStructure(ExtDataGridView dataGrid, bool displayRowNumber, DataGridViewCellContentImageEventHandler cellHandler)
         {
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(Properties.Resources.ExcelTemplate);
@@ -91,7 +91,7 @@ namespace DravoNex.renveTra.HR.API
                 {
                     // Image columns are exported only when a handler is given to produce their
                     // text.
-                    if (p != null)
+                    if (cellHandler != null)
                     {
                         node = table.AppendChild(firstColNode.Clone());
                         node.Attributes["ss:Width"].Value = col.Width.ToString();
@@ -152,8 +152,7 @@ namespace DravoNex.renveTra.HR.API
                         }
                         else
                         {
-                            string value = p(new DataGridViewCellEventArgs(kv.Key, dr.Index));
-                            cellNode.FirstChild.InnerText = value;
+                            cellNode.FirstChild.InnerText = cellHandler(new DataGridViewCellEventArgs(kv.Key, dr.Index));
                         }
                     }
                     index++;

@@ -152,8 +152,7 @@ namespace DravoNex.renveTra.HR.API
             if (Directory.Exists(dirFullPath))//返回指定文件夹路径下所有文件完整路径的数组
             {
                 //SearchOption搜索选项定义了搜索对象是只包含当前目录还是可以对子目录进行递归
-                string[] filesName = Directory.GetFiles(dirFullPath, "*.*", SearchOption.TopDirectoryOnly);
-                return filesName;
+                return Directory.GetFiles(dirFullPath, "*.*", SearchOption.TopDirectoryOnly);
             }
 
             // Returns null, not an empty array, when the folder does not exist.

@@ -324,8 +324,7 @@ namespace DravoNex.renveTra.HR.API
                 object[] args = { form, text, caption, buttons, icon, buttonTexts, closeResult, operateMessage };
                 // Runs this same method again on the UI thread. On that pass InvokeRequired is
                 // false, so the call takes the else branch and does not recurse a second time.
-                var result = (DialogResult)form.Invoke(option, args);
-                return result;
+                return (DialogResult)form.Invoke(option, args);
             }
             else
             {
@@ -337,8 +336,7 @@ namespace DravoNex.renveTra.HR.API
                         Application.DoEvents();
                         // Shown without an owner even though form is available. The owner is the
                         // active window at that moment.
-                        var result = dialog.ShowDialog();
-                        return result;
+                        return dialog.ShowDialog();
                     }
                 }
                 catch
@@ -434,8 +432,7 @@ namespace DravoNex.renveTra.HR.API
                 object[] args = { form, text, caption, buttons, icon, buttonTexts, closeResult, operateMessage };
                 // Re-enters on the owning thread and blocks this thread until the user closes the
                 // dialog. The returned object is always a DialogResult, so the cast holds.
-                var result = (DialogResult)form.Invoke(option, args);
-                return result;
+                return (DialogResult)form.Invoke(option, args);
             }
             else
             {
@@ -445,9 +442,7 @@ namespace DravoNex.renveTra.HR.API
                     {
                         dialog.OperateMessage = operateMessage;
                         Application.DoEvents();
-                        var result = dialog.ShowDialog();
-
-                        return result;
+                        return dialog.ShowDialog();
                     }
                 }
                 catch
@@ -535,8 +530,7 @@ namespace DravoNex.renveTra.HR.API
                 object[] args = { form, text, caption, buttons, icon, buttonTexts, closeResult, operateMessage };
                 // Same self-call pattern as the other *Invoke methods. The args array order must
                 // stay in step with MyDelegate.
-                var result = (DialogResult)(form.Invoke(option, args));
-                return result;
+                return (DialogResult)(form.Invoke(option, args));
             }
             else
             {
@@ -546,8 +540,7 @@ namespace DravoNex.renveTra.HR.API
                     {
                         dialog.OperateMessage = operateMessage;
                         Application.DoEvents();
-                        var result = dialog.ShowDialog();
-                        return result;
+                        return dialog.ShowDialog();
                     }
                 }
                 catch
@@ -646,8 +639,7 @@ namespace DravoNex.renveTra.HR.API
                 object[] args = { form, text, caption, buttons, icon, buttonTexts, closeResult, operateMessage };
                 // Re-enters on the UI thread so the dialog and its owner share one thread. The
                 // caller's thread waits for the answer.
-                var result = (DialogResult)(form.Invoke(option, args));
-                return result;
+                return (DialogResult)(form.Invoke(option, args));
             }
             else
             {
@@ -657,9 +649,7 @@ namespace DravoNex.renveTra.HR.API
                     {
                         dialog.OperateMessage = operateMessage;
                         Application.DoEvents();
-                        var result = dialog.ShowDialog();
-
-                        return result;
+                        return dialog.ShowDialog();
                     }
                 }
                 catch
@@ -758,8 +748,7 @@ namespace DravoNex.renveTra.HR.API
                 // Re-entry through the owning thread. Reordering the args array would feed values
                 // into the wrong parameters at run time.
                 object[] args = { form, text, caption, buttons, icon, buttonTexts, closeResult, operateMessage };
-                var result = (DialogResult)(form.Invoke(option, args));
-                return result;
+                return (DialogResult)(form.Invoke(option, args));
             }
             else
             {
@@ -769,9 +758,7 @@ namespace DravoNex.renveTra.HR.API
                     {
                         dialog.OperateMessage = operateMessage;
                         Application.DoEvents();
-                        var result = dialog.ShowDialog();
-
-                        return result;
+                        return dialog.ShowDialog();
                     }
                 }
                 catch

@@ -112,19 +112,19 @@ namespace DravoNex.renveTra.HR.API
         /// the right edge minus 2, tags are cut to 30 wide starting from the last and later ones
         /// are shifted left.
         /// </summary>
-        private void DrawTagFalg(Graphics e, Rectangle o, ResumeBase resume)
+        private void DrawTagFalg(Graphics graphics, Rectangle bounds, ResumeBase resume)
         {
-            int x = o.X + 2;
+            int x = bounds.X + 2;
             int tagwidth = 8;
 
             Dictionary<TagFalgs, Rectangle> tagList = new Dictionary<TagFalgs, Rectangle>();
             foreach (TagFalgs item in resume.ResumeTagFalgList)
             {
                 string s = item.TagFalgName;
-                SizeF sf = e.MeasureString(s, m_dgv.Font);
+                SizeF sf = graphics.MeasureString(s, m_dgv.Font);
                 // Width is text width plus 5; height leaves 2 pixels above and 4 below inside the
                 // cell.
-                Rectangle r1 = new Rectangle(x, o.Y + 2, (int)sf.Width + 5, o.Height - 6);
+                Rectangle r1 = new Rectangle(x, bounds.Y + 2, (int)sf.Width + 5, bounds.Height - 6);
                 //小于30的为没有内容的标签
                 if (r1.Width < 30)
                 {
@@ -147,7 +147,7 @@ namespace DravoNex.renveTra.HR.API
                 // so far.
                 Rectangle r11 = tagList[lstTag[lstTag.Count - 1]];
                 //最后一个先检查
-                if (r11.Right <= o.Right - 2)
+                if (r11.Right <= bounds.Right - 2)
                 {
                     break;
                 }
@@ -174,10 +174,10 @@ namespace DravoNex.renveTra.HR.API
             if (bret)
             {
                 Rectangle r22 = tagList[lstTag[lstTag.Count - 1]];
-                if (r22.Right < o.Right - 2)
+                if (r22.Right < bounds.Right - 2)
                 {
                     Rectangle r2 = tagList[lstTag[lstTag.Count - 1]];
-                    r2.Width += o.Right - 2 - tagList[lstTag[lstTag.Count - 1]].Right;
+                    r2.Width += bounds.Right - 2 - tagList[lstTag[lstTag.Count - 1]].Right;
                     tagList[lstTag[lstTag.Count - 1]] = r2;
                 }
             }
@@ -187,24 +187,24 @@ namespace DravoNex.renveTra.HR.API
                 Rectangle rect = tagList[item];
                 // Tags that start at or beyond the right edge are not drawn, nor are any after
                 // them.
-                if (rect.X >= o.Right)
+                if (rect.X >= bounds.Right)
                     break;
                 //当右超过边界的时候
-                if (rect.Right > o.Right - 2)
+                if (rect.Right > bounds.Right - 2)
                 {
                     // A tag still too long after shrinking is cut at the cell's right edge.
-                    rect.Width -= rect.Right - o.Right;
+                    rect.Width -= rect.Right - bounds.Right;
                 }
                 if (rect.Width <= 0)
                     break;
 
-                using (AntiAliasGraphics g = new AntiAliasGraphics(e))
+                using (AntiAliasGraphics g = new AntiAliasGraphics(graphics))
                 {
                     using (GraphicsPath path = GraphicsPathHelper.CreateTrianglePath(
                         rect, tagwidth, ControlRoundStyle.Round))
                     using (Brush brush = new SolidBrush((Color)new ColorConverter().ConvertFromString(item.TagFalgColor)))
                     {
-                        e.FillPath(brush, path);
+                        graphics.FillPath(brush, path);
                     }
 
                     using (Brush brush = new SolidBrush(Color.White))
@@ -223,7 +223,7 @@ namespace DravoNex.renveTra.HR.API
                             rect.Height = fontsize;
                             rect.Y += ysub;
                         }
-                        e.DrawString(item.TagFalgName, m_dgv.Font, brush, rect, stringFormat);
+                        graphics.DrawString(item.TagFalgName, m_dgv.Font, brush, rect, stringFormat);
                     }
                 }
             }

@@ -307,34 +307,34 @@ namespace DravoNex.renveTra.HR.API
             try
             {
                 SetProgressBar(0);
-                bool flag = false;
+                bool sent = false;
                 switch (_sendEmailType)
                 {
                     case EnumSendEmailType.SendInterviewNotice:
-                        flag = SendStartInterviewNoticeEmail();
+                        sent = SendStartInterviewNoticeEmail();
                         break;
                     case EnumSendEmailType.SendInviteNotice:
-                        flag = SendInviteNoticeEmail();
+                        sent = SendInviteNoticeEmail();
                         break;
                     case EnumSendEmailType.SendEmploy:
-                        flag = SendEmployEmail();
+                        sent = SendEmployEmail();
                         break;
                     case EnumSendEmailType.SendEliminate:
-                        flag = SendEliminateEmail();
+                        sent = SendEliminateEmail();
                         break;
                     case EnumSendEmailType.SendInterviewer:
-                        flag = SendMailMsgInterviewerEmail();
+                        sent = SendMailMsgInterviewerEmail();
                         break;
                     default:
                         break;
                 }
                 // Any failed path that was not cancelled, including an unknown send type, opens the
                 // prompt offering to correct the account and resend.
-                if (!flag && !_isStop)
+                if (!sent && !_isStop)
                 {
                     ShowAlertDialog(_setId, Languages.GetKeyString(45164));
                 }
-                return flag;
+                return sent;
             }
             catch
             {
@@ -351,13 +351,13 @@ namespace DravoNex.renveTra.HR.API
             // A null or empty candidate list skips SendEmailMessage and counts as success.
             if (_sendMailMsgEmployeeList != null && _sendMailMsgEmployeeList.Count > 0)
             {
-                bool flag = SendEmailMessage();
-                if (flag)
+                bool sent = SendEmailMessage();
+                if (sent)
                 {
                     SaveOutBox(EnumSendEmailType.SendInterviewNotice);
                 }
 
-                result = flag;
+                result = sent;
             }
             else
             {
@@ -384,12 +384,12 @@ namespace DravoNex.renveTra.HR.API
         /// </summary>
         private bool SendInviteNoticeEmail()
         {
-            bool flag = SendEmailList();
-            if (flag)
+            bool sent = SendEmailList();
+            if (sent)
             {
                 SaveOutBox(EnumSendEmailType.SendInviteNotice);
             }
-            return flag;
+            return sent;
         }
 
         /// <summary>
@@ -397,12 +397,12 @@ namespace DravoNex.renveTra.HR.API
         /// </summary>
         private bool SendEliminateEmail()
         {
-            bool flag = SendEmailList();
-            if (flag)
+            bool sent = SendEmailList();
+            if (sent)
             {
                 SaveOutBox(EnumSendEmailType.SendEliminate);
             }
-            return flag;
+            return sent;
         }
 
         /// <summary>
@@ -411,12 +411,12 @@ namespace DravoNex.renveTra.HR.API
         /// <returns></returns>
         private bool SendEmployEmail()
         {
-            bool flag = SendEmailList();
-            if (flag)
+            bool sent = SendEmailList();
+            if (sent)
             {
                 SaveOutBox(EnumSendEmailType.SendEmploy);
             }
-            return flag;
+            return sent;
         }
 
         /// <summary>
@@ -424,12 +424,12 @@ namespace DravoNex.renveTra.HR.API
         /// </summary>
         private bool SendMailMsgInterviewerEmail()
         {
-            bool flag = SendMailMsgInterviewerMessage();
-            if (flag)
+            bool sent = SendMailMsgInterviewerMessage();
+            if (sent)
             {
                 SaveOutBox(EnumSendEmailType.SendInterviewer);
             }
-            return flag;
+            return sent;
         }
 
         /// <summary>
@@ -607,10 +607,10 @@ namespace DravoNex.renveTra.HR.API
         /// 保存邮件运营日志（统计）
         /// </summary>
         /// <param name="startDateTime">开始时间</param>
-        /// <param name="flag">是否成功</param>
+        /// <param name="succeeded">是否成功</param>
         /// <param name="operatorCount">操作总数</param>
         /// <param name="successCount">成功总数</param>
-        private void SaveOperatorLog(DateTime startDateTime, bool flag, int operatorCount, int successCount)
+        private void SaveOperatorLog(DateTime startDateTime, bool succeeded, int operatorCount, int successCount)
         {
             // The settings are joined with tab characters. The password is not included.
             string host = _mailAccount.SmtpUrl + @"	SmtpAuth:" + _mailAccount.SmtpAuth.ToString()
@@ -634,7 +634,7 @@ namespace DravoNex.renveTra.HR.API
             // cancel flag, Authentication holds 1 for success and -1 for failure, HandshakeText
             // holds the SMTP host settings, and Handshake holds the send type.
             emailOperatorLog.IsConnection = _isStop ? 1 : 0;
-            emailOperatorLog.Authentication = flag ? 1 : -1;
+            emailOperatorLog.Authentication = succeeded ? 1 : -1;
             emailOperatorLog.OperatorCount = operatorCount;
             emailOperatorLog.SuccessCount = successCount;
             emailOperatorLog.Handshake = (int)_sendEmailType;

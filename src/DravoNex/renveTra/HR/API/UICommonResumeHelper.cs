@@ -56,8 +56,7 @@ namespace DravoNex.renveTra.HR.API
                 Application.DoEvents();
                 if (changeSortForm.ShowDialog(control) == DialogResult.OK)
                 {
-                    var path = changeSortForm.GetSelectedSortFullPathList();
-                    return path;
+                    return changeSortForm.GetSelectedSortFullPathList();
                 }
                 return null;
             }

@@ -78,8 +78,7 @@ namespace DravoNex.renveTra.HR.Addins
             var iRecruitStatusRepos = Container.Default.Resolve<IRecruitStatusRepository>();
             // Status 3 must match the InitializeList key read above, or the count and the filter
             // disagree.
-            var recruitstatus = iRecruitStatusRepos.QueryRecritStatu(3);
-            candidateCtrl.InterviewFormState = recruitstatus;
+            candidateCtrl.InterviewFormState = iRecruitStatusRepos.QueryRecritStatu(3);
         }
     }
 }

@@ -66,8 +66,7 @@ namespace DravoNex.renveTra.HR.Addins
                 ucCandidatesControl.BackColor = Color.Transparent;
                 IRecruitStatusRepository ischemeRepository = Container.Default.Resolve<IRecruitStatusRepository>();
                 // Status id 1 is the one the candidates screen is opened with.
-                RecruitStatus scheme = ischemeRepository.QueryRecritStatu(1);
-                ucCandidatesControl.InterviewFormState = scheme;
+                ucCandidatesControl.InterviewFormState = ischemeRepository.QueryRecritStatu(1);
             }
             return ucCandidatesControl;
         }
@@ -92,8 +91,7 @@ namespace DravoNex.renveTra.HR.Addins
             // This runs on every click, not only on creation, so the screen gets the status
             // freshly queried from the repository each time it is shown.
             IRecruitStatusRepository ischemeRepository = Container.Default.Resolve<IRecruitStatusRepository>();
-            RecruitStatus scheme = ischemeRepository.QueryRecritStatu(1);
-            ucCandidatesControl.InterviewFormState = scheme;
+            ucCandidatesControl.InterviewFormState = ischemeRepository.QueryRecritStatu(1);
            
             ucCandidatesControl.Size = new Size(parent.Size.Width + 6, parent.Height + 4);
             ucCandidatesControl.Location = new Point(-3, 0);

@@ -159,12 +159,12 @@ namespace DravoNex.renveTra.HR.Addins
         /// Starts the chain memo, then interview, then start date. Each next step runs when the
         /// previous form closes, or at once when that type has nothing pending.
         /// </summary>
-        private void ShowInfoNotification(Point e)
+        private void ShowInfoNotification(Point location)
         {
             Notification[] noMemoList = GetCurrentTypeReminders(NotificationType.Memo);
             if (noMemoList.Length <= 0)
             {
-                NotifyInterview(e);
+                NotifyInterview(location);
                 return;
             }
             // Set before showing. If it were set after, a Handle call during the popup could start
@@ -178,10 +178,10 @@ namespace DravoNex.renveTra.HR.Addins
                 memoPopu.FormClosed += new FormClosedEventHandler(NotifyInfomationForm_FormClosed);
             }
             memoPopu.AddNotification(noMemoList);
-            AddinHelper.NotificationPopup(memoPopu, e);
+            AddinHelper.NotificationPopup(memoPopu, location);
         }
 
-        private void ShowEmployNotification(Point e)
+        private void ShowEmployNotification(Point location)
         {
             // This is the last step of the chain. Every exit must set canShow back to true, or
             // later Handle calls will never show popups again.
@@ -203,23 +203,23 @@ namespace DravoNex.renveTra.HR.Addins
                 employPopu.FormClosed += new FormClosedEventHandler(NotifyEmployForm_FormClosed);
             }
             employPopu.AddNotification(empList);
-            AddinHelper.NotificationPopup(employPopu, e);
+            AddinHelper.NotificationPopup(employPopu, location);
         }
 
         /// <summary>
         /// 显示面试提醒
         /// </summary>
-        private void NotifyInterview(Point e)
+        private void NotifyInterview(Point location)
         {
             if (!HRSubSysManager.HRAppInstance.ReminderSetting.EnableInterview)
             {
-                ShowEmployNotification(e);
+                ShowEmployNotification(location);
                 return;
             }
             Notification[] interList = GetCurrentTypeReminders(NotificationType.Interview);
             if (interList.Length <= 0)
             {
-                ShowEmployNotification(e);
+                ShowEmployNotification(location);
                 return;
             }
             canShow = false;
@@ -229,7 +229,7 @@ namespace DravoNex.renveTra.HR.Addins
                 interviewPopu.FormClosed += new FormClosedEventHandler(NotifyInterviewpForm_FormClosed);
             }
             interviewPopu.AddNotification(interList);
-            AddinHelper.NotificationPopup(interviewPopu, e);
+            AddinHelper.NotificationPopup(interviewPopu, location);
         }
 
         /// <summary>

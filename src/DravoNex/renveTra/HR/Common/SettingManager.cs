@@ -136,7 +136,7 @@ namespace DravoNex.renveTra.HR.Common
             }
         }
 
-        private string RegexPattern(string strOthers, int flag)
+        private string RegexPattern(string strOthers, int level)
         {
             // Only "." is escaped in the aliases. Any other regex metacharacter in OtherNames is
             // left in place and becomes part of the pattern.
@@ -146,15 +146,15 @@ namespace DravoNex.renveTra.HR.Common
             string strOrConstraint = string.Empty;
             string strNilConstraint = string.Empty;
             
-            // A flag of 0 builds a heading pattern, which is not anchored. A flag of 1 builds a
-            // sub-heading pattern, which is anchored at line start with "^\s*". Any other flag
+            // A level of 0 builds a heading pattern, which is not anchored. A level of 1 builds a
+            // sub-heading pattern, which is anchored at line start with "^\s*". Any other level
             // leaves both constraints empty, so the result is an empty pattern.
-            if (flag == 0)
+            if (level == 0)
             {
                 strOrConstraint = _ComPositions;
                 strNilConstraint = _ExCompany;
             }
-            else if (flag == 1)
+            else if (level == 1)
             {
                 strOrConstraint = _ExPosition;
                 strNilConstraint = _SelfCompany;
@@ -167,7 +167,7 @@ namespace DravoNex.renveTra.HR.Common
             }
 
             //第一部分
-            if (flag == 0)
+            if (level == 0)
                 sb.Append(strOrConstraint);
             else
                 sb.Append(@"^\s*").Append(strOrConstraint);
@@ -180,7 +180,7 @@ namespace DravoNex.renveTra.HR.Common
             }
 
             //第三部分
-            if (flag == 0)
+            if (level == 0)
             {
                 sb.Append(cClosingParenthesis)
                     .Append(strNilConstraint);
@@ -228,8 +228,7 @@ namespace DravoNex.renveTra.HR.Common
         {
             // SingleOrDefault throws if two BigTypes share a Name, and returns null if none has
             // that Name.
-            var condition = (from x in _Types where x.Name == Name select x).SingleOrDefault();
-            return condition;
+            return (from x in _Types where x.Name == Name select x).SingleOrDefault();
         }
 
         /// <summary>

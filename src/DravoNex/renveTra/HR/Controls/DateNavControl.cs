@@ -207,7 +207,7 @@ namespace DravoNex.renveTra.HR.Controls
             {
                 // A week is shown as Monday to Sunday: the start plus 6 days.
                 this.label1.Text = date.Date.ToString("yyyy/MM/dd") + (" ~ "
-                  + ((DateTime)date).AddDays(6).Date.ToString("yyyy/MM/dd"));
+                  + date.AddDays(6).Date.ToString("yyyy/MM/dd"));
             }
             else if (rangeType == DateRangeTypes.Month)
             {

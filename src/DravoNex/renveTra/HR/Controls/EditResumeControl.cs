@@ -1023,14 +1023,14 @@ namespace DravoNex.renveTra.HR.Controls
         /// <summary>
         /// 可以添加
         /// </summary>
-        /// <param name="e"></param>
+        /// <param name="experience"></param>
         /// <returns></returns>
-        private bool CanAdd(ResumeWorkExperience e)
+        private bool CanAdd(ResumeWorkExperience experience)
         {
-            if ((string.IsNullOrWhiteSpace(e.Company)
-                && string.IsNullOrWhiteSpace(e.Position)
-                && string.IsNullOrWhiteSpace(e.Saray)
-                && string.IsNullOrWhiteSpace(e.Description)
+            if ((string.IsNullOrWhiteSpace(experience.Company)
+                && string.IsNullOrWhiteSpace(experience.Position)
+                && string.IsNullOrWhiteSpace(experience.Saray)
+                && string.IsNullOrWhiteSpace(experience.Description)
                 ))
             {
                 return false;
@@ -1041,14 +1041,14 @@ namespace DravoNex.renveTra.HR.Controls
         /// <summary>
         /// 教育经历
         /// </summary>
-        /// <param name="e"></param>
+        /// <param name="experience"></param>
         /// <returns></returns>
-        private bool CanAddEdu(ResumeEduExperience e)
+        private bool CanAddEdu(ResumeEduExperience experience)
         {
-            if ((string.IsNullOrWhiteSpace(e.Major)
-                && string.IsNullOrWhiteSpace(e.SchoolName)
-                && string.IsNullOrWhiteSpace(e.Degree)
-                && string.IsNullOrWhiteSpace(e.Description)
+            if ((string.IsNullOrWhiteSpace(experience.Major)
+                && string.IsNullOrWhiteSpace(experience.SchoolName)
+                && string.IsNullOrWhiteSpace(experience.Degree)
+                && string.IsNullOrWhiteSpace(experience.Description)
                 ))
             {
                 return false;

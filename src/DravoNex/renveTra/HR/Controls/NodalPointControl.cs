@@ -176,9 +176,9 @@ namespace DravoNex.renveTra.HR.Controls
 		/// label still ends up right. Icons come from the 100x25 sheet as 25x25 cells starting at x
 		/// 0, 25, 50 or 75. Unlisted states change nothing.
 		/// </summary>
-		private void UpdateStateDisplay(ShowStateAndName e, int j)
+		private void UpdateStateDisplay(ShowStateAndName state, int interviewNumber)
 		{
-			switch (e.status)
+			switch (state.status)
 			{
 			case ShowState.Default:
 				this.pictureBox1.Image = DravoNex.renveTra.Controls.ClipImageHelper.ClipImage(_stateImage, 25, 25, 50, 0);
@@ -203,7 +203,7 @@ namespace DravoNex.renveTra.HR.Controls
 				return;
 			case ShowState.Interview:
 				this.pictureBox1.Image = DravoNex.renveTra.Controls.ClipImageHelper.ClipImage(_stateImage, 25, 25, 0, 0);
-				this.lblname.Text = string.Format( yq7NAMjd75bnFecYe7.KrI7tQXAC1Ge03k4TS.gXDAvnduy1M(35382), this.GetInterviewOrdinal(j));
+				this.lblname.Text = string.Format( yq7NAMjd75bnFecYe7.KrI7tQXAC1Ge03k4TS.gXDAvnduy1M(35382), this.GetInterviewOrdinal(interviewNumber));
 				this.lblname.ForeColor = System.Drawing.Color.FromArgb(1, 140, 179);
 				return;
 			case ShowState.Invite:
@@ -218,7 +218,7 @@ namespace DravoNex.renveTra.HR.Controls
 				return;
 			case ShowState.Custom:
 				this.pictureBox1.Image = DravoNex.renveTra.Controls.ClipImageHelper.ClipImage(_stateImage, 25, 25, 0, 0);
-				this.lblname.Text = e.StatusName;
+				this.lblname.Text = state.StatusName;
 				this.lblname.ForeColor = System.Drawing.Color.FromArgb(1, 140, 179);
 				return;
 			}
@@ -229,22 +229,22 @@ namespace DravoNex.renveTra.HR.Controls
 		/// takes _ordinals[2]. Above 10 it builds the text from the digits, so 12 becomes "12"
 		/// between two fixed pieces.
 		/// </summary>
-		private string GetInterviewOrdinal(int e)
+		private string GetInterviewOrdinal(int number)
 		{
-			string j = string.Empty;
-			if (e <= 0)
+			string ordinal = string.Empty;
+			if (number <= 0)
 			{
-				return j;
+				return ordinal;
 			}
-			if (e > 10)
+			if (number > 10)
 			{
-				j =  yq7NAMjd75bnFecYe7.KrI7tQXAC1Ge03k4TS.gXDAvnduy1M(35416) + e.ToString() + yq7NAMjd75bnFecYe7.KrI7tQXAC1Ge03k4TS.gXDAvnduy1M(35422);
+				ordinal =  yq7NAMjd75bnFecYe7.KrI7tQXAC1Ge03k4TS.gXDAvnduy1M(35416) + number.ToString() + yq7NAMjd75bnFecYe7.KrI7tQXAC1Ge03k4TS.gXDAvnduy1M(35422);
 			}
 			else
 			{
-				j = string.Format( yq7NAMjd75bnFecYe7.KrI7tQXAC1Ge03k4TS.gXDAvnduy1M(35428), this._ordinals[e - 1]);
+				ordinal = string.Format( yq7NAMjd75bnFecYe7.KrI7tQXAC1Ge03k4TS.gXDAvnduy1M(35428), this._ordinals[number - 1]);
 			}
-			return j;
+			return ordinal;
 		}
 	}
 }

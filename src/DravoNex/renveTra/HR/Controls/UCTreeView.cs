@@ -28,7 +28,7 @@ namespace DravoNex.renveTra.HR.Controls
     /// </summary>
     private string SlashStr = "/";//分类下级标志类别
     //分类数量上限
-    private const int MaxResumeCount = 1000;
+    private const int MaxSortCount = 1000;
     private const int MaxSortLength = 128;//拖动路径初始容量
 
     /// <summary>
@@ -490,11 +490,11 @@ namespace DravoNex.renveTra.HR.Controls
     private void toolStripMenuItemAddSort_Click(object sender, EventArgs e)
     {
       LogFactory.WriteClickLog(DataPointTypeEnum.AddResumeSort, UserManager.CurrentUser.UserId);
-      // Adding is refused only when the count equals MaxResumeCount (1000) exactly. DeleteNode and
+      // Adding is refused only when the count equals MaxSortCount (1000) exactly. DeleteNode and
       // DeleteNodeWithSons are the only places that change the count after start-up.
-      if (totalResumeSortCount == MaxResumeCount)
+      if (totalResumeSortCount == MaxSortCount)
       {
-        MessBoxHelper.MessBoxInfo("类别数量已达到上限：" + MaxResumeCount, "操作提示", System.Windows.Forms.MessageBoxButtons.OK, MessBoxIcons.Info);
+        MessBoxHelper.MessBoxInfo("类别数量已达到上限：" + MaxSortCount, "操作提示", System.Windows.Forms.MessageBoxButtons.OK, MessBoxIcons.Info);
         return;
       }
       //在默认节点上添加时，分类添加到根节点下
@@ -1193,7 +1193,7 @@ namespace DravoNex.renveTra.HR.Controls
         // Candidate names are tried in order: "新分类", "新分类1", and so on up to "新分类1000". For
         // example, if the siblings are 新分类 and 新分类1, the result is 新分类2. An empty string is
         // returned only when all 1001 names are taken.
-        for (int i = 0; i < MaxResumeCount + 1; i++)
+        for (int i = 0; i < MaxSortCount + 1; i++)
         {
           string newText = "新分类";
           if (i != 0)
@@ -1217,7 +1217,7 @@ namespace DravoNex.renveTra.HR.Controls
           }
         }
 
-        for (int i = 0; i < MaxResumeCount + 1; i++)
+        for (int i = 0; i < MaxSortCount + 1; i++)
         {
           string newText = "新分类";
           if (i != 0)

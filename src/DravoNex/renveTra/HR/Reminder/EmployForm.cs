@@ -89,18 +89,18 @@ public partial class EmployForm : DialogBase
             }
             Init(items01.ToArray());
         }
-        private void Init(Notification[] e)
+        private void Init(Notification[] notifications)
         {
             this.ExtDataGridView.AutoGenerateColumns = false;
             _notifications.Clear();
             _candidates.Clear();
             IList<EtyInterview> ls = new List<EtyInterview>();
-            for (int i = 0; i < e.Length; i++)
+            for (int i = 0; i < notifications.Length; i++)
             {
                 try
                 {
-                    _notifications.Add(e[i]);
-                    var dicInfoArgs = e[i].InfoArgs;
+                    _notifications.Add(notifications[i]);
+                    var dicInfoArgs = notifications[i].InfoArgs;
                     // A notification without a CandidateId key is looked up with a default Guid.
                     Guid candidateId = new Guid();
                     if (dicInfoArgs.ContainsKey("CandidateId"))
@@ -112,18 +112,18 @@ public partial class EmployForm : DialogBase
                     // aside so it can be deleted when the dialog closes.
                     if (candidate == null)
                     { 
-                        _notifications.Remove(e[i]);
-                        _orphanNotifications.Add(e[i]);
+                        _notifications.Remove(notifications[i]);
+                        _orphanNotifications.Add(notifications[i]);
                         continue;
                     }
                     _candidates.Add(candidate);
 
-                    var msgInfo = e[i].InfoContext;
-                    var msgTime = e[i].InfoCallTime;
+                    var msgInfo = notifications[i].InfoContext;
+                    var msgTime = notifications[i].InfoCallTime;
                     var msgUid = string.Empty;
                     // Only hour and minute are shown in the grid; the date is not displayed.
                     msgUid = msgTime.ToString("HH:mm");
-                    EtyInterview item = new EtyInterview { InfoId = e[i].Infoid, ResumeContent = msgInfo, ExpireTime = msgUid };
+                    EtyInterview item = new EtyInterview { InfoId = notifications[i].Infoid, ResumeContent = msgInfo, ExpireTime = msgUid };
                     ls.Add(item);
                 }
                 catch (Exception ex)
@@ -135,7 +135,7 @@ public partial class EmployForm : DialogBase
             // that closing still deletes them all.
             if (ls.Count==0)
             {
-                _notifications= e.ToList();
+                _notifications= notifications.ToList();
             }
 
             this.ExtDataGridView.DataSource = ls;

@@ -118,7 +118,7 @@ namespace DravoNex.renveTra.HR.Reminder {
         /// </summary>
         /// <param name="e">通知对象</param>
         //============================================================================
-        private void LoadNotifications(DravoNex.renveTra.Entities.Notification[] e) {
+        private void LoadNotifications(DravoNex.renveTra.Entities.Notification[] notifications) {
             this.InterviewList.AutoGenerateColumns = false;
             // The cache is rebuilt from the passed array on every load. A notification stays in it
             // only if its row reaches the grid, so cache index i matches grid row i. Talked relies
@@ -126,12 +126,12 @@ namespace DravoNex.renveTra.HR.Reminder {
             cachingInfoNotificationList.Clear();
             allCandidates.Clear();
             IList<EtyInterview> dataGridList = new List<EtyInterview>();
-            for (int i = 0; i < e.Length; i++) {
+            for (int i = 0; i < notifications.Length; i++) {
                 try {
 
-                    cachingInfoNotificationList.Add(e[i]);
+                    cachingInfoNotificationList.Add(notifications[i]);
 
-                    Dictionary<string, string> dicArgs = e[i].InfoArgs;
+                    Dictionary<string, string> dicArgs = notifications[i].InfoArgs;
                     Guid candidateID = default(Guid);
 
                     if (dicArgs.ContainsKey("候选人ID")) {
@@ -144,14 +144,14 @@ namespace DravoNex.renveTra.HR.Reminder {
                         // A reminder whose candidate no longer exists is moved to
                         // notificationlList. It is not shown, and ClearNotificationList deletes it
                         // from storage when the dialog closes.
-                        cachingInfoNotificationList.Remove(e[i]);
-                        notificationlList.Add(e[i]);
+                        cachingInfoNotificationList.Remove(notifications[i]);
+                        notificationlList.Add(notifications[i]);
                         continue;
                     }
                     allCandidates.Add(candidate);//加入候选人列表
 
-                    string context = e[i].InfoContext;
-                    DateTime time=e[i].InfoCallTime;
+                    string context = notifications[i].InfoContext;
+                    DateTime time=notifications[i].InfoCallTime;
                     string expireTime = string.Empty;
                     if (time < DateTime.Now) {
                         TimeSpan time_info = DateTime.Now-time;
@@ -175,15 +175,15 @@ namespace DravoNex.renveTra.HR.Reminder {
                     }
 
                     EtyInterview dc = new EtyInterview() {
-                        InfoId = e[i].Infoid,
+                        InfoId = notifications[i].Infoid,
                         ResumeContent = context,
                         ExpireTime = expireTime,
                     };
                     dataGridList.Add(dc);
                 }
                 catch (Exception ex) {
-                    cachingInfoNotificationList.Remove(e[i]);
-                    notificationlList.Add(e[i]);
+                    cachingInfoNotificationList.Remove(notifications[i]);
+                    notificationlList.Add(notifications[i]);
                     DravoNex.renveTra.HR.API.LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.系统管理, string.Empty, ExceptionLevelEnum.严重错误);
                 }
             }
@@ -191,7 +191,7 @@ namespace DravoNex.renveTra.HR.Reminder {
             // way the delete in OnClosed also removes reminders whose candidate lookup threw or
             // returned nothing.
             if (dataGridList.Count == 0) {
-                this.cachingInfoNotificationList = e.ToList();
+                this.cachingInfoNotificationList = notifications.ToList();
             }
             this.InterviewList.DataSource = dataGridList;
             this.Text = "面试提醒(" + dataGridList.Count + ")";

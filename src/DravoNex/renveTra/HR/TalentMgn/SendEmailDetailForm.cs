@@ -150,25 +150,25 @@ namespace DravoNex.renveTra.HR.TalentMgn
         /// <summary>
         /// 加载详细信息
         /// </summary>
-        /// <param name="e"></param>
-        private void LoadDetailInfo(SendEmailRecord e)
+        /// <param name="record"></param>
+        private void LoadDetailInfo(SendEmailRecord record)
         {
-            extLabel3.Text = e.Subject;
-            extLabel4.Text = e.From;
-            extLabel5.Text = e.To;
-            extLabel6.Text = e.SendTime.ToString("yyyy-MM-dd HH:mm:ss");
-            htmlEditor.DocumentText = e.Content;
-            CreateAttachFile(e);
+            extLabel3.Text = record.Subject;
+            extLabel4.Text = record.From;
+            extLabel5.Text = record.To;
+            extLabel6.Text = record.SendTime.ToString("yyyy-MM-dd HH:mm:ss");
+            htmlEditor.DocumentText = record.Content;
+            CreateAttachFile(record);
         }
 
         /// <summary>
         /// 创建附件
         /// </summary>
-        /// <param name="e"></param>
-        private void CreateAttachFile(SendEmailRecord e)
+        /// <param name="record"></param>
+        private void CreateAttachFile(SendEmailRecord record)
         {
             int attachHeight = 0;
-            string attachPath = e.AttachFile;
+            string attachPath = record.AttachFile;
             // Attachment rows from the previously shown e-mail are removed before the new ones are
             // added.
             panAttachs.Controls.Clear();

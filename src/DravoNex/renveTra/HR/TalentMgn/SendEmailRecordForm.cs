@@ -279,8 +279,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
             {
                 return 0;
             }
-            var list = this.AllEmailList.Where(x => x.RecordType == (int)emailType).Count();
-            return list;
+            return this.AllEmailList.Where(x => x.RecordType == (int)emailType).Count();
         }
 
         /// <summary>
@@ -677,8 +676,7 @@ namespace DravoNex.renveTra.HR.TalentMgn
         {
             if (e.ColumnIndex == this.dataGridView1.Columns[this.dgd_RecordType.Name].Index)
             {
-                var typeName = e.Value != null ? GetTypeName(int.Parse(e.Value.ToString())) : "";
-                e.Value = typeName;
+                e.Value = e.Value != null ? GetTypeName(int.Parse(e.Value.ToString())) : "";
             }
         }
 

@@ -60,14 +60,14 @@ namespace DravoNex.renveTra.HR.TalentMgn
 			this.InitControlBoxItems();
 			HRSubSysManager.CommanTalentEvent += new EventHandler<HRSubSysManager.HrEventArgs>(this.OnCommanTalentEvent);
 			AddinManager.RegiserInfoStatisticsEvent("talent", new Refresh(this.OnInfoStatisticsRefresh), this);
-			// num2 carries the count of newly added pool items. A badge is shown only when that
-			// count is positive, and num is read but never used.
-			int num = 0;
-			int num2 = 0;
-			AddinManager.GetInfoStatisticsAddCount("TalentPool", ref num, ref num2);
-			if (num2 > 0)
+			// addCount carries the count of newly added pool items. A badge is shown only when that
+			// count is positive, and count is read but never used.
+			int count = 0;
+			int addCount = 0;
+			AddinManager.GetInfoStatisticsAddCount("TalentPool", ref count, ref addCount);
+			if (addCount > 0)
 			{
-				this.talentBoxItem.Message = "本地人才库搜索最新  " + num2.ToString();
+				this.talentBoxItem.Message = "本地人才库搜索最新  " + addCount.ToString();
 				this.talentBoxItem.IsMessageInfoVisible = true;
 			}
 			ToolBarRemindBox.Add(this, ToolBarRemindType.Talent);

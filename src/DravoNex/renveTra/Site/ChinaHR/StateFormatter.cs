@@ -37,8 +37,7 @@ namespace DravoNex.renveTra.Site.ChinaHR
                 finishText = "未完成";
             }
 
-            string stateString = string.Format(format, finishIconClass, finishText);
-            return stateString;
+            return string.Format(format, finishIconClass, finishText);
         }
     }
 }

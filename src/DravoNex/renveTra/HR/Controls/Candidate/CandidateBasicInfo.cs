@@ -125,7 +125,7 @@ namespace DravoNex.renveTra.HR.Controls.Candidate
         /// <summary>
         /// Loads work and education history for each resume before handing the list to the viewer.
         /// </summary>
-        private void ShowResumeDetial(IEnumerable<Resume> resumes, ResumeGridDataSource e)
+        private void ShowResumeDetial(IEnumerable<Resume> resumes, ResumeGridDataSource dataSource)
         {
             try
             {
@@ -141,7 +141,7 @@ namespace DravoNex.renveTra.HR.Controls.Candidate
 
                     resumeList.Add(resume);
                 }
-                HRUIHelper.ViewResume(resumeList, e, MessageType.Error, null, null, null);
+                HRUIHelper.ViewResume(resumeList, dataSource, MessageType.Error, null, null, null);
             }
             catch (Exception ex)
             {

@@ -133,8 +133,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
             newRow[dtAppoint.Columns[1]] = 365;
             dtAppoint.Rows.Add(newRow);
 
-            DataView dvAppoin = new DataView(dtAppoint);
-            return dvAppoin;
+            return new DataView(dtAppoint);
         }
 
         /// <summary>
@@ -144,8 +143,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.EMail
         private void LoadAppointDayList()
         {
             string keywords=string.Empty;
-            DataView dvAppoint = GetAppointDayList();
-            this.cmbAppointDay.DataSource = dvAppoint;
+            this.cmbAppointDay.DataSource = GetAppointDayList();
             this.cmbAppointDay.DisplayMember = "Display";
             this.cmbAppointDay.ValueMember = "Value";
             int value = _bll.GetIncludeDaysAndKeyWords(_user,out keywords);

@@ -200,7 +200,7 @@ namespace DravoNex.renveTra.HR.ResumeImport.LocalFile
                 schedutil.Location = new System.Drawing.Point(0, 0);
                 txtWarning.Text = "有简历附件加入到操作日程时，系统需要安装一个刻录驱动程序，请根据提示完成，然后在安排日程时才能自动带入！";
             }
-            else if ((int)DravoNex.renveTra.Utilities.SystemInfoUtil.GetOfficeHighestVersionCode() == 11)
+            else if (DravoNex.renveTra.Utilities.SystemInfoUtil.GetOfficeHighestVersionCode() == 11)
             {
                 schedutil.Visible = true;
                 schedutil.Location = new System.Drawing.Point(0, 0);

@@ -69,12 +69,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         }
         #endregion
         #region 方法
-        private void BindData(InterviewLocation e)
+        private void BindData(InterviewLocation location)
         {
             //名称
-            txt_name.Text = e.Name;
+            txt_name.Text = location.Name;
             //描述
-            txt_description.Text = e.Description;
+            txt_description.Text = location.Description;
         }
         /// <summary>
         /// 初始化服务连接

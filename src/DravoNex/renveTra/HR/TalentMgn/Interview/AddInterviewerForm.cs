@@ -59,14 +59,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 btnClose.Location = new System.Drawing.Point(247, 11);
             }
         }
-        private void InitInfo(Interviewer e)
+        private void InitInfo(Interviewer interviewer)
         {
-            ID = e.InterviewerId;
-            txtName.Text = e.DisplayName;
-            txtEmail.Text = e.Email;
-            txtPhone.Text = e.Phone;
-            currentName = e.DisplayName;
-            currentEmail = e.Email;
+            ID = interviewer.InterviewerId;
+            txtName.Text = interviewer.DisplayName;
+            txtEmail.Text = interviewer.Email;
+            txtPhone.Text = interviewer.Phone;
+            currentName = interviewer.DisplayName;
+            currentEmail = interviewer.Email;
         }
 
         private void InitResource()

@@ -394,8 +394,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview {
 			if (!string.IsNullOrWhiteSpace(candidate.Resume.Email)) {
 				to.Add(new System.Net.Mail.MailAddress(candidate.Resume.Email, candidate.Resume.Name));
 			}
-			SendMailInfo sendInfo = new SendMailInfo(mailSubject, mailBody, to, null, attachs);
-			return sendInfo;
+			return new SendMailInfo(mailSubject, mailBody, to, null, attachs);
 		}
 		/// <summary>
 		/// 初始化附件列表

@@ -516,8 +516,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         {
             // Selection is read from the bound rows of the current page only. A row whose checkbox
             // was never set (null) counts as not selected.
-            List<Candidate> candidates = new List<Candidate>(from DataGridViewRow r in candidatesGridView.Rows where r.Cells[colSelect.Name].Value != null && (bool)r.Cells[colSelect.Name].Value == true select r.DataBoundItem as Candidate);
-            return candidates;
+            return new List<Candidate>(from DataGridViewRow r in candidatesGridView.Rows where r.Cells[colSelect.Name].Value != null && (bool)r.Cells[colSelect.Name].Value == true select r.DataBoundItem as Candidate);
         }
         #endregion		
 
@@ -1045,8 +1044,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                     {
                         // The contact number falls back from mobile to work phone to home phone. A
                         // null or empty value moves on to the next.
-                        string LinkTel = !string.IsNullOrEmpty(c.Resume.MobilePhone) ? c.Resume.MobilePhone : !string.IsNullOrEmpty(c.Resume.WorkTel) ? c.Resume.WorkTel : c.Resume.HomeTel;
-                        e.Value = LinkTel;
+                        e.Value = !string.IsNullOrEmpty(c.Resume.MobilePhone) ? c.Resume.MobilePhone : !string.IsNullOrEmpty(c.Resume.WorkTel) ? c.Resume.WorkTel : c.Resume.HomeTel;
                     }
                     //Email
                     if (e.ColumnIndex == colEmail.Index)

@@ -976,8 +976,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             {
                 // The contact column shows the mobile number first, then the work phone, then the
                 // home phone, taking the first that is not empty.
-                string defaultTel = !String.IsNullOrEmpty(candidate.Resume.MobilePhone) ? candidate.Resume.MobilePhone : (!String.IsNullOrEmpty(candidate.Resume.WorkTel) ? candidate.Resume.WorkTel : candidate.Resume.HomeTel);
-                e.Value = defaultTel;
+                e.Value = !String.IsNullOrEmpty(candidate.Resume.MobilePhone) ? candidate.Resume.MobilePhone : (!String.IsNullOrEmpty(candidate.Resume.WorkTel) ? candidate.Resume.WorkTel : candidate.Resume.HomeTel);
             }
 
             //邮箱

@@ -41,8 +41,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             lbLocation.DataSource = locations;
             if (CurrentInterviewLocation != null)
             {
-                int index = locations.FindIndex(x => x.LocationId == CurrentInterviewLocation.LocationId);
-                lbLocation.SelectedIndex = index;
+                lbLocation.SelectedIndex = locations.FindIndex(x => x.LocationId == CurrentInterviewLocation.LocationId);
             }
         }
 

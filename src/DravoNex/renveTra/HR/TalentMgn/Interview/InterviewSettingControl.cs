@@ -111,9 +111,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// The menu clicks do not go through here, so the Text set below is only applied at
         /// startup; the clicks call ShowControl and ShowMenu directly.
         /// </summary>
-        private void ShowPanel(EventType e = EventType.InterviewerSet)
+        private void ShowPanel(EventType panelType = EventType.InterviewerSet)
         {
-            switch (e)
+            switch (panelType)
             {
                 case EventType.InterviewerSet:
                     //面试官设置

@@ -486,8 +486,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             {
                 to.Add(new MailAddress(resume.Email, resume.Name));
             }
-            SendMailInfo info = new SendMailInfo(subject, content, to, null, files);
-            return info;
+            return new SendMailInfo(subject, content, to, null, files);
         }
         #endregion
 
@@ -1714,8 +1713,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // The editor's OnMouseDown is declared as a plain EventHandler. This cast works only
             // because the editor raises it with an HtmlElementEventArgs; any other argument type
             // throws here.
-            x = ((System.Windows.Forms.HtmlElementEventArgs)(object)e).ClientMousePosition.X + offsetLeft;
-            y = ((System.Windows.Forms.HtmlElementEventArgs)(object)e).ClientMousePosition.Y + offsetTop;
+            x = ((System.Windows.Forms.HtmlElementEventArgs)e).ClientMousePosition.X + offsetLeft;
+            y = ((System.Windows.Forms.HtmlElementEventArgs)e).ClientMousePosition.Y + offsetTop;
             pt.X = x;
             pt.Y = y;
         }

@@ -462,8 +462,7 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
                 DateTime retVal = (new DateTime(year, month, day, h, m, s)).AddMinutes(-timezoneOffset);
                 // The value is rebuilt with Kind Utc so that ToLocalTime converts it to the
                 // machine's own time zone.
-                DateTime dtvalue = new DateTime(retVal.Year, retVal.Month, retVal.Day, retVal.Hour, retVal.Minute, retVal.Second, DateTimeKind.Utc).ToLocalTime();
-                return dtvalue;
+                return new DateTime(retVal.Year, retVal.Month, retVal.Day, retVal.Hour, retVal.Minute, retVal.Second, DateTimeKind.Utc).ToLocalTime();
             }
             catch (Exception)
             {

@@ -31,8 +31,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview.EmailTemplateManage
         {
             // The value goes into a span carrying the keyword in its KeyWord attribute, the element
             // CreateHtmlElement makes and UpdateKeyWordElements reads back.
-            string replaceClassCSs_1 = "<span " + KEYWORD_KEY + "=\"" + htmlName + "\">" + htmlValue + "</span>";
-            return replaceClassCSs_1;
+            return "<span " + KEYWORD_KEY + "=\"" + htmlName + "\">" + htmlValue + "</span>";
         }
         
         public static Regex GetReplaceImgKeyWordRegex(string imgName)
