@@ -268,9 +268,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
         public int tagFalgId;
 
-        public bool HasTagFlag(TagFalgs e)
+        public bool HasTagFlag(TagFalgs tag)
         {
-          return e.TagFalgId == tagFalgId;
+          return tag.TagFalgId == tagFalgId;
         }
       }
     }

@@ -29,12 +29,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
     {
         private void InitSortOperate()
         {
-            ExtListBoxItem item1 = new ExtListBoxItem(HR.PrivateSort);
-            ExtListBoxItem item2 = new ExtListBoxItem(HR.DepartNameSort);
-            ExtListBoxItem item3 = new ExtListBoxItem(HR.AllSort);
-            lbxSortOperate.ListBoxItems.Add(item1);
-            lbxSortOperate.ListBoxItems.Add(item2);
-            lbxSortOperate.ListBoxItems.Add(item3);
+            ExtListBoxItem privateSortItem = new ExtListBoxItem(HR.PrivateSort);
+            ExtListBoxItem departmentSortItem = new ExtListBoxItem(HR.DepartNameSort);
+            ExtListBoxItem allSortItem = new ExtListBoxItem(HR.AllSort);
+            lbxSortOperate.ListBoxItems.Add(privateSortItem);
+            lbxSortOperate.ListBoxItems.Add(departmentSortItem);
+            lbxSortOperate.ListBoxItems.Add(allSortItem);
             lbxSortOperate.AddPupBox(cmbSortOperate);
             // Only one sort option can be picked at a time. Changing the selection raises the
             // handlers wired below.
@@ -42,12 +42,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
             lbxSortOperate.PupBox.BorderStyle = BorderStyle.Fixed3D;
             lbxSortOperate.PupBox.SelectedIndexChanged += new EventHandler(cboSortOperate_SelectedIndexChanged);
 
-            ExtListBoxItem item11 = new ExtListBoxItem(HR.NameColumn);
-            ExtListBoxItem item22 = new ExtListBoxItem(HR.ResumeTime);
-            ExtListBoxItem item33 = new ExtListBoxItem(HR.ResumeRegister);
-            lbxSort.ListBoxItems.Add(item11);
-            lbxSort.ListBoxItems.Add(item22);
-            lbxSort.ListBoxItems.Add(item33);
+            ExtListBoxItem nameOrderItem = new ExtListBoxItem(HR.NameColumn);
+            ExtListBoxItem resumeTimeOrderItem = new ExtListBoxItem(HR.ResumeTime);
+            ExtListBoxItem registerTimeOrderItem = new ExtListBoxItem(HR.ResumeRegister);
+            lbxSort.ListBoxItems.Add(nameOrderItem);
+            lbxSort.ListBoxItems.Add(resumeTimeOrderItem);
+            lbxSort.ListBoxItems.Add(registerTimeOrderItem);
             lbxSort.AddPupBox(cmbSort);
             lbxSort.PupBox.SelectionMode = SelectionMode.One;
             lbxSort.PupBox.BorderStyle = BorderStyle.Fixed3D;
@@ -164,7 +164,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
 
         private void UpdateServerSort(ResumeSort sort)
         {
-            // The repository is resolved lazily. This method, Query and IsProgressBarWork each do
+            // The repository is resolved lazily. This method, Query and ShowProgressBarIfEmpty each do
             // so, because any of them may run first.
             if (this.resumeOperate == null)
             {
@@ -388,7 +388,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
                     this.m_Resumes = resumeOperate.SearchByCoditions(queryCondition, string.Empty, true, pager1.PageSize, pageIndex + 1, out resumeTotal, out totalPage);
                     if (totalPage <= 0)
                     {
-                        IsProgressBarWork();
+                        ShowProgressBarIfEmpty();
                     }
                     List<Resume> sortedResumes = null;
                     if (this.m_Resumes != null && this.m_Resumes.Count > 0)
@@ -471,7 +471,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Talent
         /// <summary>
         /// Shows the progress bar when no resume is stored at all
         /// </summary>
-        private void IsProgressBarWork()
+        private void ShowProgressBarIfEmpty()
         {
             if (this.resumeOperate == null)
             {
