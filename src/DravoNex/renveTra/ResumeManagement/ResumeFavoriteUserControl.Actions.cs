@@ -48,17 +48,17 @@ namespace DravoNex.renveTra.ResumeManagement
             {
                 // Deletion is refused while any selected résumé is open in a tab page, so an open
                 // tab never shows a record that no longer exists.
-                if (ResumeInfoTabPageHelper.IsAnyResumeExitsTabPage(gI3XDiAIGE, IEDelToDelete))
+                if (ResumeInfoTabPageHelper.IsAnyResumeExitsTabPage(m_tabControlGarvilia, IEDelToDelete))
                 {
-                    MessBoxHelper.MessBoxInfoInvoke((Control)this, UIConstant.MessBoxHelper_CannotDeleteSelectResume_CloseResumeTabPageBeforeDeleteResume, UIConstant.TITLE_TIP,
+                    MessBoxHelper.MessBoxInfoInvoke(this, UIConstant.MessBoxHelper_CannotDeleteSelectResume_CloseResumeTabPageBeforeDeleteResume, UIConstant.TITLE_TIP,
                                            MessageBoxButtons.OK, MessBoxIcons.Information);
                     return;
                 }
 
                 // The repository is resolved lazily on the first delete and then reused for later
                 // calls.
-                if (nMiXgQ12VN == null) nMiXgQ12VN = Utilities.Container.Default.Resolve<ITempResumeFavoriteRepository>();
-                nMiXgQ12VN.Delete(IEDelToDelete.ToList(), SystemInfo.CurrentUser.UserId, true);
+                if (m_tempResumeFavoriteRepository == null) m_tempResumeFavoriteRepository = Utilities.Container.Default.Resolve<ITempResumeFavoriteRepository>();
+                m_tempResumeFavoriteRepository.Delete(IEDelToDelete.ToList(), SystemInfo.CurrentUser.UserId, true);
 
                 MessBoxHelper.MessBoxSuccess(UIConstant.RESUMEFAVORITE_RESTORE_SUCCESSFULLY_NOTICE, UIConstant.TITLE_INFORMATION,
                        MessageBoxButtons.OK, MessBoxIcons.Hook);
@@ -67,30 +67,30 @@ namespace DravoNex.renveTra.ResumeManagement
                 // Refreshing in place only makes sense while rows survive on this page. Deleting,
                 // for example, 3 of 10 rows reloads the next page's data into the grid instead of
                 // resetting paging.
-                if (IEDelToDelete.ToList().Count < this.IQTXPl4nx5.Rows.Count)//删除的不是全部数据，刷新
+                if (IEDelToDelete.ToList().Count < this.dgvFavorites.Rows.Count)//删除的不是全部数据，刷新
                 {
-                    this.QueryAndBindingMutiData(true, D26Xr7P8aB.PageIndex + 1, D26Xr7P8aB.PageSize);//查询 绑定被删除的下一页面的一页数据
+                    this.QueryAndBindingMutiData(true, pagerFavorites.PageIndex + 1, pagerFavorites.PageSize);//查询 绑定被删除的下一页面的一页数据
                 }
                 else
                 {
                     // Every row on the page was deleted, so paging restarts at page 1. The default
-                    // page size is used unless D23XJDJCvb holds a positive override.
-                    this.hIdXm8aYis = D26Xr7P8aB.PageSize;
-                    this.iElXQpYJZx = 1;
+                    // page size is used unless totalCountRealMax holds a positive override.
+                    this.favoritePageSize = pagerFavorites.PageSize;
+                    this.favoritePageIndex = 1;
                     // Both check boxes are cleared so that no stale select-all state carries into
                     // the reloaded list.
-                    this.C34XM88vTj.Checked = false; 
-                    this.N029D9Wepl.Checked = false;
-                    if (this.D23XJDJCvb > 0)
+                    this.chkSelectAll.Checked = false; 
+                    this.chkSelectAllOther.Checked = false;
+                    if (this.totalCountRealMax > 0)
                     {
-                        this.hIdXm8aYis = this.D23XJDJCvb;
+                        this.favoritePageSize = this.totalCountRealMax;
                     }    
 
                     // The flags stored here include Search, but the worker only receives Paging
-                    // and AllResult. Whatever reads dc0XnvVMd6 when the worker completes sees the
+                    // and AllResult. Whatever reads messageType when the worker completes sees the
                     // wider set.
-                    this.dc0XnvVMd6 = MessageType.Search | MessageType.Paging | MessageType.AllResult;
-                    this.Kl6Xcv3aPi.RunWorkerAsync(MessageType.Paging | MessageType.AllResult);
+                    this.messageType = MessageType.Search | MessageType.Paging | MessageType.AllResult;
+                    this.m_worker.RunWorkerAsync(MessageType.Paging | MessageType.AllResult);
                  }
             }
             catch (Exception exp)
@@ -103,8 +103,8 @@ namespace DravoNex.renveTra.ResumeManagement
 
         public Func<bool> SendPreview
         {
-            get { return skJDKGboCp; }
-            set { skJDKGboCp = value; }
+            get { return sendPreview; }
+            set { sendPreview = value; }
         }
 
         private void RestoreLabel_Click(object sender, EventArgs e)
@@ -126,8 +126,8 @@ namespace DravoNex.renveTra.ResumeManagement
 
         public Func<bool> DownloadPreview
         {
-            get { return C81Dw6qwPg; }
-            set { C81Dw6qwPg = value; }
+            get { return downloadPreview; }
+            set { downloadPreview = value; }
         }
 
         private void downloadLabel_Click(object sender, EventArgs e)
@@ -159,7 +159,7 @@ namespace DravoNex.renveTra.ResumeManagement
                 // and the user is told so.
                 if (selectItemSource.Count() == 0)
                 {
-                    MessBoxHelper.MessBoxInfoInvoke((Control)this, UIConstant.RESUMEFAVORITE_DOWNLOAD_NO_SELECT, UIConstant.TITLE_INFORMATION, MessageBoxButtons.OK, MessBoxIcons.Information);
+                    MessBoxHelper.MessBoxInfoInvoke(this, UIConstant.RESUMEFAVORITE_DOWNLOAD_NO_SELECT, UIConstant.TITLE_INFORMATION, MessageBoxButtons.OK, MessBoxIcons.Information);
                     return;
                 }
 
@@ -171,12 +171,12 @@ namespace DravoNex.renveTra.ResumeManagement
                 }
                 else
                 {
-                    DownloadResume download = ResumeOperate.DownLoad(this, selectItemSource.ToList(), IQTXPl4nx5, UIConstant.RESUMEFAVORITE_DOWNLOAD_SAVE_FOLDER, null, null, false, gI3XDiAIGE, UAy9c3UgAu, ResumeGridDataSource.Favorite);
+                    DownloadResume download = ResumeOperate.DownLoad(this, selectItemSource.ToList(), dgvFavorites, UIConstant.RESUMEFAVORITE_DOWNLOAD_SAVE_FOLDER, null, null, false, m_tabControlGarvilia, tabPageFavorites, ResumeGridDataSource.Favorite);
                     OperateMessage message = download.operateMessage;
                     bool isViewResumeInf = false;
                     if (message.IsHasSuccessMessage)
                     {
-                        isViewResumeInf = MessBoxHelper.MessBoxInfoInvoke((Control)this, UIConstant.RESUMEFAVORITE_DOWNLOAD_SUCCESSFULLY, UIConstant.TITLE_INFORMATION,
+                        isViewResumeInf = MessBoxHelper.MessBoxInfoInvoke(this, UIConstant.RESUMEFAVORITE_DOWNLOAD_SUCCESSFULLY, UIConstant.TITLE_INFORMATION,
                                        MessageBoxButtons.OKCancel, MessBoxIcons.Information, UIConstant.RESUMEFAVORITE_IS_VIEW_DOWNLOAD_SUCCESS_RESUME,
                                        DialogResult.None, message) == DialogResult.OK ? true : false;
 
@@ -184,7 +184,7 @@ namespace DravoNex.renveTra.ResumeManagement
                     }
                     else if (message.IsHasFailMessage)
                     {
-                        MessBoxHelper.MessBoxInfoInvoke((Control)this, UIConstant.RESUMEFAVORITE_DOWNLOAD_FAILED, UIConstant.TITLE_INFORMATION,
+                        MessBoxHelper.MessBoxInfoInvoke(this, UIConstant.RESUMEFAVORITE_DOWNLOAD_FAILED, UIConstant.TITLE_INFORMATION,
                                         MessageBoxButtons.OK, MessBoxIcons.Information, null,
                                         DialogResult.None, message);
 
@@ -195,7 +195,7 @@ namespace DravoNex.renveTra.ResumeManagement
                     // only while this control's tab is the selected one.
                     if (isViewResumeInf)
                     {
-                        UICommonResumeHelper.ChangeResumeSort(this, delegate(string code) { return gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu; }, null);
+                        UICommonResumeHelper.ChangeResumeSort(this, delegate(string code) { return tabControlFavorites.SelectedExtTab == this.tabPageFavorites; }, null);
                     }
                     // This call runs whether or not the download reported success or failure.
                     download.ViewResumesInfo();
@@ -245,7 +245,7 @@ namespace DravoNex.renveTra.ResumeManagement
                         // catch below does not handle it.
                         worker1.BeginInvoke(newResumes, isDownload, (result) =>
                         {
-                            ResumeCommon.RefreshGrid(this.IQTXPl4nx5, worker1.EndInvoke(result), this.ChIXB70nNO);
+                            ResumeCommon.RefreshGrid(this.dgvFavorites, worker1.EndInvoke(result), this.favortieAllTempResumeList);
                         }, null);                      
                     }
                     else
@@ -261,7 +261,7 @@ namespace DravoNex.renveTra.ResumeManagement
                                                             new Func<ResumeBase>(this.GetNextResume), new Func<ResumeBase>(this.GetPreResume),
                                 delegate(object backFormDataObj, BackEventArgs args)
                                 {
-                                    ResumeCommon.RefreshGrid(this.IQTXPl4nx5, args.TempResumeList);
+                                    ResumeCommon.RefreshGrid(this.dgvFavorites, args.TempResumeList);
                                 });
                         }
                     }
@@ -299,16 +299,16 @@ namespace DravoNex.renveTra.ResumeManagement
             if (IES == null || IES.Count() == 0)
                 return;
 
-            ResumeOperate.Send(this, IQTXPl4nx5, IES.ToList(), ResumeGridDataSource.Favorite);
+            ResumeOperate.Send(this, dgvFavorites, IES.ToList(), ResumeGridDataSource.Favorite);
         }
 
         private void selectAllCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow dr in this.IQTXPl4nx5.Rows)
+            foreach (DataGridViewRow dr in this.dgvFavorites.Rows)
             {
                 // Select-all writes the check box value into every row currently in the grid, not
                 // only the visible ones.
-                dr.Cells[wSo9YhqhR5.Index].Value = this.C34XM88vTj.Checked;
+                dr.Cells[columnChecked.Index].Value = this.chkSelectAll.Checked;
             }
         }
        
@@ -336,19 +336,19 @@ namespace DravoNex.renveTra.ResumeManagement
 
         private void resumeFavoriteTabPage_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu)
+            if (tabControlFavorites.SelectedExtTab == this.tabPageFavorites)
             {
                 // Both branches do the same thing: if the control is visible and the grid has no
                 // data source yet, the first load is triggered by invoking the visibility handler
                 // directly.
-                if (this.Visible && this.GetResumeGridView().DataSource == null)
+                if (this.Visible && this.currentDataGridView().DataSource == null)
                 {
                     ResumeFavoriteUserControl_VisibleChanged(null, null);
                 }
             }
             else
             {
-                if (this.Visible && this.GetResumeGridView().DataSource == null)
+                if (this.Visible && this.currentDataGridView().DataSource == null)
                 {
                     ResumeFavoriteUserControl_VisibleChanged(null, null);
                 }
@@ -371,7 +371,7 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             // The custom button state is added only while site management is still disabled.
             if (!SiteHelper.IsSiteMgrEnable())
-                ExtButtonExHelper.AddGlobalUsedSitesButtonCustomState(Ve7XFnoHIQ, RefreshGlobalUsedSitesButtonCustomState, true);
+                ExtButtonExHelper.AddGlobalUsedSitesButtonCustomState(extButtonEx2, RefreshGlobalUsedSitesButtonCustomState, true);
         }
         /// <summary>
         /// 选中的简历中是否有带推荐标签的简历

@@ -33,7 +33,7 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             // Which tab is active is decided by the grid name: any grid whose name contains
             // "Other" is treated as the non-email tab, everything else as the email tab.
-            if (!atvwW1i5Od().Name.Contains("Other"))
+            if (!currentDataGridView().Name.Contains("Other"))
             {
                 BindingView<TempResume> books = new BindingView<TempResume>();
                 for (int i = 0; i < resumeList.Count; i++)
@@ -48,7 +48,7 @@ namespace DravoNex.renveTra.ResumeManagement
                         // Only the first PageSize items are bound; the index counts null items
                         // too, so with PageSize 20 and one null among the first 20, only 19 rows
                         // are shown.
-                        if (i < D26Xr7P8aB.PageSize) books.Add(resume);
+                        if (i < pagerFavorites.PageSize) books.Add(resume);
                     }
                 }
 
@@ -58,19 +58,19 @@ namespace DravoNex.renveTra.ResumeManagement
                 // to the UI thread; Invoke blocks until the grid has been rebound.
                 Invoke(new Action(() =>
                 {
-                    IQTXPl4nx5.SuspendLayout();
-                    IQTXPl4nx5.RowsDefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(238, 248, 255);
-                    IQTXPl4nx5.RowsDefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+                    dgvFavorites.SuspendLayout();
+                    dgvFavorites.RowsDefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(238, 248, 255);
+                    dgvFavorites.RowsDefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
                     new FavoriteGridBinding { state = new SearchState { owner = this, resumeList = resumeList, sumResultCount = sumResultCount, isSearch = isSearch }, source = source }.Apply();
 
                     switch (SortType)
                     {
                         case SortTypeEnum.CreateTime:
                             // Here SortOrder 0 means ascending.
-                            IQTXPl4nx5.Sort(colCreatedTime, (SortOrder == 0 ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending));
+                            dgvFavorites.Sort(colCreatedTime, (SortOrder == 0 ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending));
                             break;
                     }
-                    IQTXPl4nx5.ResumeLayout();
+                    dgvFavorites.ResumeLayout();
                 }));
             }
             else
@@ -83,7 +83,7 @@ namespace DravoNex.renveTra.ResumeManagement
                     if (resume != null)
                     {
                         resume.IsHasView = 1;
-                        if (i < r2t99wmF28.PageSize) books.Add(resume);
+                        if (i < pagerFavoritesOther.PageSize) books.Add(resume);
                     }
                 }
 
@@ -91,19 +91,19 @@ namespace DravoNex.renveTra.ResumeManagement
                 source.DataSource = books;
                 Invoke(new Action(() =>
                 {
-                    VQY9t3B7kC.SuspendLayout();
-                    VQY9t3B7kC.RowsDefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(238, 248, 255);
-                    VQY9t3B7kC.RowsDefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+                    dgvFavoritesOther.SuspendLayout();
+                    dgvFavoritesOther.RowsDefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(238, 248, 255);
+                    dgvFavoritesOther.RowsDefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
                     new OtherGridBinding { state = new SearchState { owner = this, resumeList = resumeList, sumResultCount = sumResultCount, isSearch = isSearch }, source = source }.Apply();
 
                     switch (SortType)
                     {
                         case SortTypeEmail.CreatedTime:
                             // On this tab the mapping is reversed: SortOrder 0 sorts descending.
-                            VQY9t3B7kC.Sort(colCreateZhipin, (SortOrder != 0 ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending));
+                            dgvFavoritesOther.Sort(colCreateZhipin, (SortOrder != 0 ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending));
                             break;
                     }
-                    VQY9t3B7kC.ResumeLayout();
+                    dgvFavoritesOther.ResumeLayout();
                 }));
             }
         }
@@ -113,17 +113,17 @@ namespace DravoNex.renveTra.ResumeManagement
             // The worker argument must be a MessageType; other values are ignored by both
             // switches.
             MessageType sendType = (MessageType)e.Argument;
-            if (!atvwW1i5Od().Name.Contains("Other"))
+            if (!currentDataGridView().Name.Contains("Other"))
             {
                 switch (sendType)
                 {
                     case MessageType.FormSearchMore:
                     case MessageType.FormSearch:
-                        SendLoadResumeListMessage(true, iElXQpYJZx, hIdXm8aYis);
+                        SendLoadResumeListMessage(true, favoritePageIndex, favoritePageSize);
                         ResumeOperate.LogOperateForResumeModule("邮箱简历搜索", "邮箱简历搜索", "简历搜索-邮箱简历-搜索，缩小范围");
                         break;
                     case MessageType.LoadPageData:
-                        SendLoadResumeListMessage(false, iElXQpYJZx, hIdXm8aYis);
+                        SendLoadResumeListMessage(false, favoritePageIndex, favoritePageSize);
                         ResumeOperate.LogOperateForResumeModule("邮箱简历分页", "邮箱简历分页", "简历搜索-邮箱简历-分页");
                         break;
                 }
@@ -134,11 +134,11 @@ namespace DravoNex.renveTra.ResumeManagement
                 {
                     case MessageType.FormSearchMore:
                     case MessageType.FormSearch:
-                        SendLoadResumeListMessage(true, kIhXqfUOL9, DiGX8a2O9d);
+                        SendLoadResumeListMessage(true, otherPageIndex, otherPageSize);
                         ResumeOperate.LogOperateForResumeModule("手机简历搜索", "手机简历搜索", "简历搜索-手机简历-搜索，缩小范围");
                         break;
                     case MessageType.LoadPageData:
-                        SendLoadResumeListMessage(false, kIhXqfUOL9, DiGX8a2O9d);
+                        SendLoadResumeListMessage(false, otherPageIndex, otherPageSize);
                         ResumeOperate.LogOperateForResumeModule("手机简历分页", "手机简历分页", "简历搜索-手机简历-分页");
                         break;
                 }
@@ -155,29 +155,29 @@ namespace DravoNex.renveTra.ResumeManagement
             // Labels are laid out left to right, each placed at the right edge of the previous
             // one, so this order must be kept; the condition label is moved last because the two
             // before it take its Y.
-            if (gDN9OmPPdq.SelectedExtTab == UAy9c3UgAu)
+            if (tabControlFavorites.SelectedExtTab == tabPageFavorites)
             {
-                ExEXY5IWbp.Location = new Point(euYXCD1jiP.Right + 5, V3JX2qdFjR.Location.Y);
-                xfXXevSnLK.Location = new Point(ExEXY5IWbp.Right, V3JX2qdFjR.Location.Y);
-                V3JX2qdFjR.Location = new Point(xfXXevSnLK.Right, V3JX2qdFjR.Location.Y);
-                bool tagIsNull = string.IsNullOrEmpty(ExEXY5IWbp.Text) && string.IsNullOrEmpty(xfXXevSnLK.Text) && string.IsNullOrEmpty(V3JX2qdFjR.Text);
+                label1.Location = new Point(pictureBox1.Right + 5, label3.Location.Y);
+                label2.Location = new Point(label1.Right, label3.Location.Y);
+                label3.Location = new Point(label2.Right, label3.Location.Y);
+                bool tagIsNull = string.IsNullOrEmpty(label1.Text) && string.IsNullOrEmpty(label2.Text) && string.IsNullOrEmpty(label3.Text);
                 // With no condition text, the second label group moves back next to the icon
                 // instead of following the condition labels with a 20 pixel gap.
-                abLXby0HDA.Location = new Point(tagIsNull ? euYXCD1jiP.Right + 5 : V3JX2qdFjR.Right + 20, V3JX2qdFjR.Location.Y);
-                vK1XU0UcKe.Location = new Point(abLXby0HDA.Right, V3JX2qdFjR.Location.Y);
-                alwX0nfKtE.Location = new Point(vK1XU0UcKe.Right, V3JX2qdFjR.Location.Y);
+                label4.Location = new Point(tagIsNull ? pictureBox1.Right + 5 : label3.Right + 20, label3.Location.Y);
+                label5.Location = new Point(label4.Right, label3.Location.Y);
+                label6.Location = new Point(label5.Right, label3.Location.Y);
             }
             else
             {
-                UWw9wgaKNj.Location = new Point(qVf98UTgLo.Right + 5, VyY9qS2poL.Location.Y);
-                jsZ9XDvACK.Location = new Point(UWw9wgaKNj.Right, VyY9qS2poL.Location.Y);
-                VyY9qS2poL.Location = new Point(jsZ9XDvACK.Right, VyY9qS2poL.Location.Y);
-                // This tab tests V3JX2qdFjR, a label of the first tab, alongside its own two
+                label7.Location = new Point(pictureBox2.Right + 5, label9.Location.Y);
+                label8.Location = new Point(label7.Right, label9.Location.Y);
+                label9.Location = new Point(label8.Right, label9.Location.Y);
+                // This tab tests label3, a label of the first tab, alongside its own two
                 // labels.
-                bool tagIsNull = string.IsNullOrEmpty(UWw9wgaKNj.Text) && string.IsNullOrEmpty(jsZ9XDvACK.Text) && string.IsNullOrEmpty(V3JX2qdFjR.Text);
-                wp99nvioBB.Location = new Point(tagIsNull ? qVf98UTgLo.Right + 5 : VyY9qS2poL.Right + 20, VyY9qS2poL.Location.Y);
-                Lxv9HYBRg9.Location = new Point(wp99nvioBB.Right, VyY9qS2poL.Location.Y);
-                f099KBdreV.Location = new Point(Lxv9HYBRg9.Right, VyY9qS2poL.Location.Y);
+                bool tagIsNull = string.IsNullOrEmpty(label7.Text) && string.IsNullOrEmpty(label8.Text) && string.IsNullOrEmpty(label3.Text);
+                label10.Location = new Point(tagIsNull ? pictureBox2.Right + 5 : label9.Right + 20, label9.Location.Y);
+                label11.Location = new Point(label10.Right, label9.Location.Y);
+                label12.Location = new Point(label11.Right, label9.Location.Y);
             }
 
         }
@@ -204,8 +204,8 @@ namespace DravoNex.renveTra.ResumeManagement
             }
             else
             {
-                Ocg9UXto81.Visible = isBusyCheck;
-                IQTXPl4nx5.Enabled = !isBusyCheck;
+                panelGuide.Visible = isBusyCheck;
+                dgvFavorites.Enabled = !isBusyCheck;
             }
         }
 
@@ -217,8 +217,8 @@ namespace DravoNex.renveTra.ResumeManagement
             }
             else
             {
-                eAS93VAFKu.Visible = isBusyCheck;
-                VQY9t3B7kC.Enabled = !isBusyCheck;
+                panelGuideOther.Visible = isBusyCheck;
+                dgvFavoritesOther.Enabled = !isBusyCheck;
             }
         }
 
@@ -233,33 +233,33 @@ namespace DravoNex.renveTra.ResumeManagement
             try
             {
 
-                if (nMiXgQ12VN == null)
+                if (m_tempResumeFavoriteRepository == null)
                 {
-                    nMiXgQ12VN = DravoNex.renveTra.Utilities.Container.Default.Resolve<ITempResumeFavoriteRepository>();
+                    m_tempResumeFavoriteRepository = DravoNex.renveTra.Utilities.Container.Default.Resolve<ITempResumeFavoriteRepository>();
                 }
                 // The filter value chosen in each header cell is saved before the grid is rebound
                 // and put back afterwards, because setting a new DataSource would otherwise drop
                 // the header filter selections.
-                fKlXRMdx5o.Clear();
-                foreach (var headerCell in atvwW1i5Od().Columns.Cast<DataGridViewColumn>
+                m_filterHeaderCells.Clear();
+                foreach (var headerCell in currentDataGridView().Columns.Cast<DataGridViewColumn>
                     ().Select
                     (t => t.HeaderCell))
                 {
                     if (headerCell is FilterDataGridViewHeaderCell)
                     {
                         var filterCell = headerCell as FilterDataGridViewHeaderCell;
-                        fKlXRMdx5o.Add(filterCell, filterCell.SelectedFilterValue);
+                        m_filterHeaderCells.Add(filterCell, filterCell.SelectedFilterValue);
                     }
                 }
                 int Count = 0;
-                if (!atvwW1i5Od().Name.Contains("Other"))
+                if (!currentDataGridView().Name.Contains("Other"))
                 {
                     // Conditions are read from the form again only for a fresh search; paging
                     // keeps the conditions captured at that search, so later edits to the inputs
                     // do not change the pages being loaded.
-                    if (dc0XnvVMd6 == MessageType.FormSearch) curSearchCoditions = UserSearchConditions();
-                    ChIXB70nNO = nMiXgQ12VN.SearchPageResult(curSearchCoditions, pageNumberParam, pageSizeParam, isSearch, out Count);
-                    bool isNull = ChIXB70nNO == null || ChIXB70nNO.Count < 1;
+                    if (messageType == MessageType.FormSearch) curSearchCoditions = UserSearchConditions();
+                    favortieAllTempResumeList = m_tempResumeFavoriteRepository.SearchPageResult(curSearchCoditions, pageNumberParam, pageSizeParam, isSearch, out Count);
+                    bool isNull = favortieAllTempResumeList == null || favortieAllTempResumeList.Count < 1;
                     if (isNull && curSearchCoditions != null && curSearchCoditions.Count > 0)
                     {
                         Dictionary<string, object> searchCoditions = new Dictionary<string, object>();
@@ -271,46 +271,46 @@ namespace DravoNex.renveTra.ResumeManagement
                         // fetching at most two rows is enough to tell whether the user has any
                         // saved resumes on this tab at all, so a filter that matches nothing keeps
                         // the grid instead of showing the empty panel.
-                        var listData = nMiXgQ12VN.SearchPageResult(searchCoditions, 0, 2, true, out tempCount);
+                        var listData = m_tempResumeFavoriteRepository.SearchPageResult(searchCoditions, 0, 2, true, out tempCount);
                         isNull = listData == null || listData.Count < 1;
                     }
                     // isNull is true only when nothing matched and, if filters were set, the
                     // unfiltered check also found nothing; that case shows the empty-state panel
                     // and disables the grid.
                     ShowLoadingImageYPK(isNull);
-                    // When D23XJDJCvb is set and no conditions are in use, the reported total
+                    // When totalCountRealMax is set and no conditions are in use, the reported total
                     // becomes the number of rows actually returned, not the count from the
                     // repository.
-                    if (D23XJDJCvb > 0 && curSearchCoditions.Count == 0)
+                    if (totalCountRealMax > 0 && curSearchCoditions.Count == 0)
                     {
-                        Count = ChIXB70nNO.Count;
+                        Count = favortieAllTempResumeList.Count;
                     }
-                    LoadExtDataGridView(ChIXB70nNO, Count, isSearch);
-                    foreach (var columnHeader in fKlXRMdx5o.Keys)
+                    LoadExtDataGridView(favortieAllTempResumeList, Count, isSearch);
+                    foreach (var columnHeader in m_filterHeaderCells.Keys)
                     {
                         var customFilters = columnHeader.CustomFilters;
-                        if (!string.IsNullOrEmpty(fKlXRMdx5o[columnHeader]))
+                        if (!string.IsNullOrEmpty(m_filterHeaderCells[columnHeader]))
                         {
-                            columnHeader.SetSelectedFilterValue(fKlXRMdx5o[columnHeader]);
+                            columnHeader.SetSelectedFilterValue(m_filterHeaderCells[columnHeader]);
                         }
                     }
-                    if (ChIXB70nNO == null || ChIXB70nNO.Count == 0)
+                    if (favortieAllTempResumeList == null || favortieAllTempResumeList.Count == 0)
                     {
                         // With no rows there is nothing for the context menu to act on, so it is
                         // taken off the grid.
-                        atvwW1i5Od().ContextMenuStrip = null;
+                        currentDataGridView().ContextMenuStrip = null;
                     }
                     else
                     {
-                        atvwW1i5Od().ContextMenuStrip = R4MXIM10Ap;
+                        currentDataGridView().ContextMenuStrip = contextMenuFavorites;
                     }
 
                 }
                 else
                 {
-                    if (uNnXHTRcG9 == MessageType.FormSearch) curSearchCoditionsOther = UserSearchConditions();
-                    a3HXTLrvVl = nMiXgQ12VN.SearchPageResult(curSearchCoditionsOther, pageNumberParam, pageSizeParam, isSearch, out Count);
-                    bool isNull = a3HXTLrvVl == null || a3HXTLrvVl.Count < 1;
+                    if (tmpMessageType == MessageType.FormSearch) curSearchCoditionsOther = UserSearchConditions();
+                    tmpTempResumeList = m_tempResumeFavoriteRepository.SearchPageResult(curSearchCoditionsOther, pageNumberParam, pageSizeParam, isSearch, out Count);
+                    bool isNull = tmpTempResumeList == null || tmpTempResumeList.Count < 1;
                     if (isNull && curSearchCoditionsOther != null && curSearchCoditionsOther.Count > 0)
                     {
                         Dictionary<string, object> searchCoditions = new Dictionary<string, object>();
@@ -320,30 +320,30 @@ namespace DravoNex.renveTra.ResumeManagement
                         // Same check for the other tab: its source condition is "not Email", the
                         // complement of the first tab, so between them the two tabs cover every
                         // saved resume of the owner.
-                        IList<TempResume> listData = nMiXgQ12VN.SearchPageResult(searchCoditions, 0, 2, true, out tempCount);
+                        IList<TempResume> listData = m_tempResumeFavoriteRepository.SearchPageResult(searchCoditions, 0, 2, true, out tempCount);
                         isNull = listData == null || listData.Count < 1;
                     }
                     ShowLoadingImageEmail(isNull);
-                    if (KplXZkHtch > 0 && curSearchCoditionsOther.Count == 0)
+                    if (totalCountRealMaxOther > 0 && curSearchCoditionsOther.Count == 0)
                     {
-                        Count = a3HXTLrvVl.Count;
+                        Count = tmpTempResumeList.Count;
                     }
-                    LoadExtDataGridView(a3HXTLrvVl, Count, isSearch);
-                    foreach (var columnHeader in fKlXRMdx5o.Keys)
+                    LoadExtDataGridView(tmpTempResumeList, Count, isSearch);
+                    foreach (var columnHeader in m_filterHeaderCells.Keys)
                     {
                         var customFilters = columnHeader.CustomFilters;
-                        if (!string.IsNullOrEmpty(fKlXRMdx5o[columnHeader]))
+                        if (!string.IsNullOrEmpty(m_filterHeaderCells[columnHeader]))
                         {
-                            columnHeader.SetSelectedFilterValue(fKlXRMdx5o[columnHeader]);
+                            columnHeader.SetSelectedFilterValue(m_filterHeaderCells[columnHeader]);
                         }
                     }
-                    if (a3HXTLrvVl == null || a3HXTLrvVl.Count == 0)
+                    if (tmpTempResumeList == null || tmpTempResumeList.Count == 0)
                     {
-                        atvwW1i5Od().ContextMenuStrip = null;
+                        currentDataGridView().ContextMenuStrip = null;
                     }
                     else
                     {
-                        atvwW1i5Od().ContextMenuStrip = R4MXIM10Ap;//移出收藏邮箱
+                        currentDataGridView().ContextMenuStrip = contextMenuFavorites;//移出收藏邮箱
                     }
                 }
             }
@@ -361,113 +361,113 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             // A new search is ignored while the worker is still busy, because RunWorkerAsync
             // throws if called while it is running.
-            if (!Kl6Xcv3aPi.IsBusy)
+            if (!m_worker.IsBusy)
             {
-                if (gDN9OmPPdq.SelectedExtTab == UAy9c3UgAu)
+                if (tabControlFavorites.SelectedExtTab == tabPageFavorites)
                 {
                     // A null sender marks a call made from code; only a real click clears
-                    // D23XJDJCvb and writes the click log.
-                    if (sender != null) D23XJDJCvb = 0;
-                    C34XM88vTj.Checked = false;
-                    euYXCD1jiP.Image = ResV2.loading_gif;
-                    V3JX2qdFjR.Text = ResourceManager.GetString("ResumeModule_ResumeListYpk_filter_lbConditionYpk");
+                    // totalCountRealMax and writes the click log.
+                    if (sender != null) totalCountRealMax = 0;
+                    chkSelectAll.Checked = false;
+                    pictureBox1.Image = ResV2.loading_gif;
+                    label3.Text = ResourceManager.GetString("ResumeModule_ResumeListYpk_filter_lbConditionYpk");
                     // The placeholder text shown in an empty box counts as no keyword.
-                    string strKeywordZhipin = SFc9sBWw1C.Text.Trim() == ResourceManager.GetString("emailResumeGradeTextbox_Text") ? "" : SFc9sBWw1C.Text.Trim();
-                    ExEXY5IWbp.Text = !string.IsNullOrWhiteSpace(strKeywordZhipin) || g1bXGTj63g.SelectedIndex > 0 || D23XJDJCvb > 0 ? "备注：" : "";
-                    xfXXevSnLK.Text = "";
+                    string strKeywordZhipin = cmbPositionName.Text.Trim() == ResourceManager.GetString("emailResumeGradeTextbox_Text") ? "" : cmbPositionName.Text.Trim();
+                    label1.Text = !string.IsNullOrWhiteSpace(strKeywordZhipin) || extCombobox1.SelectedIndex > 0 || totalCountRealMax > 0 ? "备注：" : "";
+                    label2.Text = "";
                     if (!string.IsNullOrWhiteSpace(strKeywordZhipin))
                     {
-                        xfXXevSnLK.Tag = strKeywordZhipin;
+                        label2.Tag = strKeywordZhipin;
                         // The label shows at most 15 characters of the keyword; the full text is
                         // kept in Tag for the tooltip.
-                        xfXXevSnLK.Text = StaticUtility.GetLenString(strKeywordZhipin, 15);
+                        label2.Text = StaticUtility.GetLenString(strKeywordZhipin, 15);
                     }
 
 
-                    if (g1bXGTj63g.SelectedIndex > 0)
+                    if (extCombobox1.SelectedIndex > 0)
                     {
-                        if (string.IsNullOrEmpty(xfXXevSnLK.Text))
+                        if (string.IsNullOrEmpty(label2.Text))
                         {
-                            xfXXevSnLK.Text = g1bXGTj63g.Text;
-                            xfXXevSnLK.Tag = g1bXGTj63g.Text;
+                            label2.Text = extCombobox1.Text;
+                            label2.Tag = extCombobox1.Text;
                         }
                         else
                         {
-                            xfXXevSnLK.Text += @"，" + g1bXGTj63g.Text;
+                            label2.Text += @"，" + extCombobox1.Text;
                             // Tag holds the untruncated keyword plus city, while Text holds the
                             // shortened keyword plus city.
-                            xfXXevSnLK.Tag = strKeywordZhipin + @"，" + g1bXGTj63g.Text;
+                            label2.Tag = strKeywordZhipin + @"，" + extCombobox1.Text;
                         }
                     }
-                    if (D23XJDJCvb > 0)
+                    if (totalCountRealMax > 0)
                     {
-                        // When D23XJDJCvb is set, this fixed resource text replaces any keyword
+                        // When totalCountRealMax is set, this fixed resource text replaces any keyword
                         // and city shown.
-                        xfXXevSnLK.Text = ResourceManager.GetString("ResumeManagementModule_ResumeListYpk_filter_lbcityZhipin");
+                        label2.Text = ResourceManager.GetString("ResumeManagementModule_ResumeListYpk_filter_lbcityZhipin");
                     }
-                    if (xfXXevSnLK.Tag != null)
-                        ac994DbTNX.SetToolTip(xfXXevSnLK, xfXXevSnLK.Tag.ToString());
+                    if (label2.Tag != null)
+                        extToolTip1.SetToolTip(label2, label2.Tag.ToString());
 
                     AdjustKeywordsFilter();
 
                     // A new search always starts from page 1 with the pager's page size, unless
-                    // D23XJDJCvb gives a size of its own.
-                    hIdXm8aYis = D26Xr7P8aB.PageSize;
-                    iElXQpYJZx = 1;
-                    if (D23XJDJCvb > 0)
+                    // totalCountRealMax gives a size of its own.
+                    favoritePageSize = pagerFavorites.PageSize;
+                    favoritePageIndex = 1;
+                    if (totalCountRealMax > 0)
                     {
-                        hIdXm8aYis = D23XJDJCvb;
+                        favoritePageSize = totalCountRealMax;
                     }
                     // Stored so the worker reloads the conditions from the form for this search.
-                    dc0XnvVMd6 = MessageType.FormSearch;
-                    Kl6Xcv3aPi.RunWorkerAsync(MessageType.FormSearch);
+                    messageType = MessageType.FormSearch;
+                    m_worker.RunWorkerAsync(MessageType.FormSearch);
                 }
                 else
                 {
-                    if (sender != null) KplXZkHtch = 0;
-                    N029D9Wepl.Checked = false;
-                    qVf98UTgLo.Image = ResV2.loading_gif;
-                    VyY9qS2poL.Text = ResourceManager.GetString("ResumeModule_ResumeListYpk_filter_lbConditionYpk");
-                    string strKeywordZhipin = M3q9kby0Vh.Text.Trim() == ResourceManager.GetString("ZhaopinResumeGradeTextbox_Text") ? "" : M3q9kby0Vh.Text.Trim();
-                    UWw9wgaKNj.Text = !string.IsNullOrWhiteSpace(strKeywordZhipin) || uaq95DksMf.SelectedIndex > 0 || KplXZkHtch > 0 ? "备注：" : "";
-                    jsZ9XDvACK.Text = "";
+                    if (sender != null) totalCountRealMaxOther = 0;
+                    chkSelectAllOther.Checked = false;
+                    pictureBox2.Image = ResV2.loading_gif;
+                    label9.Text = ResourceManager.GetString("ResumeModule_ResumeListYpk_filter_lbConditionYpk");
+                    string strKeywordZhipin = cmbJobPositionName.Text.Trim() == ResourceManager.GetString("ZhaopinResumeGradeTextbox_Text") ? "" : cmbJobPositionName.Text.Trim();
+                    label7.Text = !string.IsNullOrWhiteSpace(strKeywordZhipin) || extCombobox2.SelectedIndex > 0 || totalCountRealMaxOther > 0 ? "备注：" : "";
+                    label8.Text = "";
                     if (!string.IsNullOrWhiteSpace(strKeywordZhipin))
                     {
-                        jsZ9XDvACK.Tag = strKeywordZhipin;
-                        jsZ9XDvACK.Text = StaticUtility.GetLenString(strKeywordZhipin, 15);
+                        label8.Tag = strKeywordZhipin;
+                        label8.Text = StaticUtility.GetLenString(strKeywordZhipin, 15);
                     }
 
 
-                    if (uaq95DksMf.SelectedIndex > 0)
+                    if (extCombobox2.SelectedIndex > 0)
                     {
-                        if (string.IsNullOrEmpty(jsZ9XDvACK.Text))
+                        if (string.IsNullOrEmpty(label8.Text))
                         {
-                            jsZ9XDvACK.Text = uaq95DksMf.Text;
-                            jsZ9XDvACK.Tag = uaq95DksMf.Text;
+                            label8.Text = extCombobox2.Text;
+                            label8.Tag = extCombobox2.Text;
                         }
                         else
                         {
-                            jsZ9XDvACK.Text += @"，" + uaq95DksMf.Text;
-                            jsZ9XDvACK.Tag = strKeywordZhipin + @"，" + uaq95DksMf.Text;
+                            label8.Text += @"，" + extCombobox2.Text;
+                            label8.Tag = strKeywordZhipin + @"，" + extCombobox2.Text;
                         }
                     }
-                    if (KplXZkHtch > 0)
+                    if (totalCountRealMaxOther > 0)
                     {
-                        jsZ9XDvACK.Text = ResourceManager.GetString("ResumeManagementModule_ResumeListYpk_filter_lbcityZhipin");
+                        label8.Text = ResourceManager.GetString("ResumeManagementModule_ResumeListYpk_filter_lbcityZhipin");
                     }
-                    if (jsZ9XDvACK.Tag != null)
-                        ac994DbTNX.SetToolTip(jsZ9XDvACK, jsZ9XDvACK.Tag.ToString());
+                    if (label8.Tag != null)
+                        extToolTip1.SetToolTip(label8, label8.Tag.ToString());
 
                     AdjustKeywordsFilter();
 
-                    DiGX8a2O9d = r2t99wmF28.PageSize;
-                    kIhXqfUOL9 = 1;
-                    if (KplXZkHtch > 0)
+                    otherPageSize = pagerFavoritesOther.PageSize;
+                    otherPageIndex = 1;
+                    if (totalCountRealMaxOther > 0)
                     {
-                        DiGX8a2O9d = KplXZkHtch;
+                        otherPageSize = totalCountRealMaxOther;
                     }
-                    uNnXHTRcG9 = MessageType.FormSearch;
-                    Kl6Xcv3aPi.RunWorkerAsync(MessageType.FormSearch);
+                    tmpMessageType = MessageType.FormSearch;
+                    m_worker.RunWorkerAsync(MessageType.FormSearch);
                 }
 
             }
@@ -482,7 +482,7 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             // The conditions are read from UI controls, so when called from the worker thread the
             // read is marshalled to the UI thread with Invoke.
-            Func<Dictionary<string, object>> userSearchConditions = new Func<Dictionary<string, object>>(qMywlx0KyG);
+            Func<Dictionary<string, object>> userSearchConditions = new Func<Dictionary<string, object>>(BuildSearchConditions);
             if (this.InvokeRequired)
             {
                 return (Dictionary<string, object>)this.Invoke(userSearchConditions);
@@ -500,7 +500,7 @@ namespace DravoNex.renveTra.ResumeManagement
 
         private void dataGridYpk_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.ColumnIndex == IQTXPl4nx5.Columns[Gk6DgkcRaJ.Name].Index)
+            if (e.ColumnIndex == dgvFavorites.Columns[dataGridViewTextBoxColumn2.Name].Index)
             {
                 // The column holds a date, and it is shown as an age computed from it.
                 e.Value = StaticUtility.ComputeAge(e.Value as DateTime?);
@@ -509,7 +509,7 @@ namespace DravoNex.renveTra.ResumeManagement
 
         private void button1_Click(object sender, EventArgs e)
         {
-            svWwJw6HKC(true);
+            OperatingRoleText(true);
         }
     }
 }

@@ -1,6 +1,7 @@
-// The members of ResumeFavoriteUserControl that its parts use and no part declares. The parts .2 to .7
-// name the designer fields of ResumeFavoriteUserControl.cs under other (obfuscated) names: each such name is
-// joined here to the field it stands for; the missing methods are written from their callers.
+// The members of ResumeFavoriteUserControl that its other files use and none of them declares. A few designer
+// fields of ResumeFavoriteUserControl.cs are read in ResumeFavoriteUserControl.Loading and .NestedTypes under
+// names that say what they hold, joined here to the field each stands for; the missing methods are written
+// from their callers.
 using DravoNex.renveTra.AddinAccess;
 using DravoNex.renveTra.Controls;
 using DravoNex.renveTra.Controls.ExtCheckBox;
@@ -26,100 +27,29 @@ namespace DravoNex.renveTra.ResumeManagement
         #region names of the designer fields used by the parts
 
         // first tab (tabPageFavorites)
-        private DravoNex.renveTra.TabControls.ExtTabControl gDN9OmPPdq { get { return this.tabControlFavorites; } }
-        private DravoNex.renveTra.TabControls.ExtTabPage UAy9c3UgAu { get { return this.tabPageFavorites; } }
-        private ExtDataGridView IQTXPl4nx5 { get { return this.dgvFavorites; } }
-        private ExtDataGridView dgvFavorite { get { return this.dgvFavorites; } }
-        private PagerControl D26Xr7P8aB { get { return this.pagerFavorites; } }
-        private PagerControl favoritePager { get { return this.pagerFavorites; } }
-        private ExtDataGridViewCheckBoxColumn wSo9YhqhR5 { get { return this.columnChecked; } }
-        private DataGridViewTextBoxColumn Gk6DgkcRaJ { get { return this.dataGridViewTextBoxColumn2; } }
         private DataGridViewTextBoxColumn colCreatedTime { get { return this.dataGridViewTextBoxColumn16; } }
-        private ExtCheckBox C34XM88vTj { get { return this.chkSelectAll; } }
-        private ExtContextMenuStrip R4MXIM10Ap { get { return this.contextMenuFavorites; } }
-        private ExtCombobox SFc9sBWw1C { get { return this.cmbPositionName; } }
-        private ExtCombobox tbKey { get { return this.cmbPositionName; } }
-        private ExtCombobox g1bXGTj63g { get { return this.extCombobox1; } }
-        private ExtCombobox NNp9p4SlAM { get { return this.cmbTagFlag; } }
-        private PictureBox euYXCD1jiP { get { return this.pictureBox1; } }
-        private Label ExEXY5IWbp { get { return this.label1; } }
-        private Label xfXXevSnLK { get { return this.label2; } }
-        private Label V3JX2qdFjR { get { return this.label3; } }
-        private Label abLXby0HDA { get { return this.label4; } }
-        private Label vK1XU0UcKe { get { return this.label5; } }
-        private Label alwX0nfKtE { get { return this.label6; } }
         private Label lblFavoriteTotalPrefix { get { return this.label4; } }
         private Label lblFavoriteTotal { get { return this.label5; } }
         private Label lblFavoriteTotalSuffix { get { return this.label6; } }
-        private ExtPanel Ocg9UXto81 { get { return this.panelGuide; } }
-        private ExtPictureBox tct9bvHiKH { get { return this.pictureBoxGuide; } }
-        private ExtButtonEx Ve7XFnoHIQ { get { return this.extButtonEx2; } }
-        private ExtButtonEx Edr92PJZMY { get { return this.extButtonEx2; } }
-
-        // the seven columns shown only in the simple view of the first grid
-        private DataGridViewTextBoxColumn oHW9zKACHe { get { return this.dataGridViewTextBoxColumn3; } }
-        private DataGridViewTextBoxColumn xyJ9j8IXJS { get { return this.dataGridViewTextBoxColumn4; } }
-        private DataGridViewTextBoxColumn T2oDa8ItTA { get { return this.dataGridViewTextBoxColumn5; } }
-        private DataGridViewTextBoxColumn Y3UDOTv85l { get { return this.dataGridViewTextBoxColumn6; } }
-        private DataGridViewTextBoxColumn dw6DcMyyEs { get { return this.dataGridViewTextBoxColumn7; } }
-        private DataGridViewTextBoxColumn kpbDBISDT2 { get { return this.dataGridViewTextBoxColumn8; } }
-        private DataGridViewTextBoxColumn hiKD4h7nZs { get { return this.dataGridViewTextBoxColumn9; } }
 
         // other tab (tabPageOther)
-        private ExtDataGridView VQY9t3B7kC { get { return this.dgvFavoritesOther; } }
-        private ExtDataGridView dgvOther { get { return this.dgvFavoritesOther; } }
-        private PagerControl r2t99wmF28 { get { return this.pagerFavoritesOther; } }
-        private PagerControl otherPager { get { return this.pagerFavoritesOther; } }
-        private ExtDataGridViewCheckBoxColumn qZPDJcSGUQ { get { return this.columnCheckedOther; } }
         private DataGridViewTextBoxColumn colCreateZhipin { get { return this.dataGridViewTextBoxColumn22; } }
-        private ExtCheckBox N029D9Wepl { get { return this.chkSelectAllOther; } }
-        private ExtCombobox M3q9kby0Vh { get { return this.cmbJobPositionName; } }
-        private ExtCombobox tbOtherKey { get { return this.cmbJobPositionName; } }
-        private ExtCombobox uaq95DksMf { get { return this.extCombobox2; } }
-        private ExtCombobox Tfp9L7aJCl { get { return this.cmbTagFlagOther; } }
-        private PictureBox qVf98UTgLo { get { return this.pictureBox2; } }
-        private Label UWw9wgaKNj { get { return this.label7; } }
-        private Label jsZ9XDvACK { get { return this.label8; } }
-        private Label VyY9qS2poL { get { return this.label9; } }
-        private Label wp99nvioBB { get { return this.label10; } }
-        private Label Lxv9HYBRg9 { get { return this.label11; } }
-        private Label f099KBdreV { get { return this.label12; } }
         private Label lblOtherTotalPrefix { get { return this.label10; } }
         private Label lblOtherTotal { get { return this.label11; } }
         private Label lblOtherTotalSuffix { get { return this.label12; } }
-        private ExtPanel eAS93VAFKu { get { return this.panelGuideOther; } }
-        private ExtPictureBox m9396d2U0F { get { return this.pictureBoxGuideOther; } }
-
-        // shared
-        private ExtToolTip ac994DbTNX { get { return this.extToolTip1; } }
-        private IContainer e0BXv0XYZN { get { return this.components; } }
-        private ExtTabControlGarvilia gI3XDiAIGE { get { return this.m_tabControlGarvilia; } }
-        private BackgroundWorker Kl6Xcv3aPi { get { return this.m_worker; } }
-        private ITempResumeFavoriteRepository nMiXgQ12VN { get { return this.m_tempResumeFavoriteRepository; } set { this.m_tempResumeFavoriteRepository = value; } }
-        private ITempResumeTagFalgsRepository XWiXNmmfHl { get { return this.m_iTempResumeTagFalgsRepository; } set { this.m_iTempResumeTagFalgsRepository = value; } }
-        private IGridViewSettingRepository MS6XKrwm63 { get { return this.resumeGridViewSettingRepository; } }
-        private Dictionary<FilterDataGridViewHeaderCell, string> fKlXRMdx5o { get { return this.m_filterHeaderCells; } }
-        private Dictionary<string, string> oWmXt7jSX2 { get { return this.m_filterConditions; } }
-        private IList<TempResume> ChIXB70nNO { get { return this.favortieAllTempResumeList; } set { this.favortieAllTempResumeList = value; } }
-        private IList<TempResume> gridRefreshOption { get { return this.favortieAllTempResumeList; } }
-        private IList<TempResume> a3HXTLrvVl { get { return this.tmpTempResumeList; } set { this.tmpTempResumeList = value; } }
-        private MessageType dc0XnvVMd6 { get { return this.messageType; } set { this.messageType = value; } }
-        private MessageType uNnXHTRcG9 { get { return this.tmpMessageType; } set { this.tmpMessageType = value; } }
-        private int D23XJDJCvb { get { return this.totalCountRealMax; } set { this.totalCountRealMax = value; } }
-        private int KplXZkHtch { get { return this.totalCountRealMaxOther; } set { this.totalCountRealMaxOther = value; } }
 
         #endregion
 
         #region fields no part declares
 
         /// <summary>page number (1-based) and page size of the next load of the first tab</summary>
-        private int iElXQpYJZx = 1;
-        private int hIdXm8aYis = 20;
+        private int favoritePageIndex = 1;
+        private int favoritePageSize = 20;
         /// <summary>page number (1-based) and page size of the next load of the other tab</summary>
-        private int kIhXqfUOL9 = 1;
-        private int DiGX8a2O9d = 20;
-        private Func<bool> skJDKGboCp;
-        private Func<bool> C81Dw6qwPg;
+        private int otherPageIndex = 1;
+        private int otherPageSize = 20;
+        private Func<bool> sendPreview;
+        private Func<bool> downloadPreview;
         private readonly TalentImportApi apiInstance = new TalentImportApi();
 
         /// <summary>the column the grids are sorted by after a load, and its direction (0 ascending)</summary>
@@ -268,7 +198,7 @@ namespace DravoNex.renveTra.ResumeManagement
         /// <summary>The first time the control is shown, the page of the selected tab is loaded.</summary>
         private void ResumeFavoriteUserControl_VisibleChanged(object sender, EventArgs e)
         {
-            if (this.Visible && this.GetResumeGridView().DataSource == null)
+            if (this.Visible && this.currentDataGridView().DataSource == null)
             {
                 this.btnSearch_Click(null, e);
             }
@@ -332,15 +262,15 @@ namespace DravoNex.renveTra.ResumeManagement
 
         private void pagerFavorites_PageChanged(int pageIndex)
         {
-            this.iElXQpYJZx = pageIndex + 1;
-            this.hIdXm8aYis = this.pagerFavorites.PageSize;
+            this.favoritePageIndex = pageIndex + 1;
+            this.favoritePageSize = this.pagerFavorites.PageSize;
             this.LoadPage(false);
         }
 
         private void pagerFavoritesOther_PageChanged(int pageIndex)
         {
-            this.kIhXqfUOL9 = pageIndex + 1;
-            this.DiGX8a2O9d = this.pagerFavoritesOther.PageSize;
+            this.otherPageIndex = pageIndex + 1;
+            this.otherPageSize = this.pagerFavoritesOther.PageSize;
             this.LoadPage(false);
         }
 
@@ -353,7 +283,7 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             if (e.MenuType == TagFalgMenuType.ConditionSetting)
             {
-                ExtCombobox combobox = this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu ? this.cmbTagFlag : this.cmbTagFlagOther;
+                ExtCombobox combobox = this.tabControlFavorites.SelectedExtTab == this.tabPageFavorites ? this.cmbTagFlag : this.cmbTagFlagOther;
                 combobox.Tag = e.TagFalgs;
                 this.btnSearch_Click(null, EventArgs.Empty);
                 return;
@@ -365,7 +295,7 @@ namespace DravoNex.renveTra.ResumeManagement
                 {
                     case TagFalgSettingLogic<TempResume>.ClearTagText:
                         if (resumes != null)
-                            this.XWiXNmmfHl.DeleteResumeFlageByResumeId(resumes.Select(r => r.ResumeId).ToList());
+                            this.m_iTempResumeTagFalgsRepository.DeleteResumeFlageByResumeId(resumes.Select(r => r.ResumeId).ToList());
                         break;
                     case TagFalgSettingLogic<TempResume>.AddTagText:
                         new TagFalgsDialog().ShowDialog(this);
@@ -380,9 +310,9 @@ namespace DravoNex.renveTra.ResumeManagement
                 int tagFalgId = e.TagFalgs.TagFalgId;
                 List<Guid> untagged = resumes.Where(r => r.ResumeTagFalgList == null || !r.ResumeTagFalgList.Any(t => t.TagFalgId == tagFalgId)).Select(r => r.ResumeId).ToList();
                 if (untagged.Count > 0)
-                    this.XWiXNmmfHl.UpdateResumeTags(untagged, tagFalgId);
+                    this.m_iTempResumeTagFalgsRepository.UpdateResumeTags(untagged, tagFalgId);
                 else
-                    this.XWiXNmmfHl.DeleteResumeFlage(tagFalgId, resumes.Select(r => r.ResumeId).ToList());
+                    this.m_iTempResumeTagFalgsRepository.DeleteResumeFlage(tagFalgId, resumes.Select(r => r.ResumeId).ToList());
             }
             this.RefreshGirdCurrentPage();
         }
@@ -405,24 +335,9 @@ namespace DravoNex.renveTra.ResumeManagement
 
         #region grid and selection
 
-        private ExtDataGridView atvwW1i5Od()
-        {
-            return this.currentDataGridView();
-        }
-
-        private ExtDataGridView GetResumeGrid()
-        {
-            return this.currentDataGridView();
-        }
-
-        private ExtDataGridView GetResumeGridView()
-        {
-            return this.currentDataGridView();
-        }
-
         private DataGridViewColumn CurrentCheckColumn()
         {
-            return this.currentDataGridView() == this.dgvFavorites ? (DataGridViewColumn)this.columnChecked : this.columnCheckedOther;
+            return this.currentDataGridView() == this.dgvFavorites ? this.columnChecked : this.columnCheckedOther;
         }
 
         private static bool IsTicked(DataGridViewRow row, DataGridViewColumn column)
@@ -543,10 +458,10 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             if (this.m_worker.IsBusy)
                 return;
-            if (this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu)
-                this.dc0XnvVMd6 = MessageType.LoadPageData;
+            if (this.tabControlFavorites.SelectedExtTab == this.tabPageFavorites)
+                this.messageType = MessageType.LoadPageData;
             else
-                this.uNnXHTRcG9 = MessageType.LoadPageData;
+                this.tmpMessageType = MessageType.LoadPageData;
             this.m_worker.RunWorkerAsync(isSearch ? MessageType.FormSearch : MessageType.LoadPageData);
         }
 
@@ -558,10 +473,10 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             if ((MessageType)e.Argument != MessageType.Paging)
                 return;
-            if (!this.atvwW1i5Od().Name.Contains("Other"))
-                this.SendLoadResumeListMessage(true, this.iElXQpYJZx, this.hIdXm8aYis);
+            if (!this.currentDataGridView().Name.Contains("Other"))
+                this.SendLoadResumeListMessage(true, this.favoritePageIndex, this.favoritePageSize);
             else
-                this.SendLoadResumeListMessage(true, this.kIhXqfUOL9, this.DiGX8a2O9d);
+                this.SendLoadResumeListMessage(true, this.otherPageIndex, this.otherPageSize);
         }
 
         /// <summary>Refreshes the page count shown by both pagers.</summary>
@@ -571,35 +486,24 @@ namespace DravoNex.renveTra.ResumeManagement
             this.pagerFavoritesOther.Invalidate(true);
         }
 
-        /// <summary>The first tab's condition line: the labels follow one another.</summary>
-        private void rfuKzUZkRO()
-        {
-            this.AdjustKeywordsFilter();
-        }
-
         /// <summary>
         /// The conditions of a new search, as the favourites repository reads them: the current user's
         /// favourites, and the text typed in the tab's key box (matched in the résumé's keywords).
-        /// (initSearchParamter of .6 builds its dictionary under keys that are no column of the favourites
-        /// tables, so the repository cannot read them.)
+        /// (initSearchParamter in ResumeFavoriteUserControl.GridHelpers builds its dictionary under keys that are
+        /// no column of the favourites tables, so the repository cannot read them.)
         /// </summary>
-        private Dictionary<string, object> qMywlx0KyG()
+        private Dictionary<string, object> BuildSearchConditions()
         {
             var conditions = new Dictionary<string, object>();
             conditions.Add("creatoruserid", SystemInfo.CurrentUser.UserId);
-            ExtCombobox keyBox = this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu ? this.cmbPositionName : this.cmbJobPositionName;
+            ExtCombobox keyBox = this.tabControlFavorites.SelectedExtTab == this.tabPageFavorites ? this.cmbPositionName : this.cmbJobPositionName;
             string key = keyBox.Text.Trim();
             if (!string.IsNullOrEmpty(key))
                 conditions.Add("Keyword_Like", key);
-            var tag = (this.gDN9OmPPdq.SelectedExtTab == this.UAy9c3UgAu ? this.cmbTagFlag : this.cmbTagFlagOther).Tag as TagFalgs;
+            var tag = (this.tabControlFavorites.SelectedExtTab == this.tabPageFavorites ? this.cmbTagFlag : this.cmbTagFlagOther).Tag as TagFalgs;
             if (tag != null)
                 conditions.Add("flag.TagFalgId_Equal", tag.TagFalgId);
             return conditions;
-        }
-
-        private void svWwJw6HKC(bool isFullText)
-        {
-            this.OperatingRoleText(isFullText);
         }
 
         #endregion

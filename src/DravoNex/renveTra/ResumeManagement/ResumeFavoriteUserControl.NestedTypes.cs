@@ -44,16 +44,16 @@ namespace DravoNex.renveTra.ResumeManagement
                 {
                     // Page count is the ceiling of the total over the page size: 576 results at 20
                     // per page give 28 full pages plus one partial, so 29.
-                    this.state.owner.favoritePager.PageCount = (this.state.sumResultCount / this.state.owner.favoritePager.PageSize) + ((this.state.sumResultCount % this.state.owner.favoritePager.PageSize) == 0 ? 0 : 1);
+                    this.state.owner.pagerFavorites.PageCount = (this.state.sumResultCount / this.state.owner.pagerFavorites.PageSize) + ((this.state.sumResultCount % this.state.owner.pagerFavorites.PageSize) == 0 ? 0 : 1);
                     if (this.state.resumeList.Count > 0)
                     {
                         // Page 0 is selected only when this page of results has rows; an empty
                         // result leaves the pager at -1 so no page is selected.
-                        this.state.owner.favoritePager.PageIndex = 0;
+                        this.state.owner.pagerFavorites.PageIndex = 0;
                     }
                     else
                     {
-                        this.state.owner.favoritePager.PageIndex = -1;
+                        this.state.owner.pagerFavorites.PageIndex = -1;
                     }
                     this.state.owner.lblFavoriteTotal.Visible = true;
                     this.state.owner.lblFavoriteTotalPrefix.Visible = true;
@@ -63,13 +63,13 @@ namespace DravoNex.renveTra.ResumeManagement
                     // is told the list was cut off and which conditions were used.
                     if (this.state.sumResultCount == 0x240)
                     {
-                        MessBoxHelper.MessBoxInfo(string.Join<object>("，下面是前576个搜索条件：", this.state.owner.curSearchCoditions.Values) + this.state.owner.tbKey.Text.Trim().Replace("根据“", ""), "数据太多", MessageBoxButtons.OK, MessBoxIcons.Info, null, DialogResult.None);
+                        MessBoxHelper.MessBoxInfo(string.Join<object>("，下面是前576个搜索条件：", this.state.owner.curSearchCoditions.Values) + this.state.owner.cmbPositionName.Text.Trim().Replace("根据“", ""), "数据太多", MessageBoxButtons.OK, MessBoxIcons.Info, null, DialogResult.None);
                     }
                     this.state.owner.RefreshPagerButtons();
                 }
                 // The grid is rebound even when isSearch is false, so paging through existing
                 // results reaches this line without touching the pager or totals.
-                this.state.owner.dgvFavorite.DataSource = this.source;
+                this.state.owner.dgvFavorites.DataSource = this.source;
             }
         }
 
@@ -84,14 +84,14 @@ namespace DravoNex.renveTra.ResumeManagement
                 {
                     // Same ceiling division as the favorite pager, using the other pager's own
                     // page size.
-                    this.state.owner.otherPager.PageCount = (this.state.sumResultCount / this.state.owner.otherPager.PageSize) + ((this.state.sumResultCount % this.state.owner.otherPager.PageSize) == 0 ? 0 : 1);
+                    this.state.owner.pagerFavoritesOther.PageCount = (this.state.sumResultCount / this.state.owner.pagerFavoritesOther.PageSize) + ((this.state.sumResultCount % this.state.owner.pagerFavoritesOther.PageSize) == 0 ? 0 : 1);
                     if (this.state.resumeList.Count > 0)
                     {
-                        this.state.owner.otherPager.PageIndex = 0;
+                        this.state.owner.pagerFavoritesOther.PageIndex = 0;
                     }
                     else
                     {
-                        this.state.owner.otherPager.PageIndex = -1;
+                        this.state.owner.pagerFavoritesOther.PageIndex = -1;
                     }
                     this.state.owner.lblOtherTotal.Visible = true;
                     this.state.owner.lblOtherTotalPrefix.Visible = true;
@@ -101,11 +101,11 @@ namespace DravoNex.renveTra.ResumeManagement
                     // grid's search conditions and key text.
                     if (this.state.sumResultCount == 0x240)
                     {
-                        MessBoxHelper.MessBoxInfo(string.Join<object>("，下面是前576个搜索条件：", this.state.owner.curSearchCoditionsOther.Values) + this.state.owner.tbOtherKey.Text.Trim().Replace("根据“", ""), "数据太多", MessageBoxButtons.OK, MessBoxIcons.Info, null, DialogResult.None);
+                        MessBoxHelper.MessBoxInfo(string.Join<object>("，下面是前576个搜索条件：", this.state.owner.curSearchCoditionsOther.Values) + this.state.owner.cmbJobPositionName.Text.Trim().Replace("根据“", ""), "数据太多", MessageBoxButtons.OK, MessBoxIcons.Info, null, DialogResult.None);
                     }
                     this.state.owner.RefreshPagerButtons();
                 }
-                this.state.owner.dgvOther.DataSource = this.source;
+                this.state.owner.dgvFavoritesOther.DataSource = this.source;
             }
         }
 
@@ -162,10 +162,9 @@ namespace DravoNex.renveTra.ResumeManagement
 
             public bool IsNotInSuccessList(TempResume x)
             {
-                List<TempResume> successList = this.successList;
                 // Codes are compared, not object references, so a fresh copy of a saved résumé
                 // still counts as saved.
-                return !successList.Select<TempResume, string>(y => y.Code).Contains<string>(x.Code);
+                return !this.successList.Select<TempResume, string>(y => y.Code).Contains<string>(x.Code);
             }
 
             /// <summary>
@@ -195,7 +194,7 @@ namespace DravoNex.renveTra.ResumeManagement
                 }
                 ResumeUIHelper.InvokeMianUIThread(delegate {
                     WaitDialogHelper.ShowWaitDialog(AppManager.AppInstance.MainResumeForm, "刷新简历...");
-                    ResumeCommon.RefreshGrid(this.query.owner.dgvFavorite, list, this.query.owner.gridRefreshOption);
+                    ResumeCommon.RefreshGrid(this.query.owner.dgvFavorites, list, this.query.owner.favortieAllTempResumeList);
                     WaitDialogHelper.CloseWaitDialog(AppManager.AppInstance.MainResumeForm);
                     // The saved list is merged back into ResultTempResumeList before the info
                     // window is opened, so that window shows the refreshed values.

@@ -45,17 +45,17 @@ namespace DravoNex.renveTra.ResumeManagement
 
             try
             {
-                if (XWiXNmmfHl == null)
+                if (m_iTempResumeTagFalgsRepository == null)
                 {
-                    XWiXNmmfHl = Utilities.Container.Default.Resolve<ITempResumeTagFalgsRepository>();
+                    m_iTempResumeTagFalgsRepository = Utilities.Container.Default.Resolve<ITempResumeTagFalgsRepository>();
                 }
                 // All selected bookmarks are removed in one call by resume id. The refresh only
                 // runs after that call succeeds.
-                XWiXNmmfHl.DeleteResumeFlageByResumeId(delList.Select(c => c.ResumeId).ToList());
+                m_iTempResumeTagFalgsRepository.DeleteResumeFlageByResumeId(delList.Select(c => c.ResumeId).ToList());
                 MessBoxHelper.MessBoxSuccess("删除收藏", Strings.ResumeFavoriteUserControl_Toolbar_Delete_DeleteSuccess, MessageBoxButtons.OK, MessBoxIcons.Success);
-                foreach (DataGridViewRow dgRow in GetResumeGrid().Rows)
+                foreach (DataGridViewRow dgRow in currentDataGridView().Rows)
                 {
-                    dgRow.Cells[this.wSo9YhqhR5.Index].Value = null;
+                    dgRow.Cells[this.columnChecked.Index].Value = null;
                 }
                 RefreshGirdCurrentPage();
             }
@@ -76,49 +76,49 @@ namespace DravoNex.renveTra.ResumeManagement
             {
                 List<int> oldSelectIndexs;
                 int firstIndex;
-                if (gDN9OmPPdq.SelectedExtTab == UAy9c3UgAu)
+                if (tabControlFavorites.SelectedExtTab == tabPageFavorites)
                 {
                     int selectIndex = 0;
-                    if (GetResumeGrid().SelectedRows != null && GetResumeGrid().SelectedRows.Count > 0)
+                    if (currentDataGridView().SelectedRows != null && currentDataGridView().SelectedRows.Count > 0)
                     {
-                        selectIndex = GetResumeGrid().SelectedRows[0].Index;
+                        selectIndex = currentDataGridView().SelectedRows[0].Index;
                     }
                     oldSelectIndexs = new List<int>();
-                    for (var i = 0; i < GetResumeGrid().Rows.Count; i++)
+                    for (var i = 0; i < currentDataGridView().Rows.Count; i++)
                     {
                         // A row counts as ticked only when its formatted checkbox text, trimmed
                         // and lower-cased, equals the localized select string. A null value is
                         // treated as unticked.
-                        if (GetResumeGrid().Rows[i].Cells[this.wSo9YhqhR5.Index].Value != null &&
-                            GetResumeGrid().Rows[i].Cells[this.wSo9YhqhR5.Index].FormattedValue.ToString().Trim().ToLower() == Strings.DataMaintenace_Text_Select)
+                        if (currentDataGridView().Rows[i].Cells[this.columnChecked.Index].Value != null &&
+                            currentDataGridView().Rows[i].Cells[this.columnChecked.Index].FormattedValue.ToString().Trim().ToLower() == Strings.DataMaintenace_Text_Select)
                         {
                             oldSelectIndexs.Add(i);
                         }
                     }
-                    firstIndex = GetResumeGrid().FirstDisplayedScrollingRowIndex;
+                    firstIndex = currentDataGridView().FirstDisplayedScrollingRowIndex;
                     //Load
-                    LoadPagedData(false, D26Xr7P8aB.PageIndex + 1, D26Xr7P8aB.PageSize);
+                    LoadPagedData(false, pagerFavorites.PageIndex + 1, pagerFavorites.PageSize);
 
                     //reset value
                     //resume grip
-                    foreach (DataGridViewRow dgRow in GetResumeGrid().Rows)
+                    foreach (DataGridViewRow dgRow in currentDataGridView().Rows)
                     {
                         dgRow.Selected = false;
                     }
                     // The restore goes by position and not by resume id, so if the reload returns
                     // fewer rows, this index or the scroll index can fall out of range. The
                     // surrounding catch absorbs that.
-                    GetResumeGrid().Rows[selectIndex].Selected = true;
-                    GetResumeGrid().FirstDisplayedScrollingRowIndex = firstIndex;
+                    currentDataGridView().Rows[selectIndex].Selected = true;
+                    currentDataGridView().FirstDisplayedScrollingRowIndex = firstIndex;
                     // Ticks are restored by old row index. A delete clears the ticks before the
                     // refresh, so none carry over to shifted rows.
                     if (oldSelectIndexs.Count > 0)
                     {
-                        for (var i = 0; i < GetResumeGrid().Rows.Count; i++)
+                        for (var i = 0; i < currentDataGridView().Rows.Count; i++)
                         {
                             if (oldSelectIndexs.Contains(i))
                             {
-                                GetResumeGrid().Rows[i].Cells[this.wSo9YhqhR5.Index].Value = true;
+                                currentDataGridView().Rows[i].Cells[this.columnChecked.Index].Value = true;
                             }
                         }
                     }
@@ -126,37 +126,37 @@ namespace DravoNex.renveTra.ResumeManagement
                 else
                 {
                     int selectIndex = 0;
-                    if (GetResumeGrid().SelectedRows != null && GetResumeGrid().SelectedRows.Count > 0)
+                    if (currentDataGridView().SelectedRows != null && currentDataGridView().SelectedRows.Count > 0)
                     {
-                        selectIndex = GetResumeGrid().SelectedRows[0].Index;
+                        selectIndex = currentDataGridView().SelectedRows[0].Index;
                     }
                     oldSelectIndexs = new List<int>();
-                    for (var i = 0; i < GetResumeGrid().Rows.Count; i++)
+                    for (var i = 0; i < currentDataGridView().Rows.Count; i++)
                     {
-                        if (GetResumeGrid().Rows[i].Cells[this.wSo9YhqhR5.Index].Value != null &&
-                            GetResumeGrid().Rows[i].Cells[this.wSo9YhqhR5.Index].FormattedValue.ToString().Trim().ToLower() == Strings.DataMaintenace_Text_Select)
+                        if (currentDataGridView().Rows[i].Cells[this.columnChecked.Index].Value != null &&
+                            currentDataGridView().Rows[i].Cells[this.columnChecked.Index].FormattedValue.ToString().Trim().ToLower() == Strings.DataMaintenace_Text_Select)
                         {
                             oldSelectIndexs.Add(i);
                         }
                     }
-                    firstIndex = GetResumeGrid().FirstDisplayedScrollingRowIndex;
+                    firstIndex = currentDataGridView().FirstDisplayedScrollingRowIndex;
                     //Load
-                    LoadPagedData(false, r2t99wmF28.PageIndex + 1, r2t99wmF28.PageSize);
+                    LoadPagedData(false, pagerFavoritesOther.PageIndex + 1, pagerFavoritesOther.PageSize);
                     //reset value
                     //resume grip
-                    foreach (DataGridViewRow dgRow in GetResumeGrid().Rows)
+                    foreach (DataGridViewRow dgRow in currentDataGridView().Rows)
                     {
                         dgRow.Selected = false;
                     }
-                    GetResumeGrid().Rows[selectIndex].Selected = true;
-                    GetResumeGrid().FirstDisplayedScrollingRowIndex = firstIndex;
+                    currentDataGridView().Rows[selectIndex].Selected = true;
+                    currentDataGridView().FirstDisplayedScrollingRowIndex = firstIndex;
                     if (oldSelectIndexs.Count > 0)
                     {
-                        for (int i = 0; i < GetResumeGrid().Rows.Count; i++)
+                        for (int i = 0; i < currentDataGridView().Rows.Count; i++)
                         {
                             if (oldSelectIndexs.Contains(i))
                             {
-                                GetResumeGrid().Rows[i].Cells[this.wSo9YhqhR5.Index].Value = true;
+                                currentDataGridView().Rows[i].Cells[this.columnChecked.Index].Value = true;
                             }
                         }
                     }
@@ -208,7 +208,7 @@ namespace DravoNex.renveTra.ResumeManagement
                 }
                 else
                 {
-                    ResumeOperate.SendTTempFavorite(this, this.IQTXPl4nx5, resumeList.ToList(), ResumeGridDataSource.TempResumeFavorite);
+                    ResumeOperate.SendTTempFavorite(this, this.dgvFavorites, resumeList.ToList(), ResumeGridDataSource.TempResumeFavorite);
                 }
             }
             LogFactory.WriteClickLog(DataPointTypeEnum.LC_Send, UserManager.CurrentUser.UserId);
@@ -217,23 +217,22 @@ namespace DravoNex.renveTra.ResumeManagement
         #region dataGridView  - 自定义节选行选择
         private void SelectAllBom(object sender, EventArgs e)
         {
-            var isSelect = N029D9Wepl.Checked;
-            SelectAll(isSelect);
+            SelectAll(chkSelectAllOther.Checked);
         }
 
         private void SelectAll(bool value)
         {
             int dataColumnIndex;
             ExtDataGridView dataGridView;
-            if (gDN9OmPPdq.SelectedExtTab == UAy9c3UgAu)
+            if (tabControlFavorites.SelectedExtTab == tabPageFavorites)
             {
-                dataColumnIndex = wSo9YhqhR5.Index;
-                dataGridView = IQTXPl4nx5;
+                dataColumnIndex = columnChecked.Index;
+                dataGridView = dgvFavorites;
             }
             else
             {
-                dataColumnIndex = qZPDJcSGUQ.Index;
-                dataGridView = VQY9t3B7kC;
+                dataColumnIndex = columnCheckedOther.Index;
+                dataGridView = dgvFavoritesOther;
             }
 
 
@@ -247,15 +246,15 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             int dataColumnIndex;
             ExtDataGridView dataGridView;
-            if (gDN9OmPPdq.SelectedExtTab == UAy9c3UgAu)
+            if (tabControlFavorites.SelectedExtTab == tabPageFavorites)
             {
-                dataColumnIndex = wSo9YhqhR5.Index;
-                dataGridView = IQTXPl4nx5;
+                dataColumnIndex = columnChecked.Index;
+                dataGridView = dgvFavorites;
             }
             else
             {
-                dataColumnIndex = qZPDJcSGUQ.Index;
-                dataGridView = VQY9t3B7kC;
+                dataColumnIndex = columnCheckedOther.Index;
+                dataGridView = dgvFavoritesOther;
             }
 
 
@@ -278,29 +277,29 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             // The handler is detached while the box is set in code, so that the change does not
             // fire SelectAllBom and overwrite every row's tick.
-            N029D9Wepl.CheckedChanged -= SelectAllBom;
-            N029D9Wepl.Checked = IsAllSelected();
-            N029D9Wepl.CheckedChanged += SelectAllBom;
+            chkSelectAllOther.CheckedChanged -= SelectAllBom;
+            chkSelectAllOther.Checked = IsAllSelected();
+            chkSelectAllOther.CheckedChanged += SelectAllBom;
         }
         private void resumeGrid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == this.qZPDJcSGUQ.Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == this.columnCheckedOther.Index)
             {
                 // A checkbox click is not committed until the cell leaves edit mode. When the edit
                 // value has changed, the value is flipped here so the scan below sees the new
                 // state.
-                var cell = (DataGridViewCheckBoxCell)this.VQY9t3B7kC.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                var cell = (DataGridViewCheckBoxCell)this.dgvFavoritesOther.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
                 if (cell.EditingCellValueChanged)
                 {
                     cell.Value = cell.Value == null || !Convert.ToBoolean(cell.Value) ? true : false;
                 }
-                foreach (DataGridViewRow dr in this.VQY9t3B7kC.Rows)
+                foreach (DataGridViewRow dr in this.dgvFavoritesOther.Rows)
                 {
                     // Rows are scanned until the first unticked one. SetSelectAllBom then
                     // recomputes the box from the active tab through IsAllSelected, whatever value
                     // is passed in.
-                    if (dr.Cells[this.wSo9YhqhR5.Index].Value == null || (bool)dr.Cells[this.wSo9YhqhR5.Index].Value == false)
+                    if (dr.Cells[this.columnChecked.Index].Value == null || (bool)dr.Cells[this.columnChecked.Index].Value == false)
                     {
                         SetSelectAllBom(false);
                         return;
@@ -321,9 +320,9 @@ namespace DravoNex.renveTra.ResumeManagement
         {
             // The field is disposed only when called from Dispose(true). The skin handler is
             // always detached, so the singleton SkinManager does not keep this control alive.
-            if (disposing && (this.e0BXv0XYZN != null))
+            if (disposing && (this.components != null))
             {
-                this.e0BXv0XYZN.Dispose();
+                this.components.Dispose();
             }
             SkinManager.Instance.SkinChanged -= SkinManager_SkinChanged;
             base.Dispose(disposing);
@@ -335,11 +334,11 @@ namespace DravoNex.renveTra.ResumeManagement
         /// </summary>
         private IList<TagFalgs> ResumeCommonTags(bool isFullText)
         {
-            if (XWiXNmmfHl == null)
+            if (m_iTempResumeTagFalgsRepository == null)
             {
                 // The repository is resolved lazily and cached in the field, so the first call
                 // does the lookup and later calls reuse it.
-                XWiXNmmfHl = Utilities.Container.Default.Resolve<ITempResumeTagFalgsRepository>();
+                m_iTempResumeTagFalgsRepository = Utilities.Container.Default.Resolve<ITempResumeTagFalgsRepository>();
             }
             var resumeList = GetSelectTempResumeList("", "", isFullText, false);
 
