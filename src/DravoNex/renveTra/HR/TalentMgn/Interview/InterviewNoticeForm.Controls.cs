@@ -17,9 +17,8 @@ using DravoNex.renveTra.Utilities;
 namespace DravoNex.renveTra.HR.TalentMgn.Interview
 {
     /// <summary>
-    /// The parts of InterviewNoticeForm come from different decompiles that name the same controls
-    /// differently. This part declares the controls the designer file creates, joins the other
-    /// parts' names to them, and holds the members the other parts call.
+    /// This part of InterviewNoticeForm declares the controls the designer file creates, the fields
+    /// the other parts use, and the members the other parts call.
     /// </summary>
     public partial class InterviewNoticeForm
     {
@@ -85,30 +84,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         #region 其他部分使用的名称
 
         // InterviewNoticeForm.Send.cs
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox Hc9Aq0oQ64T => firstNotifyCheckBox;
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox m3OAta5JSZA => secondNotifyCheckBox;
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox NYoAt8tAuJK => bottomCheckBox;
-        private EmailSetting DgoAqea4L95 => _sAccountEmailSetting;
-        private IEmailSettingRepository aawAq8IBADw => _emailSettingRepository;
-        private DateTimePicker nMlAqwu8cB3 => interviewDatePicker;
-        private DateTimePicker TatAqBI7aZv => interviewTimePicker;
-        private ExtLinkLabel Re3AtF7VA21 => secondChoiceLink;
-        private ExtFlowLayoutPanel dUBAq325PZD => recipientsFlowPanel;
-        private ExtHtmlEditor aQ9AqiFxA5E => htmlEditor;
-        private DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox zBxAtyCKmnO => subjectTextBox;
-        private IList<AttachInfo> cdCAq5acYoc => _attachInfos;
-        private string ElkAqUU7f9K => attachDir;
-        private List<Resume> skFAtoNC093;
+        private List<Resume> successSendResumeList;
 
         // InterviewNoticeForm.Template.cs
-        private ExtHtmlEditor htmlEditor_content => htmlEditor;
-        private InterViewKeyWordControl keyWordChoiceControl => interviewKeyWordControl;
-        private ExtLinkLabel linkLabel_Position => firstChoiceLink;
-        private ExtLinkLabel linkLabel_Location => secondChoiceLink;
-        private ExtLinkLabel UserView => thirdEditorLink;
-        private ExtLinkLabel ChoiceEmailTemplate => secondEditorLink;
-        private Control linkLabel_View_KeyWord => headerPanel;
-        private IEmailTemplateRepository _iEmailTemplateRepository => _mailTemplateRepository;
         private Point pointLastLocation;
         private readonly ContextMenuStrip menuHtml = new ContextMenuStrip();
         private readonly DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox cbUseLogo = new DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox();

@@ -13,9 +13,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// <summary>
         /// Reads the resume carried by a mail recipient entry.
         /// </summary>
-        private static Resume GetReceiverResume(DravoNex.renveTra.HR.API.MailReceiverControl e)
+        private static Resume GetReceiverResume(DravoNex.renveTra.HR.API.MailReceiverControl receiver)
         {
-            return e.Resume;
+            return receiver.Resume;
         }
 
         private sealed class ResumeIdMatcher

@@ -120,8 +120,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// </summary>
         public List<Resume> SuccessSendResumeList
         {
-            get { return skFAtoNC093; }
-            set { skFAtoNC093 = value; }
+            get { return successSendResumeList; }
+            set { successSendResumeList = value; }
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 #region 包含邮件内容
                 // When neither box is checked, nothing is mailed and every selected resume counts
                 // as successful.
-                if (this.Hc9Aq0oQ64T.Checked || this.m3OAta5JSZA.Checked)
+                if (this.firstNotifyCheckBox.Checked || this.secondNotifyCheckBox.Checked)
                 {
                     if (!ValidateEmailSetting())  //没有发件箱则不发送
                         return;
@@ -161,11 +161,11 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                         return;
 
                     CacheAttachManage cacheAttachManage = new CacheAttachManage();
-                    IList<string> attachs = cacheAttachManage.ChangeToSendMailFile(cdCAq5acYoc, ElkAqUU7f9K);
+                    IList<string> attachs = cacheAttachManage.ChangeToSendMailFile(_attachInfos, attachDir);
 
                     IList<SendMailMessage> SendMailMessageList = null;
 
-                    if (this.Hc9Aq0oQ64T.Checked)
+                    if (this.firstNotifyCheckBox.Checked)
                     {
                         SendMailMessageList = new List<SendMailMessage>();
                         foreach (Resume item in ResumeToPublish)
@@ -186,7 +186,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                     }
 
                     SendMailMessage interviewerInfoMail = null;
-                    if (this.m3OAta5JSZA.Checked)
+                    if (this.secondNotifyCheckBox.Checked)
                     {
                         // ToList gives a separate list, so the resume attachments appended inside
                         // GetInterviewerMailInfo go only into the interviewer mail.
@@ -203,7 +203,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                         interviewerInfoMail.Tos = mailBoxList;
                     }
 
-                    sendEmailSplash = new SendEmailSplashForm(EnumSendEmailType.InterviewSend, DgoAqea4L95.EmailSettingId, SendMailMessageList, interviewerInfoMail);
+                    sendEmailSplash = new SendEmailSplashForm(EnumSendEmailType.InterviewSend, _sAccountEmailSetting.EmailSettingId, SendMailMessageList, interviewerInfoMail);
                     // Any result other than OK shows only the failed candidates and returns,
                     // leaving this dialog open. No count is updated and the notice options are not
                     // stored.
@@ -225,12 +225,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                     // The mailbox count is updated twice, once for candidate successes and once
                     // for interviewer successes. For example, 3 candidates plus 2 interviewers
                     // reached adds 5 in total.
-                    aawAq8IBADw.UpdateSendEmailTotalCount(DgoAqea4L95.EmailSettingId, sendEmailSplash.SendSuccessAddrList.Count);
+                    _emailSettingRepository.UpdateSendEmailTotalCount(_sAccountEmailSetting.EmailSettingId, sendEmailSplash.SendSuccessAddrList.Count);
                     isSucceedResumeSend = sendEmailSplash.SendSuccessAddrList.Count > 0;
 
                     successedInterview = CheckInterviewerSendMailIsSucceed(sendEmailSplash.SendInterviewerSuccessAddrList);
                     failedInterview = CheckInterviewerSendMailIsSucceed(sendEmailSplash.SendInterviewerFailAddrList);
-                    aawAq8IBADw.UpdateSendEmailTotalCount(DgoAqea4L95.EmailSettingId, sendEmailSplash.SendInterviewerSuccessAddrList.Count);
+                    _emailSettingRepository.UpdateSendEmailTotalCount(_sAccountEmailSetting.EmailSettingId, sendEmailSplash.SendInterviewerSuccessAddrList.Count);
                     isSucceedInterviewerSend = sendEmailSplash.SendInterviewerSuccessAddrList.Count > 0;
                 }
                 else
@@ -271,8 +271,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
                 // These options are stored after both the success and the warning paths, but not
                 // after an early return or an exception.
-                SettingGuides.SendNoticeToCandidateItem = this.Hc9Aq0oQ64T.Checked;
-                SettingGuides.SendNoticeToInterviewerItem = this.m3OAta5JSZA.Checked;
+                SettingGuides.SendNoticeToCandidateItem = this.firstNotifyCheckBox.Checked;
+                SettingGuides.SendNoticeToInterviewerItem = this.secondNotifyCheckBox.Checked;
                 #endregion
             }
             catch (Exception ex)
@@ -432,7 +432,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // control's Resume. Removing a receiver control therefore removes that resume from the
             // send, and every control in that container must be a MailReceiverControl, or Cast
             // throws.
-            return this.dUBAq325PZD.Controls.Cast<MailReceiverControl>().Select(GetReceiverResume).Where(t => t == resume).Count() > 0;
+            return this.recipientsFlowPanel.Controls.Cast<MailReceiverControl>().Select(GetReceiverResume).Where(t => t == resume).Count() > 0;
         }
 
         /// <summary>
@@ -445,10 +445,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // A candidate whose Email cannot be parsed makes MailAddress throw, which ends the
             // whole send in the catch below.
             address.Add(new MailAddress(item.Email, item.Name));
-            string title = this.zBxAtyCKmnO.Text.Trim();
-            string content = InvitationMailTemplate(this.aQ9AqiFxA5E.BodyHtml, item);
-            SendMailInfo sendMailInfo = new SendMailInfo(title, content, address, null, attachs);
-            return sendMailInfo;
+            string title = this.subjectTextBox.Text.Trim();
+            string content = InvitationMailTemplate(this.htmlEditor.BodyHtml, item);
+            return new SendMailInfo(title, content, address, null, attachs);
         }
 
         /// <summary>
@@ -463,9 +462,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 SucceedTempResume.Add(ResumeHelper.CanvertToTempResume(item));
             }
 
-            List<string> tempPath = InterviewEmailHelper.GetAttachTempUrlList(SucceedTempResume, null, this.NYoAt8tAuJK.Checked).ToList();
+            List<string> tempPath = InterviewEmailHelper.GetAttachTempUrlList(SucceedTempResume, null, this.bottomCheckBox.Checked).ToList();
             // Resume attachments for the interviewer notice are added after the shared
-            // attachments. The third argument to GetAttachTempUrlList is NYoAt8tAuJK.Checked.
+            // attachments. The third argument to GetAttachTempUrlList is bottomCheckBox.Checked.
             attachs.AddRange(tempPath);
 
             List<MailAddress> address = new List<MailAddress>();
@@ -476,7 +475,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
             // Only the date field feeds the title. Convert.ToDateTime throws on text it cannot
             // parse.
-            DateTime startTime = Convert.ToDateTime(nMlAqwu8cB3.Text.Trim());
+            DateTime startTime = Convert.ToDateTime(interviewDatePicker.Text.Trim());
             string selectDate = startTime.ToString("yyyy年MM月dd日");
             string interviewerName = string.Empty;
             foreach (var item in Interviewers)
@@ -497,13 +496,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             template = template.Replace("#面试官", interviewerName.Substring(0, interviewerName.Length - 1));
             template = template.Replace("#职位名称", PositionName);
             // The emptiness test reads Text, but the place written into the mail comes from Tag.
-            if ("" == Re3AtF7VA21.Text.ToString().Trim())
+            if ("" == secondChoiceLink.Text.ToString().Trim())
             {
                 template = template.Replace("#面试地点", "");
             }
             else
             {
-                template = template.Replace("#面试地点", Re3AtF7VA21.Tag.ToString().Trim());
+                template = template.Replace("#面试地点", secondChoiceLink.Tag.ToString().Trim());
             }
             template = template.Replace("#面试时间", InterviewTime.ToString(ResV2.YYYY年_MM月_dd日_下午_hh点_mm分_到_下午_hh点_mm分));
             string resumeName = string.Empty;
@@ -530,7 +529,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// <returns></returns>
         private bool ValidateEmailContent()
         {
-            if (string.IsNullOrWhiteSpace(this.zBxAtyCKmnO.Text))
+            if (string.IsNullOrWhiteSpace(this.subjectTextBox.Text))
             {
                 MessBoxHelper.MessBoxInfo(ResV2.邮件内容不能为空信, ResV2.面试邀请信封控件,
                     MessageBoxButtons.OK, MessBoxIcons.Information);
@@ -544,8 +543,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// </summary>
         private bool ValidateInterviewTime()
         {
-            string txtDate = this.nMlAqwu8cB3.Text.Trim();
-            string txtTime = this.TatAqBI7aZv.Text.Trim();
+            string txtDate = this.interviewDatePicker.Text.Trim();
+            string txtTime = this.interviewTimePicker.Text.Trim();
             // The combined date and time must be strictly later than now. A time equal to now is
             // rejected.
             int result = DateTime.Compare(Convert.ToDateTime(txtDate + " " + txtTime), DateTime.Now);

@@ -26,7 +26,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private HtmlElement InsertHtmlElement(string iconName)
         {
-            HtmlElement imgElement = this.htmlEditor_content.Document.CreateElement("img");
+            HtmlElement imgElement = this.htmlEditor.Document.CreateElement("img");
             imgElement.SetAttribute("src", iconName);
             imgElement.InnerHtml = GetContentByTag(iconName);
             return imgElement;
@@ -63,9 +63,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 return false;
             }
             // An empty editor is reset to an empty body and counted as having no insertion point.
-            if (string.IsNullOrEmpty(htmlEditor_content.BodyText) || string.IsNullOrEmpty(this.htmlEditor_content.BodyHtml))
+            if (string.IsNullOrEmpty(htmlEditor.BodyText) || string.IsNullOrEmpty(this.htmlEditor.BodyHtml))
             {
-                this.htmlEditor_content.BodyHtml = "";
+                this.htmlEditor.BodyHtml = "";
                 return false;
             }
             string name = currTag.TagName.ToUpper();
@@ -285,23 +285,23 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private void linkLabel_View_KeyWord_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             emailTemplateChooseControl.Visible = false;
-            Point point = this.UserView.Location;
+            Point point = this.thirdEditorLink.Location;
             // The chooser is centred under the triggering control horizontally and placed just
             // below the keyword link; the +13 and -11 offsets are fixed pixel adjustments.
-            Point emailTemplateChooseControllocation = new Point(point.X + this.UserView.Size.Width / 2 + 13, this.linkLabel_View_KeyWord.Location.Y + this.linkLabel_View_KeyWord.Size.Height - 11);
+            Point emailTemplateChooseControllocation = new Point(point.X + this.thirdEditorLink.Size.Width / 2 + 13, this.headerPanel.Location.Y + this.headerPanel.Size.Height - 11);
             this.ShowKeyWordChoiceControl(emailTemplateChooseControllocation);
         }
 
         private void HideKeyWordControl()
         {
-            keyWordChoiceControl.Visible = false;
+            interviewKeyWordControl.Visible = false;
         }
 
         private void ShowKeyWordChoiceControl(Point keyWordChoiceControlLocation)
         {
-            keyWordChoiceControl.Visible = true;
-            keyWordChoiceControl.ControlBackColor = Color.Transparent;
-            keyWordChoiceControl.ShowPosition = keyWordChoiceControlLocation;
+            interviewKeyWordControl.Visible = true;
+            interviewKeyWordControl.ControlBackColor = Color.Transparent;
+            interviewKeyWordControl.ShowPosition = keyWordChoiceControlLocation;
         }
 
         private void SetEmailTemplateControl()
@@ -311,16 +311,16 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // The system template is registered before the list is read so it appears among the
             // choices.
             EmailTemplateUtility.AddSystemTemplate(EmailTemplateType.Interview);
-            this.emailTemplateChooseControl.EmailTemplateList = this._iEmailTemplateRepository.GetList(emailTemplate);
+            this.emailTemplateChooseControl.EmailTemplateList = this._mailTemplateRepository.GetList(emailTemplate);
             this.emailTemplateChooseControl.InitialData();
         }
 
         private void linkLabel_Choice_MailMergeTemplate_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            keyWordChoiceControl.Visible = false;
+            interviewKeyWordControl.Visible = false;
             this.SetEmailTemplateControl();
-            Point point = this.ChoiceEmailTemplate.Location;
-            Point emailTemplateChooseControllocation = new Point(point.X + this.ChoiceEmailTemplate.Size.Width / 2 + 13, this.linkLabel_View_KeyWord.Location.Y + this.linkLabel_View_KeyWord.Size.Height - 11);
+            Point point = this.secondEditorLink.Location;
+            Point emailTemplateChooseControllocation = new Point(point.X + this.secondEditorLink.Size.Width / 2 + 13, this.headerPanel.Location.Y + this.headerPanel.Size.Height - 11);
             this.ShowEmailTemplateChoiceControl(emailTemplateChooseControllocation);
         }
 
@@ -338,9 +338,9 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             EmailTemplate emailTemplateResult;
 
             // With no stored default, the built-in system template is used.
-            if (_iEmailTemplateRepository.HasDefaultTemplate(emailTemplate))
+            if (_mailTemplateRepository.HasDefaultTemplate(emailTemplate))
             {
-                emailTemplateResult = _iEmailTemplateRepository.GetDefaultTemplate(emailTemplate);
+                emailTemplateResult = _mailTemplateRepository.GetDefaultTemplate(emailTemplate);
                 if (emailTemplateResult.IsSystemEmailTemplate)
                 {
                     this.SetSystemTemplate(true);
@@ -363,10 +363,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             string strOut = EmailTemplateUtility.ReplaceKeyWordPath(this.KeyWordForNotSystemTemplate(htmlValue, this.GetCurrResume()[0]));
             if (bl)
             {
-                this.htmlEditor_content.DocumentText = strOut;
+                this.htmlEditor.DocumentText = strOut;
                 return;
             }
-            this.htmlEditor_content.BodyHtml = strOut;
+            this.htmlEditor.BodyHtml = strOut;
         }
 
         private void SetSystemTemplate(bool flag = false)
@@ -376,21 +376,21 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             string strOut = EmailTemplateUtility.ReplaceKeyWordPath(this.KeyWordForNotSystemTemplate(ResV2.发送面试通知邮箱模板V2_05, this.GetCurrResume()[0]));
             if (flag)
             {
-                this.htmlEditor_content.DocumentText = strOut;
+                this.htmlEditor.DocumentText = strOut;
                 return;
             }
-            this.htmlEditor_content.BodyHtml = strOut;
+            this.htmlEditor.BodyHtml = strOut;
         }
 
         private void SetJdElementValue(bool flag)
         {
             // Without a browser document (Mono's WebBrowser) there are no elements to update;
             // GetHtmlDataAndDispost still refreshes the body text.
-            if (this.htmlEditor_content.Document == null)
+            if (this.htmlEditor.Document == null)
             {
                 return;
             }
-            HtmlElementCollection allHtmlElement = this.htmlEditor_content.Document.GetElementsByTagName("img");
+            HtmlElementCollection allHtmlElement = this.htmlEditor.Document.GetElementsByTagName("img");
             foreach (HtmlElement currHtmlElement in allHtmlElement)
             {
                 // Only img elements that carry inner HTML and a KeyWord attribute count as
@@ -449,7 +449,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             this.SetJdElementValue(bl);
             // Runs after SetJdElementValue so that the element values refreshed in the live
             // document are included in the BodyHtml that is reprocessed.
-            this.GetHtmlDataAndDispost(this.htmlEditor_content.BodyHtml);
+            this.GetHtmlDataAndDispost(this.htmlEditor.BodyHtml);
         }
 
         private void LinkLabel_Position_LinkClicked(object sender, EventArgs e)
@@ -463,15 +463,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 // the full text goes to the tooltip.
                 if (System.Text.Encoding.Default.GetByteCount(position.Name) >= 30)
                 {
-                    toolTip1.SetToolTip(linkLabel_Position, position.Name);
+                    toolTip.SetToolTip(firstChoiceLink, position.Name);
                     // Substring(0, 13) needs at least 13 characters; a name reaching 30 bytes with
                     // fewer characters would throw.
-                    linkLabel_Position.Text = position.Name.Substring(0, 13) + "...";
+                    firstChoiceLink.Text = position.Name.Substring(0, 13) + "...";
                 }
                 else
                 {
-                    this.toolTip1.SetToolTip(linkLabel_Position, string.Empty);
-                    linkLabel_Position.Text = this.position.Name;
+                    this.toolTip.SetToolTip(firstChoiceLink, string.Empty);
+                    firstChoiceLink.Text = this.position.Name;
                 }
                 this.PositionName = this.position.Name;
                 // Refills every placeholder with the new position before the tracking position is
@@ -492,15 +492,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 string strText = this.location == null ? String.Empty : this.location.Name.Trim();
                 if (System.Text.Encoding.Default.GetByteCount(strText) >= 30)
                 {
-                    toolTip1.SetToolTip(linkLabel_Location, strText);
-                    linkLabel_Location.Tag = strText;
-                    linkLabel_Location.Text = strText.ToString().Substring(0, 13) + "...";
+                    toolTip.SetToolTip(secondChoiceLink, strText);
+                    secondChoiceLink.Tag = strText;
+                    secondChoiceLink.Text = strText.ToString().Substring(0, 13) + "...";
                 }
                 else
                 {
-                    this.toolTip1.SetToolTip(linkLabel_Location, String.Empty);
-                    this.linkLabel_Location.Tag = strText;
-                    linkLabel_Location.Text = strText;
+                    this.toolTip.SetToolTip(secondChoiceLink, String.Empty);
+                    this.secondChoiceLink.Tag = strText;
+                    secondChoiceLink.Text = strText;
                 }
             }
         }
@@ -525,14 +525,14 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void htmlEditor_content_ElementMouseMove(object sender, EventArgs e)
         {
-            mshtml.IHTMLDocument2 htmlDocument2 = this.htmlEditor_content.Document.DomDocument as mshtml.IHTMLDocument2;
+            mshtml.IHTMLDocument2 htmlDocument2 = this.htmlEditor.Document.DomDocument as mshtml.IHTMLDocument2;
             mshtml.IHTMLElement2 body = htmlDocument2.body as mshtml.IHTMLElement2;
 
             // Works out the document scroll offset from body scroll minus border, then adds the
             // html element's scroll, so the stored point is in document coordinates and not window
             // coordinates.
-            int simulatedScrollTop = this.htmlEditor_content.Document.Body.ScrollTop - body.clientTop;
-            int simulatedScrollLeft = this.htmlEditor_content.Document.Body.ScrollLeft - body.clientLeft;
+            int simulatedScrollTop = this.htmlEditor.Document.Body.ScrollTop - body.clientTop;
+            int simulatedScrollLeft = this.htmlEditor.Document.Body.ScrollLeft - body.clientLeft;
 
             if (htmlDocument2.body.parentElement != null)
             {

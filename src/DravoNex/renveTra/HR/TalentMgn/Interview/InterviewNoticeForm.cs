@@ -85,32 +85,19 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private ExtLabel label5;
         private ExtButtonEx btnSend;
         private DateTimePicker dtpInterviewDate;
-        private OpenFileDialog ofdAttach => openFileDialog;
         private DateTimePicker dtpInterviewTime;
         private ExtLabel label6;
         private ImageList imageList1;
         private ExtLabel label7;
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbSmsCantidate => firstNotifyCheckBox;
-        private ExtPanel plInterviewNotice => detailsPanel;
-        private ExtPanel plReceivers => leftPanel;
         private ExtPanel panel1;
         private ExtPanel panel2;
-        private ExtToolTip toolTip1 => toolTip;
-        private ExtPanel plReceiverList => recipientsPanel;
         private ExtPanel panel4;
-        private ExtFlowLayoutPanel uiPanelReceiver => recipientsFlowPanel;
         private ExtPanel panel5;
         private ExtPanel panel6;
-        private ExtPanel panel3 => rightPanel;
         private ExtPanel panel7;
         private ExtHtmlEditor htmlEditor;
-        private ExtPanel plMailBody => editorContainerPanel;
         private ExtLabel lblAttach;
-        private ExtPanel plEnclosure => optionalRowBoxPanel;
-        private ExtLabel llNoAccessory => optionalRowHintLabel;
         private ExtPanel plSendAccount;
-        private ExtPictureBox picChangeMail => templateArrowPictureBox;
-        private ExtLabel lblSelectedMail => templateChooseLabel;
         private ExtPanel panel8;
         private ExtLinkLabel linkLabel1;
         private ExtLabel label8;
@@ -119,20 +106,15 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private ExtLinkLabel linkLabel3;
         private ExtLabel label10;
         private ExtLinkLabel linkLabel4;
-        private DravoNex.renveTra.Controls.ExtTextBox.ExtTextBox txtEmailBody => subjectTextBox;
         private ExtLabel label11;
         private ExtLabel label12;
-        private EmailTemplateChooseControl ctlMailTempSelector => emailTemplateChooseControl;
         private InterViewKeyWordControl ctlKeyWord;
         private ExtPanel panel9;
-        private ExtLinkLabel llPosition => firstChoiceLink;
         private ExtPanel panel10;
         private ExtLinkLabel linkLabel5;
         private ExtPanel panel11;
         private ExtLinkLabel linkLabel6;
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbMailInterviewer => bottomCheckBox;
         private ExtPanel panel12;
-        private DravoNex.renveTra.Controls.ExtCheckBox.ExtCheckBox chbSmsInterviewer => secondNotifyCheckBox;
         private List<Resume> _selectedResumes;
 
         #endregion
@@ -164,7 +146,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             ResizeReceiverPanel();
             InitSendAccount();
             Replace();
-            this.picChangeMail.Image = Resources.ResV2.人才库_本地人才库_简历对比左侧展开图标_7x4;
+            this.templateArrowPictureBox.Image = Resources.ResV2.人才库_本地人才库_简历对比左侧展开图标_7x4;
             InitMailTemplateControl();
             InitAttachPanle();
             this.IsChangeToolBarTypeBoxVisible = false;
@@ -172,24 +154,24 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             InitComponent2();
             InitComponent3();
             InitComponent4();
-            SkinManager.SetBackColor(this.plReceivers, this.DesignMode, false);
-            SkinManager.SetBackColor(this.panel3, this.DesignMode, false);
-            SkinManager.SetBackColor(this.plMailBody, this.DesignMode, false);
-            this.chbSmsCantidate.Checked = SettingGuides.SendNoticeToCandidateItem;
-            this.chbSmsInterviewer.Checked = SettingGuides.SendNoticeToInterviewerItem;
-            // Mail to interviewers follows the SMS-to-interviewer setting and is only enabled when
+            SkinManager.SetBackColor(this.leftPanel, this.DesignMode, false);
+            SkinManager.SetBackColor(this.rightPanel, this.DesignMode, false);
+            SkinManager.SetBackColor(this.editorContainerPanel, this.DesignMode, false);
+            this.firstNotifyCheckBox.Checked = SettingGuides.SendNoticeToCandidateItem;
+            this.secondNotifyCheckBox.Checked = SettingGuides.SendNoticeToInterviewerItem;
+            // Attaching the resumes follows the notify-interviewers setting and is only enabled when
             // that setting is on.
-            this.chbMailInterviewer.Checked = this.chbSmsInterviewer.Checked;
-            this.chbMailInterviewer.Enabled = this.chbSmsInterviewer.Checked;
+            this.bottomCheckBox.Checked = this.secondNotifyCheckBox.Checked;
+            this.bottomCheckBox.Enabled = this.secondNotifyCheckBox.Checked;
         }
 
         private void ResizeReceiverPanel()
         {
             // The 26 pixels of padding around the receiver flow panel. The notice panel below is
             // moved down to stay 1 pixel under the receiver list.
-            this.plReceiverList.Height = this.uiPanelReceiver.Height + 26;
-            this.plInterviewNotice.Location = new Point(this.plInterviewNotice.Location.X,
-                this.plReceiverList.Height + this.plReceivers.Location.Y + 1);
+            this.recipientsPanel.Height = this.recipientsFlowPanel.Height + 26;
+            this.detailsPanel.Location = new Point(this.detailsPanel.Location.X,
+                this.recipientsPanel.Height + this.leftPanel.Location.Y + 1);
         }
 
         /// <summary>
@@ -200,20 +182,20 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             string content = string.Empty;
             // Relies on company having been set by InitServer, so the constructor must call
             // InitServer before Replace.
-            if (string.IsNullOrWhiteSpace(txtEmailBody.Text)&&string.IsNullOrWhiteSpace(position.Name))
+            if (string.IsNullOrWhiteSpace(subjectTextBox.Text)&&string.IsNullOrWhiteSpace(position.Name))
             {
                 content = string.IsNullOrWhiteSpace(company.Name) ?  "请填写邮件内容..." : company.Name + "诚聘邮件内容...";
             }
-            else if (txtEmailBody.Text.Contains("请填写") ||
-                     txtEmailBody.Text.Contains("诚聘") ||
-                     string.IsNullOrWhiteSpace(txtEmailBody.Text))
+            else if (subjectTextBox.Text.Contains("请填写") ||
+                     subjectTextBox.Text.Contains("诚聘") ||
+                     string.IsNullOrWhiteSpace(subjectTextBox.Text))
             {
                 content = company.Name + "正在寻找" + position.Name + "共同加入我们！";
             }
             // An empty content means neither branch matched, so the user's current text stays.
             if (!string.IsNullOrWhiteSpace(content))
             {
-                this.txtEmailBody.Text = content;
+                this.subjectTextBox.Text = content;
             }
         }
 
@@ -237,21 +219,21 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
 
         private void MailChange(string value)
         {
-            lblSelectedMail.Text = string.Format("你选中的发送账号是{0}", value);
+            templateChooseLabel.Text = string.Format("你选中的发送账号是{0}", value);
             // Text longer than 21 characters is likely clipped by the label, so the full text goes
             // in a tooltip. Shorter text clears the tooltip left over from a previous account.
-            if (lblSelectedMail.Text.Length > 21)
+            if (templateChooseLabel.Text.Length > 21)
             {
-                this.toolTip1.SetToolTip(lblSelectedMail, lblSelectedMail.Text);
+                this.toolTip.SetToolTip(templateChooseLabel, templateChooseLabel.Text);
             }
             else
             {
-                this.toolTip1.SetToolTip(lblSelectedMail, string.Empty);
+                this.toolTip.SetToolTip(templateChooseLabel, string.Empty);
             }
             // Keeps the change-account arrow next to the label after the label's width changes
             // with the new address.
-            picChangeMail.Location = new Point(lblSelectedMail.Location.X + lblSelectedMail.Width,
-                picChangeMail.Location.Y);
+            templateArrowPictureBox.Location = new Point(templateChooseLabel.Location.X + templateChooseLabel.Width,
+                templateArrowPictureBox.Location.Y);
         }
 
         /// <summary>
@@ -264,7 +246,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 MailReceiverControl receiver = new MailReceiverControl();
                 receiver.Resume = item;
                 receiver.RemoveReceiver += Receiver_RemoveReceiver;
-                this.uiPanelReceiver.Controls.Add(receiver);
+                this.recipientsFlowPanel.Controls.Add(receiver);
             }
         }
 
@@ -274,11 +256,11 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // This guard only protects the Remove call. The zero check below then closes the
             // dialog once the last receiver is removed, because a notice with no candidates has
             // nothing to send.
-            if (this.uiPanelReceiver.Controls.Count > 0)
+            if (this.recipientsFlowPanel.Controls.Count > 0)
             {
-                this.uiPanelReceiver.Controls.Remove(receiver);
+                this.recipientsFlowPanel.Controls.Remove(receiver);
             }
-            if (this.uiPanelReceiver.Controls.Count == 0)
+            if (this.recipientsFlowPanel.Controls.Count == 0)
             {
                 this.Close();
                 return;
@@ -299,13 +281,13 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 // throws if the name is shorter than 13 characters while still reaching 30 bytes.
                 if (Encoding.Default.GetByteCount(historyPosition.Name) >= 30)
                 {
-                    this.toolTip1.SetToolTip(llPosition, historyPosition.Name);
-                    llPosition.Text = historyPosition.Name.Substring(0, 13) + "...";
+                    this.toolTip.SetToolTip(firstChoiceLink, historyPosition.Name);
+                    firstChoiceLink.Text = historyPosition.Name.Substring(0, 13) + "...";
                 }
                 else
                 {
-                    this.toolTip1.SetToolTip(llPosition, string.Empty);
-                    llPosition.Text = historyPosition.Name;
+                    this.toolTip.SetToolTip(firstChoiceLink, string.Empty);
+                    firstChoiceLink.Text = historyPosition.Name;
                 }
                 PositionName = historyPosition.Name;
             }
@@ -348,12 +330,12 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 MessBoxHelper.MessBoxInfo("附件数量已达上限（时间日程写入文件和手动添加共2个附件），本次无法继续添加附件。");
                 return;
             }
-            ofdAttach.FileName = "";
-            if (ofdAttach.ShowDialog() != DialogResult.OK)
+            openFileDialog.FileName = "";
+            if (openFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            string filePath = ofdAttach.FileName;
+            string filePath = openFileDialog.FileName;
             foreach (var attachInfo in _attachInfos)
             {
                 // Duplicates are matched by full path, ignoring case, which suits Windows paths.
@@ -475,10 +457,10 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         private void AttachPanleRefresh()
         {
             var count = _attachInfos.Count;
-            this.llNoAccessory.Visible = count == 0;
+            this.optionalRowHintLabel.Visible = count == 0;
             // The panel is rebuilt from _attachInfos on each change. The Clear call drops the old
             // controls, but their Click handlers stay attached until those controls are collected.
-            this.plEnclosure.Controls.Clear();
+            this.optionalRowBoxPanel.Controls.Clear();
             if (count == 0)
             {
                 return;
@@ -494,7 +476,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 pBox.Size = attachInfo.FileIcon.Size;
                 pBox.Left = left;
                 pBox.Top = top;
-                this.plEnclosure.Controls.Add(pBox);
+                this.optionalRowBoxPanel.Controls.Add(pBox);
                 left += attachInfo.FileIcon.Width + spacingX;
                 Label label = new Label();
                 label.Text = attachInfo.FileName;
@@ -505,7 +487,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 label.Height = 23;
                 label.Left = left;
                 label.Top = top + 3;
-                this.plEnclosure.Controls.Add(label);
+                this.optionalRowBoxPanel.Controls.Add(label);
                 left += label.Width;
                 PictureBox deleteBox = new PictureBox();
                 deleteBox.Image = attachInfo.DeleteImage;
@@ -517,7 +499,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
                 deleteBox.Tag = attachInfo.FileFullName;
                 deleteBox.Cursor = Cursors.Hand;
                 deleteBox.Click += DeleteAttach_Click;
-                this.plEnclosure.Controls.Add(deleteBox);
+                this.optionalRowBoxPanel.Controls.Add(deleteBox);
                 // Fixed 40-pixel gap after each delete icon, not based on the icon's actual width.
                 left += deleteLeft;
             }
