@@ -26,8 +26,7 @@ namespace DravoNex.renveTra.HR.Common
             var resume = new TempResume();
             // Url is read here, so the browser must already have navigated to the page.
             resume.URL = proxy.Browser.Url.ToString();
-            HtmlDocument h = proxy.Browser.Document;
-            return Parse(resume,h);
+            return Parse(resume, proxy.Browser.Document);
         }
         /// <summary>
         /// 猎英详细页面解析
@@ -108,32 +107,32 @@ namespace DravoNex.renveTra.HR.Common
             if (workelement.GetElementsByTagName("font").Count > 0)
             {
                 for (int i = 0; i < workelements.Count; i++) {
-                    var m = new TempResumeWorkExperience();
+                    var experience = new TempResumeWorkExperience();
                     // The cell holds "start至end". It is split on 至, and a part that cannot be
                     // parsed leaves that date unset.
-                    var str2 = workelements[i].Children[0].Children[0].Children[1].InnerText.Trim().Split('至');
+                    var dateParts = workelements[i].Children[0].Children[0].Children[1].InnerText.Trim().Split('至');
 
                     try
                     {
-                        m.DateFrom = DateTime.Parse(str2[0]);
+                        experience.DateFrom = DateTime.Parse(dateParts[0]);
                     }
                     catch
                     { }
-                    try { m.DateTo = DateTime.Parse(str2[1]); }
+                    try { experience.DateTo = DateTime.Parse(dateParts[1]); }
                     catch { }
-                    m.Position = workelements[i].Children[0].Children[1].Children[1].InnerText.Trim();
-                    m.Company = workelements[i].Children[0].Children[2].Children[1].InnerText.Trim();
+                    experience.Position = workelements[i].Children[0].Children[1].Children[1].InnerText.Trim();
+                    experience.Company = workelements[i].Children[0].Children[2].Children[1].InnerText.Trim();
                     // The salary row may be missing. When it is, the index throws and only Saray
                     // stays empty.
                     try{
-                     m.Saray = workelements[i].Children[0].Children[3].Children[1].InnerText.Trim();
+                     experience.Saray = workelements[i].Children[0].Children[3].Children[1].InnerText.Trim();
                     }
                     catch { }
                     // The row index differs from Position and Company. With the salary row
                     // missing, the description must still sit at index 4, or the whole Golden pass
                     // fails.
-                    m.Description = workelements[i].Children[0].Children[4].Children[1].InnerText.Trim();
-                    resume.TempResumeWorkExperienceList.Add(m);
+                    experience.Description = workelements[i].Children[0].Children[4].Children[1].InnerText.Trim();
+                    resume.TempResumeWorkExperienceList.Add(experience);
                 }
             }
             else

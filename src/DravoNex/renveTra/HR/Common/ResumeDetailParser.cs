@@ -18,7 +18,7 @@ using DravoNex.Properties;
 
 public static class ResumeDetailParser
 {
-	private static readonly string mixedCharsDiscountPattenr = "<mixed-chars-discount-pattern>";
+	private static readonly string mixedCharsDiscountPattern = "<mixed-chars-discount-pattern>";
 
 	private static readonly string splitIfPattern = "<split-if-pattern>";
 
@@ -55,41 +55,41 @@ public static class ResumeDetailParser
 		Resume resume = new Resume();
 		if (document != null)
 		{
-			string text2 = GetSiteName(document);
-			if (string.IsNullOrEmpty(text2) && !string.IsNullOrEmpty(filePath))
+			string siteName = GetSiteName(document);
+			if (string.IsNullOrEmpty(siteName) && !string.IsNullOrEmpty(filePath))
 			{
 				try
 				{
 					// When the page body does not identify a site, the raw file content is tried
 					// instead. Any failure here, including a read error, means no site.
-					text2 = GetSiteNameBySource(ResumeSourceFactory.ResumeSourceSiteHelper.GetResumeSourceIndistinct(File.ReadAllText(filePath)));
+					siteName = GetSiteNameBySource(ResumeSourceFactory.ResumeSourceSiteHelper.GetResumeSourceIndistinct(File.ReadAllText(filePath)));
 				}
 				catch
 				{
-					text2 = "";
+					siteName = "";
 				}
 			}
-			if (!string.IsNullOrEmpty(text2))
+			if (!string.IsNullOrEmpty(siteName))
 			{
-				DravoNex.renveTra.Site.Core.ResumeCatch.IDetailParser detailParser = CreateDetailParser(text2);
+				DravoNex.renveTra.Site.Core.ResumeCatch.IDetailParser detailParser = CreateDetailParser(siteName);
 				if (detailParser != null)
 				{
 					try
 					{
 						resume = new Resume();
-						TempResume resume2 = detailParser.Parse(document);
+						TempResume siteResume = detailParser.Parse(document);
 						// MyTalent results are taken as they are. Any other site's result is used
 						// only if it has a name plus an email or a mobile number. Otherwise
 						// parsing falls back to plain text.
-						if (detailParser is MytalentResumeDetailParser || (!string.IsNullOrEmpty(resume2.Name) && (!string.IsNullOrEmpty(resume2.Email) || !string.IsNullOrEmpty(resume2.MobilePhone))))
+						if (detailParser is MytalentResumeDetailParser || (!string.IsNullOrEmpty(siteResume.Name) && (!string.IsNullOrEmpty(siteResume.Email) || !string.IsNullOrEmpty(siteResume.MobilePhone))))
 						{
-							if (string.IsNullOrEmpty(resume2.MobilePhone))
+							if (string.IsNullOrEmpty(siteResume.MobilePhone))
 							{
 								// An empty mobile number is filled from the work phone, then from
 								// the home phone, and is left empty if both are missing.
-								resume2.MobilePhone = ((!string.IsNullOrEmpty(resume2.WorkTel)) ? resume2.WorkTel : ((!string.IsNullOrEmpty(resume2.HomeTel)) ? resume2.HomeTel : ""));
+								siteResume.MobilePhone = ((!string.IsNullOrEmpty(siteResume.WorkTel)) ? siteResume.WorkTel : ((!string.IsNullOrEmpty(siteResume.HomeTel)) ? siteResume.HomeTel : ""));
 							}
-							resume = DravoNex.renveTra.HR.API.ResumeHelper.CanvertToResume(resume2);
+							resume = DravoNex.renveTra.HR.API.ResumeHelper.CanvertToResume(siteResume);
 							resume.URL = filePath;
 							resume.CreateType = ResumeCreateType.NOJavaScript;
 							// Keeps a parsed update time and uses the current time only when none
@@ -166,86 +166,86 @@ public static class ResumeDetailParser
 			// The loop needs the headings themselves among the parts. Regex.Split only returns
 			// matched text when the pattern has capturing groups, so BigTypesPattern must keep its
 			// headings captured.
-			foreach (string text2 in strParts)
+			foreach (string part in strParts)
 			{
-				if (string.IsNullOrEmpty(Replace(text2, splitIfPattern, string.Empty)))
+				if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 				{
 					continue;
 				}
 				// A heading part sets the section that every following part belongs to, until the
 				// next heading.
-				if (IsMatch(text2, settingManager.BigTypesPattern, RegexOptions.IgnoreCase))
+				if (IsMatch(part, settingManager.BigTypesPattern, RegexOptions.IgnoreCase))
 				{
-					bigType = settingManager.GetBigType(text2);
+					bigType = settingManager.GetBigType(part);
 				}
 				else if (bigType == null)
 				{
 					if (string.IsNullOrEmpty(header))
 					{
-						header = text2;
+						header = part;
 					}
 				}
 				else if (bigType.Name == "个人信息")
 				{
-					ParseBasicInfo(text2, ref resume);
+					ParseBasicInfo(part, ref resume);
 				}
 				else if (bigType.Name == "<job-intention>")
 				{
-					ParseJobIntention(text2, bigType, ref resume);
+					ParseJobIntention(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<self-assessment>")
 				{
-					ParseSelfAssessment(text2, bigType, ref resume);
+					ParseSelfAssessment(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<work-experience>")
 				{
-					ParseWorkExperience(text2, bigType, ref resume);
+					ParseWorkExperience(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<work-detail>")
 				{
-					ParseWorkDetail(text2, bigType, ref resume);
+					ParseWorkDetail(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<edu-experience>")
 				{
-					ParseEduExperience(text2, bigType, ref resume);
+					ParseEduExperience(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<language>")
 				{
-					ParseLanguage(text2, bigType, ref resume);
+					ParseLanguage(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<training>")
 				{
-					ParseTraining(text2, bigType, ref resume);
+					ParseTraining(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<skill-1>" || bigType.Name == "<skill-2>" || bigType.Name == "<skill-3>")
 				{
-					ParseSkill(text2, bigType, ref resume);
+					ParseSkill(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<contact>")
 				{
-					ParseContact(text2, bigType, ref resume);
+					ParseContact(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<edu-and-training>")
 				{
-					ParseEduAndTraining(text2, bigType, ref resume);
+					ParseEduAndTraining(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<other>")
 				{
-					ParseOther(text2, bigType, ref resume);
+					ParseOther(part, bigType, ref resume);
 				}
 				else if (bigType.Name == "<work-experience-text>")
 				{
 					// Prepended, so when this section appears more than once the later text comes
 					// first.
-					resume.WorkExperience = Replace(text2, contentPattern, string.Empty) + Environment.NewLine + resume.WorkExperience;
+					resume.WorkExperience = Replace(part, contentPattern, string.Empty) + Environment.NewLine + resume.WorkExperience;
 				}
 				else if (bigType.Name == "<credentials>")
 				{
-					resume.Credentials = Replace(text2, contentPattern, string.Empty);
+					resume.Credentials = Replace(part, contentPattern, string.Empty);
 				}
 				else if (bigType.Name == "<education>")
 				{
-					ParseEducation(text2, bigType, ref resume);
+					ParseEducation(part, bigType, ref resume);
 				}
 			}
 			// A single part means no heading matched, so the whole text is read as personal data.
@@ -272,24 +272,24 @@ public static class ResumeDetailParser
 		bool secondUnitFound = false;
 		BigType bigType = settingManager.GetBigTypeByLocalName("个人信息");
 		string smallTypesPattern = bigType.SmallTypesPattern;
-		string[] array = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
+		string[] parts = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
 		SmallType smallType = new SmallType();
-		foreach (string text2 in array)
+		foreach (string part in parts)
 		{
-			if (string.IsNullOrEmpty(Replace(text2, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			if (IsMatch(text2, smallTypesPattern, RegexOptions.IgnoreCase))
+			if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 			{
-				smallType = settingManager.GetSmallType(bigType, text2);
+				smallType = settingManager.GetSmallType(bigType, part);
 				if (smallType.Name == "<salary-type>")
 				{
-					if (text2.IndexOf("<unit-1>") != -1)
+					if (part.IndexOf("<unit-1>") != -1)
 					{
 						firstUnitFound = true;
 					}
-					else if (text2.IndexOf("<unit-2>") != -1)
+					else if (part.IndexOf("<unit-2>") != -1)
 					{
 						secondUnitFound = true;
 					}
@@ -297,7 +297,7 @@ public static class ResumeDetailParser
 			}
 			else if (smallType != null)
 			{
-				SetBasicInfoValue(smallType, text2, ref resume);
+				SetBasicInfoValue(smallType, part, ref resume);
 			}
 		}
 		// The salary unit is taken from the label and added to the value once, only if the value
@@ -324,14 +324,14 @@ public static class ResumeDetailParser
 		}
 		if (smallType.Name == "姓名")
 		{
-			resume.Name = Replace(strText, mixedCharsDiscountPattenr, string.Empty);
+			resume.Name = Replace(strText, mixedCharsDiscountPattern, string.Empty);
 		}
 		else if (smallType.Name == "性别")
 		{
-			string text7 = ResolveGender(strText);
-			if (!string.IsNullOrEmpty(text7))
+			string gender = ResolveGender(strText);
+			if (!string.IsNullOrEmpty(gender))
 			{
-				resume.Gender = text7;
+				resume.Gender = gender;
 			}
 		}
 		else if (smallType.Name == "DateofBirth")
@@ -375,26 +375,26 @@ public static class ResumeDetailParser
 		}
 		else if (smallType.Name == "IdNumber")
 		{
-			string text = ResolveIdNumber(strText);
-			if (!string.IsNullOrEmpty(text))
+			string idNumber = ResolveIdNumber(strText);
+			if (!string.IsNullOrEmpty(idNumber))
 			{
-				resume.IdNumber = text;
+				resume.IdNumber = idNumber;
 			}
 		}
 		else if (smallType.Name == "HomeTel")
 		{
-			string text2 = ResolveTel(strText);
-			if (!string.IsNullOrEmpty(text2))
+			string homeTel = ResolveTel(strText);
+			if (!string.IsNullOrEmpty(homeTel))
 			{
-				resume.HomeTel = text2;
+				resume.HomeTel = homeTel;
 			}
 		}
 		else if (smallType.Name == "MobilePhone")
 		{
-			string text3 = ResolveMobilePhone(strText);
-			if (!string.IsNullOrEmpty(text3))
+			string mobilePhone = ResolveMobilePhone(strText);
+			if (!string.IsNullOrEmpty(mobilePhone))
 			{
-				resume.MobilePhone = text3;
+				resume.MobilePhone = mobilePhone;
 			}
 		}
 		else if (smallType.Name == "UpdateTime")
@@ -403,18 +403,18 @@ public static class ResumeDetailParser
 		}
 		else if (smallType.Name == "WorkTel")
 		{
-			string text4 = ResolveTel(strText);
-			if (!string.IsNullOrEmpty(text4))
+			string workTel = ResolveTel(strText);
+			if (!string.IsNullOrEmpty(workTel))
 			{
-				resume.WorkTel = text4;
+				resume.WorkTel = workTel;
 			}
 		}
 		else if (smallType.Name == "Email")
 		{
-			string text5 = ResolveEmail(strText);
-			if (!string.IsNullOrEmpty(text5))
+			string email = ResolveEmail(strText);
+			if (!string.IsNullOrEmpty(email))
 			{
-				resume.Email = text5;
+				resume.Email = email;
 			}
 		}
 		else if (smallType.Name == "当前年薪")
@@ -427,10 +427,10 @@ public static class ResumeDetailParser
 		}
 		else if (smallType.Name == "YrsofExperience")
 		{
-			string text6 = ResolveYrsofExperience(strText);
-			if (!string.IsNullOrEmpty(text6))
+			string yrsofExperience = ResolveYrsofExperience(strText);
+			if (!string.IsNullOrEmpty(yrsofExperience))
 			{
-				resume.YrsofExperience = text6;
+				resume.YrsofExperience = yrsofExperience;
 			}
 		}
 		else if (smallType.Name == "从属")
@@ -484,15 +484,14 @@ public static class ResumeDetailParser
 		else if (smallType.Name == "编码")
 		{
 			Match match = Regex.Match(strText, "210\\d{9}");
-			int num = -1;
+			int codeIndex = -1;
 			if (match.Success)
 			{
-				string value = match.Value;
-				num = strText.IndexOf(value);
+				codeIndex = strText.IndexOf(match.Value);
 			}
-			if (num > 0)
+			if (codeIndex > 0)
 			{
-				strText = strText.Substring(0, num + 1);
+				strText = strText.Substring(0, codeIndex + 1);
 			}
 			resume.Code = Replace(strText, contentPattern, string.Empty);
 		}
@@ -514,40 +513,40 @@ public static class ResumeDetailParser
 			return;
 		}
 		BigType bigTypeByLocalName = settingManager.GetBigTypeByLocalName("个人信息");
-		string[] array = Regex.Split(text, "姓名");
+		string[] nameParts = Regex.Split(text, "姓名");
 		// Text after the first "姓名" goes to ParseCurrentJob using the 简历来源 settings. The rest of
 		// the header is parsed from the text before it.
-		if (array.Length > 1)
+		if (nameParts.Length > 1)
 		{
-			ParseCurrentJob(array[1], settingManager.GetBigTypeByLocalName("简历来源"), ref resume);
+			ParseCurrentJob(nameParts[1], settingManager.GetBigTypeByLocalName("简历来源"), ref resume);
 		}
 		// The header is cut at the configured special characters, and each piece is checked for
 		// field labels.
-		string[] array2 = Regex.Split(array[0], settingManager.SpecialChars, RegexOptions.IgnoreCase);
+		string[] headerParts = Regex.Split(nameParts[0], settingManager.SpecialChars, RegexOptions.IgnoreCase);
 		SmallType smallType = null;
-		foreach (string text2 in array2)
+		foreach (string part in headerParts)
 		{
-			if (string.IsNullOrEmpty(Replace(text2, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			string[] array4 = Regex.Split(text2, bigTypeByLocalName.SmallTypesPattern, RegexOptions.IgnoreCase);
-			if (array4.Length > 1)
+			string[] labelParts = Regex.Split(part, bigTypeByLocalName.SmallTypesPattern, RegexOptions.IgnoreCase);
+			if (labelParts.Length > 1)
 			{
-				foreach (string text3 in array4)
+				foreach (string labelPart in labelParts)
 				{
-					if (string.IsNullOrEmpty(Replace(text3, splitIfPattern, string.Empty)))
+					if (string.IsNullOrEmpty(Replace(labelPart, splitIfPattern, string.Empty)))
 					{
 						continue;
 					}
-					if (IsMatch(text3, bigTypeByLocalName.SmallTypesPattern, RegexOptions.IgnoreCase))
+					if (IsMatch(labelPart, bigTypeByLocalName.SmallTypesPattern, RegexOptions.IgnoreCase))
 					{
-						smallType = settingManager.GetSmallType(bigTypeByLocalName, text3);
+						smallType = settingManager.GetSmallType(bigTypeByLocalName, labelPart);
 						// The ID type is read from the label text itself, and only when none has
 						// been set yet.
 						if (smallType.Name == "性别" && !resume.IdType.HasValue)
 						{
-							resume.IdType = ResolveIdType(text3);
+							resume.IdType = ResolveIdType(labelPart);
 						}
 						continue;
 					}
@@ -563,16 +562,16 @@ public static class ResumeDetailParser
 							// The name field can run straight into an introduction. The text after
 							// the intro marker is tried as a name only when the field itself gave
 							// no name.
-							string[] array5 = SplitNameAndIntro(text3);
-							SetBasicInfoValue(smallType, array5[0], ref resume);
-							if (!string.IsNullOrWhiteSpace(array5[1]) && string.IsNullOrWhiteSpace(resume.Name))
+							string[] nameAndIntro = SplitNameAndIntro(labelPart);
+							SetBasicInfoValue(smallType, nameAndIntro[0], ref resume);
+							if (!string.IsNullOrWhiteSpace(nameAndIntro[1]) && string.IsNullOrWhiteSpace(resume.Name))
 							{
-								resume.Name = ResolveName(array5[1]);
+								resume.Name = ResolveName(nameAndIntro[1]);
 							}
 						}
 						else
 						{
-							SetBasicInfoValue(smallType, text3, ref resume);
+							SetBasicInfoValue(smallType, labelPart, ref resume);
 						}
 					}
 					else
@@ -581,31 +580,31 @@ public static class ResumeDetailParser
 						// name and age, each only if that field is still empty.
 						if (string.IsNullOrEmpty(resume.MobilePhone))
 						{
-							resume.MobilePhone = ResolveMobilePhone(text3);
+							resume.MobilePhone = ResolveMobilePhone(labelPart);
 						}
 						if (!resume.Married.HasValue)
 						{
-							resume.Married = ResolveMarried(text3);
+							resume.Married = ResolveMarried(labelPart);
 						}
 						if (string.IsNullOrEmpty(resume.Name))
 						{
-							resume.Name = ResolveName(text3);
+							resume.Name = ResolveName(labelPart);
 						}
 						if (!resume.Age.HasValue)
 						{
-							int? num = ResolveAge(text2);
-							if (num.HasValue)
+							int? age = ResolveAge(part);
+							if (age.HasValue)
 							{
-								resume.Age = num;
+								resume.Age = age;
 							}
 							if (resume.Age.HasValue)
 							{
-								DateTime? dateTime = ConvertToDateTime(text2);
+								DateTime? dateTime = ConvertToDateTime(part);
 								// A date is taken as a birth date only if it lies more than 15
 								// years back. For example, in 2024 a 2010 date is rejected.
 								if (dateTime.HasValue && DateTime.Now.Year - dateTime.Value.Year > 15)
 								{
-									resume.DateofBirth = ConvertToDateTime(text2);
+									resume.DateofBirth = ConvertToDateTime(part);
 								}
 								// Skips the smallType reset below, so the current label stays in
 								// force for the next part.
@@ -618,92 +617,92 @@ public static class ResumeDetailParser
 			}
 			else if (smallType != null && !string.IsNullOrEmpty(smallType.PropertyName))
 			{
-				SetBasicInfoValue(smallType, text2, ref resume);
+				SetBasicInfoValue(smallType, part, ref resume);
 				smallType = new SmallType();
 			}
 			else
 			{
 				if (string.IsNullOrEmpty(resume.Name))
 				{
-					string text4 = ResolveName(text2);
-					if (!string.IsNullOrEmpty(text4))
+					string name = ResolveName(part);
+					if (!string.IsNullOrEmpty(name))
 					{
-						resume.Name = text4;
+						resume.Name = name;
 					}
 				}
 				if (string.IsNullOrEmpty(resume.Gender))
 				{
-					string text5 = string.Empty;
+					string gender = string.Empty;
 					// The name is removed before the gender search, so the characters of the name
 					// are not returned as the gender.
-					text5 = (string.IsNullOrWhiteSpace(resume.Name) ? ResolveGender(text2) : ResolveGender(StaticUtility.ReplaceEx(text2, resume.Name ?? string.Empty, string.Empty)));
-					if (!string.IsNullOrEmpty(text5))
+					gender = (string.IsNullOrWhiteSpace(resume.Name) ? ResolveGender(part) : ResolveGender(StaticUtility.ReplaceEx(part, resume.Name ?? string.Empty, string.Empty)));
+					if (!string.IsNullOrEmpty(gender))
 					{
-						resume.Gender = text5;
+						resume.Gender = gender;
 						continue;
 					}
 				}
 				if (!resume.Age.HasValue)
 				{
-					int? num = ResolveAge(text2);
-					if (num.HasValue)
+					int? age = ResolveAge(part);
+					if (age.HasValue)
 					{
-						resume.Age = num;
+						resume.Age = age;
 					}
 					if (resume.Age.HasValue)
 					{
-						DateTime? dateTime = ConvertToDateTime(text2);
+						DateTime? dateTime = ConvertToDateTime(part);
 						if (dateTime.HasValue && DateTime.Now.Year - dateTime.Value.Year > 15)
 						{
-							resume.DateofBirth = ConvertToDateTime(text2);
+							resume.DateofBirth = ConvertToDateTime(part);
 						}
 						continue;
 					}
 				}
 				if (string.IsNullOrEmpty(resume.MobilePhone))
 				{
-					resume.MobilePhone = ResolveMobilePhone(text2);
+					resume.MobilePhone = ResolveMobilePhone(part);
 				}
 				if (string.IsNullOrEmpty(resume.Email))
 				{
-					resume.Email = ResolveEmail(text2);
+					resume.Email = ResolveEmail(part);
 				}
-				if (text2.IndexOf("出生日期") != -1)
+				if (part.IndexOf("出生日期") != -1)
 				{
-					DateTime? val = ConvertToDateTime(text2);
-					if (val.HasValue)
+					DateTime? birthDate = ConvertToDateTime(part);
+					if (birthDate.HasValue)
 					{
 						if (!resume.DateofBirth.HasValue)
 						{
-							resume.DateofBirth = val;
+							resume.DateofBirth = birthDate;
 						}
-						else if (resume.DateofBirth.Value.Day == 1 && val.Value.Day != 0)
+						else if (resume.DateofBirth.Value.Day == 1 && birthDate.Value.Day != 0)
 						{
-							resume.DateofBirth = val;
+							resume.DateofBirth = birthDate;
 						}
 					}
 				}
-				if (text2.IndexOf("居住地") != -1 && string.IsNullOrEmpty(resume.Residency))
+				if (part.IndexOf("居住地") != -1 && string.IsNullOrEmpty(resume.Residency))
 				{
-					string text6 = text2.Replace("居住地", string.Empty);
-					resume.Residency = Replace(text6, mixedCharsDiscountPattenr, string.Empty);
+					string residency = part.Replace("居住地", string.Empty);
+					resume.Residency = Replace(residency, mixedCharsDiscountPattern, string.Empty);
 				}
 				if (!resume.Married.HasValue)
 				{
-					int? val2 = ResolveMarried(text2);
-					if (val2.HasValue)
+					int? married = ResolveMarried(part);
+					if (married.HasValue)
 					{
-						resume.Married = val2;
+						resume.Married = married;
 						continue;
 					}
 				}
 				// Counts only short pieces, under 15 characters, so a long sentence that merely
 				// mentions the word is skipped.
-				if (string.IsNullOrEmpty(resume.YrsofExperience) && text2.Contains("从业年限") && text2.Length < 15)
+				if (string.IsNullOrEmpty(resume.YrsofExperience) && part.Contains("从业年限") && part.Length < 15)
 				{
-					resume.YrsofExperience = ResolveYrsofExperience(text2);
+					resume.YrsofExperience = ResolveYrsofExperience(part);
 				}
-				else if (string.IsNullOrEmpty(resume.YrsofExperience) && text2.Contains("工作年限"))
+				else if (string.IsNullOrEmpty(resume.YrsofExperience) && part.Contains("工作年限"))
 				{
 					// When a "工作年限" label is present, a fixed resource text is stored instead of a
 					// number.
@@ -717,34 +716,33 @@ public static class ResumeDetailParser
 	private static void ParseContact(string text, BigType type, ref Resume resume)
 	{
 		string smallTypesPattern = type.SmallTypesPattern;
-		string[] array = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
+		string[] parts = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
 		SmallType smallType = null;
-		string[] array2 = array;
-		foreach (string text2 in array2)
+		foreach (string part in parts)
 		{
-			if (string.IsNullOrEmpty(Replace(text2, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			if (IsMatch(text2, smallTypesPattern, RegexOptions.IgnoreCase))
+			if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 			{
-				smallType = settingManager.GetSmallType(type, text2);
+				smallType = settingManager.GetSmallType(type, part);
 			}
 			else if (smallType != null)
 			{
 				if (smallType.Name == "手机")
 				{
-					resume.MobilePhone = ResolveMobilePhone(text2);
+					resume.MobilePhone = ResolveMobilePhone(part);
 				}
 				else if (smallType.Name == "固定电话" || smallType.Name == "联系地址")
 				{
 					// The property name comes from the settings. It must name a writable string
 					// property on Resume, or the reflection call throws.
-					resume.GetType().GetProperty(smallType.PropertyName).SetValue(resume, ResolveTel(text2), null);
+					resume.GetType().GetProperty(smallType.PropertyName).SetValue(resume, ResolveTel(part), null);
 				}
 				else if (smallType.Name == "邮箱")
 				{
-					resume.Email = ResolveEmail(text2);
+					resume.Email = ResolveEmail(part);
 				}
 			}
 		}
@@ -770,22 +768,21 @@ public static class ResumeDetailParser
 			// is also stored as LanguageSkill.
 			resume.PrefessionalSkill = Replace(content, contentPattern, string.Empty) + resume.PrefessionalSkill + Environment.NewLine;
 			string smallTypesPattern = type.SmallTypesPattern;
-			string[] array = Regex.Split(content, smallTypesPattern, RegexOptions.IgnoreCase);
+			string[] parts = Regex.Split(content, smallTypesPattern, RegexOptions.IgnoreCase);
 			SmallType smallType = null;
-			string[] array2 = array;
-			foreach (string text2 in array2)
+			foreach (string part in parts)
 			{
-				if (string.IsNullOrEmpty(Replace(text2, splitIfPattern, string.Empty)))
+				if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 				{
 					continue;
 				}
-				if (IsMatch(text2, smallTypesPattern, RegexOptions.IgnoreCase))
+				if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 				{
-					smallType = settingManager.GetSmallType(type, text2);
+					smallType = settingManager.GetSmallType(type, part);
 				}
 				else if (smallType != null && smallType.Name == "语言水平")
 				{
-					resume.LanguageSkill = Replace(text2, contentPattern, string.Empty);
+					resume.LanguageSkill = Replace(part, contentPattern, string.Empty);
 					break;
 				}
 			}
@@ -825,23 +822,22 @@ public static class ResumeDetailParser
 	private static void ParseEducation(string detail, BigType type, ref Resume resume)
 	{
 		string smallTypesPattern = type.SmallTypesPattern;
-		string[] array = Regex.Split(detail, smallTypesPattern, RegexOptions.IgnoreCase);
+		string[] parts = Regex.Split(detail, smallTypesPattern, RegexOptions.IgnoreCase);
 		// With no labels in the text, nothing is set.
-		if (array.Length == 1)
+		if (parts.Length == 1)
 		{
 			return;
 		}
 		SmallType smallType = null;
-		string[] array2 = array;
-		foreach (string text in array2)
+		foreach (string part in parts)
 		{
-			if (string.IsNullOrEmpty(Replace(text, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			if (IsMatch(text, smallTypesPattern, RegexOptions.IgnoreCase))
+			if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 			{
-				smallType = settingManager.GetSmallType(type, text);
+				smallType = settingManager.GetSmallType(type, part);
 				continue;
 			}
 			if (smallType == null)
@@ -850,15 +846,15 @@ public static class ResumeDetailParser
 			}
 			if (smallType.Name == "专业")
 			{
-				resume.Education = Replace(text, contentPattern, string.Empty);
+				resume.Education = Replace(part, contentPattern, string.Empty);
 			}
 			else if (smallType.Name == "院校类别")
 			{
-				resume.Major = Replace(text, contentPattern, string.Empty);
+				resume.Major = Replace(part, contentPattern, string.Empty);
 			}
 			else if (smallType.Name == "毕业院校")
 			{
-				resume.GraduationColleges = ResolveGraduationColleges(text);
+				resume.GraduationColleges = ResolveGraduationColleges(part);
 			}
 		}
 	}
@@ -870,22 +866,21 @@ public static class ResumeDetailParser
 		// Runs of two or more whitespace characters become one space, so labels split by wide gaps
 		// still match.
 		detail = Regex.Replace(detail, "\\s{2,}", " ");
-		string[] array = Regex.Split(detail, smallTypesPattern, RegexOptions.IgnoreCase);
-		if (array.Length == 1)
+		string[] parts = Regex.Split(detail, smallTypesPattern, RegexOptions.IgnoreCase);
+		if (parts.Length == 1)
 		{
 			return;
 		}
 		SmallType smallType = null;
-		string[] array2 = array;
-		foreach (string text in array2)
+		foreach (string part in parts)
 		{
-			if (string.IsNullOrEmpty(Replace(text, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			if (IsMatch(text, smallTypesPattern, RegexOptions.IgnoreCase))
+			if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 			{
-				smallType = settingManager.GetSmallType(type, text);
+				smallType = settingManager.GetSmallType(type, part);
 				continue;
 			}
 			if (smallType == null)
@@ -894,7 +889,7 @@ public static class ResumeDetailParser
 			}
 			if (smallType.Name == "职位")
 			{
-				resume.Boss = Replace(text, contentPattern, string.Empty);
+				resume.Boss = Replace(part, contentPattern, string.Empty);
 				break;
 			}
 		}
@@ -923,26 +918,25 @@ public static class ResumeDetailParser
 	{
 		string smallTypesPattern = type.SmallTypesPattern;
 		resume.SelfAssessment = Replace(text, contentPattern, string.Empty);
-		string[] array = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
-		if (array.Length == 1)
+		string[] parts = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
+		if (parts.Length == 1)
 		{
 			return;
 		}
 		SmallType smallType = null;
-		string[] array2 = array;
-		foreach (string text2 in array2)
+		foreach (string part in parts)
 		{
-			if (string.IsNullOrEmpty(Replace(text2, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			if (IsMatch(text2, smallTypesPattern, RegexOptions.IgnoreCase))
+			if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 			{
-				smallType = settingManager.GetSmallType(type, text2);
+				smallType = settingManager.GetSmallType(type, part);
 			}
 			else if (smallType != null && smallType.Name == "特长")
 			{
-				resume.Keyword = Replace(text2, contentPattern, string.Empty);
+				resume.Keyword = Replace(part, contentPattern, string.Empty);
 			}
 		}
 	}
@@ -953,25 +947,24 @@ public static class ResumeDetailParser
 		bool firstUnitFound = false;
 		bool secondUnitFound = false;
 		string smallTypesPattern = type.SmallTypesPattern;
-		string[] array = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
+		string[] parts = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
 		SmallType smallType = null;
-		string[] array2 = array;
-		foreach (string text2 in array2)
+		foreach (string part in parts)
 		{
-			if (string.IsNullOrEmpty(Replace(text2, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			if (IsMatch(text2, smallTypesPattern, RegexOptions.IgnoreCase))
+			if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 			{
-				smallType = settingManager.GetSmallType(type, text2);
+				smallType = settingManager.GetSmallType(type, part);
 				if (smallType.Name == "<salary-type>")
 				{
-					if (text2.IndexOf("<unit-1>") != -1)
+					if (part.IndexOf("<unit-1>") != -1)
 					{
 						firstUnitFound = true;
 					}
-					else if (text2.IndexOf("<unit-2>") != -1)
+					else if (part.IndexOf("<unit-2>") != -1)
 					{
 						secondUnitFound = true;
 					}
@@ -984,27 +977,27 @@ public static class ResumeDetailParser
 			}
 			if (smallType.Name == "开始时间")
 			{
-				resume.CanStart = Replace(text2, contentPattern, string.Empty);
+				resume.CanStart = Replace(part, contentPattern, string.Empty);
 			}
 			else if (smallType.Name == "薪资要求")
 			{
-				resume.DesiredSalary = Replace(text2, contentPattern, string.Empty);
+				resume.DesiredSalary = Replace(part, contentPattern, string.Empty);
 			}
 			else if (smallType.Name == "工作地区")
 			{
-				resume.DesiredLocation = Replace(text2, contentPattern, string.Empty);
+				resume.DesiredLocation = Replace(part, contentPattern, string.Empty);
 			}
 			else if (smallType.Name == "行业")
 			{
-				resume.DesiredIndustry = Replace(text2, contentPattern, string.Empty);
+				resume.DesiredIndustry = Replace(part, contentPattern, string.Empty);
 			}
 			else if (smallType.Name == "职位")
 			{
-				resume.DesiredPosition = Replace(text2, contentPattern, string.Empty);
+				resume.DesiredPosition = Replace(part, contentPattern, string.Empty);
 			}
 			else if (smallType.Name == "工作类型")
 			{
-				resume.EmploymentType = Replace(text2, contentPattern, string.Empty);
+				resume.EmploymentType = Replace(part, contentPattern, string.Empty);
 			}
 		}
 		if (firstUnitFound)
@@ -1024,24 +1017,23 @@ public static class ResumeDetailParser
 	private static void ParseEduAndTraining(string content, BigType type, ref Resume resume)
 	{
 		string smallTypesPattern = type.SmallTypesPattern;
-		string[] array = Regex.Split(content, smallTypesPattern, RegexOptions.IgnoreCase);
+		string[] parts = Regex.Split(content, smallTypesPattern, RegexOptions.IgnoreCase);
 		// With no labels, the whole text is stored as a single education entry.
-		if (array.Length == 1)
+		if (parts.Length == 1)
 		{
 			ParseEduExperience(content, settingManager.GetBigTypeByLocalName("教育培训"), ref resume);
 			return;
 		}
 		SmallType smallType = null;
-		string[] array2 = array;
-		foreach (string text in array2)
+		foreach (string part in parts)
 		{
-			if (string.IsNullOrEmpty(Replace(text, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			if (IsMatch(text, smallTypesPattern, RegexOptions.IgnoreCase))
+			if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 			{
-				smallType = settingManager.GetSmallType(type, text);
+				smallType = settingManager.GetSmallType(type, part);
 				continue;
 			}
 			if (smallType == null)
@@ -1050,11 +1042,11 @@ public static class ResumeDetailParser
 			}
 			if (smallType.Name == "个人评价")
 			{
-				resume.EduExperience = Replace(text, contentPattern, string.Empty);
+				resume.EduExperience = Replace(part, contentPattern, string.Empty);
 			}
 			else if (smallType.Name == "行业")
 			{
-				resume.Training = Replace(text, contentPattern, string.Empty);
+				resume.Training = Replace(part, contentPattern, string.Empty);
 			}
 		}
 	}
@@ -1063,18 +1055,17 @@ public static class ResumeDetailParser
 	private static void ParseOther(string text, BigType type, ref Resume resume)
 	{
 		string smallTypesPattern = type.SmallTypesPattern;
-		string[] array = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
+		string[] parts = Regex.Split(text, smallTypesPattern, RegexOptions.IgnoreCase);
 		SmallType smallType = null;
-		string[] array2 = array;
-		foreach (string text2 in array2)
+		foreach (string part in parts)
 		{
-			if (string.IsNullOrEmpty(Replace(text2, splitIfPattern, string.Empty)))
+			if (string.IsNullOrEmpty(Replace(part, splitIfPattern, string.Empty)))
 			{
 				continue;
 			}
-			if (IsMatch(text2, smallTypesPattern, RegexOptions.IgnoreCase))
+			if (IsMatch(part, smallTypesPattern, RegexOptions.IgnoreCase))
 			{
-				smallType = settingManager.GetSmallType(type, text2);
+				smallType = settingManager.GetSmallType(type, part);
 			}
 			else if (smallType != null)
 			{
@@ -1084,12 +1075,12 @@ public static class ResumeDetailParser
 					// take priority.
 					if (string.IsNullOrWhiteSpace(resume.SelfAssessment))
 					{
-						resume.SelfAssessment = Replace(text2, contentPattern, string.Empty);
+						resume.SelfAssessment = Replace(part, contentPattern, string.Empty);
 					}
 				}
 				else if (smallType.Name == "语言能力" && string.IsNullOrWhiteSpace(resume.LanguageSkill))
 				{
-					resume.LanguageSkill = Replace(text2, contentPattern, string.Empty);
+					resume.LanguageSkill = Replace(part, contentPattern, string.Empty);
 				}
 			}
 		}
@@ -1098,30 +1089,30 @@ public static class ResumeDetailParser
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	private static string[] SplitNameAndIntro(string strText)
 	{
-		string[] array = new string[2];
-		string[] value = new string[2] { "个人简介", "人才分析概要" };
-		int num = -1;
-		foreach (string value2 in value)
+		string[] parts = new string[2];
+		string[] markers = new string[2] { "个人简介", "人才分析概要" };
+		int markerIndex = -1;
+		foreach (string marker in markers)
 		{
 			// The markers are tried in order, and the first one found after the start of the text
 			// wins. A marker at position 0 is ignored.
-			num = strText.LastIndexOf(value2);
-			if (num > 0)
+			markerIndex = strText.LastIndexOf(marker);
+			if (markerIndex > 0)
 			{
 				break;
 			}
 		}
-		if (num < 1)
+		if (markerIndex < 1)
 		{
-			array[0] = strText;
-			array[1] = string.Empty;
+			parts[0] = strText;
+			parts[1] = string.Empty;
 		}
 		else
 		{
-			array[0] = strText.Substring(0, num);
-			array[1] = strText.Substring(num + 1);
+			parts[0] = strText.Substring(0, markerIndex);
+			parts[1] = strText.Substring(markerIndex + 1);
 		}
-		return array;
+		return parts;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1142,8 +1133,8 @@ public static class ResumeDetailParser
 			{
 				// A trailing gender character is removed. For example, a 3-character text ending
 				// in "男" returns its first 2 characters.
-				string text = strText.Substring(strText.Length - 1);
-				if (text == "女" || text == "男")
+				string lastChar = strText.Substring(strText.Length - 1);
+				if (lastChar == "女" || lastChar == "男")
 				{
 					strText = strText.Substring(0, strText.Length - 1);
 				}
@@ -1224,44 +1215,44 @@ public static class ResumeDetailParser
 	{
 		// Takes the text from the first digit or dot up to and including "年", or "-" if there is
 		// no "年". "月" and "工作" are added when they appear. For example, "3年5个月工作" gives "3年月工作".
-		strText = Replace(strText, mixedCharsDiscountPattenr, string.Empty);
+		strText = Replace(strText, mixedCharsDiscountPattern, string.Empty);
 		if (string.IsNullOrEmpty(strText))
 		{
 			return string.Empty;
 		}
 		strText = Replace(strText, experienceNoisePattern, string.Empty);
-		string text = "1234567890.";
-		int num = -1;
+		string digits = "1234567890.";
+		int firstDigitIndex = -1;
 		for (int i = 0; i < strText.Length; i++)
 		{
-			if (text.Contains(strText[i]))
+			if (digits.Contains(strText[i]))
 			{
-				num = i;
+				firstDigitIndex = i;
 				break;
 			}
 		}
-		if (num < 0)
+		if (firstDigitIndex < 0)
 		{
 			return string.Empty;
 		}
-		string text2 = string.Empty;
-		int num2 = strText.IndexOf("年");
-		if (num2 == -1)
+		string years = string.Empty;
+		int yearMarkIndex = strText.IndexOf("年");
+		if (yearMarkIndex == -1)
 		{
-			num2 = strText.IndexOf("-");
+			yearMarkIndex = strText.IndexOf("-");
 		}
-		if (num2 > 0 && num2 > num)
+		if (yearMarkIndex > 0 && yearMarkIndex > firstDigitIndex)
 		{
-			text2 = strText.Substring(num, num2 - num + 1);
-			if (strText.IndexOf("月") > num2)
+			years = strText.Substring(firstDigitIndex, yearMarkIndex - firstDigitIndex + 1);
+			if (strText.IndexOf("月") > yearMarkIndex)
 			{
-				text2 += "月";
+				years += "月";
 			}
 			if (strText.IndexOf("工作") != -1)
 			{
-				text2 += "工作";
+				years += "工作";
 			}
-			return text2;
+			return years;
 		}
 		strText = Replace(strText, splitIfPattern, string.Empty);
 		// A fresh graduate counts as 0 years. Otherwise the cleaned text must be a plain number.
@@ -1375,7 +1366,7 @@ public static class ResumeDetailParser
 		}
 		// Matches a code and number such as "010-12345678" after the mixed characters are removed.
 		string pattern = "\\d{3,4}-\\d{7,8}";
-		Match match = Regex.Match(Replace(strText, mixedCharsDiscountPattenr, string.Empty), pattern);
+		Match match = Regex.Match(Replace(strText, mixedCharsDiscountPattern, string.Empty), pattern);
 		if (match.Success)
 		{
 			return match.Value;
@@ -1404,7 +1395,7 @@ public static class ResumeDetailParser
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	private static DateTime? ConvertToDateTime(string strText)
 	{
-		if (string.IsNullOrEmpty(Replace(strText, mixedCharsDiscountPattenr, string.Empty)))
+		if (string.IsNullOrEmpty(Replace(strText, mixedCharsDiscountPattern, string.Empty)))
 		{
 			return null;
 		}

@@ -30,46 +30,46 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         public DravoNex.renveTra.Entities.TempResume Parse(RequestProxy proxy)
         {
             //新建一个简历操作信息类
-            DravoNex.renveTra.Entities.TempResume n = new DravoNex.renveTra.Entities.TempResume();
+            DravoNex.renveTra.Entities.TempResume tempResume = new DravoNex.renveTra.Entities.TempResume();
             //解析拜访的HTML文档
-            HtmlDocument o = proxy.Browser.Document;
+            HtmlDocument document = proxy.Browser.Document;
 
             // 获取信息的操作逻辑
-            DravoNex.renveTra.Entities.TempResume filled = FillResume(n, o);
+            DravoNex.renveTra.Entities.TempResume filled = FillResume(tempResume, document);
             if (filled is DravoNex.renveTra.Entities.ErrorResume)
             {
                 return filled;
             }
             // SingleOrDefault throws if two selected mappings share this title, and that call is
             // not guarded.
-            var y = DravoNex.renveTra.Site.Core.SiteManager.GetSelectedSiteMappings().SingleOrDefault(m => m.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.ChinaHR));
-            if (y != null && y.SearcherMapping.IsResumeScreenshotToMht && !WebbrowserUtil.IsAttachment(proxy.Browser))
+            var siteMapping = DravoNex.renveTra.Site.Core.SiteManager.GetSelectedSiteMappings().SingleOrDefault(m => m.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.ChinaHR));
+            if (siteMapping != null && siteMapping.SearcherMapping.IsResumeScreenshotToMht && !WebbrowserUtil.IsAttachment(proxy.Browser))
             {
                 // Saved as a web archive only when the site mapping asks for it and the page is
                 // not an attachment. Otherwise, including when no mapping is found, an image
-                // snapshot is taken. Both use n.Code, which FillResume sets, so the fill has to
+                // snapshot is taken. Both use tempResume.Code, which FillResume sets, so the fill has to
                 // run first.
-                n.SocureFilePath = WebbrowserUtil.SaveToMht(proxy.Browser, n.URL, n.Code);
+                tempResume.SocureFilePath = WebbrowserUtil.SaveToMht(proxy.Browser, tempResume.URL, tempResume.Code);
             }
             else
             {
-                n.SocureFilePath = Picture.TakeSnapshot(proxy.Browser, n.Code);
+                tempResume.SocureFilePath = Picture.TakeSnapshot(proxy.Browser, tempResume.Code);
             }
 
-            return n;
+            return tempResume;
         }
 
-        private DravoNex.renveTra.Entities.TempResume FillResume(DravoNex.renveTra.Entities.TempResume n, HtmlDocument o)
+        private DravoNex.renveTra.Entities.TempResume FillResume(DravoNex.renveTra.Entities.TempResume tempResume, HtmlDocument document)
         {
-            HtmlElement p = o.GetElementById("i3-resume-lost") as HtmlElement;
+            HtmlElement lostMarker = document.GetElementById("i3-resume-lost") as HtmlElement;
             // A page without this marker element is not read any further and is reported as
             // expired.
-            if (p == null) { return new DravoNex.renveTra.Entities.ErrorResume(ErrorResumeCode.Expired, "页面格式不正确"); }
+            if (lostMarker == null) { return new DravoNex.renveTra.Entities.ErrorResume(ErrorResumeCode.Expired, "页面格式不正确"); }
             // 简历不存在和简历已被删除
-            if (p.InnerText != null)
+            if (lostMarker.InnerText != null)
             {
                 // Either message means the résumé can no longer be viewed.
-                if (p.InnerText.ToLower().Contains("简历不存在") || p.InnerText.ToLower().Contains("简历已被删除"))
+                if (lostMarker.InnerText.ToLower().Contains("简历不存在") || lostMarker.InnerText.ToLower().Contains("简历已被删除"))
                 {
                     return new DravoNex.renveTra.Entities.ErrorResume(ErrorResumeCode.Expired, "无法浏览指定简历");
                 }
@@ -80,11 +80,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // 面试职位
             try
             {
-                HtmlElement classContent99 = o.GetElementById("i3-interview-position") as HtmlElement;
-                if (classContent99 != null)
+                HtmlElement interviewPositionElement = document.GetElementById("i3-interview-position") as HtmlElement;
+                if (interviewPositionElement != null)
                 {
                     // OuterText still holds the visible label, so it is stripped before trimming.
-                    n.InterviewPosition = classContent99.OuterText.Replace("你在意的职位：", "").Trim();
+                    tempResume.InterviewPosition = interviewPositionElement.OuterText.Replace("你在意的职位：", "").Trim();
                 }
             }
             catch
@@ -92,38 +92,38 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             }
 
             // 获取联系信息：姓名，手机，固定电话，邮箱，当前住址，出生日期，更新时间
-            HtmlElement n99 = DomUtl.FindEls(o).TagEq("div").AtrEq("data-sid", "resumedphone").Query.SingleOrDefault();
+            HtmlElement contactBlock = DomUtl.FindEls(document).TagEq("div").AtrEq("data-sid", "resumedphone").Query.SingleOrDefault();
 
             // This stays false when the contact block is missing or masked. The basic-info step
             // then derives the birth date from the age.
-            bool n88 = false;
-            if (n99 != null)
+            bool hasContact = false;
+            if (contactBlock != null)
             {
                 // The first child holds a placeholder phrase instead of the name while contacts
                 // are hidden.
-                n88 = n99.Children[0].InnerText.Contains("朝这边看") ? false : true;
-                n.IsHasContact = n88 ? 1 : 0;
-                if (n88)
+                hasContact = contactBlock.Children[0].InnerText.Contains("朝这边看") ? false : true;
+                tempResume.IsHasContact = hasContact ? 1 : 0;
+                if (hasContact)
                 {
                     #region 联系方式
-                    n.Name = n99.Children[0].InnerText;
+                    tempResume.Name = contactBlock.Children[0].InnerText;
                     // Single requires exactly one matching label block. Any other count throws out
                     // of FillResume, because this step has no try block.
-                    HtmlElement htmlElement = DomUtl.FindEls(o).TagEq("font").AtrEq("style", "color:#7a5e4d; font-size:14px; line-height:18px; font-weight:bold;").TextStartsWith("姓").Query.Single().NextSibling;
-                    n.MobilePhone = GetNextTextByText(htmlElement, "b", "手　机：");
-                    n.WorkTel = GetNextTextByText(htmlElement, "b", "固　定：");
+                    HtmlElement htmlElement = DomUtl.FindEls(document).TagEq("font").AtrEq("style", "color:#7a5e4d; font-size:14px; line-height:18px; font-weight:bold;").TextStartsWith("姓").Query.Single().NextSibling;
+                    tempResume.MobilePhone = GetNextTextByText(htmlElement, "b", "手　机：");
+                    tempResume.WorkTel = GetNextTextByText(htmlElement, "b", "固　定：");
 
                     // Some pages label the landline in a div without the full-width space.
-                    if (string.IsNullOrEmpty(n.WorkTel))
+                    if (string.IsNullOrEmpty(tempResume.WorkTel))
                     {
-                        n.WorkTel = GetNextTextByText(htmlElement, "div", "固定：");
+                        tempResume.WorkTel = GetNextTextByText(htmlElement, "div", "固定：");
                     }
 
-                    n.Email = GetNextTextByText(htmlElement, "b", "邮　箱：");
-                    n.Residency = GetNextTextByText(htmlElement, "b", "当前住址：");
-                    n.CurSituation = GetNextTextByText(htmlElement, "b", "目前状态：");
-                    n.DateofBirth = GetNextTextByText(htmlElement, "b", "出生日期：").ToDateTime();
-                    n.HuKou = GetNextTextByText(htmlElement, "b", "户口所在：");
+                    tempResume.Email = GetNextTextByText(htmlElement, "b", "邮　箱：");
+                    tempResume.Residency = GetNextTextByText(htmlElement, "b", "当前住址：");
+                    tempResume.CurSituation = GetNextTextByText(htmlElement, "b", "目前状态：");
+                    tempResume.DateofBirth = GetNextTextByText(htmlElement, "b", "出生日期：").ToDateTime();
+                    tempResume.HuKou = GetNextTextByText(htmlElement, "b", "户口所在：");
 
                     // Married is left untouched when the label is absent or the value is neither
                     // form.
@@ -132,38 +132,38 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                         var v = GetNextTextByText(htmlElement, "b", "婚姻状态：") ?? "";
                         if (v.Contains("未婚"))
                         {
-                            n.Married = 0;
+                            tempResume.Married = 0;
                         }
                         else if (v.Contains("已婚"))
                         {
-                            n.Married = 1;
+                            tempResume.Married = 1;
                         }
                     }
                     #endregion
                 }
 
                 //更新时间
-                n.Code = Regex.Match(n99.InnerText, "\\d+").Value;
+                tempResume.Code = Regex.Match(contactBlock.InnerText, "\\d+").Value;
                 // Code is the first run of digits anywhere in the contact block. The update time
                 // accepts either form, e.g. "2016-09-01" or "2016年9月1日".
-                n.UpdateTime = Regex.Match(n99.InnerText, "(\\d{1,4}\\-\\d{1,2}\\-\\d{1,2}|\\d{4}年\\d{1,2}月\\d{1,2}日)").Value.Trim().ToDateTime();
+                tempResume.UpdateTime = Regex.Match(contactBlock.InnerText, "(\\d{1,4}\\-\\d{1,2}\\-\\d{1,2}|\\d{4}年\\d{1,2}月\\d{1,2}日)").Value.Trim().ToDateTime();
             }
 
             #region 图像信息
             try
             {
-                HtmlElement n98 = DomUtl.FindEls(o).TagEq("div").AtrEq("class", "resume_title_box_right").Query.SingleOrDefault();
+                HtmlElement photoElement = DomUtl.FindEls(document).TagEq("div").AtrEq("class", "resume_title_box_right").Query.SingleOrDefault();
 
-                if (n98 != null)
+                if (photoElement != null)
                 {
-                    n98 = DomUtl.FindEls(n98).TagEq("img").Query.Single();
+                    photoElement = DomUtl.FindEls(photoElement).TagEq("img").Query.Single();
 
                     // The photo is saved only when it is neither the default image nor hidden by
                     // class. If the box does not hold exactly one img, Single throws and the catch
                     // skips the photo.
-                    if (n98.GetAttribute("src").IndexOf("resume_default") < 0 && n98.GetAttribute("class").IndexOf("hide") < 0)
+                    if (photoElement.GetAttribute("src").IndexOf("resume_default") < 0 && photoElement.GetAttribute("class").IndexOf("hide") < 0)
                     {
-                        n.Photo = Picture.SavePhotoFromUrl(n98.GetAttribute("src"));
+                        tempResume.Photo = Picture.SavePhotoFromUrl(photoElement.GetAttribute("src"));
                     }
                 }
             }
@@ -173,40 +173,40 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             #endregion
 
             // 基本信息：性别，年龄，当前职位，所在地，经验，学历
-            HtmlElement n97 = DomUtl.FindEls(o).TagEq("div").AtrEq("class", "resume_title_box_pagecontent").Query.SingleOrDefault();
-            if (n97 != null)
+            HtmlElement baseInfoBox = DomUtl.FindEls(document).TagEq("div").AtrEq("class", "resume_title_box_pagecontent").Query.SingleOrDefault();
+            if (baseInfoBox != null)
             {
                 // Values are read by child position with no try block, so a changed row layout
                 // throws out of FillResume.
-                var n96 = n97.Children[0].Children;
-                n.Gender = n96[0].Children[1].Children[0].InnerText;
-                n.Age = ConvertUtl.ToInt(n96[0].Children[1].Children[2].InnerText.Replace(NativeLoader.LoadEncryptedString(5566), ""));
-                n.CurrentPosition = n96[1].Children[1].Children[0].InnerText;
-                if (n96[1].Children[1].Children.Count > 1)
+                var baseInfoRows = baseInfoBox.Children[0].Children;
+                tempResume.Gender = baseInfoRows[0].Children[1].Children[0].InnerText;
+                tempResume.Age = ConvertUtl.ToInt(baseInfoRows[0].Children[1].Children[2].InnerText.Replace(NativeLoader.LoadEncryptedString(5566), ""));
+                tempResume.CurrentPosition = baseInfoRows[1].Children[1].Children[0].InnerText;
+                if (baseInfoRows[1].Children[1].Children.Count > 1)
                 {
-                    n.Boss = n96[1].Children[1].Children[1].InnerText;
+                    tempResume.Boss = baseInfoRows[1].Children[1].Children[1].InnerText;
                 }
 
                 //无联系方式时根据年龄推算出生年份
-                if (!n88)
+                if (!hasContact)
                 {
-                    if (n.Age != null)
+                    if (tempResume.Age != null)
                     {
                         // Only the year can be recovered, e.g. age 30 in year Y gives 1 January of
                         // Y−30.
-                        n.DateofBirth = new DateTime(DateTime.Now.Year - n.Age.Value, 1, 1);
+                        tempResume.DateofBirth = new DateTime(DateTime.Now.Year - tempResume.Age.Value, 1, 1);
                     }
                 }
 
                 // This overwrites the address taken from the contact details.
-                n.Residency = n96[0].Children[1].Children[4].InnerText;
+                tempResume.Residency = baseInfoRows[0].Children[1].Children[4].InnerText;
                 // Experience is read only when the row has more than seven children.
-                if (n96[0].Children[1].Children.Count > 7)
+                if (baseInfoRows[0].Children[1].Children.Count > 7)
                 {
-                    n.YrsofExperience = Regex.Match(n96[0].Children[1].Children[6].InnerText, NativeLoader.LoadEncryptedString(5572)).Value;
+                    tempResume.YrsofExperience = Regex.Match(baseInfoRows[0].Children[1].Children[6].InnerText, NativeLoader.LoadEncryptedString(5572)).Value;
                 }
-                n.Education = ConvertUtl.ToStringEducation(n96[2].Children[1].Children[0].InnerText);
-                n.Source = ResumeSource.ChinaHR;
+                tempResume.Education = ConvertUtl.ToStringEducation(baseInfoRows[2].Children[1].Children[0].InnerText);
+                tempResume.Source = ResumeSource.ChinaHR;
             }
 
             #endregion
@@ -215,27 +215,27 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             try
             {
                 // The heading's parent is a title row. The fields are in the row that follows it.
-                HtmlElement n2 = DomUtl.FindEls(o).TagEq(NativeLoader.LoadEncryptedString(5582)).TextEq("求职意向").Query.SingleOrDefault();
-                if (n2 != null)
+                HtmlElement section = DomUtl.FindEls(document).TagEq(NativeLoader.LoadEncryptedString(5582)).TextEq("求职意向").Query.SingleOrDefault();
+                if (section != null)
                 {
-                    n2 = n2.Parent;
+                    section = section.Parent;
                 }
 
-                if (n2 != null)
+                if (section != null)
                 {
-                    n2 = n2.NextSibling;
+                    section = section.NextSibling;
                 }
 
-                if (n2 != null)
+                if (section != null)
                 {
                     // Only the first of several '|'-separated values is kept for type and
                     // industry.
-                    n.EmploymentType = GetNextTextByText(n2, "b", "期望性质：").Split('|')[0].Trim();
-                    n.DesiredIndustry = GetNextTextByText(n2, "b", "期望行业：").Split('|')[0].Trim();
-                    n.DesiredPosition = GetNextTextByText(n2, "b", "期望职位：").Trim();
-                    n.DesiredLocation = GetNextTextByText(n2, "b", "期望地点：").Trim();
-                    n.DesiredSalary = GetNextTextByText(n2, "b", "期望薪资：").Trim();
-                    n.CanStart = GetNextTextByText(n2, "b", "到岗时间：").Trim();
+                    tempResume.EmploymentType = GetNextTextByText(section, "b", "期望性质：").Split('|')[0].Trim();
+                    tempResume.DesiredIndustry = GetNextTextByText(section, "b", "期望行业：").Split('|')[0].Trim();
+                    tempResume.DesiredPosition = GetNextTextByText(section, "b", "期望职位：").Trim();
+                    tempResume.DesiredLocation = GetNextTextByText(section, "b", "期望地点：").Trim();
+                    tempResume.DesiredSalary = GetNextTextByText(section, "b", "期望薪资：").Trim();
+                    tempResume.CanStart = GetNextTextByText(section, "b", "到岗时间：").Trim();
                 }
             }
             catch
@@ -244,19 +244,19 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // 教育经历
             try
             {
-                HtmlElement n2 = DomUtl.FindEls(o).TagEq(NativeLoader.LoadEncryptedString(5734)).AtrEq("data-sid", "eduexp").TextEq(NativeLoader.LoadEncryptedString(5786)).Query.SingleOrDefault();
-                if (n2 != null)
+                HtmlElement section = DomUtl.FindEls(document).TagEq(NativeLoader.LoadEncryptedString(5734)).AtrEq("data-sid", "eduexp").TextEq(NativeLoader.LoadEncryptedString(5786)).Query.SingleOrDefault();
+                if (section != null)
                 {
                     // The section body is the sibling right after the heading. The same pattern is
                     // used for the sections below.
-                    n2 = n2.NextSibling;
+                    section = section.NextSibling;
                 }
 
-                if (n2 != null)
+                if (section != null)
                 {
                     #region 创建教育经历Entity
-                    n.EduExperience = n2.InnerText;
-                    EduExperienceParse(n2, n);
+                    tempResume.EduExperience = section.InnerText;
+                    EduExperienceParse(section, tempResume);
                     #endregion
                 }
             }
@@ -266,15 +266,15 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // 培训经历
             try
             {
-                HtmlElement n2 = DomUtl.FindEls(o).TagEq(NativeLoader.LoadEncryptedString(5798)).AtrEq("data-sid", "trainexp").TextEq(NativeLoader.LoadEncryptedString(5850)).Query.SingleOrDefault();
-                if (n2 != null)
+                HtmlElement section = DomUtl.FindEls(document).TagEq(NativeLoader.LoadEncryptedString(5798)).AtrEq("data-sid", "trainexp").TextEq(NativeLoader.LoadEncryptedString(5850)).Query.SingleOrDefault();
+                if (section != null)
                 {
-                    n2 = n2.NextSibling;
+                    section = section.NextSibling;
                 }
 
-                if (n2 != null)
+                if (section != null)
                 {
-                    n.Training = GetSectionText(n2);
+                    tempResume.Training = GetSectionText(section);
                 }
             }
             catch
@@ -283,15 +283,15 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // 语言能力
             try
             {
-                HtmlElement n2 = DomUtl.FindEls(o).TagEq(NativeLoader.LoadEncryptedString(5858)).AtrEq("data-sid", "langexp").TextEq(NativeLoader.LoadEncryptedString(5910)).Query.SingleOrDefault();
-                if (n2 != null)
+                HtmlElement section = DomUtl.FindEls(document).TagEq(NativeLoader.LoadEncryptedString(5858)).AtrEq("data-sid", "langexp").TextEq(NativeLoader.LoadEncryptedString(5910)).Query.SingleOrDefault();
+                if (section != null)
                 {
-                    n2 = n2.NextSibling;
+                    section = section.NextSibling;
                 }
 
-                if (n2 != null)
+                if (section != null)
                 {
-                    n.LanguageSkill = GetSectionText(n2);
+                    tempResume.LanguageSkill = GetSectionText(section);
                 }
             }
             catch
@@ -300,12 +300,12 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // 自我评价
             try
             {
-                HtmlElement n2 = DomUtl.FindEls(o).TagEq(NativeLoader.LoadEncryptedString(5924)).AtrEq("data-sid", "otherinfo").TextEq(NativeLoader.LoadEncryptedString(5976)).Query.SingleOrDefault();
+                HtmlElement section = DomUtl.FindEls(document).TagEq(NativeLoader.LoadEncryptedString(5924)).AtrEq("data-sid", "otherinfo").TextEq(NativeLoader.LoadEncryptedString(5976)).Query.SingleOrDefault();
 
-                if (n2 != null)
+                if (section != null)
                 {
-                    n2 = n2.NextSibling;
-                    n.SelfAssessment = n2.InnerText;
+                    section = section.NextSibling;
+                    tempResume.SelfAssessment = section.InnerText;
                 }
             }
             catch
@@ -314,17 +314,17 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // 工作经验
             try
             {
-                HtmlElement n2 = DomUtl.FindEls(o).TagEq(NativeLoader.LoadEncryptedString(5988)).AtrEq("data-sid", "workexp").TextEq(NativeLoader.LoadEncryptedString(6040)).Query.SingleOrDefault();
-                if (n2 != null)
+                HtmlElement section = DomUtl.FindEls(document).TagEq(NativeLoader.LoadEncryptedString(5988)).AtrEq("data-sid", "workexp").TextEq(NativeLoader.LoadEncryptedString(6040)).Query.SingleOrDefault();
+                if (section != null)
                 {
-                    n2 = n2.NextSibling;
+                    section = section.NextSibling;
                 }
 
-                if (n2 != null)
+                if (section != null)
                 {
                     // Appends: a null starting value concatenates to just the page text.
-                    n.WorkExperience += n2.InnerText;
-                    WorkExperienceParse(n2, n);
+                    tempResume.WorkExperience += section.InnerText;
+                    WorkExperienceParse(section, tempResume);
                 }
             }
             catch
@@ -333,15 +333,15 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // 工作详情
             try
             {
-                HtmlElement n2 = DomUtl.FindEls(o).TagEq(NativeLoader.LoadEncryptedString(6052)).AtrEq("data-sid", "workexp").TextEq(NativeLoader.LoadEncryptedString(6104)).Query.SingleOrDefault();
-                if (n2 != null)
+                HtmlElement section = DomUtl.FindEls(document).TagEq(NativeLoader.LoadEncryptedString(6052)).AtrEq("data-sid", "workexp").TextEq(NativeLoader.LoadEncryptedString(6104)).Query.SingleOrDefault();
+                if (section != null)
                 {
-                    n2 = n2.NextSibling;
+                    section = section.NextSibling;
                 }
 
-                if (n2 != null)
+                if (section != null)
                 {
-                    n.WorkDetail = GetSectionText(n2);
+                    tempResume.WorkDetail = GetSectionText(section);
                 }
             }
             catch
@@ -350,51 +350,51 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // 专业技能
             try
             {
-                HtmlElement n2 = DomUtl.FindEls(o).TagEq(NativeLoader.LoadEncryptedString(6116)).AtrEq("data-sid", "otherinfo").TextEq(NativeLoader.LoadEncryptedString(6168)).Query.SingleOrDefault();
-                if (n2 != null)
+                HtmlElement section = DomUtl.FindEls(document).TagEq(NativeLoader.LoadEncryptedString(6116)).AtrEq("data-sid", "otherinfo").TextEq(NativeLoader.LoadEncryptedString(6168)).Query.SingleOrDefault();
+                if (section != null)
                 {
-                    n2 = n2.NextSibling;
+                    section = section.NextSibling;
                 }
 
-                if (n2 != null)
+                if (section != null)
                 {
-                    n.PrefessionalSkill += n2.InnerText;
+                    tempResume.PrefessionalSkill += section.InnerText;
                 }
             }
             catch
             { }
 
             // The age is computed from the birth date only when the page did not supply an age.
-            if (n.Age == null)
+            if (tempResume.Age == null)
             {
-                if (n.DateofBirth != null)
+                if (tempResume.DateofBirth != null)
                 {
-                    n.Age = DravoNex.renveTra.Utilities.StaticUtility.ComputeAgeByBirthDay(n.DateofBirth);
+                    tempResume.Age = DravoNex.renveTra.Utilities.StaticUtility.ComputeAgeByBirthDay(tempResume.DateofBirth);
                 }
             }
-            return n;
+            return tempResume;
         }
 
         /// <summary>
         /// 获取培训经历，语言能力，工作详情的内容
         /// </summary>
-        /// <param name="n"></param>
+        /// <param name="section"></param>
         /// <returns></returns>
-        private string GetSectionText(HtmlElement n)
+        private string GetSectionText(HtmlElement section)
         {
             // Any failure returns the text gathered so far, which is empty if nothing was read.
             string s = string.Empty;
             try
             {
-                List<HtmlElement> n4 = DomUtl.FindEls(n).TagEq("b").AtrEq("class", "text-resume").Query.ToList();
+                List<HtmlElement> textElements = DomUtl.FindEls(section).TagEq("b").AtrEq("class", "text-resume").Query.ToList();
                 // The second selector is tried only when the first finds no element.
-                if (n4 == null || n4.Count == 0)
+                if (textElements == null || textElements.Count == 0)
                 {
-                    n4 = DomUtl.FindEls(n).TagEq(NativeLoader.LoadEncryptedString(6236)).AtrEq(NativeLoader.LoadEncryptedString(6246), NativeLoader.LoadEncryptedString(6268)).Query.ToList();
+                    textElements = DomUtl.FindEls(section).TagEq(NativeLoader.LoadEncryptedString(6236)).AtrEq(NativeLoader.LoadEncryptedString(6246), NativeLoader.LoadEncryptedString(6268)).Query.ToList();
                 }
 
                 HtmlElement next;
-                foreach (HtmlElement item in n4)
+                foreach (HtmlElement item in textElements)
                 {
                     // A line break goes only between entries, never before the first non-blank
                     // text.
@@ -420,7 +420,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             return s;
         }
 
-        private void WorkExperienceParse(HtmlElement n, DravoNex.renveTra.Entities.TempResume tempResume)
+        private void WorkExperienceParse(HtmlElement section, DravoNex.renveTra.Entities.TempResume tempResume)
         {
             #region HtmlElementLocationSample
             //<div class="resume_textiter">
@@ -444,7 +444,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             string[] workDateTimes;
             // Each block goes through its own try, so one malformed entry is dropped without
             // stopping the rest.
-            workexpElementList = DomUtl.FindEls(n).AtrEq("class", "resume_sub_textiter").Query.ToList();
+            workexpElementList = DomUtl.FindEls(section).AtrEq("class", "resume_sub_textiter").Query.ToList();
             foreach (HtmlElement workexp in workexpElementList)
             {
                 try
@@ -502,7 +502,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             }
         }
         //教育经历
-        private void EduExperienceParse(HtmlElement n, DravoNex.renveTra.Entities.TempResume tempResume)
+        private void EduExperienceParse(HtmlElement section, DravoNex.renveTra.Entities.TempResume tempResume)
         {
             #region HtmlElementLocationSample
             //<div class="resume_textiter">
@@ -515,7 +515,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             HtmlElement eduExp;
             string eduDateTimeText;
             string[] eduDataetimes;
-            eduexpElementList = DomUtl.FindEls(n).AtrEq("class", "resume_sub_textiter").Query.ToList();
+            eduexpElementList = DomUtl.FindEls(section).AtrEq("class", "resume_sub_textiter").Query.ToList();
             foreach (HtmlElement eduexp in eduexpElementList)
             {
                 try
@@ -602,8 +602,8 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 // Only leaf elements count as labels. If the exact label matches more than one
                 // element, SingleOrDefault throws, the catch keeps the result empty, and the
                 // partial match below is tried.
-                HtmlElement n2 = DomUtl.FindEls(parent).TagEq(tag).TextEq(text).Query.Where(n => n.Children.Count == 0).SingleOrDefault();
-                if (n2 != null) { s = n2.NextSibling.InnerText; }
+                HtmlElement label = DomUtl.FindEls(parent).TagEq(tag).TextEq(text).Query.Where(n => n.Children.Count == 0).SingleOrDefault();
+                if (label != null) { s = label.NextSibling.InnerText; }
             }
             catch
             {
@@ -611,7 +611,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             // The second attempt matches label text by containment, to cover labels with extra
             // characters.
-            if (string.IsNullOrEmpty(s)) { try { HtmlElement n2 = DomUtl.FindEls(parent).TagEq(tag).TextContains(text).Query.Where(n => n.Children.Count == 0).SingleOrDefault(); if (n2 != null) { s = n2.NextSibling.InnerText; } } catch { } }
+            if (string.IsNullOrEmpty(s)) { try { HtmlElement label = DomUtl.FindEls(parent).TagEq(tag).TextContains(text).Query.Where(n => n.Children.Count == 0).SingleOrDefault(); if (label != null) { s = label.NextSibling.InnerText; } } catch { } }
             return s;
         }
 

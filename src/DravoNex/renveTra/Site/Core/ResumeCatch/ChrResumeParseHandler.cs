@@ -21,9 +21,9 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         /// </summary>
         public override TempResume Parse(RequestProxy proxy)
         {
-            var n = new TempResume();
+            var tempResume = new TempResume();
             HtmlDocument doc = proxy.Browser.Document;
-            TempResume parsed = Parse(doc, n);
+            TempResume parsed = Parse(doc, tempResume);
             if (parsed is ErrorResume)
             {
                 return parsed;
@@ -32,23 +32,23 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             //截屏，或保存为MHT
             SiteMapping site
                 = SiteManager.GetSelectedSiteMappings().SingleOrDefault(
-                    n2 => n2.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.中华英才网));
+                    mapping => mapping.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.中华英才网));
 
             // An MHT archive is written only when this site's mapping asks for it and the page is
             // not an attachment. Every other case falls back to a screenshot.
             if (site != null && site.SearcherMapping.IsResumeScreenshotToMht
                 && !WebbrowserUtil.IsAttachment(proxy.Browser))
             {
-                // The file name uses n.Code, and the MHT also uses n.URL. Both are filled by
-                // Parse(doc, n), so saving must come after it.
-                n.SocureFilePath = WebbrowserUtil.SaveToMht(proxy.Browser, n.URL, n.Code);
+                // The file name uses tempResume.Code, and the MHT also uses tempResume.URL. Both are
+                // filled by Parse(doc, tempResume), so saving must come after it.
+                tempResume.SocureFilePath = WebbrowserUtil.SaveToMht(proxy.Browser, tempResume.URL, tempResume.Code);
             }
             else
             {
-                n.SocureFilePath = Picture.TakeSnapshot(proxy.Browser, n.Code);
+                tempResume.SocureFilePath = Picture.TakeSnapshot(proxy.Browser, tempResume.Code);
             }
 
-            return n;
+            return tempResume;
         }
 
         public override TempResume Parse(HtmlDocument document)
@@ -56,7 +56,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             return Parse(document, new TempResume());
         }
 
-        public override TempResume Parse(HtmlDocument doc, TempResume r)
+        public override TempResume Parse(HtmlDocument doc, TempResume resume)
         {
             HtmlElement container = doc.GetElementById("resumeCont");
 
@@ -84,28 +84,28 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // A frozen contact block puts "已被冻结" in the first profile item. Then no name or
             // contact fields are read, and IsHasContact becomes 0.
             bool hasContact = !profile.Children[0].InnerText.Contains("已被冻结");
-            r.IsHasContact = hasContact ? 1 : 0;
+            resume.IsHasContact = hasContact ? 1 : 0;
             if (hasContact)
             {
-                r.Name = profile.Children[0].InnerText;
+                resume.Name = profile.Children[0].InnerText;
 
                 HtmlElement contactInfo
                     = DomUtl.FindEls(doc).TagEq("FORM").AtrEq("name", "frmResumeSend").TextStartsWith("联系方式：").Query.Single()
                         .NextSibling;
 
-                r.MobilePhone = GetNextTextByText(contactInfo, "LI", "手机：");
-                r.WorkTel = GetNextTextByText(contactInfo, "LI", "办公电话：");
+                resume.MobilePhone = GetNextTextByText(contactInfo, "LI", "手机：");
+                resume.WorkTel = GetNextTextByText(contactInfo, "LI", "办公电话：");
 
                 // The home phone is used only when no office phone was found.
-                if (string.IsNullOrEmpty(r.WorkTel))
+                if (string.IsNullOrEmpty(resume.WorkTel))
                 {
-                    r.WorkTel = GetNextTextByText(contactInfo, "LI", "住宅电话：");
+                    resume.WorkTel = GetNextTextByText(contactInfo, "LI", "住宅电话：");
                 }
-                r.Email = GetNextTextByText(contactInfo, "LI", "电子邮箱：");
-                r.Residency = GetNextTextByText(contactInfo, "LI", "住宅地址：");
-                r.CanStart = GetNextTextByText(contactInfo, "LI", "到岗时间：");
-                r.DateofBirth = GetNextTextByText(contactInfo, "LI", "生日：").ToDateTime();
-                r.HuKou = GetNextTextByText(contactInfo, "LI", "所在地：");
+                resume.Email = GetNextTextByText(contactInfo, "LI", "电子邮箱：");
+                resume.Residency = GetNextTextByText(contactInfo, "LI", "住宅地址：");
+                resume.CanStart = GetNextTextByText(contactInfo, "LI", "到岗时间：");
+                resume.DateofBirth = GetNextTextByText(contactInfo, "LI", "生日：").ToDateTime();
+                resume.HuKou = GetNextTextByText(contactInfo, "LI", "所在地：");
 
                 // Married is set only when the row exists and says 未婚 or 已婚. Any other text leaves
                 // the existing value untouched.
@@ -114,20 +114,20 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                     string s = GetNextTextByText(contactInfo, "LI", "婚姻状况：") ?? "";
                     if (s.Contains("未婚"))
                     {
-                        r.Married = 0;
+                        resume.Married = 0;
                     }
                     else if (s.Contains("已婚"))
                     {
-                        r.Married = 1;
+                        resume.Married = 1;
                     }
                 }
             }
 
-            r.Code = Regex.Match(profile.InnerText, pattern: "NEW543-[0-9]*[a-z,A-Z]?-[0-9]*").Value;
+            resume.Code = Regex.Match(profile.InnerText, pattern: "NEW543-[0-9]*[a-z,A-Z]?-[0-9]*").Value;
             // The lookbehind needs "请联系" somewhere before "简历刷新时间:" with an ASCII colon. Only
             // digits, dashes, spaces, colons, slashes and dots are captured, and the result is
             // trimmed before conversion.
-            r.UpdateTime = Regex.Match(profile.InnerText, pattern: @"(?<=请联系.*简历刷新时间:)[\d\- :/\.]*").Value.Trim().ToDateTime();
+            resume.UpdateTime = Regex.Match(profile.InnerText, pattern: @"(?<=请联系.*简历刷新时间:)[\d\- :/\.]*").Value.Trim().ToDateTime();
 
             // A failed photo lookup or download is ignored. The site's default male and female
             // avatars are skipped so that only real photos are saved.
@@ -141,7 +141,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                     if (photoElement.GetAttribute("src").IndexOf(value: "/image/male.jpg") < 0
                         && photoElement.GetAttribute("src").IndexOf(value: "/image/female.jpg") < 0)
                     {
-                        r.Photo = Picture.SavePhotoFromUrl(photoElement.GetAttribute("src"));
+                        resume.Photo = Picture.SavePhotoFromUrl(photoElement.GetAttribute("src"));
                     }
                 }
             }
@@ -156,82 +156,82 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             // The base-info cells are read by fixed position: gender at 0, age at 2, residency at
             // 4. A missing cell throws out of Parse.
-            r.Gender = resumeBaseInfoList[0].Children[1].Children[0].InnerText;
-            r.Age =
+            resume.Gender = resumeBaseInfoList[0].Children[1].Children[0].InnerText;
+            resume.Age =
                 resumeBaseInfoList[0].Children[1].Children[2].InnerText.Replace(oldValue: "岁", newValue: "")
                     .ToInt();
-            r.CurrentPosition = resumeBaseInfoList[1].Children[1].Children[0].InnerText;
+            resume.CurrentPosition = resumeBaseInfoList[1].Children[1].Children[0].InnerText;
 
             if (resumeBaseInfoList[1].Children[1].Children.Count > 1)
             {
-                r.Boss = resumeBaseInfoList[1].Children[1].Children[1].InnerText;
+                resume.Boss = resumeBaseInfoList[1].Children[1].Children[1].InnerText;
             }
             if (!hasContact)
             {
-                if (r.Age.HasValue)
+                if (resume.Age.HasValue)
                 {
                     // Without contact details the birth date is estimated from the age. An age of
                     // 30 gives 1 January of the current year minus 30.
-                    r.DateofBirth = new DateTime(DateTime.Now.Year - r.Age.Value, 1, 1);
+                    resume.DateofBirth = new DateTime(DateTime.Now.Year - resume.Age.Value, 1, 1);
                 }
             }
             // This overwrites any Residency taken from the contact block's 住宅地址 row.
-            r.Residency = resumeBaseInfoList[0].Children[1].Children[4].InnerText;
+            resume.Residency = resumeBaseInfoList[0].Children[1].Children[4].InnerText;
             // The experience value sits at index 6 and is read only when the list has more than
             // seven items. "3-5年" gives "3-5", and "10年" gives "10".
             if (resumeBaseInfoList[0].Children[1].Children.Count > 7)
             {
-                r.YrsofExperience
+                resume.YrsofExperience
                     =
                     Regex.Match(resumeBaseInfoList[0].Children[1].Children[6].InnerText, pattern: "[0-9]+[-]?[0-9]*")
                         .Value;
             }
 
-            r.Education = resumeBaseInfoList[2].Children[1].Children[0].InnerText.ToStringEducation();
-            r.Source = ResumeSource.中华英才网;
+            resume.Education = resumeBaseInfoList[2].Children[1].Children[0].InnerText.ToStringEducation();
+            resume.Source = ResumeSource.中华英才网;
 
             // This variable is reused by every section below. Each section reassigns it before
             // reading it.
-            HtmlElement divResumeChooseJobWill = null;
+            HtmlElement section = null;
             #region 离职休假度/职业意向
 
             // All career-wish fields share one try. The first failure, such as a null row text
             // reaching Trim, leaves the later fields unset and keeps the earlier ones.
             try
             {
-                divResumeChooseJobWill
+                section
                     = DomUtl.FindEls(doc).TagEq("H2").TextEq("定制您的专属简历").Query.SingleOrDefault();
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.Parent;
+                    section = section.Parent;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.NextSibling;
+                    section = section.NextSibling;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
                     // Only the part before the first '|' is kept.
-                    string s = GetNextTextByText(divResumeChooseJobWill, "LI", "就业状态：").Split('|')[0]
+                    string s = GetNextTextByText(section, "LI", "就业状态：").Split('|')[0]
                         .Trim();
-                    r.EmploymentType = s;
-                    r.DesiredIndustry
+                    resume.EmploymentType = s;
+                    resume.DesiredIndustry
                         =
-                        GetNextTextByText(divResumeChooseJobWill, "LI", "期望行业：").Split('|')[
+                        GetNextTextByText(section, "LI", "期望行业：").Split('|')[
                             0].Trim();
-                    r.DesiredPosition = GetNextTextByText(divResumeChooseJobWill, "LI", "期望职位：").Trim();
-                    r.DesiredLocation = GetNextTextByText(divResumeChooseJobWill, "LI", "期望工作地区：").Trim();
+                    resume.DesiredPosition = GetNextTextByText(section, "LI", "期望职位：").Trim();
+                    resume.DesiredLocation = GetNextTextByText(section, "LI", "期望工作地区：").Trim();
                     // Only the digits at the very start are kept. "8000-10000" gives "8000", and
                     // text that starts with a non-digit gives an empty string.
-                    r.DesiredSalary
+                    resume.DesiredSalary
                         =
-                        Regex.Match(GetNextTextByText(divResumeChooseJobWill, "LI", "期望月薪：").Trim(),
+                        Regex.Match(GetNextTextByText(section, "LI", "期望月薪：").Trim(),
                             pattern: "[0-9]*").Value;
                     // When this block is present, it overwrites the CanStart read from the contact
                     // block.
-                    r.CanStart
+                    resume.CanStart
                         =
-                        GetNextTextByText(divResumeChooseJobWill, "LI", "到岗时间：")
+                        GetNextTextByText(section, "LI", "到岗时间：")
                             .Trim();
                 }
             }
@@ -245,17 +245,17 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // swallowed too.
             try
             {
-                divResumeChooseJobWill
+                section
                     = DomUtl.FindEls(doc).TagEq("DIV").AtrEq("class", "tb").TextEq("教育背景")
                         .Query.SingleOrDefault();
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.NextSibling;
+                    section = section.NextSibling;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    r.EduExperience = divResumeChooseJobWill.InnerText;
-                    ParseEduExperience(r, divResumeChooseJobWill);
+                    resume.EduExperience = section.InnerText;
+                    ParseEduExperience(resume, section);
                 }
             }
             catch
@@ -264,16 +264,16 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             try
             {
-                divResumeChooseJobWill
+                section
                     = DomUtl.FindEls(doc).TagEq("DIV").AtrEq("class", "tb").TextEq("培训经历")
                         .Query.SingleOrDefault();
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.NextSibling;
+                    section = section.NextSibling;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    r.Training = GetParagraphText(divResumeChooseJobWill);
+                    resume.Training = GetParagraphText(section);
                 }
             }
             catch
@@ -282,16 +282,16 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             try
             {
-                divResumeChooseJobWill
+                section
                     = DomUtl.FindEls(doc).TagEq("DIV").AtrEq("class", "tb").TextEq("语言技能")
                         .Query.SingleOrDefault();
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.NextSibling;
+                    section = section.NextSibling;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    r.LanguageSkill = GetParagraphText(divResumeChooseJobWill);
+                    resume.LanguageSkill = GetParagraphText(section);
                 }
             }
             catch
@@ -300,16 +300,16 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             try
             {
-                divResumeChooseJobWill
+                section
                     = DomUtl.FindEls(doc).TagEq("DIV").AtrEq("class", "tb").TextEq("自我评价")
                         .Query.SingleOrDefault();
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.NextSibling;
+                    section = section.NextSibling;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    r.SelfAssessment = divResumeChooseJobWill.InnerText;
+                    resume.SelfAssessment = section.InnerText;
                 }
             }
             catch
@@ -318,19 +318,19 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             try
             {
-                divResumeChooseJobWill
+                section
                     = DomUtl.FindEls(doc).TagEq("DIV").AtrEq("class", "tb")
                         .TextEq("工作经历")
                         .Query.SingleOrDefault();
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.NextSibling;
+                    section = section.NextSibling;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
                     // This appends, so text already in the record passed in is kept.
-                    r.WorkExperience += divResumeChooseJobWill.InnerText;
-                    ParseWorkExperience(r, divResumeChooseJobWill);
+                    resume.WorkExperience += section.InnerText;
+                    ParseWorkExperience(resume, section);
                 }
             }
             catch
@@ -339,16 +339,16 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             try
             {
-                divResumeChooseJobWill
+                section
                     = DomUtl.FindEls(doc).TagEq("DIV").AtrEq("class", "tb").TextEq("工作详细情况")
                         .Query.SingleOrDefault();
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.NextSibling;
+                    section = section.NextSibling;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    r.WorkDetail = GetParagraphText(divResumeChooseJobWill);
+                    resume.WorkDetail = GetParagraphText(section);
                 }
             }
             catch
@@ -357,17 +357,17 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             try
             {
-                divResumeChooseJobWill
+                section
                     = DomUtl.FindEls(doc).TagEq("DIV").AtrEq("class", "tb").TextEq("专业技能")
                         .Query.SingleOrDefault();
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
-                    divResumeChooseJobWill = divResumeChooseJobWill.NextSibling;
+                    section = section.NextSibling;
                 }
-                if (divResumeChooseJobWill != null)
+                if (section != null)
                 {
                     // This appends to any skills already on the record.
-                    r.PrefessionalSkill += divResumeChooseJobWill.InnerText;
+                    resume.PrefessionalSkill += section.InnerText;
                 }
             }
             catch
@@ -375,29 +375,29 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             }
 
             // Age from the profile wins. The birth date is used only when no age was parsed.
-            if (!r.Age.HasValue)
+            if (!resume.Age.HasValue)
             {
-                if (r.DateofBirth.HasValue)
+                if (resume.DateofBirth.HasValue)
                 {
-                    r.Age = StaticUtility.ComputeAgeByBirthDay(r.DateofBirth);
+                    resume.Age = StaticUtility.ComputeAgeByBirthDay(resume.DateofBirth);
                 }
             }
 
-            return r;
+            return resume;
         }
 
         /// <summary>
         /// Returns an empty string when nothing is found. Text gathered before a failure is still
         /// returned.
         /// </summary>
-        private string GetParagraphText(HtmlElement n)
+        private string GetParagraphText(HtmlElement element)
         {
             string s = string.Empty;
             try
             {
                 List<HtmlElement> ps
                     =
-                    DomUtl.FindEls(n)
+                    DomUtl.FindEls(element)
                         .TagEq("P")
                         .AtrEq("class", "full-paragraph")
                         .Query.ToList();
@@ -406,7 +406,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 {
                     ps
                         =
-                        DomUtl.FindEls(n)
+                        DomUtl.FindEls(element)
                             .TagEq("P3")
                             .AtrEq("class", "full-paragraph")
                             .Query.ToList();
@@ -418,17 +418,17 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
                     // Up to two UL siblings right after each paragraph are appended on their own
                     // lines.
-                    var i = item.NextSibling;
+                    var next = item.NextSibling;
 
-                    if (i != null && i.TagName.ToUpper() == "UL")
+                    if (next != null && next.TagName.ToUpper() == "UL")
                     {
-                        s += Environment.NewLine + i.InnerText;
+                        s += Environment.NewLine + next.InnerText;
                     }
 
-                    i = i != null ? i.NextSibling : null;
-                    if (i != null && i.TagName.ToUpper() == "UL")
+                    next = next != null ? next.NextSibling : null;
+                    if (next != null && next.TagName.ToUpper() == "UL")
                     {
-                        s += Environment.NewLine + i.InnerText;
+                        s += Environment.NewLine + next.InnerText;
                     }
                 }
             }
@@ -442,124 +442,123 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         /// There is no per-item try here. One failing item stops the loop, and the caller's catch
         /// keeps the items already added.
         /// </summary>
-        private void ParseWorkExperience(TempResume n, HtmlElement p)
+        private void ParseWorkExperience(TempResume resume, HtmlElement section)
         {
-            List<HtmlElement> se
-                = DomUtl.FindEls(p).AtrEq("class", "edu_di").Query.ToList();
-            foreach (HtmlElement o in se)
+            List<HtmlElement> items
+                = DomUtl.FindEls(section).AtrEq("class", "edu_di").Query.ToList();
+            foreach (HtmlElement item in items)
             {
-                var e = new TempResumeWorkExperience();
+                var experience = new TempResumeWorkExperience();
 
-                HtmlElement a
+                HtmlElement element
                     =
-                    DomUtl.FindEls(o).AtrEq("class", "edu_left-info")
+                    DomUtl.FindEls(item).AtrEq("class", "edu_left-info")
                         .Query.SingleOrDefault();
-                if (a != null)
+                if (element != null)
                 {
-                    string date = a.InnerText;
+                    string date = element.InnerText;
                     if (!string.IsNullOrEmpty(date))
                     {
                         // With two date matches, the first is the start and the second the end.
                         // With one match, DateTo stays unset.
-                        string[] ds = Regex.Matches(date, pattern: "[0-9]+[-/]?[0-9]*").OfType<Match>().Select(n2 => n2.Value).ToArray();
+                        string[] ds = Regex.Matches(date, pattern: "[0-9]+[-/]?[0-9]*").OfType<Match>().Select(m => m.Value).ToArray();
                         if (ds.Length > 0)
                         {
-                            e.DateFrom = ds[0].ToDateTime();
+                            experience.DateFrom = ds[0].ToDateTime();
                         }
                         if (ds.Length > 1)
                         {
-                            e.DateTo = ds[1].ToDateTime();
+                            experience.DateTo = ds[1].ToDateTime();
                         }
                     }
                 }
-                a
+                element
                     =
-                    DomUtl.FindEls(o).AtrEq("class", "edu_right-edu-title")
+                    DomUtl.FindEls(item).AtrEq("class", "edu_right-edu-title")
                         .Query.SingleOrDefault();
-                if (a != null)
+                if (element != null)
                 {
-                    e.Company = a.InnerText;
+                    experience.Company = element.InnerText;
                 }
-                a
+                element
                     =
-                    DomUtl.FindEls(o).AtrEq("class", "edu_right-edu-name")
+                    DomUtl.FindEls(item).AtrEq("class", "edu_right-edu-name")
                         .Query.SingleOrDefault();
-                if (a != null)
+                if (element != null)
                 {
                     // Greedy match from the first '[' to the last ']', brackets included.
                     // "Engineer[5000]" gives Saray "[5000]" and Position "Engineer".
-                    string saray = Regex.Match(a.InnerText, pattern: "\\[.*\\]").Value;
-                    e.Saray = saray;
-                    e.Position = Regex.Replace(a.InnerText, pattern: "\\[.*\\]", replacement: "");
+                    experience.Saray = Regex.Match(element.InnerText, pattern: "\\[.*\\]").Value;
+                    experience.Position = Regex.Replace(element.InnerText, pattern: "\\[.*\\]", replacement: "");
                 }
 
                 // The description is built from the next two siblings. Only DIV siblings
                 // contribute text.
-                a = o.NextSibling;
-                e.Description = GetTextFromWorkDetailHtml(a);
-                a = a != null ? a.NextSibling : null;
-                e.Description += GetTextFromWorkDetailHtml(a);
-                n.TempResumeWorkExperienceList.Add(e);
+                element = item.NextSibling;
+                experience.Description = GetTextFromWorkDetailHtml(element);
+                element = element != null ? element.NextSibling : null;
+                experience.Description += GetTextFromWorkDetailHtml(element);
+                resume.TempResumeWorkExperienceList.Add(experience);
             }
         }
 
-        private void ParseEduExperience(TempResume n, HtmlElement p)
+        private void ParseEduExperience(TempResume resume, HtmlElement section)
         {
-            List<HtmlElement> se
-                = DomUtl.FindEls(p).AtrEq("class", "edu_item").Query.ToList();
-            foreach (HtmlElement o in se)
+            List<HtmlElement> items
+                = DomUtl.FindEls(section).AtrEq("class", "edu_item").Query.ToList();
+            foreach (HtmlElement item in items)
             {
                 // A failing item is dropped alone, and the remaining items are still parsed.
                 try
                 {
-                    var e = new TempResumeEduExperience();
-                    HtmlElement a
+                    var experience = new TempResumeEduExperience();
+                    HtmlElement element
                         =
-                        DomUtl.FindEls(o).AtrEq("class", "edu_left-info")
+                        DomUtl.FindEls(item).AtrEq("class", "edu_left-info")
                             .Query.SingleOrDefault();
-                    if (a != null)
+                    if (element != null)
                     {
-                        string date = a.InnerText;
+                        string date = element.InnerText;
                         if (!string.IsNullOrEmpty(date))
                         {
-                            string[] ds = Regex.Matches(date, pattern: "[0-9]+[-/]?[0-9]*").OfType<Match>().Select(n2 => n2.Value).ToArray();
+                            string[] ds = Regex.Matches(date, pattern: "[0-9]+[-/]?[0-9]*").OfType<Match>().Select(m => m.Value).ToArray();
                             if (ds.Length > 0)
                             {
-                                e.BeginTime = ds[0].ToDateTime();
+                                experience.BeginTime = ds[0].ToDateTime();
                             }
                             if (ds.Length > 1)
                             {
-                                e.EndTime = ds[1].ToDateTime();
+                                experience.EndTime = ds[1].ToDateTime();
                             }
                         }
                     }
-                    a
+                    element
                         =
-                        DomUtl.FindEls(o).AtrEq("class", "edu_right-edu-title")
+                        DomUtl.FindEls(item).AtrEq("class", "edu_right-edu-title")
                             .Query.SingleOrDefault();
-                    if (a != null)
+                    if (element != null)
                     {
-                        e.SchoolName = a.InnerText;
+                        experience.SchoolName = element.InnerText;
                     }
-                    a
+                    element
                         =
-                        DomUtl.FindEls(o).AtrEq("class", "edu_right-edu-name")
+                        DomUtl.FindEls(item).AtrEq("class", "edu_right-edu-name")
                             .Query.SingleOrDefault();
-                    if (a != null)
+                    if (element != null)
                     {
-                        e.Degree = a.InnerText;
+                        experience.Degree = element.InnerText;
                     }
 
-                    a = o.NextSibling;
-                    List<HtmlElement> divs = DomUtl.FindEls(a).TagEq("DIV").Query.ToList();
+                    element = item.NextSibling;
+                    List<HtmlElement> divs = DomUtl.FindEls(element).TagEq("DIV").Query.ToList();
                     // Major and description are filled only when exactly two DIVs follow the item.
                     if (divs.Count == 2)
                     {
-                        e.Major = divs[0].InnerText;
-                        e.Description = divs[1].InnerText;
+                        experience.Major = divs[0].InnerText;
+                        experience.Description = divs[1].InnerText;
                     }
 
-                    n.TempResumeEduExperienceList.Add(e);
+                    resume.TempResumeEduExperienceList.Add(experience);
                 }
                 catch
                 { }
@@ -570,17 +569,17 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         /// Only a DIV yields text. Null or any other tag gives an empty string, so callers can pass
         /// raw siblings.
         /// </summary>
-        private string GetTextFromWorkDetailHtml(HtmlElement n)
+        private string GetTextFromWorkDetailHtml(HtmlElement element)
         {
-            if (n != null)
+            if (element != null)
             {
-                if (n.TagName.Equals("DIV", StringComparison.OrdinalIgnoreCase))
+                if (element.TagName.Equals("DIV", StringComparison.OrdinalIgnoreCase))
                 {
-                    if (n.InnerHtml == null)
+                    if (element.InnerHtml == null)
                     {
                         return "";
                     }
-                    string c = n.InnerHtml.Replace(Environment.NewLine, "");
+                    string c = element.InnerHtml.Replace(Environment.NewLine, "");
                     if (string.IsNullOrEmpty(c))
                     {
                         return "";
@@ -593,7 +592,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                         pattern: "(?![<div>|</div>|<p>|</p>|><br| ><br|<br| <br|</?)((?!</?br>|</?p>|</?div>).)*",
                         options: RegexOptions.IgnoreCase);
                     // Each text run goes on its own line, and the whole result is lowercased.
-                    c = String.Concat(ls.OfType<Match>().Select(n2 => n2.Value + Environment.NewLine).ToArray()).ToLower();
+                    c = String.Concat(ls.OfType<Match>().Select(m => m.Value + Environment.NewLine).ToArray()).ToLower();
 
                     return c.Replace(oldValue: "&nbsp;", newValue: "").Replace(oldValue: "&amp;", newValue: "")
                         .Replace(
@@ -619,7 +618,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             {
                 // Only childless elements are considered, so the label cell matches and not a
                 // wrapper around it. An exact match must be unique.
-                HtmlElement p
+                HtmlElement label
                     =
                     DomUtl.FindEls(parent)
                         .TagEq(tag)
@@ -627,7 +626,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                         .Query.Where(n => n.Children.Count == 0)
                         .Single();
 
-                rs = p.NextSibling.InnerText;
+                rs = label.NextSibling.InnerText;
             }
             catch
             {
@@ -638,7 +637,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 {
                     // Falls back to a label containing the text. If several match, the result
                     // stays empty.
-                    HtmlElement p
+                    HtmlElement label
                         =
                         DomUtl.FindEls(parent)
                             .TagEq(tag)
@@ -646,9 +645,9 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                             .Query.Where(n => n.Children.Count == 0)
                             .SingleOrDefault();
 
-                    if (p != null)
+                    if (label != null)
                     {
-                        rs = p.NextSibling.InnerText;
+                        rs = label.NextSibling.InnerText;
                     }
                 }
                 catch

@@ -29,7 +29,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             Parse(result, document);
 
             // SingleOrDefault throws if more than one selected mapping carries this site's title.
-            var mapping = SiteManager.GetSelectedSiteMappings().SingleOrDefault(e => e.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.Cjol));
+            var mapping = SiteManager.GetSelectedSiteMappings().SingleOrDefault(m => m.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.Cjol));
             // A page archive is saved only when the mapping asks for one and the browser is not
             // showing an attachment; otherwise a screenshot is taken.
             if (mapping != null && mapping.SearcherMapping.IsResumeScreenshotToMht && !WebbrowserUtil.IsAttachment(proxy.Browser))
@@ -53,11 +53,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             result.Code = Regex.Match(text, @"\d{9}").Value.TrimStart('0');
 
             var div = DomUtl.FindEls(body).TagEq("table").Query.ToList()[0].Parent;
-            var str1 = div.InnerText;
+            var updateTimeText = div.InnerText;
             // Skips six characters from the start of the label: the four label characters and the
             // two after them.
-            str1 = str1.Substring(str1.IndexOf("简历编号") + 6);
-            result.UpdateTime = ConvertUtl.ToDateTime(str1);
+            updateTimeText = updateTimeText.Substring(updateTimeText.IndexOf("简历编号") + 6);
+            result.UpdateTime = ConvertUtl.ToDateTime(updateTimeText);
 
             result.Name = GetByText(body, "姓名");
 
@@ -73,13 +73,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             catch
             {
             }
-            var str2 = GetByText(body, "性别");
-            result.Gender = str2;
+            result.Gender = GetByText(body, "性别");
             result.Education = GetByText(body, "学历");
             result.DateofBirth = ConvertUtl.ToDateTime(GetByText(body, "出生年月"));
             result.Age = StaticUtility.ComputeAgeByBirthDay(result.DateofBirth);
-            str2 = GetByText(body, "现居城市");
-            result.YrsofExperience = str2;
+            result.YrsofExperience = GetByText(body, "现居城市");
             result.IdType = null;
             result.IdNumber = null;
             result.Residency = GetByText(body, "现在住址");
@@ -91,18 +89,18 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             result.CurSituation = GetByText(body, "当前状况");
             result.Major = GetByText(body, "专业名称");
             result.HuKou = "";
-            str2 = GetByText(body, "婚姻状况");
+            var maritalText = GetByText(body, "婚姻状况");
             // GetByText returns empty rather than null, so this guard matters only if that
             // changes.
-            str2 = str2 ?? "";
-            str2 = str2.Trim();
+            maritalText = maritalText ?? "";
+            maritalText = maritalText.Trim();
             // Married is set only for these two exact values; any other text leaves it at its
             // default.
-            if (str2 == "未婚")
+            if (maritalText == "未婚")
             {
                 result.Married = 0;
             }
-            if (str2 == "已婚")
+            if (maritalText == "已婚")
             {
                 result.Married = 1;
             }
@@ -230,15 +228,15 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private TempResumeWorkExperience ParseWorkExperience(HtmlElement e)
+        private TempResumeWorkExperience ParseWorkExperience(HtmlElement element)
         {
-            var div = DomUtl.FindEls(e).TagEq("div").Query.ToList();
+            var div = DomUtl.FindEls(element).TagEq("div").Query.ToList();
             var result = new TempResumeWorkExperience();
-            var str = div[0].Children[0].InnerText.Split('至');
+            var dateParts = div[0].Children[0].InnerText.Split('至');
             DateTime date;
             // Dates that do not parse are left unset.
-            if (DateTime.TryParse(str[0], out date)) result.DateFrom = date;
-            if (DateTime.TryParse(str[1], out date)) result.DateTo = date;
+            if (DateTime.TryParse(dateParts[0], out date)) result.DateFrom = date;
+            if (DateTime.TryParse(dateParts[1], out date)) result.DateTo = date;
             result.Position    = div[0].Children[1].InnerText;
             result.Company     = div[0].Children[2].InnerText;
             result.Saray       = div[0].Children[4].InnerText;
@@ -247,7 +245,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private TempResumeEduExperience ParseEduExperience(HtmlElement e)
+        private TempResumeEduExperience ParseEduExperience(HtmlElement element)
         {
             // Fields read before a failure stay set, so a malformed entry comes back partly
             // filled, not null.
@@ -255,11 +253,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             try
             {
                 result = new TempResumeEduExperience();
-                var div = DomUtl.FindEls(e).TagEq("div").Query.ToList();
-                var str = div[0].Children[0].InnerText.Split('至');
+                var div = DomUtl.FindEls(element).TagEq("div").Query.ToList();
+                var dateParts = div[0].Children[0].InnerText.Split('至');
                 DateTime date;
-                if (DateTime.TryParse(str[0], out date)) result.BeginTime = date;
-                if (DateTime.TryParse(str[1], out date)) result.EndTime = date;
+                if (DateTime.TryParse(dateParts[0], out date)) result.BeginTime = date;
+                if (DateTime.TryParse(dateParts[1], out date)) result.EndTime = date;
                 result.Degree      = div[0].Children[1].InnerText;
                 result.Major       = div[0].Children[2].InnerText;
                 result.SchoolName  = div[0].Children[3].InnerText;
@@ -270,11 +268,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool HasSibling(HtmlElement e, ref int i, string text)
+        private bool HasSibling(HtmlElement parent, ref int i, string text)
         {
-            while (i < e.Children.Count)
+            while (i < parent.Children.Count)
             {
-                var element = e.Children[i++];
+                var element = parent.Children[i++];
                 if (element.InnerText == null) continue;
                 if (element.InnerText.Contains(text)) return true;
             }
@@ -283,11 +281,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string GetByText(HtmlElement e, string text)
+        private string GetByText(HtmlElement element, string text)
         {
             try
             {
-                var div = DomUtl.FindEls(e).TagEq("td").Query.Where(n => n.InnerText == text).SingleOrDefault();
+                var div = DomUtl.FindEls(element).TagEq("td").Query.Where(n => n.InnerText == text).SingleOrDefault();
                 if (div != null)
                 {
                     return div.NextSibling.InnerText;

@@ -29,7 +29,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             this.Parse(doc, resume);
 
 
-            var site = SiteManager.GetSelectedSiteMappings().SingleOrDefault(e => e.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.CjolBrower));
+            var site = SiteManager.GetSelectedSiteMappings().SingleOrDefault(m => m.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.CjolBrower));
             // The page is saved as a web archive only when the site mapping asks for it and the
             // page is not an attachment; otherwise it is saved as a screenshot.
             if (site != null && site.SearcherMapping.IsResumeScreenshotToMht && !WebbrowserUtil.IsAttachment(proxy.Browser))
@@ -44,66 +44,64 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             return resume;
         }
 
-        public override DravoNex.renveTra.Entities.TempResume Parse(HtmlDocument doc, TempResume r)
+        public override DravoNex.renveTra.Entities.TempResume Parse(HtmlDocument doc, TempResume resume)
         {
-            HtmlElement span = doc.Body;
+            HtmlElement body = doc.Body;
             // This throws when the page has no span at all, and it is not caught.
-            string html = span.FindEls().TagEq("span").Query.ToList()[0].InnerHtml;
+            string html = body.FindEls().TagEq("span").Query.ToList()[0].InnerHtml;
 
             // A lazy match takes the text between the ID label and the first &nbsp; after it. It
             // gives an empty string when the label is absent.
-            r.Code = Regex.Match(html, "(?<=ID类型：).*?(?=&nbsp;)").Value;
-            string time = span.FindEls().TagEq("span").Query.ToList()[0].Parent.InnerText;
+            resume.Code = Regex.Match(html, "(?<=ID类型：).*?(?=&nbsp;)").Value;
+            string time = body.FindEls().TagEq("span").Query.ToList()[0].Parent.InnerText;
             time = time.Substring(time.IndexOf("更新时间：") + "更新时间：".Length);
-            r.UpdateTime = ConvertUtl.ToDateTime(time);
+            resume.UpdateTime = ConvertUtl.ToDateTime(time);
 
-            r.Name = getValue(span, "姓名：");
-            html = getValue(span, "性别：");
-            r.Gender = html;
-            r.Education = getValue(span, "学历：");
-            r.DateofBirth = ConvertUtl.ToDateTime(getValue(span, "出生日期："));
-            r.Age = StaticUtility.ComputeAgeByBirthDay(r.DateofBirth);
+            resume.Name = getValue(body, "姓名：");
+            resume.Gender = getValue(body, "性别：");
+            resume.Education = getValue(body, "学历：");
+            resume.DateofBirth = ConvertUtl.ToDateTime(getValue(body, "出生日期："));
+            resume.Age = StaticUtility.ComputeAgeByBirthDay(resume.DateofBirth);
 
 
-            html = getValue(span, "工作年限：");
-            r.YrsofExperience = html;
+            resume.YrsofExperience = getValue(body, "工作年限：");
             // This overload can receive a caller's record, so fields the page lacks are cleared
             // explicitly rather than left holding earlier data.
-            r.IdType = null;
-            r.IdNumber = null;
+            resume.IdType = null;
+            resume.IdNumber = null;
 
-            r.Residency = getValue(span, "现居住地：");
-            r.Email = getValue(span, "联系邮箱：");
-            r.CurrentSalary = getValue(span, "期望月薪：");
-            r.MobilePhone = getValue(span, "手机：");
-            r.WorkTel = getValue(span, "工作电话：");
-            r.HomeTel = getValue(span, "家庭电话：");
-            r.HuKou = getValue(span, "户口：");
-            r.CurSituation = "";
+            resume.Residency = getValue(body, "现居住地：");
+            resume.Email = getValue(body, "联系邮箱：");
+            resume.CurrentSalary = getValue(body, "期望月薪：");
+            resume.MobilePhone = getValue(body, "手机：");
+            resume.WorkTel = getValue(body, "工作电话：");
+            resume.HomeTel = getValue(body, "家庭电话：");
+            resume.HuKou = getValue(body, "户口：");
+            resume.CurSituation = "";
 
-            html = getValue(span, "婚姻状况：");
-            html = html ?? "";
-            html = html.Trim();
+            string maritalText = getValue(body, "婚姻状况：");
+            maritalText = maritalText ?? "";
+            maritalText = maritalText.Trim();
             // Any other marital text leaves Married as it was.
-            if (html == "未婚") r.Married = Convert.ToInt32(0);
-            if (html == "已婚") r.Married = Convert.ToInt32(1);
+            if (maritalText == "未婚") resume.Married = Convert.ToInt32(0);
+            if (maritalText == "已婚") resume.Married = Convert.ToInt32(1);
 
-            r.EmploymentType = null;  //没有 就职类型 
-            r.DesiredLocation = getValue(span, "期望城市：");
-            r.DesiredIndustry = getValue(span, "期望行业：");
-            r.DesiredPosition = getValue(span, "期望职位：");
-            r.DesiredSalary = getValue(span, "期望月薪：");
-            r.CanStart = getValue(span, "最快到岗时间：");
+            resume.EmploymentType = null;  //没有 就职类型 
+            resume.DesiredLocation = getValue(body, "期望城市：");
+            resume.DesiredIndustry = getValue(body, "期望行业：");
+            resume.DesiredPosition = getValue(body, "期望职位：");
+            resume.DesiredSalary = getValue(body, "期望月薪：");
+            resume.CanStart = getValue(body, "最快到岗时间：");
 
             // This is kept after the contact fields are filled, since it is given the whole
             // record.
-            r.IsHasContact = Helper.HasContact(r) ? 1 : 0;
+            resume.IsHasContact = Helper.HasContact(resume) ? 1 : 0;
 
-            r.Source = ResumeSource.CjolBrower;
+            resume.Source = ResumeSource.CjolBrower;
 
             try
             {
-                var img = span.FindEls().TagEq("img").AtrEq("width", "85").AtrEq("border", "1")
+                var img = body.FindEls().TagEq("img").AtrEq("width", "85").AtrEq("border", "1")
                     .AtrEq("align", "right").AtrEq("height", "100").TextEq("img").Query
                     .SingleOrDefault();
                 if (img != null)
@@ -115,7 +113,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
                     if (img != null && img.GetAttribute("value").IndexOf("image/nopic.jpg") < 0)
                     {
-                        r.Photo = Picture.GetImagePath(img);//获取相对路径
+                        resume.Photo = Picture.GetImagePath(img);//获取相对路径
                     }
                 }
             }
@@ -123,20 +121,20 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
 
             string lang;
-            lang = getValue(span, "语种：");
+            lang = getValue(body, "语种：");
             // This appends to whatever LanguageSkill the passed record already holds. A null start
             // still works because string concatenation treats null as empty.
-            r.LanguageSkill += "语种: " + lang + Environment.NewLine;
+            resume.LanguageSkill += "语种: " + lang + Environment.NewLine;
 
 
-            lang = getValue(span, "外语水准：");
-            r.LanguageSkill += "外语水准: " + lang + Environment.NewLine;
+            lang = getValue(body, "外语水准：");
+            resume.LanguageSkill += "外语水准: " + lang + Environment.NewLine;
 
-            lang = getValue(span, "沟通能力：");
-            r.LanguageSkill = r.LanguageSkill + "沟通能力: " + lang + " " + Environment.NewLine +
-            "专业技能：" + getValue(span, "专业技能：") + Environment.NewLine;
+            lang = getValue(body, "沟通能力：");
+            resume.LanguageSkill = resume.LanguageSkill + "沟通能力: " + lang + " " + Environment.NewLine +
+            "专业技能：" + getValue(body, "专业技能：") + Environment.NewLine;
 
-            HtmlElement exp = span.FindEls().TagEq("tr").AtrEq("bgcolor", "#ffffff")
+            HtmlElement exp = body.FindEls().TagEq("tr").AtrEq("bgcolor", "#ffffff")
             .AtrEq("class", "truetable")
             .AtrEq("onmouseover", "this.className='trbg'")
             .AtrEq("onmouseout", "this.className='truetable'")
@@ -154,11 +152,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                     {
                         // The first successfully parsed entry sets the current position, and later
                         // entries never override it.
-                        if (r.CurrentPosition == null)
+                        if (resume.CurrentPosition == null)
                         {
-                            r.CurrentPosition = resumeWorEx.Position;
+                            resume.CurrentPosition = resumeWorEx.Position;
                         }
-                        r.TempResumeWorkExperienceList.Add(resumeWorEx);
+                        resume.TempResumeWorkExperienceList.Add(resumeWorEx);
                     }
                 }
                 catch { }
@@ -168,12 +166,12 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 exp = exp.NextSibling;
 
             }
-            if (String.IsNullOrEmpty(r.Boss) && r.TempResumeWorkExperienceList != null && r.TempResumeWorkExperienceList.Count > 0)
+            if (String.IsNullOrEmpty(resume.Boss) && resume.TempResumeWorkExperienceList != null && resume.TempResumeWorkExperienceList.Count > 0)
             {
-                r.Boss = r.TempResumeWorkExperienceList[0].Company;
+                resume.Boss = resume.TempResumeWorkExperienceList[0].Company;
             }
             //工作详细
-            var eles = span.FindEls()
+            var eles = body.FindEls()
                 .TagEq("tr")
                 .AtrEq("bgcolor", "#ffffff")
                 .AtrEq("class", "truetable")
@@ -187,16 +185,16 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 exp = eles.Single().NextSibling;
                 if (exp != null)
                 {
-                    r.WorkDetail = exp.InnerText;
-                    sb.AppendLine(r.WorkDetail);
+                    resume.WorkDetail = exp.InnerText;
+                    sb.AppendLine(resume.WorkDetail);
                 }
 
             }
 
             // This is read here, before sb is cleared and reused for education.
-            r.WorkExperience = sb.ToString();//工作经验字段
+            resume.WorkExperience = sb.ToString();//工作经验字段
 
-            eles = span.FindEls()
+            eles = body.FindEls()
                 .TagEq("tr")
                 .AtrEq("bgcolor", "#ffffff")
                 .AtrEq("class", "truetable")
@@ -207,11 +205,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             {
                 exp = eles.Single().NextSibling;
                 if (exp != null && !String.IsNullOrWhiteSpace(exp.InnerText))
-                { r.PrefessionalSkill = exp.InnerText; }
+                { resume.PrefessionalSkill = exp.InnerText; }
             }
 
             sb.Clear();
-            eles = span.FindEls()
+            eles = body.FindEls()
             .TagEq("tr")
             .AtrEq("bgcolor", "#ffffff")
             .AtrEq("class", "truetable")
@@ -224,13 +222,13 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 // This checks the nesting depth before reading the fourth cell of the first row,
                 // the same cell parseEduExperience reads as the school name.
                 if (exp != null && exp.Children.Count > 0 && exp.Children[0].Children.Count > 0 && exp.Children[0].Children[0].Children.Count > 3)
-                    r.GraduationColleges = exp.Children[0].Children[0].Children[3].InnerText;
+                    resume.GraduationColleges = exp.Children[0].Children[0].Children[3].InnerText;
 
                 while (exp != null && "TR".Equals(exp.GetAttribute("TagName"), StringComparison.OrdinalIgnoreCase))
                 {//tr
                     // parseEduExperience catches its own errors and returns a partly filled entry,
                     // so every row adds one.
-                    r.TempResumeEduExperienceList.Add(parseEduExperience(exp));
+                    resume.TempResumeEduExperienceList.Add(parseEduExperience(exp));
                     sb.AppendLine(exp.InnerText);
                     exp = exp.NextSibling;
 
@@ -241,14 +239,14 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
 
 
-            r.EduExperience = sb.ToString();//教育经
+            resume.EduExperience = sb.ToString();//教育经
 
-            return r;
+            return resume;
         }
 
-        private TempResumeWorkExperience parseWorkExperience(HtmlElement e)
+        private TempResumeWorkExperience parseWorkExperience(HtmlElement element)
         {
-            var eles = e.FindEls().TagEq("tr").Query.ToList();
+            var eles = element.FindEls().TagEq("tr").Query.ToList();
             // The cells of the first nested row are 0 date range, 1 position, 2 company and 4
             // salary, and the second row is the description. A short row throws out to the caller.
             var tdControl = eles[0].Children[0];
@@ -280,13 +278,13 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
         }
 
-        private TempResumeEduExperience parseEduExperience(HtmlElement e)
+        private TempResumeEduExperience parseEduExperience(HtmlElement element)
         {
             TempResumeEduExperience resumeEduEx = null;
             try
             {
                 resumeEduEx = new TempResumeEduExperience();
-                var eles = e.FindEls().TagEq("table").Query.ToList();
+                var eles = element.FindEls().TagEq("table").Query.ToList();
                 var tdControl = eles[0].Children[0];
 
                 String date0 = tdControl.InnerText;  //time:2009-10至2010-07
@@ -317,8 +315,8 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // When this returns false, parentIndex equals Children.Count.
             while (parentIndex < parent.Children.Count)
             {
-                var e = parent.Children[parentIndex++];
-                if (e.InnerText != null && e.InnerText.Contains(prefixText))
+                var child = parent.Children[parentIndex++];
+                if (child.InnerText != null && child.InnerText.Contains(prefixText))
                 {
                     return true;
                 }
@@ -326,14 +324,14 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             return false;
         }
 
-        private String getValue(HtmlElement e, String text)
+        private String getValue(HtmlElement element, String text)
         {
             try
             {
                 // Only a td whose whole text equals the label counts. No match, several matches or
                 // no following cell all end in the catch, so a missing field reads as an empty
                 // string rather than null.
-                return e.FindEls().TagEq("td").Query.Where(ele => ele.InnerText == text).Single()
+                return element.FindEls().TagEq("td").Query.Where(ele => ele.InnerText == text).Single()
                             .NextSibling.InnerText;
             }
             catch

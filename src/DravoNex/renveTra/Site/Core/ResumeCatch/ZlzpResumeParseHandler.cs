@@ -44,7 +44,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             // SingleOrDefault throws if more than one selected mapping has this title. With no
             // mapping found, the snapshot branch is taken.
-            SiteMapping siteMapping = SiteManager.GetSelectedSiteMappings().SingleOrDefault(o => o.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.Zlzp));
+            SiteMapping siteMapping = SiteManager.GetSelectedSiteMappings().SingleOrDefault(m => m.Title == ResumeSourceFactory.ResumeSourceSiteHelper.GetText(ResumeSource.Zlzp));
             if (siteMapping != null
                 && siteMapping.SearcherMapping.IsResumeScreenshotToMht
                 && !WebbrowserUtil.IsAttachment(proxy.Browser))
@@ -60,11 +60,11 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override TempResume Parse(HtmlDocument doc, TempResume r)
+        public override TempResume Parse(HtmlDocument doc, TempResume resume)
         {
             HtmlElement body = doc.Body;
 
-            r.Source = ResumeSource.Zlzp;
+            resume.Source = ResumeSource.Zlzp;
 
             string wz;
             string lxwm = null;
@@ -91,7 +91,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             // isCompany decides where Code and YrsofExperience come from. It is true for pages on
             // the company host, or on the search host when the record URL did not match.
-            bool isCompany = Regex.IsMatch(r.URL ?? "", @"http://company.zhaopin.com/(.*?)", RegexOptions.IgnoreCase);
+            bool isCompany = Regex.IsMatch(resume.URL ?? "", @"http://company.zhaopin.com/(.*?)", RegexOptions.IgnoreCase);
             
             if (!isCompany && doc.Url != null)
             {
@@ -104,19 +104,19 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             // is null, all four stay unset.
             try
             {
-                r.Name = DomUtl.FindEls(doc)
+                resume.Name = DomUtl.FindEls(doc)
                     .TagEq("div")
                     .AtrEq("class", "resume clearfix")
                     .Query
                     .Single()
                     .InnerText;
                 // Matches forms like "+86-010-1234-5678" or "010-1234-5678".
-                r.HomeTel = Regex.Match(lxwm, @"(\+\d+-)?0\d+-\d+-\d+").Value;
+                resume.HomeTel = Regex.Match(lxwm, @"(\+\d+-)?0\d+-\d+-\d+").Value;
                 // The label is part of the match, so "dh1：010-1234" is stored with its "dh1："
                 // prefix. The same holds for "sj：" and "E-mail：" below.
-                r.WorkTel = Regex.Match(lxwm, @"(dh1：)[0-9-()（）]+").Value;
-                r.MobilePhone = Regex.Match(lxwm, @"(sj：)[0-9-()（）]+").Value;
-                r.Email = Regex.Match(lxwm, @"(E-mail：)([\w!#$%&'*+\-/=?\^_`{|}~]+\.)*[\w!#$%&'*+\-/=?\^_`{|}~]+@((((([a-z0-9]{1}[a-z0-9\-]{0,62}[a-z0-9]{1})|[a-z])\.)+[a-z]{2,6})|(\d{1,3}\.){3}\d{1,3}(\:\d{1,5})?)").Value;
+                resume.WorkTel = Regex.Match(lxwm, @"(dh1：)[0-9-()（）]+").Value;
+                resume.MobilePhone = Regex.Match(lxwm, @"(sj：)[0-9-()（）]+").Value;
+                resume.Email = Regex.Match(lxwm, @"(E-mail：)([\w!#$%&'*+\-/=?\^_`{|}~]+\.)*[\w!#$%&'*+\-/=?\^_`{|}~]+@((((([a-z0-9]{1}[a-z0-9\-]{0,62}[a-z0-9]{1})|[a-z])\.)+[a-z]{2,6})|(\d{1,3}\.){3}\d{1,3}(\:\d{1,5})?)").Value;
             }
             catch
             {
@@ -135,7 +135,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 if (img != null
                     && img.Children.Count == 1)
                 {
-                    r.Photo = Picture.GetImagePath(img.Children[0].Children[0]);
+                    resume.Photo = Picture.GetImagePath(img.Children[0].Children[0]);
                 }
             }
             catch
@@ -146,13 +146,13 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             {
                 try
                 {
-                    r.IsHasContact = 1;
+                    resume.IsHasContact = 1;
                     try
                     {
                         // Takes capital letters and digits after the full-width colon, e.g.
                         // "简历编号：JM123456" gives "JM123456". If no single such cell exists, Code
                         // becomes empty.
-                        r.Code = Regex.Match(DomUtl.FindEls(doc)
+                        resume.Code = Regex.Match(DomUtl.FindEls(doc)
                             .TagEq("td")
                             .TextStartsWith("简历编号")
                             .Query
@@ -161,51 +161,51 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                     }
                     catch
                     {
-                        r.Code = string.Empty;
+                        resume.Code = string.Empty;
                     }
                 }
                 catch
                 { 
                 }
             }
-            else if (!string.IsNullOrEmpty(r.URL))
+            else if (!string.IsNullOrEmpty(resume.URL))
             {
                 // Code is the last URL segment minus its last four characters, e.g.
                 // ".../JM123456.htm" gives "JM123456". A segment shorter than four characters
                 // throws out of Parse.
-                var temp = r.URL.Split('/');
+                var temp = resume.URL.Split('/');
                 var codeHtml = temp[temp.Length - 1];
-                r.Code = codeHtml.Substring(0, codeHtml.Length - ".htm".Length);
+                resume.Code = codeHtml.Substring(0, codeHtml.Length - ".htm".Length);
             }
 
             if (tempTel != null)
             {
                 wz = tempTel.InnerText;
-                var t = tempTel.InnerText.Split('|');
+                var infoParts = tempTel.InnerText.Split('|');
                 // Gender is the text before the first '|'.
-                r.Gender = t[0].Trim();
+                resume.Gender = infoParts[0].Trim();
                 // "已婚" sets 0 and "未婚" sets 1. With neither present, Married is left as it was.
                 if (wz.Contains("已婚"))
                 {
-                    r.Married = 0;
+                    resume.Married = 0;
                 }
                 else if (wz.Contains("未婚"))
                 {
-                    r.Married = 1;
+                    resume.Married = 1;
                 }
                 // Expects dates like "1990年5月12日".
-                r.DateofBirth = Regex.Match(wz, @"[0-9]{4}年[0-9]{1,2}月[0-9]{1,2}日").Value.ToDateTime();
-                r.Age = StaticUtility.ComputeAgeByBirthDay(r.DateofBirth);
+                resume.DateofBirth = Regex.Match(wz, @"[0-9]{4}年[0-9]{1,2}月[0-9]{1,2}日").Value.ToDateTime();
+                resume.Age = StaticUtility.ComputeAgeByBirthDay(resume.DateofBirth);
                 // Residency and HuKou run from the label up to the next '<' in the HTML.
-                r.Residency = Regex.Match(tempTel.InnerHtml, @"(?<=现居住地：).+?(?=<)", RegexOptions.IgnoreCase).Value;
-                r.HuKou = Regex
+                resume.Residency = Regex.Match(tempTel.InnerHtml, @"(?<=现居住地：).+?(?=<)", RegexOptions.IgnoreCase).Value;
+                resume.HuKou = Regex
                     .Match(tempTel.InnerHtml, @"(?<=户籍：).+?(?=<)", RegexOptions.IgnoreCase)
                     .Value;
             }
 
             if (isCompany && lxwm != null)
             {
-                r.YrsofExperience = Regex.Match(lxwm, @"阅览简历次数：+.+?2").Value;
+                resume.YrsofExperience = Regex.Match(lxwm, @"阅览简历次数：+.+?2").Value;
             }
             else
             {
@@ -216,41 +216,39 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 gzjy = Regex.Match(gzjy, @"_\d+").Value;
                 if (gzjy == "_0")
                 {
-                    r.YrsofExperience = "无经验";
+                    resume.YrsofExperience = "无经验";
                 }
                 int exp = 0;
                 if (int.TryParse(gzjy, out exp))
                 {
-                    r.YrsofExperience = exp.ToString();
+                    resume.YrsofExperience = exp.ToString();
                 }
                 else
                 {
                     float? f = ConvertUtl.WyExp(gzjy);
                     if (f != null)
                     {
-                        r.YrsofExperience = f.Value.ToString();
+                        resume.YrsofExperience = f.Value.ToString();
                     }
                 }
             }
 
 
-            string wzqw = string.Empty;
-            wzqw = DomUtl.GetNextTextByText(body, "期望从事职业", "dt");
-            r.DesiredPosition = wzqw;
-            if (string.IsNullOrEmpty(r.DesiredPosition))
+            resume.DesiredPosition = DomUtl.GetNextTextByText(body, "期望从事职业", "dt");
+            if (string.IsNullOrEmpty(resume.DesiredPosition))
             {
-                r.DesiredPosition = DomUtl.GetNextTextByText(body, "期望职位", "dt");
+                resume.DesiredPosition = DomUtl.GetNextTextByText(body, "期望职位", "dt");
             }
 
-            r.DesiredIndustry = DomUtl.GetNextTextByText(body, "期望从事行业", "dt");
-            if (string.IsNullOrEmpty(r.DesiredIndustry))
+            resume.DesiredIndustry = DomUtl.GetNextTextByText(body, "期望从事行业", "dt");
+            if (string.IsNullOrEmpty(resume.DesiredIndustry))
             {
-                r.DesiredIndustry = DomUtl.GetNextTextByText(body, "期望行业", "dt");
+                resume.DesiredIndustry = DomUtl.GetNextTextByText(body, "期望行业", "dt");
             }
 
-            r.IdType = null;
-            r.IdNumber = null;
-            r.DesiredLocation = DomUtl.GetNextTextByText(body, "期望工作地区", "dt");
+            resume.IdType = null;
+            resume.IdNumber = null;
+            resume.DesiredLocation = DomUtl.GetNextTextByText(body, "期望工作地区", "dt");
 
             wz = DomUtl.GetNextTextByText(body, "月 薪", "dt");
             if (!string.IsNullOrEmpty(wz))
@@ -258,11 +256,10 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 // Keeps digits after the full-width colon, with an optional range, e.g.
                 // "：8001-10000" gives "8001-10000".
                 wz = Regex.Match(wz, @"(?<=：)([0-9]+-)?[0-9]+").Value;
-                r.DesiredSalary = wz;
+                resume.DesiredSalary = wz;
             }
 
-            var qzzt = DomUtl.GetNextTextByText(body, "求职状态", "dt");
-            r.CanStart = qzzt;
+            resume.CanStart = DomUtl.GetNextTextByText(body, "求职状态", "dt");
 
 
             List<HtmlElement> temps = DomUtl.FindEls(body)
@@ -272,73 +269,73 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 .ToList();
             // Each section is found by its heading's text prefix, and its content is the heading's
             // next sibling. A matched heading with no next sibling throws out of Parse.
-            foreach (HtmlElement o in temps)
+            foreach (HtmlElement heading in temps)
             {
-                if (!(o.InnerText == null))
+                if (!(heading.InnerText == null))
                 {
-                    if (o.InnerText.StartsWith("自我评价："))
+                    if (heading.InnerText.StartsWith("自我评价："))
                     {
-                        r.SelfAssessment = o.NextSibling.InnerText;
+                        resume.SelfAssessment = heading.NextSibling.InnerText;
                     }
-                    else if (o.InnerText.StartsWith("工作经验"))
+                    else if (heading.InnerText.StartsWith("工作经验"))
                     {
                         // Several work sections are joined with newlines.
-                        r.WorkExperience += (string.IsNullOrEmpty(r.WorkExperience) ? "" : Environment.NewLine) + o.NextSibling.InnerText;
-                        ImportWorkExperience(r, o.NextSibling);
-                        if (string.IsNullOrEmpty(r.Boss)
-                            && r.TempResumeWorkExperienceList != null
-                            && r.TempResumeWorkExperienceList.Count > 0)
+                        resume.WorkExperience += (string.IsNullOrEmpty(resume.WorkExperience) ? "" : Environment.NewLine) + heading.NextSibling.InnerText;
+                        ImportWorkExperience(resume, heading.NextSibling);
+                        if (string.IsNullOrEmpty(resume.Boss)
+                            && resume.TempResumeWorkExperienceList != null
+                            && resume.TempResumeWorkExperienceList.Count > 0)
                         {
                             // Boss is taken from the first parsed job only when it is still empty.
-                            r.Boss = r.TempResumeWorkExperienceList[0].Company;
+                            resume.Boss = resume.TempResumeWorkExperienceList[0].Company;
                         }
                     }
-                    else if (o.InnerText.StartsWith("服务于政府时间"))
+                    else if (heading.InnerText.StartsWith("服务于政府时间"))
                     {
-                        r.WorkDetail += (string.IsNullOrEmpty(r.WorkDetail) ? "" : Environment.NewLine) + o.NextSibling.InnerText;
+                        resume.WorkDetail += (string.IsNullOrEmpty(resume.WorkDetail) ? "" : Environment.NewLine) + heading.NextSibling.InnerText;
                     }
-                    else if (o.InnerText.StartsWith("语言技能"))
+                    else if (heading.InnerText.StartsWith("语言技能"))
                     {
-                        r.LanguageSkill = o.NextSibling.InnerText;
+                        resume.LanguageSkill = heading.NextSibling.InnerText;
                     }
-                    else if (o.InnerText.StartsWith("专业技能"))
+                    else if (heading.InnerText.StartsWith("专业技能"))
                     {
-                        r.PrefessionalSkill = o.NextSibling.InnerText;
+                        resume.PrefessionalSkill = heading.NextSibling.InnerText;
                     }
-                    else if (o.InnerText.StartsWith("教育经历"))
+                    else if (heading.InnerText.StartsWith("教育经历"))
                     {
-                        ImportEduExperience(r, o.NextSibling);
+                        ImportEduExperience(resume, heading.NextSibling);
                     }
-                    else if (o.InnerText.StartsWith("培训经历"))
+                    else if (heading.InnerText.StartsWith("培训经历"))
                     {
-                        r.Training += (string.IsNullOrEmpty(r.Training) ? "" : Environment.NewLine) + o.NextSibling.InnerText;
+                        resume.Training += (string.IsNullOrEmpty(resume.Training) ? "" : Environment.NewLine) + heading.NextSibling.InnerText;
                     }
-                    else if (o.InnerText.StartsWith("其他信息"))
+                    else if (heading.InnerText.StartsWith("其他信息"))
                     {
-                        r.Training += (string.IsNullOrEmpty(r.Training) ? "" : Environment.NewLine) + o.NextSibling.InnerText;
+                        resume.Training += (string.IsNullOrEmpty(resume.Training) ? "" : Environment.NewLine) + heading.NextSibling.InnerText;
                     }
                 }
             }
 
-            if (r.WorkExperience != null)
+            if (resume.WorkExperience != null)
             {
-                r.WorkExperience = r.WorkExperience.Trim(new char[] { '\r', '\n' });
+                resume.WorkExperience = resume.WorkExperience.Trim(new char[] { '\r', '\n' });
             }
 
-            return r;
+            return resume;
         }
 
         /// <summary>
-        /// Expects r &gt; child &gt; child &gt; rows. In each row, child 0 holds the dates and
+        /// Expects section &gt; child &gt; child &gt; rows. In each row, child 0 holds the dates and
         /// child 1 holds the company line, then an optional salary line, then the description. A
         /// missing child stops all later rows, but rows already added stay in the list.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ImportWorkExperience(TempResume o, HtmlElement r)
+        private void ImportWorkExperience(TempResume resume, HtmlElement section)
         {
             try
             {
-                foreach (HtmlElement item in r.Children[0].Children[0].Children)
+                foreach (HtmlElement item in section.Children[0].Children[0].Children)
                 {
                     if (!string.IsNullOrWhiteSpace(item.Children[0].InnerText))
                     {
@@ -346,7 +343,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
                         // The '.' matches any character, so "2015.03 - 2018.07" gives "2015.03"
                         // and "2018.07". With one date, only DateFrom is set.
-                        var dateStrs = Regex.Matches(item.Children[0].InnerText, @"[0-9]{4}.[0-9]{2}").OfType<Match>().Select(t => t.Value).ToArray();
+                        var dateStrs = Regex.Matches(item.Children[0].InnerText, @"[0-9]{4}.[0-9]{2}").OfType<Match>().Select(m => m.Value).ToArray();
                         if (dateStrs.Length > 0)
                         {
                             tempResumeWorkExperience.DateFrom = dateStrs[0].ToDateTime();
@@ -365,20 +362,20 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                         if (arr.Length > 0)
                         {
                             // The company line is read as "company | … | position".
-                            dateStrs = arr[0].Split('|');
-                            if (dateStrs.Length > 0)
+                            var companyParts = arr[0].Split('|');
+                            if (companyParts.Length > 0)
                             {
-                                tempResumeWorkExperience.Company = dateStrs[0].Trim();
+                                tempResumeWorkExperience.Company = companyParts[0].Trim();
                             }
 
-                            if (dateStrs.Length > 2)
+                            if (companyParts.Length > 2)
                             {
-                                tempResumeWorkExperience.Position = dateStrs[2];
+                                tempResumeWorkExperience.Position = companyParts[2];
                                 // CurrentPosition comes from the first row that has a position, in
                                 // page order.
-                                if (o.CurrentPosition == null)
+                                if (resume.CurrentPosition == null)
                                 {
-                                    o.CurrentPosition = dateStrs[2].Trim();
+                                    resume.CurrentPosition = companyParts[2].Trim();
                                 }
                             }
                         }
@@ -398,7 +395,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
                         tempResumeWorkExperience.Description = StaticUtility.RemoveHtmlTitle(string.Join(Environment.NewLine, arr.Skip(descIndex).ToArray()));
 
-                        o.TempResumeWorkExperienceList.Add(tempResumeWorkExperience);
+                        resume.TempResumeWorkExperienceList.Add(tempResumeWorkExperience);
                     }
                 }
             }
@@ -410,68 +407,68 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
         /// <summary>
         /// Walks the sibling title blocks first. If no education entry results, it falls back to
-        /// r's text joined with its following siblings, up to an HR or a sibling with r's class.
+        /// section's text joined with its following siblings, up to an HR or a sibling with section's class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ImportEduExperience(TempResume o, HtmlElement r)
+        private void ImportEduExperience(TempResume resume, HtmlElement section)
         {
-            var n = r;
-            if (n != null
-                && string.IsNullOrWhiteSpace(n.GetAttribute("id")))
+            var titleBlock = section;
+            if (titleBlock != null
+                && string.IsNullOrWhiteSpace(titleBlock.GetAttribute("id")))
             {
-                // When r has no id, the titles are looked for under its second child, and only if
+                // When section has no id, the titles are looked for under its second child, and only if
                 // it has more than two children.
-                n = r.Children.Count > 2 ? r.Children[1] : null;
+                titleBlock = section.Children.Count > 2 ? section.Children[1] : null;
             }
 
-            while (n != null
-                && n.GetAttribute("class") == "resume_sum_title")
+            while (titleBlock != null
+                && titleBlock.GetAttribute("class") == "resume_sum_title")
             {
-                var strongs = n.GetElementsByTagName("strong");
+                var strongs = titleBlock.GetElementsByTagName("strong");
                 if (strongs != null
                     && strongs.Count > 0)
                 {
                     foreach (HtmlElement item in strongs)
                     {
-                        ImportEduExperience(o, item.InnerText);
+                        ImportEduExperience(resume, item.InnerText);
                     }
                 }
                 else
                 {
-                    string[] arr = n.InnerText.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] arr = titleBlock.InnerText.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string item in arr)
                     {
-                        ImportEduExperience(o, item);
+                        ImportEduExperience(resume, item);
                     }
                 }
 
-                n = n.NextSibling;
+                titleBlock = titleBlock.NextSibling;
             }
             
 
-            if (r != null && (o.TempResumeEduExperienceList == null || o.TempResumeEduExperienceList.Count==0))
+            if (section != null && (resume.TempResumeEduExperienceList == null || resume.TempResumeEduExperienceList.Count==0))
             {
-                var obj = r.InnerText;
-                var h = r.NextSibling;
+                var text = section.InnerText;
+                var sibling = section.NextSibling;
 
-                while (h != null)
+                while (sibling != null)
                 {
-                    if (h.TagName != "HR" && h.GetAttribute("class") != r.GetAttribute("class"))
+                    if (sibling.TagName != "HR" && sibling.GetAttribute("class") != section.GetAttribute("class"))
                     {
-                        obj += h.InnerText;
+                        text += sibling.InnerText;
                     }
                     else
                     {
                         break;
                     }
 
-                    h = h.NextSibling;
+                    sibling = sibling.NextSibling;
                 }
 
-                string[] arr = obj.Split(new string[] { "<BR>" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] arr = text.Split(new string[] { "<BR>" }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string item in arr)
                 {
-                    ImportEduExperience(o, item);
+                    ImportEduExperience(resume, item);
                 }
             }
         }
@@ -481,7 +478,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
         /// part must contain '/' or the "资料保护" marker.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ImportEduExperience(TempResume o, string qita)
+        private void ImportEduExperience(TempResume resume, string qita)
         {
             try
             {
@@ -502,21 +499,21 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                         {
                             if (arr[0].Contains("/") || mathItem.Success)
                             {
-                                TempResumeEduExperience e = new TempResumeEduExperience();
+                                TempResumeEduExperience experience = new TempResumeEduExperience();
                                 if (arr[0].Contains("："))
                                 {
                                     var arrRQ = arr[0].Split(new char[] { '：' }, StringSplitOptions.RemoveEmptyEntries);
-                                    e.SchoolName = arrRQ[1];
+                                    experience.SchoolName = arrRQ[1];
                                     // The part before '：' must split into exactly two pieces on
                                     // '-'. Each piece gets "-01-01" appended and is parsed. A
                                     // parse failure drops the rest of this call into the catch.
-                                    var t = arrRQ[0].Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                                    if (t.Length == 2)
+                                    var dateParts = arrRQ[0].Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
+                                    if (dateParts.Length == 2)
                                     {
-                                        e.BeginTime = DateTime.Parse(t[0].Trim() + "-01-01");
-                                        if (t[1].Trim() != "至今")
+                                        experience.BeginTime = DateTime.Parse(dateParts[0].Trim() + "-01-01");
+                                        if (dateParts[1].Trim() != "至今")
                                         {
-                                            e.EndTime = DateTime.Parse(t[1].Trim() + "-01-01");
+                                            experience.EndTime = DateTime.Parse(dateParts[1].Trim() + "-01-01");
                                         }
                                     }
                                 }
@@ -525,62 +522,62 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                                     mathItem = Regex.Match(arr[0], rz);
                                     if (mathItem.Success)
                                     {
-                                        e.SchoolName = StaticUtility.ReplaceEx(arr[0], mathItem.Value ?? "", "");
+                                        experience.SchoolName = StaticUtility.ReplaceEx(arr[0], mathItem.Value ?? "", "");
                                     }
                                     else
                                     {
-                                        e.SchoolName = arr[0];
+                                        experience.SchoolName = arr[0];
                                     }
                                 }
                                 else
                                 {
-                                    e.SchoolName = arr[0];
+                                    experience.SchoolName = arr[0];
                                 }
                                 // The keyword chain below replaces this value on every call that
                                 // reaches it.
-                                if (string.IsNullOrWhiteSpace(o.Education))
+                                if (string.IsNullOrWhiteSpace(resume.Education))
                                 {
-                                    o.Education = arr[2];
+                                    resume.Education = arr[2];
                                 }
-                                e.Major = arr[1].Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)[0];
-                                e.Degree = arr[2];
-                                o.TempResumeEduExperienceList.Add(e);
+                                experience.Major = arr[1].Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)[0];
+                                experience.Degree = arr[2];
+                                resume.TempResumeEduExperienceList.Add(experience);
                             }
                         }
                     }
                 }
 
                 // Each call overwrites this, so it keeps the last text passed in.
-                o.EduExperience = qita;
+                resume.EduExperience = qita;
                 // The first match wins. "博士后" must be tested before "博士", because any text with
                 // the first also contains the second.
                 if (qita.Contains("博士后"))
                 {
-                    o.Education = new EducationFactory().GetText(Education.PostDoctor);
+                    resume.Education = new EducationFactory().GetText(Education.PostDoctor);
                 }
                 else if (qita.Contains("博士"))
                 {
-                    o.Education = new EducationFactory().GetText(Education.Doctor);
+                    resume.Education = new EducationFactory().GetText(Education.Doctor);
                 }
                 else if (qita.Contains("硕士"))
                 {
-                    o.Education = new EducationFactory().GetText(Education.Master);
+                    resume.Education = new EducationFactory().GetText(Education.Master);
                 }
                 else if (qita.Contains("本科"))
                 {
-                    o.Education = new EducationFactory().GetText(Education.Junior);
+                    resume.Education = new EducationFactory().GetText(Education.Junior);
                 }
                 else if (qita.Contains("专升本") || qita.Contains("专科") || qita.Contains("大专") || qita.Contains("高职高专"))
                 {
-                    o.Education = new EducationFactory().GetText(Education.Professional);
+                    resume.Education = new EducationFactory().GetText(Education.Professional);
                 }
                 else if (qita.Contains("研究生"))
                 {
-                    o.Education = new EducationFactory().GetText(Education.Postgraduate);
+                    resume.Education = new EducationFactory().GetText(Education.Postgraduate);
                 }
                 else
                 {
-                    o.Education = new EducationFactory().GetText(Education.Unlimited);
+                    resume.Education = new EducationFactory().GetText(Education.Unlimited);
                 }
             }
             catch
@@ -591,9 +588,9 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string GetLxwm(HtmlElement o)
+        private string GetLxwm(HtmlElement element)
         {
-            HtmlElement r = DomUtl.FindEls(o)
+            HtmlElement container = DomUtl.FindEls(element)
                 .TagEq("div")
                 .AtrEq("class", "tel_right_part")
                 .AtrEq("id", "resume_left_part2")
@@ -601,23 +598,23 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
                 .First()
                 .Parent;
 
-            return Regex.Match(r.InnerText, @"联系方式：.+?2").Value;
+            return Regex.Match(container.InnerText, @"联系方式：.+?2").Value;
         }
 
         /// <summary>
-        /// Scans o's children from index r. On success, r points just past the matching child, e.g.
-        /// children ["a", "b s"], r = 0, s = "s" gives true and r = 2. On failure, r ends at
+        /// Scans parent's children from index. On success, index points just past the matching child, e.g.
+        /// children ["a", "b s"], index = 0, text = "s" gives true and index = 2. On failure, index ends at
         /// Children.Count.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool FindNext(HtmlElement o, ref int r, string s)
+        private bool FindNext(HtmlElement parent, ref int index, string text)
         {
-            while (r < o.Children.Count)
+            while (index < parent.Children.Count)
             {
-                HtmlElement t = o.Children[r++];
+                HtmlElement child = parent.Children[index++];
 
-                if (t.InnerText != null
-                    && t.InnerText.Contains(s))
+                if (child.InnerText != null
+                    && child.InnerText.Contains(text))
                 {
                     return true;
                 }
