@@ -4,7 +4,7 @@ using DravoNex.renveTra.Entities;
 namespace DravoNex.renveTra.Site.Core.ResumeCatch
 {
     /// <summary>
-    /// Base of the résumé page handlers: Parse(doc, r) fills r from the page; the other two
+    /// Base of the résumé page handlers: Parse(doc, resume) fills resume from the page; the other two
     /// forms start from the browser or the document.
     /// </summary>
     public abstract class ResumeParseHandleBase : IDetailParser
@@ -19,6 +19,6 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
             return this.Parse(document, new TempResume());
         }
 
-        public abstract TempResume Parse(HtmlDocument doc, TempResume r);
+        public abstract TempResume Parse(HtmlDocument doc, TempResume resume);
     }
 }
