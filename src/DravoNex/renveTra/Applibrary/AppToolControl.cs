@@ -42,7 +42,7 @@ namespace DravoNex.renveTra.Applibrary
             try
             {
                 SHDocVw.WebBrowser_V1 wb = (SHDocVw.WebBrowser_V1)this.webBrowser.ActiveXInstance;
-                System.Runtime.InteropServices.ComAwareEventInfo wbPopUpEvent = new System.Runtime.InteropServices.ComAwareEventInfo(typeof(SHDocVw.DWebBrowserEvents_Event), "NewWindow2");
+                System.Runtime.InteropServices.ComAwareEventInfo wbPopUpEvent = new System.Runtime.InteropServices.ComAwareEventInfo(typeof(SHDocVw.DWebBrowserEvents_Event), "NewWindow");
                 wbPopUpEvent.AddEventHandler(wb, GetDWebBrowserEvents2NewWindow2_EventHandler(webBrowser));
             }
             catch (NotSupportedException)
@@ -111,6 +111,13 @@ namespace DravoNex.renveTra.Applibrary
                         popupHost.name = target;
                         popupHost.opener = currentWindowHost;
                     }
+                }
+                else
+                {
+                    // A target seen before opens in its own tab again.
+                    newform.Navigate(url, (byte[])postData, headers);
+                    this.ParentControl.tools_TabControlEx.Owner.SelectedExtTab = (TabPage)newform.Parent;
+                    this.ParentControl.tools_TabControlEx.Owner.oldSelectPage = (TabPage)newform.Parent;
                 }
 
                 postData = null;

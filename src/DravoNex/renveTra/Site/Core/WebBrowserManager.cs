@@ -57,8 +57,8 @@ namespace DravoNex.renveTra.Site.Core
             if (factory == null || !(activeX is SHDocVw.WebBrowser_V1))
                 return;
             NewPupWindowHandler handler = factory(webBrowser);
-            var popupEvent = new ComAwareEventInfo(typeof(SHDocVw.DWebBrowserEvents_Event), "NewWindow2");
-            popupEvent.AddEventHandler(activeX, new SHDocVw.DWebBrowserEvents_NewWindow2EventHandler(
+            var popupEvent = new ComAwareEventInfo(typeof(SHDocVw.DWebBrowserEvents_Event), "NewWindow");
+            popupEvent.AddEventHandler(activeX, new SHDocVw.DWebBrowserEvents_NewWindowEventHandler(
                 (string url, int flags, string target, ref object postData, string headers, ref bool processed) =>
                     handler(url, flags, target, ref postData, headers, ref processed)));
         }
