@@ -1195,7 +1195,7 @@ public static class ResumeDetailParser
 		Match match = Regex.Match(strText, "\\d{1,3}岁");
 		if (match.Success)
 		{
-			return int.Parse(match.Result("$`"));
+			return int.Parse(match.Value.TrimEnd('岁'));
 		}
 		match = Regex.Match(strText, "\\d{4}我");
 		if (match.Success)
@@ -1275,14 +1275,9 @@ public static class ResumeDetailParser
 		{
 			return string.Empty;
 		}
-		// The 18-digit form is tried before the 15-digit one, so a full 18-digit number is never
-		// cut short. The x forms cover numbers that end in x, X or *.
+		// The 18-character forms, all digits or ending in x, X or *, are tried before the 15-digit
+		// one, so a full 18-character number is never cut short.
 		Match match = Regex.Match(strText, "\\d{18}", RegexOptions.IgnoreCase);
-		if (match.Success)
-		{
-			return match.Value;
-		}
-		match = Regex.Match(strText, "\\d{15}", RegexOptions.IgnoreCase);
 		if (match.Success)
 		{
 			return match.Value;
@@ -1298,6 +1293,11 @@ public static class ResumeDetailParser
 			return match.Value;
 		}
 		match = Regex.Match(strText, "\\d{17}\\*", RegexOptions.IgnoreCase);
+		if (match.Success)
+		{
+			return match.Value;
+		}
+		match = Regex.Match(strText, "\\d{15}", RegexOptions.IgnoreCase);
 		if (match.Success)
 		{
 			return match.Value;
