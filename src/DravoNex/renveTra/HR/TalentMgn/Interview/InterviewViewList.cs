@@ -238,9 +238,8 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             {
                 for (int i = 0; i < dgvInterview.Rows.Count; i++)
                 {
-                    // Column 0 of the bound row is compared to the candidate ID as text. This only
-                    // matches if each row is a DataRowView whose first column holds the ID.
-                    if ((dgvInterview.Rows[i].DataBoundItem as DataRowView)[0].ToString() == showCandidate.CandidateID.ToString())
+                    // Each row is bound to a Candidate of the list (BindInterview).
+                    if ((dgvInterview.Rows[i].DataBoundItem as Candidate).CandidateID == showCandidate.CandidateID)
                     {
                         dgvInterview.Rows[i].Selected = true;
                         break;
