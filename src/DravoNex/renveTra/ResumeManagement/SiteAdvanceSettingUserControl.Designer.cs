@@ -248,7 +248,6 @@ namespace DravoNex.renveTra.ResumeManagement
 
         public void Dispose()
         {
-            base.Dispose();
             this.siteSearchResumeContainer.SearchResumeHandler.ResumeSearchHandle.GoToNavigateSearchPageCompleted -=
                 new EventHandler<ResultEventArgs>(ResumeSearchHandle_GoToNavigateSearchPageCompleted);
             this.siteSearchResumeContainer.SearchResumeHandler.ResumeSearchHandle.SearcherHandle.SaveCompleted -=
@@ -257,6 +256,7 @@ namespace DravoNex.renveTra.ResumeManagement
                 new EventHandler<SearcherResultEventArgs>(ResumeSearchHandle_LoadCompleted);
             this.siteSearchResumeContainer.SearchResumeHandler.WebBrowser.Parent = null;
             siteSearchResumeContainer = null;
+            base.Dispose();
         }
 
         /// <summary>
