@@ -72,7 +72,7 @@ namespace DravoNex.renveTra.Site.Core.ResumeCatch
 
             resume.Residency = getValue(body, "现居住地：");
             resume.Email = getValue(body, "联系邮箱：");
-            resume.CurrentSalary = getValue(body, "期望月薪：");
+            resume.CurrentSalary = getValue(body, "目前月薪：");
             resume.MobilePhone = getValue(body, "手机：");
             resume.WorkTel = getValue(body, "工作电话：");
             resume.HomeTel = getValue(body, "家庭电话：");
