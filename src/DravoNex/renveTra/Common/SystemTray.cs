@@ -32,8 +32,7 @@ namespace DravoNex.renveTra.Common
         private Dictionary<string, IntPtr> _Process;
 
         /// <summary>
-        /// Raised only through TrayStateChanged. Minimize and Reduction call TrayIconChanged
-        /// directly, so they do not raise it.
+        /// Raised through TrayStateChanged, which Minimize and Reduction call.
         /// </summary>
         public delegate void SystemTrayStateChanged(SystemTrayState trayState, Form form);
         private SystemTrayStateChanged _SystemTrayStateChanged;
@@ -175,7 +174,7 @@ namespace DravoNex.renveTra.Common
             // Attaches the current MenuStrip again in case the property was replaced since
             // construction.
             NotifyIcon.ContextMenuStrip = MenuStrip;
-            TrayIconChanged(SystemTrayState.Minimize);
+            TrayStateChanged(SystemTrayState.Minimize);
         }
 
         /// <summary>
@@ -193,7 +192,7 @@ namespace DravoNex.renveTra.Common
                 NotifyIcon.ContextMenuStrip = MenuStrip;
             }
 
-            TrayIconChanged(SystemTrayState.Normal);
+            TrayStateChanged(SystemTrayState.Normal);
         }
 
         /// <summary>
