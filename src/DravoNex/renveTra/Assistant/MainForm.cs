@@ -1055,8 +1055,8 @@ namespace DravoNex.renveTra.Assistant
             {
                 if (Location.Y < GetTrackDockHeight(DockStyle.Top))
                 {
-                    // Above the top edge it docks at Y 0, ignoring any track window at the top.
-                    newLocation = new Point((rec.Width - AssistantLongWidth) > Location.X ? Location.X : rec.Width - AssistantLongWidth, 0);
+                    // Above the top edge it docks below any track window at the top.
+                    newLocation = new Point((rec.Width - AssistantLongWidth) > Location.X ? Location.X : rec.Width - AssistantLongWidth, GetTrackDockHeight(DockStyle.Top));
                     Dock = DockStyle.Top;
                 }
                 else if (Location.Y == GetTrackDockHeight(DockStyle.Top) && Dock != DockStyle.Top)
