@@ -142,6 +142,10 @@ namespace DravoNex.Tests
             Assert.Equal(1, email.DownResumeCount);
             Assert.Equal(1, email.InterviewCount);
             Assert.Equal(0, email.EmployCount);
+            // a report that another screen asks for leaves this one's period and figures as they were
+            new RecruitSourceReportService().GetDataByWorkerCreatetype(day.AddDays(1), day.AddDays(1));
+            Assert.Equal(day.Date, report.BeginTime);
+            Assert.Equal(1, report.CreateTypeReports.Single(r => r.CreateType == (int)ResumeCreateType.Email).DownResumeCount);
         }
 
         [Fact]

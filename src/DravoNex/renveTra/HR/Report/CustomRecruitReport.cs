@@ -19,14 +19,14 @@ namespace DravoNex.renveTra.HR.Report
         /// </summary>
         private IReportRepository reportRepository;
         /// <summary>
-        /// Static, so every instance of this class fills the same query objects; each call
-        /// overwrites the range left by the previous call.
+        /// Each instance fills its own query objects, so a report another screen asks for does not
+        /// change the range or figures of one already shown.
         /// </summary>
-        private static RecruitStatusReportInfo statusReportInfo;
+        private RecruitStatusReportInfo statusReportInfo;
         /// <summary>
-        /// The site report and the create-type report both use this one object.
+        /// The site report and the create-type report of this instance both use this one object.
         /// </summary>
-        private static RecruitSourceReportInfo sourceReportInfo;
+        private RecruitSourceReportInfo sourceReportInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RecruitStatusReportInfo GetRecruitStatusReport(DateTime beginDate, DateTime endDate)
@@ -73,11 +73,6 @@ namespace DravoNex.renveTra.HR.Report
         public CustomRecruitReport()
         {
             this.reportRepository = Container.Default.Resolve<IReportRepository>();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        static CustomRecruitReport()
-        {
             statusReportInfo = new RecruitStatusReportInfo();
             sourceReportInfo = new RecruitSourceReportInfo();
         }
