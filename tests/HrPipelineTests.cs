@@ -303,6 +303,22 @@ namespace DravoNex.Tests
             Assert.True(opened);
         }
 
+        [Fact]
+        public void CandidateView_ListsTheCandidatesByName_AndSelectsOneShownFromOutside()
+        {
+            Candidate first = Invite(Unique("看")), second = Invite(Unique("看"));
+            using (var form = new Form())
+            {
+                var view = new InterviewViewList(new List<Candidate> { first, second });
+                form.Controls.Add(view);
+                form.Show();
+                var grid = (DataGridView)Find(view, c => c is DataGridView && ((DataGridView)c).Columns.Contains("clCandidateName"));
+                Assert.Equal("候选人：" + second.Resume.Name, grid.Rows[1].Cells[0].FormattedValue);
+                view.OutterBindInterview(second);
+                Assert.True(grid.Rows[1].Selected);
+            }
+        }
+
         // interview settings
         [Fact]
         public void InterviewSettings_InterviewerLocationAndCompanySave()

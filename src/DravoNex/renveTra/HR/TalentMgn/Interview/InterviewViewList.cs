@@ -55,6 +55,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         public InterviewViewList(List<Candidate> candidateList, ExtTabControlGarvilia extTabControl = null, CandidateOperation operation = CandidateOperation.View)
         {
             InitializeComponent(); 
+            dgvInterview.AutoGenerateColumns = false;
             currentCandidateList = candidateList;
             iView = new InterviewView(extTabControl);
             iView.Dock = DockStyle.Fill;
@@ -621,7 +622,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             // clCandidateName
             // 
             this.clCandidateName.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.clCandidateName.DataPropertyName = "ResumeInfo.Name";
+            this.clCandidateName.DataPropertyName = "CandidateID";
             this.clCandidateName.HeaderText = "候选人";
             this.clCandidateName.Name = "clCandidateName";
             this.clCandidateName.ReadOnly = true;
