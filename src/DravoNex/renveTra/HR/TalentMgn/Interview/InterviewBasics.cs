@@ -137,7 +137,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
         /// </summary>
         public static void RemovingNotSelect()
         {
-            InterviewBasics.TabPageNoSelectMsgShow(MsgRemoveQuestion, SideMsgRemoveResume);
+            InterviewBasics.TabPageNoSelectMsgShow(MsgChoosePlease, SideMsgRemoveResume);
         }
 
         /// <summary>
