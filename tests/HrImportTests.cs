@@ -100,7 +100,10 @@ namespace DravoNex.Tests
             int total, pages;
             var condition = new Dictionary<string, object> { { "KeyWords", name }, { DravoNex.renveTra.Entities.Resumes.ResumeFiledValue.Sort, sort }, { "ResumeSort", sort }, { "SortId", id }, { "isAllChildrensSort", true } };
             var found = resumes.SearchByCoditions(condition, string.Empty, true, 20, 1, out total, out pages);
-            Assert.Equal(id, found.Single(r => r.ResumeId == resume.ResumeId).ResumeSortId);
+            Resume read = found.Single(r => r.ResumeId == resume.ResumeId);
+            Assert.Equal(id, read.ResumeSortId);
+            // no invitor holds its address: no registration state
+            Assert.Equal("", read.InvitorStatue);
         }
 
         [Fact]
@@ -386,6 +389,8 @@ namespace DravoNex.Tests
             Assert.Contains(subject, Sta(() => ReceiveMailHandle.ReadAttachmentText(attachment)).Text);
             var stored = Container.Default.Resolve<IResumeMailRepository>().SearchByKeyWords(null, UserManager.CurrentUser.UserId, false);
             Assert.Contains(stored, m => m.Subject == subject);
+            // the receive date filter reads a date without a comma in its named zone
+            Assert.Equal(new DateTime(2005, 9, 4, 19, 29, 43, DateTimeKind.Utc).ToLocalTime(), POP3Helper.GetDateTimeFromMailHeadString("Date: 4 Sep 2005 14:29:43 EST"));
         }
 
         [Fact]

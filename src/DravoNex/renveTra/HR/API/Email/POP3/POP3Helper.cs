@@ -208,103 +208,103 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
                         datePart = datePart.ToUpper();
                         if (datePart == "EST")
                         {
-                            timezoneOffset = 60;
+                            timezoneOffset = -300;
                         }
                         else if (datePart == "EDT")
                         {
-                            timezoneOffset = 600;
+                            timezoneOffset = -240;
                         }
                         else if (datePart == "CST")
                         {
-                            timezoneOffset = 630;
+                            timezoneOffset = -360;
                         }
                         else if (datePart == "CDT")
                         {
-                            timezoneOffset = 570;
+                            timezoneOffset = -300;
                         }
                         else if (datePart == "MST")
                         {
-                            timezoneOffset = -180;
+                            timezoneOffset = -420;
                         }
                         else if (datePart == "MDT")
                         {
-                            timezoneOffset = 660;
+                            timezoneOffset = -360;
                         }
                         else if (datePart == "CCT")
                         {
-                            timezoneOffset = -480;
+                            timezoneOffset = 480;
                         }
                         else if (datePart == "AWDT")
                         {
-                            timezoneOffset = -540;
+                            timezoneOffset = 540;
                         }
                         else if (datePart == "AWST")
                         {
-                            timezoneOffset = -240;
+                            timezoneOffset = 480;
                         }
                         else if (datePart == "PST")
                         {
-                            timezoneOffset = 540;
+                            timezoneOffset = -480;
                         }
                         else if (datePart == "PDT")
                         {
-                            timezoneOffset = 480;
+                            timezoneOffset = -420;
                         }
                         else if (datePart == "HST")
                         {
-                            timezoneOffset = 120;
+                            timezoneOffset = -600;
                         }
                         else if (datePart == "UT")
                         {
-                            timezoneOffset = 60;
+                            timezoneOffset = 0;
                         }
                         else if (datePart == "B")
                         {
-                            timezoneOffset = 180;
+                            timezoneOffset = -120;
                         }
                         else if (datePart == "C")
                         {
-                            timezoneOffset = -300;
+                            timezoneOffset = -180;
                         }
                         else if (datePart == "D")
                         {
-                            timezoneOffset = 120;
+                            timezoneOffset = -240;
                         }
                         else if (datePart == "E")
                         {
-                            timezoneOffset = 120;
+                            timezoneOffset = -300;
                         }
                         else if (datePart == "F")
                         {
-                            timezoneOffset = 60;
+                            timezoneOffset = -360;
                         }
                         else if (datePart == "G")
                         {
-                            timezoneOffset = -360;
+                            timezoneOffset = -420;
                         }
                         else if (datePart == "H")
                         {
-                            timezoneOffset = 60;
+                            timezoneOffset = -480;
                         }
                         else if (datePart == "I")
                         {
-                            timezoneOffset = 240;
+                            timezoneOffset = -540;
                         }
                         else if (datePart == "K")
                         {
-                            timezoneOffset = 300;
+                            timezoneOffset = -600;
                         }
                         else if (datePart == "L")
                         {
-                            timezoneOffset = -240;
+                            timezoneOffset = -660;
                         }
                         else if (datePart == "M")
                         {
-                            timezoneOffset = 180;
+                            timezoneOffset = -720;
                         }
                         else if (datePart == "N")
                         {
-                            timezoneOffset = 180;
+                            timezoneOffset = 60;
                         }
                         else if (datePart == "O")
                         {
@@ -312,31 +312,31 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
                         }
                         else if (datePart == "P")
                         {
-                            timezoneOffset = -300;
+                            timezoneOffset = 180;
                         }
                         else if (datePart == "Q")
                         {
-                            timezoneOffset = 360;
+                            timezoneOffset = 240;
                         }
                         else if (datePart == "R")
                         {
-                            timezoneOffset = 420;
+                            timezoneOffset = 300;
                         }
                         else if (datePart == "S")
                         {
-                            timezoneOffset = 0;
+                            timezoneOffset = 360;
                         }
                         else if (datePart == "T")
                         {
-                            timezoneOffset = 480;
+                            timezoneOffset = 420;
                         }
                         else if (datePart == "U")
                         {
-                            timezoneOffset = 540;
+                            timezoneOffset = 480;
                         }
                         else if (datePart == "V")
                         {
-                            timezoneOffset = 60;
+                            timezoneOffset = 540;
                         }
                         else if (datePart == "W")
                         {
@@ -352,59 +352,59 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
                         }
                         else if (datePart == "Z")
                         {
-                            timezoneOffset = -360;
+                            timezoneOffset = 0;
                         }
                         else if (datePart == "ACDT")
                         {
-                            timezoneOffset = -420;
+                            timezoneOffset = 630;
                         }
                         else if (datePart == "ACST")
                         {
-                            timezoneOffset = -60;
+                            timezoneOffset = 570;
                         }
                         else if (datePart == "ACT")
                         {
-                            timezoneOffset = -150;
+                            timezoneOffset = 570;
                         }
                         else if (datePart == "ACWDT")
                         {
-                            timezoneOffset = 690;
+                            timezoneOffset = 585;
                         }
                         else if (datePart == "ACWST")
                         {
-                            timezoneOffset = -210;
+                            timezoneOffset = 525;
                         }
                         else if (datePart == "ADT")
                         {
-                            timezoneOffset = -120;
+                            timezoneOffset = -180;
                         }
                         else if (datePart == "AEDT")
                         {
-                            timezoneOffset = -180;
+                            timezoneOffset = 660;
                         }
                         else if (datePart == "AEST")
                         {
-                            timezoneOffset = -420;
+                            timezoneOffset = 600;
                         }
                         else if (datePart == "AHDT")
                         {
-                            timezoneOffset = -480;
+                            timezoneOffset = -540;
                         }
                         else if (datePart == "AHST")
                         {
-                            timezoneOffset = -240;
+                            timezoneOffset = -600;
                         }
                         else if (datePart == "AST")
                         {
-                            timezoneOffset = -300;
+                            timezoneOffset = -240;
                         }
                         else if (datePart == "AT")
                         {
-                            timezoneOffset = -360;
+                            timezoneOffset = -120;
                         }
                         else if (datePart == "ICT")
                         {
-                            timezoneOffset = -420;
+                            timezoneOffset = 420;
                         }
                         else if (datePart == "(Coordinated Universal Te")
                         {
@@ -416,11 +416,11 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
                         }
                         else if (datePart == "HKST")
                         {
-                            timezoneOffset = -540;
+                            timezoneOffset = 540;
                         }
                         else if (datePart == "LHST")
                         {
-                            timezoneOffset = -600;
+                            timezoneOffset = 630;
                         }
                         else if (datePart == "BST")
                         {
@@ -428,7 +428,7 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
                         }
                         else if (datePart == "EGT")
                         {
-                            timezoneOffset = 60;
+                            timezoneOffset = -60;
                         }
                         else if (datePart == "IBST")
                         {
@@ -436,15 +436,15 @@ namespace DravoNex.renveTra.HR.API.Email.POP3
                         }
                         else if (datePart == "AKST")
                         {
-                            timezoneOffset = 480;
+                            timezoneOffset = -540;
                         }
                         else if (datePart == "MAGT")
                         {
-                            timezoneOffset = -660;
+                            timezoneOffset = 660;
                         }
                         else if (datePart == "NZST")
                         {
-                            timezoneOffset = -720;
+                            timezoneOffset = 720;
                         }
                         else if (datePart == "EGST")
                         {
