@@ -184,6 +184,17 @@ namespace DravoNex.Tests
                 foreach (var item in AddinManager.MainLeftPanelItems)
                     Assert.NotEmpty(Find<FlowLayoutPanel>(home, "leftPanel").Controls.Find(item.Name, false));
                 Assert.Equal(AddinManager.InfoStatisticsItems.Length, Find<FlowLayoutPanel>(home, "statisticsPanel").Controls.Count);
+                // a tile repainted in part draws its caption from its own left edge
+                var tile = (Label)Find<FlowLayoutPanel>(home, "statisticsPanel").Controls[0].Controls[1];
+                using (var bitmap = new System.Drawing.Bitmap(tile.Width, tile.Height))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(bitmap))
+                    {
+                        g.Clear(System.Drawing.Color.White);
+                        typeof(Label).GetMethod("OnPaint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tile, new object[] { new PaintEventArgs(g, new System.Drawing.Rectangle(tile.Width / 2, 0, tile.Width / 2, tile.Height)) });
+                    }
+                    Assert.Contains(Enumerable.Range(0, tile.Width / 2), x => Enumerable.Range(0, tile.Height).Any(y => bitmap.GetPixel(x, y).R < 200));
+                }
 
                 // the HR report button puts its screen into the content area
                 var report = AddinManager.addinList.OfType<ItopButtionSetting>().First(a => a is DravoNex.renveTra.HR.Addins.ReportGuideMenu).topButtonItemItems[0];

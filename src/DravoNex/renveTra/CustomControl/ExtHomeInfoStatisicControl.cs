@@ -158,9 +158,8 @@ namespace DravoNex.renveTra.CustomControl
             string NumberText = string.Format("{0}{1}{2}", this.StartChar, this.Number, this.EndChar);
             SizeF f1 = g.MeasureString(this.Text, this.Font);
             SolidBrush b = new SolidBrush(this.ForeColor);
-            // Drawing starts at the clip rectangle's origin, so a paint of only part of the label
-            // places the text relative to that part.
-            g.DrawString(this.Text, this.Font, b, e.ClipRectangle.Location);
+            // Drawing starts at the control's own origin, whatever part of it is repainted.
+            g.DrawString(this.Text, this.Font, b, this.ClientRectangle.Location);
             if (!this.isDisplayCount)
             {
                 return;
@@ -168,7 +167,7 @@ namespace DravoNex.renveTra.CustomControl
             SolidBrush b1 = new SolidBrush(this.NumberForeColor);
             // The number begins 1 pixel after the measured width of the caption, so a longer
             // caption pushes it further right.
-            g.DrawString(NumberText, this.NumberFont, b1, e.ClipRectangle.X + f1.Width + 1, e.ClipRectangle.Y);
+            g.DrawString(NumberText, this.NumberFont, b1, this.ClientRectangle.X + f1.Width + 1, this.ClientRectangle.Y);
         }
 
     }
