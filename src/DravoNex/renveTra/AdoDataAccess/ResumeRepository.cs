@@ -411,7 +411,7 @@ namespace DravoNex.renveTra.AdoDataAccess
         {
 
             string fullpath = sort.FullPath + "/";
-            string cmdText = "UPDATE TBL_Resume SET SortFullPathList=REPLACE(SortFullPathList,@SortFullPathList,'') WHERE ResumeId IN(SELECT ResumeId FROM TBL_ResumeSortResumes WHERE ResumeSortId IN(SELECT ResumeSortId FROM TBL_ResumeSort WHERE FullPath LIKE @SortFullPathList||'/%'))";
+            string cmdText = "UPDATE TBL_Resume SET SortFullPathList=REPLACE(SortFullPathList,@SortFullPathList,'') WHERE ResumeId IN(SELECT ResumeId FROM TBL_ResumeSortResumes WHERE ResumeSortId IN(SELECT ResumeSortId FROM TBL_ResumeSort WHERE FullPath||'/' LIKE @SortFullPathList||'%'))";
             SQLiteParameter[] parameters = new SQLiteParameter[] { 
                     new SQLiteParameter("@SortFullPathList",System.Data.DbType.String)};
             parameters[0].Value = fullpath;
@@ -654,7 +654,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                         {
                             searchCondition += @" AND (SortFullPathList || '/') LIKE @SortFullPathList";
                             parameters = new SQLiteParameter("@SortFullPathList", System.Data.DbType.String, 50);
-                            parameters.Value = "%" + sort.FullPath + "/%";
+                            parameters.Value = sort.FullPath + "//";
                             paraList.Add(parameters);
                         }
                     }
@@ -720,7 +720,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                         resume.ResumeWorkExperienceList.Add(workExperience);
                     }
                     resume.InvitorStatue = Convert.IsDBNull(dr["L.InvitorStatue"]) ? "" : dr["L.InvitorStatue"].ToString();
-                    if (Convert.ToInt32(dr["loginStatus"]) > 0 && resume.InvitorStatue == "")
+                    if (!Convert.IsDBNull(dr["loginStatus"]) && Convert.ToInt32(dr["loginStatus"]) > 0 && resume.InvitorStatue == "")
                     {
                         resume.InvitorStatue = "注册未填写";
                     }
