@@ -491,7 +491,7 @@ public static class ResumeDetailParser
 			}
 			if (codeIndex > 0)
 			{
-				strText = strText.Substring(0, codeIndex + 1);
+				strText = strText.Substring(codeIndex, match.Length);
 			}
 			resume.Code = Replace(strText, contentPattern, string.Empty);
 		}
@@ -738,7 +738,7 @@ public static class ResumeDetailParser
 				{
 					// The property name comes from the settings. It must name a writable string
 					// property on Resume, or the reflection call throws.
-					resume.GetType().GetProperty(smallType.PropertyName).SetValue(resume, ResolveTel(part), null);
+					resume.GetType().GetProperty(smallType.PropertyName).SetValue(resume, smallType.Name == "联系地址" ? Replace(part, contentPattern, string.Empty) : ResolveTel(part), null);
 				}
 				else if (smallType.Name == "邮箱")
 				{
@@ -844,11 +844,11 @@ public static class ResumeDetailParser
 			{
 				continue;
 			}
-			if (smallType.Name == "专业")
+			if (smallType.Name == "Education")
 			{
 				resume.Education = Replace(part, contentPattern, string.Empty);
 			}
-			else if (smallType.Name == "院校类别")
+			else if (smallType.Name == "专业")
 			{
 				resume.Major = Replace(part, contentPattern, string.Empty);
 			}
@@ -1147,8 +1147,8 @@ public static class ResumeDetailParser
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	private static string ResolveGender(string strText)
 	{
-		// Returns the first run of 4 to 10 characters in this range, or empty if there is none.
-		string pattern = "[\\u4e00-\\u9eff]{4,10}";
+		// Returns the first 男 or 女 in the text, or empty if there is none.
+		string pattern = "[男女]";
 		Match match = Regex.Match(strText, pattern);
 		if (match.Success)
 		{
@@ -1399,9 +1399,9 @@ public static class ResumeDetailParser
 		{
 			return null;
 		}
-		// The year must be 1000 to 1999. The month and day accept one or two digits. For example,
+		// The year must be 1000 to 2999. The month and day accept one or two digits. For example,
 		// "1985年3月7日" is parsed as "1985-3-7".
-		Match match = Regex.Match(strText, "(?<year>1\\d{3})[-|/|\u4e95|年|.| ](?<month>(1\\d)|[0]{0,1}\\d)[-|\u4e95|月|.| ](?<day>(3[0-1]|[12]\\d|0{0,1}\\d))[\u4e00-\u9fa5|\\s|:|\\d|-]{0,19}");
+		Match match = Regex.Match(strText, "(?<year>[12]\\d{3})[-|/|\u4e95|年|.| ](?<month>(1\\d)|[0]{0,1}\\d)[-|\u4e95|月|.| ](?<day>(3[0-1]|[12]\\d|0{0,1}\\d))[\u4e00-\u9fa5|\\s|:|\\d|-]{0,19}");
 		if (match.Success)
 		{
 			DateTime result = default(DateTime);
