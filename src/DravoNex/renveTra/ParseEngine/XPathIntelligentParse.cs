@@ -422,7 +422,7 @@ namespace DravoNex.renveTra.ParseEngine
             {
                 if (!this._tempDicMapping.Keys.Contains("StaffDepartment"))
                 {
-                    var pattern = "[在於關鍵字詞之間的內容][\\u0061-\\u007a,\\u4e00-\\u9fa5|，|+|/|((])+";
+                    var pattern = "[在於關鍵字詞之間的內容][\\u0061-\\u007a,\\u4e00-\\u9fa5|，|+|/|(|)]+";
                     var regex = new Regex(pattern);
                     // Only the first match in the whole document text is used.
                     var value = regex.Match(this._xPathNavigator.Value).Value;
