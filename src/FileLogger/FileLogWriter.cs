@@ -100,14 +100,16 @@ namespace FileLogger
         public void Flush()
         {
             running = false;
+            job.GetWorkerThread().Join();
         }
 
         /// <summary>
-        /// Runs until Flush clears running; sleeps 500 ms only when the queue is empty.
+        /// Runs until Flush clears running and the queue is written; sleeps 500 ms only when the
+        /// queue is empty.
         /// </summary>
         public void FlushLoop()
         {
-            while (running)
+            while (running || job.GetOutputRecords().Count > 0)
             {
                 DateTime now = DateTime.Now;
                 // A negative span means the clock moved backwards, which also triggers a rotation

@@ -23,8 +23,7 @@ namespace DravoNex.renveTra.ParseEngine
         }
 
         /// <summary>
-        /// Only clears the running flag; entries still queued may be lost when the background
-        /// thread ends with the process.
+        /// Writes the entries still queued, then stops the background thread.
         /// </summary>
         public static void Stop()
         {
