@@ -414,6 +414,7 @@ namespace DravoNex.renveTra.HR.TalentMgn.Interview
             catch (Exception ex)
             {
                 LogHelper.WriteExceptionLog(ex, ModuleTypeEnum.TalentManagement, "邮件内容发送失败：", ExceptionLevelEnum.Error);
+                MessBoxHelper.MessBoxWarning("邮件内容发送失败：" + ex.Message, "发送邀请");
             }
         }
 
