@@ -1346,19 +1346,17 @@ namespace DravoNex.renveTra.ResumeManagement
             switch (resumeList[e.RowIndex].ResumeNetStatus)
             {
                 case (int)ResumeNetStatus.NORMAL:
-                    // Column 9 is written by position; moving columns in the designer changes
-                    // which cell receives the state text.
-                    this.dgvResume[9, e.RowIndex].Value = RM.GetString("NormalState");
+                    this.dgvResume["colState", e.RowIndex].Value = RM.GetString("NormalState");
                     break;
 
                 case (int)ResumeNetStatus.RN_RESUMEBASE_DELETE:
-                    this.dgvResume[9, e.RowIndex].Value = RM.GetString("DelState");
-                    dgvResume[9, e.RowIndex].Style.ForeColor = System.Drawing.Color.Red;
+                    this.dgvResume["colState", e.RowIndex].Value = RM.GetString("DelState");
+                    dgvResume["colState", e.RowIndex].Style.ForeColor = System.Drawing.Color.Red;
                     break;
 
                 case (int)ResumeNetStatus.UNAVAILABLE:
-                    this.dgvResume[9, e.RowIndex].Value = RM.GetString("RemovedState");
-                    dgvResume[9, e.RowIndex].Style.ForeColor = System.Drawing.Color.Gray;
+                    this.dgvResume["colState", e.RowIndex].Value = RM.GetString("RemovedState");
+                    dgvResume["colState", e.RowIndex].Style.ForeColor = System.Drawing.Color.Gray;
                     break;
 
                 default:
