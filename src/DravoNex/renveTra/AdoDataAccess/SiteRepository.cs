@@ -109,12 +109,12 @@ namespace DravoNex.renveTra.AdoDataAccess
 
         private static string _upDateSettingSql = @"UPDATE [T_renveTra_SiteUrlSettings] 
             SET
-                [Key]=@key, 
-                [Value]=@value
+                [Key]=@Key, 
+                [Value]=@Value
             WHERE 
                 [SiteUrlID]=@SiteUrlId
             AND 
-                [Key]=@key";
+                [Key]=@Key";
 
         #endregion
 
@@ -348,7 +348,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                 siteUrlIdParameter = _P(
                     "SiteUrlId",
                     DbType.Guid,
-                    siteSetting.Id);
+                    existSiteSetting.Id);
             }
 
             // 1. 比较两个 dictionary，有不同的地方。
@@ -368,8 +368,8 @@ namespace DravoNex.renveTra.AdoDataAccess
                     DbType.String,
                     _cryptoProvider.Encrypt(kv.Value));
 
-                // Contains matches the whole key/value pair, not the key alone.
-                if (!existSiteSetting.Settings.Contains(kv))
+                // A key the site has already is updated, whatever its old value.
+                if (!existSiteSetting.Settings.Any(o => o.Key == kv.Key))
                 {
                     SQLLiteHelper.ExecuteSql(
                         _insertSettingSql,
@@ -381,6 +381,7 @@ namespace DravoNex.renveTra.AdoDataAccess
                 {
                     SQLLiteHelper.ExecuteSql(
                         _upDateSettingSql,
+                        siteUrlIdParameter,
                         keyParameter,
                         valueParameter);
                 }
